@@ -1,0 +1,107 @@
+namespace AnalyzeCatSoftware.Panels.DetailViews
+{
+    partial class ApplicationSingle
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary> 
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ApplicationSingle));
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.pictureBoxDetail = new System.Windows.Forms.PictureBox();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.lblParentCatName = new System.Windows.Forms.Label();
+            this.lblSoftwareName = new System.Windows.Forms.Label();
+            this.tableLayoutPanelDetails = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDetail)).BeginInit();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
+            this.tableLayoutPanel1.Controls.Add(this.pictureBoxDetail, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanelDetails, 1, 1);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // 
+            // pictureBoxDetail
+            // 
+            resources.ApplyResources(this.pictureBoxDetail, "pictureBoxDetail");
+            this.pictureBoxDetail.Name = "pictureBoxDetail";
+            this.pictureBoxDetail.TabStop = false;
+            // 
+            // tableLayoutPanel2
+            // 
+            resources.ApplyResources(this.tableLayoutPanel2, "tableLayoutPanel2");
+            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel2, 5);
+            this.tableLayoutPanel2.Controls.Add(this.lblParentCatName, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblSoftwareName, 1, 0);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            // 
+            // lblParentCatName
+            // 
+            resources.ApplyResources(this.lblParentCatName, "lblParentCatName");
+            this.lblParentCatName.Name = "lblParentCatName";
+            // 
+            // lblSoftwareName
+            // 
+            resources.ApplyResources(this.lblSoftwareName, "lblSoftwareName");
+            this.lblSoftwareName.Name = "lblSoftwareName";
+            // 
+            // tableLayoutPanelDetails
+            // 
+            resources.ApplyResources(this.tableLayoutPanelDetails, "tableLayoutPanelDetails");
+            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanelDetails, 5);
+            this.tableLayoutPanelDetails.Name = "tableLayoutPanelDetails";
+            // 
+            // ApplicationSingle
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Name = "ApplicationSingle";
+            this.SizeChanged += new System.EventHandler(this.ApplicationSingle_SizeChanged);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDetail)).EndInit();
+            this.tableLayoutPanel2.ResumeLayout(false);
+            this.tableLayoutPanel2.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.PictureBox pictureBoxDetail;
+        private System.Windows.Forms.Label lblParentCatName;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private System.Windows.Forms.Label lblSoftwareName;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelDetails;
+    }
+}

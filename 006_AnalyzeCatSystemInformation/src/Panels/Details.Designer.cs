@@ -1,0 +1,595 @@
+namespace AnalyzeCatSystemInformation.Panels {
+    partial class Details {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Details));
+            this.imageListDetails = new System.Windows.Forms.ImageList(this.components);
+            this.imageListComps = new System.Windows.Forms.ImageList(this.components);
+            this.compListPanel = new System.Windows.Forms.Panel();
+            this.labelNoUnaffected = new System.Windows.Forms.Label();
+            this.dgvCompList = new DevExpress.XtraGrid.GridControl();
+            this.contextItems = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.exportItemsToFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.propertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gridViewItemList = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colImageIndex = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.reposCmbVL = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            this.imglstOperatingSystems = new System.Windows.Forms.ImageList(this.components);
+            this.colItemName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colOSGrid = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colLastScannedGrid = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemDateEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+            this.colComputerIndex = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colStartupType = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.reposStartupType = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.colServicesStatus = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.reposServiceStatus = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.colAccountName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.repositoryItemPictureEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
+            this.repositoryItemImageEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageEdit();
+            this.reposCmbOS = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            this.repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            this.repositoryItemMemoEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
+            this.printingSystemListItems = new DevExpress.XtraPrinting.PrintingSystem(this.components);
+            this.printableComponentLink1 = new DevExpress.XtraPrinting.PrintableComponentLink(this.components);
+            this.pnlNoData = new System.Windows.Forms.Panel();
+            this.compListPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvCompList)).BeginInit();
+            this.contextItems.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewItemList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposCmbVL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1.VistaTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposStartupType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposServiceStatus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemImageEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposCmbOS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemImageComboBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printingSystemListItems)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printableComponentLink1.ImageCollection)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // imageListDetails
+            // 
+            this.imageListDetails.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListDetails.ImageStream")));
+            this.imageListDetails.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageListDetails.Images.SetKeyName(0, "5_16x16_16m.ico");
+            this.imageListDetails.Images.SetKeyName(1, "3_16x16_16m.ico");
+            this.imageListDetails.Images.SetKeyName(2, "1_16x16_16m.ico");
+            this.imageListDetails.Images.SetKeyName(3, "8_16x16_16m.ico");
+            this.imageListDetails.Images.SetKeyName(4, "4_16x16_16m.ico");
+            this.imageListDetails.Images.SetKeyName(5, "highSecurityUpdate16x16.png");
+            this.imageListDetails.Images.SetKeyName(6, "MediumSecurityUpdate16x16.png");
+            this.imageListDetails.Images.SetKeyName(7, "LowSecurityUpdate16x16.png");
+            // 
+            // imageListComps
+            // 
+            this.imageListComps.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListComps.ImageStream")));
+            this.imageListComps.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageListComps.Images.SetKeyName(0, "NetworkComputer_16x16.ico");
+            this.imageListComps.Images.SetKeyName(1, "downArrow.ico");
+            this.imageListComps.Images.SetKeyName(2, "upArrow.ico");
+            // 
+            // compListPanel
+            // 
+            this.compListPanel.Controls.Add(this.labelNoUnaffected);
+            this.compListPanel.Controls.Add(this.dgvCompList);
+            resources.ApplyResources(this.compListPanel, "compListPanel");
+            this.compListPanel.MinimumSize = new System.Drawing.Size(100, 150);
+            this.compListPanel.Name = "compListPanel";
+            this.compListPanel.VisibleChanged += new System.EventHandler(this.compListPanel_VisibleChanged);
+            // 
+            // labelNoUnaffected
+            // 
+            resources.ApplyResources(this.labelNoUnaffected, "labelNoUnaffected");
+            this.labelNoUnaffected.BackColor = System.Drawing.SystemColors.Window;
+            this.labelNoUnaffected.Name = "labelNoUnaffected";
+            // 
+            // dgvCompList
+            // 
+            this.dgvCompList.ContextMenuStrip = this.contextItems;
+            resources.ApplyResources(this.dgvCompList, "dgvCompList");
+            this.dgvCompList.LookAndFeel.SkinName = "iMaginary";
+            this.dgvCompList.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.dgvCompList.MainView = this.gridViewItemList;
+            this.dgvCompList.Name = "dgvCompList";
+            this.dgvCompList.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.reposCmbVL,
+            this.repositoryItemPictureEdit1,
+            this.repositoryItemImageEdit1,
+            this.reposCmbOS,
+            this.repositoryItemImageComboBox1,
+            this.reposStartupType,
+            this.repositoryItemDateEdit1,
+            this.repositoryItemMemoEdit1,
+            this.reposServiceStatus});
+            this.dgvCompList.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewItemList});
+            // 
+            // contextItems
+            // 
+            this.contextItems.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exportItemsToFileToolStripMenuItem,
+            this.toolStripMenuItem1,
+            this.propertiesToolStripMenuItem});
+            this.contextItems.Name = "contextItems";
+            resources.ApplyResources(this.contextItems, "contextItems");
+            // 
+            // exportItemsToFileToolStripMenuItem
+            // 
+            this.exportItemsToFileToolStripMenuItem.Name = "exportItemsToFileToolStripMenuItem";
+            resources.ApplyResources(this.exportItemsToFileToolStripMenuItem, "exportItemsToFileToolStripMenuItem");
+            this.exportItemsToFileToolStripMenuItem.Click += new System.EventHandler(this.exportItemsToFileToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem1
+            // 
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
+            // 
+            // propertiesToolStripMenuItem
+            // 
+            resources.ApplyResources(this.propertiesToolStripMenuItem, "propertiesToolStripMenuItem");
+            this.propertiesToolStripMenuItem.Name = "propertiesToolStripMenuItem";
+            this.propertiesToolStripMenuItem.Click += new System.EventHandler(this.propertiesToolStripMenuItem_Click);
+            // 
+            // gridViewItemList
+            // 
+            this.gridViewItemList.Appearance.FooterPanel.Options.UseTextOptions = true;
+            this.gridViewItemList.Appearance.FooterPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.EvenRow.BackColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.EvenRow.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.EvenRow.Options.UseBackColor = true;
+            this.gridViewItemList.AppearancePrint.EvenRow.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.EvenRow.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.EvenRow.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.EvenRow.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.EvenRow.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.FilterPanel.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.FilterPanel.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.FilterPanel.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.FilterPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.FilterPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.FooterPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(149)))), ((int)(((byte)(179)))), ((int)(((byte)(215)))));
+            this.gridViewItemList.AppearancePrint.FooterPanel.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(149)))), ((int)(((byte)(179)))), ((int)(((byte)(215)))));
+            this.gridViewItemList.AppearancePrint.FooterPanel.Options.UseBackColor = true;
+            this.gridViewItemList.AppearancePrint.FooterPanel.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.FooterPanel.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.FooterPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.FooterPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.FooterPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.GroupFooter.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.GroupFooter.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.GroupFooter.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.GroupFooter.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.GroupFooter.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.GroupRow.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.GroupRow.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.GroupRow.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.GroupRow.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.GroupRow.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(149)))), ((int)(((byte)(179)))), ((int)(((byte)(215)))));
+            this.gridViewItemList.AppearancePrint.HeaderPanel.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(149)))), ((int)(((byte)(179)))), ((int)(((byte)(215)))));
+            this.gridViewItemList.AppearancePrint.HeaderPanel.ForeColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.Options.UseBackColor = true;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.Options.UseForeColor = true;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.Lines.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.Lines.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.Lines.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.Lines.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.Lines.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.Lines.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.OddRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(238)))), ((int)(((byte)(247)))));
+            this.gridViewItemList.AppearancePrint.OddRow.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.OddRow.Options.UseBackColor = true;
+            this.gridViewItemList.AppearancePrint.OddRow.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.OddRow.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.OddRow.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.OddRow.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.OddRow.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gridViewItemList.AppearancePrint.OddRow.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.Preview.BorderColor = System.Drawing.Color.White;
+            this.gridViewItemList.AppearancePrint.Preview.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.Preview.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.Preview.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.Preview.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.AppearancePrint.Row.Options.UseBorderColor = true;
+            this.gridViewItemList.AppearancePrint.Row.Options.UseTextOptions = true;
+            this.gridViewItemList.AppearancePrint.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewItemList.AppearancePrint.Row.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisWord;
+            this.gridViewItemList.AppearancePrint.Row.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gridViewItemList.AppearancePrint.Row.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.gridViewItemList.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colImageIndex,
+            this.colItemName,
+            this.colOSGrid,
+            this.colLastScannedGrid,
+            this.colComputerIndex,
+            this.colStartupType,
+            this.colServicesStatus,
+            this.colAccountName});
+            this.gridViewItemList.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridViewItemList.GridControl = this.dgvCompList;
+            this.gridViewItemList.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
+            this.gridViewItemList.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridGroupSummaryItem(((DevExpress.Data.SummaryItemType)(resources.GetObject("gridViewItemList.GroupSummary"))), resources.GetString("gridViewItemList.GroupSummary1"), this.colItemName, resources.GetString("gridViewItemList.GroupSummary2"))});
+            this.gridViewItemList.Images = this.imageList1;
+            this.gridViewItemList.Name = "gridViewItemList";
+            this.gridViewItemList.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
+            this.gridViewItemList.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.True;
+            this.gridViewItemList.OptionsBehavior.AutoSelectAllInEditor = false;
+            this.gridViewItemList.OptionsBehavior.Editable = false;
+            this.gridViewItemList.OptionsPrint.EnableAppearanceEvenRow = true;
+            this.gridViewItemList.OptionsPrint.EnableAppearanceOddRow = true;
+            this.gridViewItemList.OptionsPrint.ExpandAllDetails = true;
+            this.gridViewItemList.OptionsPrint.PrintDetails = true;
+            this.gridViewItemList.OptionsPrint.PrintFilterInfo = true;
+            this.gridViewItemList.OptionsPrint.PrintHorzLines = false;
+            this.gridViewItemList.OptionsPrint.PrintVertLines = false;
+            this.gridViewItemList.OptionsPrint.UsePrintStyles = true;
+            this.gridViewItemList.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewItemList.OptionsView.RowAutoHeight = true;
+            this.gridViewItemList.OptionsView.ShowFooter = true;
+            this.gridViewItemList.OptionsView.ShowHorzLines = false;
+            this.gridViewItemList.OptionsView.ShowIndicator = false;
+            this.gridViewItemList.OptionsView.ShowVertLines = false;
+            this.gridViewItemList.DoubleClick += new System.EventHandler(this.gridViewItemList_DoubleClick);
+            // 
+            // colImageIndex
+            // 
+            resources.ApplyResources(this.colImageIndex, "colImageIndex");
+            this.colImageIndex.ColumnEdit = this.reposCmbVL;
+            this.colImageIndex.FieldName = "ImageIndex";
+            this.colImageIndex.Name = "colImageIndex";
+            this.colImageIndex.OptionsColumn.AllowEdit = false;
+            this.colImageIndex.OptionsColumn.AllowFocus = false;
+            this.colImageIndex.OptionsColumn.AllowMove = false;
+            this.colImageIndex.OptionsColumn.AllowShowHide = false;
+            this.colImageIndex.OptionsColumn.AllowSize = false;
+            this.colImageIndex.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
+            this.colImageIndex.OptionsColumn.FixedWidth = true;
+            this.colImageIndex.OptionsColumn.ReadOnly = true;
+            this.colImageIndex.OptionsColumn.ShowCaption = false;
+            this.colImageIndex.OptionsColumn.ShowInCustomizationForm = false;
+            this.colImageIndex.OptionsColumn.TabStop = false;
+            this.colImageIndex.OptionsFilter.AllowAutoFilter = false;
+            this.colImageIndex.OptionsFilter.AllowFilter = false;
+            this.colImageIndex.OptionsFilter.ImmediateUpdateAutoFilter = false;
+            this.colImageIndex.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+            // 
+            // reposCmbVL
+            // 
+            resources.ApplyResources(this.reposCmbVL, "reposCmbVL");
+            this.reposCmbVL.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items"), resources.GetObject("reposCmbVL.Items1"), ((int)(resources.GetObject("reposCmbVL.Items2")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items3"), resources.GetObject("reposCmbVL.Items4"), ((int)(resources.GetObject("reposCmbVL.Items5")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items6"), resources.GetObject("reposCmbVL.Items7"), ((int)(resources.GetObject("reposCmbVL.Items8")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items9"), resources.GetObject("reposCmbVL.Items10"), ((int)(resources.GetObject("reposCmbVL.Items11")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items12"), resources.GetObject("reposCmbVL.Items13"), ((int)(resources.GetObject("reposCmbVL.Items14")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items15"), resources.GetObject("reposCmbVL.Items16"), ((int)(resources.GetObject("reposCmbVL.Items17")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items18"), resources.GetObject("reposCmbVL.Items19"), ((int)(resources.GetObject("reposCmbVL.Items20")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items21"), resources.GetObject("reposCmbVL.Items22"), ((int)(resources.GetObject("reposCmbVL.Items23")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items24"), resources.GetObject("reposCmbVL.Items25"), ((int)(resources.GetObject("reposCmbVL.Items26")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbVL.Items27"), resources.GetObject("reposCmbVL.Items28"), ((int)(resources.GetObject("reposCmbVL.Items29"))))});
+            this.reposCmbVL.Name = "reposCmbVL";
+            this.reposCmbVL.ReadOnly = true;
+            this.reposCmbVL.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.reposCmbVL.ShowPopupShadow = false;
+            this.reposCmbVL.SmallImages = this.imglstOperatingSystems;
+            // 
+            // imglstOperatingSystems
+            // 
+            this.imglstOperatingSystems.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imglstOperatingSystems.ImageStream")));
+            this.imglstOperatingSystems.TransparentColor = System.Drawing.Color.Magenta;
+            this.imglstOperatingSystems.Images.SetKeyName(0, "Computer_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(1, "Windows98_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(2, "02.oswinme.gif");
+            this.imglstOperatingSystems.Images.SetKeyName(3, "04.oswin2k.gif");
+            this.imglstOperatingSystems.Images.SetKeyName(4, "windows_XP_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(5, "Windows_general_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(6, "windows_NT_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(7, "windows_vista_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(8, "windows_2008_16x16.png");
+            this.imglstOperatingSystems.Images.SetKeyName(9, "windows_7_16x16.png");
+            // 
+            // colItemName
+            // 
+            this.colItemName.AppearanceCell.Options.UseTextOptions = true;
+            this.colItemName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.colItemName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.colItemName.AppearanceHeader.Options.UseTextOptions = true;
+            this.colItemName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            resources.ApplyResources(this.colItemName, "colItemName");
+            this.colItemName.FieldName = "DisplayName";
+            this.colItemName.Name = "colItemName";
+            this.colItemName.OptionsColumn.AllowEdit = false;
+            this.colItemName.OptionsColumn.AllowIncrementalSearch = false;
+            this.colItemName.OptionsColumn.AllowShowHide = false;
+            this.colItemName.OptionsColumn.ReadOnly = true;
+            this.colItemName.OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.List;
+            this.colItemName.OptionsFilter.ImmediateUpdateAutoFilter = false;
+            this.colItemName.SummaryItem.DisplayFormat = resources.GetString("colItemName.SummaryItem.DisplayFormat");
+            this.colItemName.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
+            this.colItemName.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            // 
+            // colOSGrid
+            // 
+            this.colOSGrid.AppearanceCell.Options.UseTextOptions = true;
+            this.colOSGrid.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.colOSGrid.AppearanceHeader.Options.UseTextOptions = true;
+            this.colOSGrid.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            resources.ApplyResources(this.colOSGrid, "colOSGrid");
+            this.colOSGrid.FieldName = "OS";
+            this.colOSGrid.Name = "colOSGrid";
+            this.colOSGrid.OptionsColumn.AllowEdit = false;
+            this.colOSGrid.OptionsColumn.AllowIncrementalSearch = false;
+            this.colOSGrid.OptionsColumn.AllowShowHide = false;
+            this.colOSGrid.OptionsColumn.ShowInCustomizationForm = false;
+            this.colOSGrid.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            // 
+            // colLastScannedGrid
+            // 
+            this.colLastScannedGrid.AppearanceCell.Options.UseTextOptions = true;
+            this.colLastScannedGrid.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.colLastScannedGrid.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.colLastScannedGrid.AppearanceHeader.Options.UseTextOptions = true;
+            this.colLastScannedGrid.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            resources.ApplyResources(this.colLastScannedGrid, "colLastScannedGrid");
+            this.colLastScannedGrid.ColumnEdit = this.repositoryItemDateEdit1;
+            this.colLastScannedGrid.FieldName = "LastScanned";
+            this.colLastScannedGrid.GroupInterval = DevExpress.XtraGrid.ColumnGroupInterval.Date;
+            this.colLastScannedGrid.Name = "colLastScannedGrid";
+            this.colLastScannedGrid.OptionsColumn.AllowEdit = false;
+            this.colLastScannedGrid.OptionsColumn.AllowShowHide = false;
+            this.colLastScannedGrid.OptionsColumn.ReadOnly = true;
+            this.colLastScannedGrid.UnboundType = DevExpress.Data.UnboundColumnType.DateTime;
+            // 
+            // repositoryItemDateEdit1
+            // 
+            resources.ApplyResources(this.repositoryItemDateEdit1, "repositoryItemDateEdit1");
+            this.repositoryItemDateEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("repositoryItemDateEdit1.Buttons"))))});
+            this.repositoryItemDateEdit1.DisplayFormat.FormatString = "D";
+            this.repositoryItemDateEdit1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.repositoryItemDateEdit1.EditFormat.FormatString = "D";
+            this.repositoryItemDateEdit1.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.repositoryItemDateEdit1.Name = "repositoryItemDateEdit1";
+            this.repositoryItemDateEdit1.NullDate = new System.DateTime(1899, 12, 30, 0, 0, 0, 0);
+            this.repositoryItemDateEdit1.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            // 
+            // colComputerIndex
+            // 
+            resources.ApplyResources(this.colComputerIndex, "colComputerIndex");
+            this.colComputerIndex.FieldName = "ItemIndex";
+            this.colComputerIndex.Name = "colComputerIndex";
+            this.colComputerIndex.OptionsColumn.AllowEdit = false;
+            this.colComputerIndex.OptionsColumn.AllowFocus = false;
+            this.colComputerIndex.OptionsColumn.AllowIncrementalSearch = false;
+            this.colComputerIndex.OptionsColumn.ShowInCustomizationForm = false;
+            this.colComputerIndex.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+            // 
+            // colStartupType
+            // 
+            resources.ApplyResources(this.colStartupType, "colStartupType");
+            this.colStartupType.ColumnEdit = this.reposStartupType;
+            this.colStartupType.FieldName = "ServicesStartText";
+            this.colStartupType.Name = "colStartupType";
+            this.colStartupType.OptionsColumn.AllowShowHide = false;
+            this.colStartupType.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            // 
+            // reposStartupType
+            // 
+            resources.ApplyResources(this.reposStartupType, "reposStartupType");
+            this.reposStartupType.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("reposStartupType.Buttons"))))});
+            this.reposStartupType.Name = "reposStartupType";
+            // 
+            // colServicesStatus
+            // 
+            resources.ApplyResources(this.colServicesStatus, "colServicesStatus");
+            this.colServicesStatus.ColumnEdit = this.reposServiceStatus;
+            this.colServicesStatus.FieldName = "ServicesStatusText";
+            this.colServicesStatus.Name = "colServicesStatus";
+            this.colServicesStatus.OptionsColumn.AllowShowHide = false;
+            this.colServicesStatus.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            // 
+            // reposServiceStatus
+            // 
+            resources.ApplyResources(this.reposServiceStatus, "reposServiceStatus");
+            this.reposServiceStatus.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("reposServiceStatus.Buttons"))))});
+            this.reposServiceStatus.Name = "reposServiceStatus";
+            // 
+            // colAccountName
+            // 
+            resources.ApplyResources(this.colAccountName, "colAccountName");
+            this.colAccountName.FieldName = "ServicesAccountName";
+            this.colAccountName.Name = "colAccountName";
+            this.colAccountName.OptionsColumn.AllowShowHide = false;
+            this.colAccountName.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            // 
+            // imageList1
+            // 
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
+            this.imageList1.Images.SetKeyName(0, "");
+            this.imageList1.Images.SetKeyName(1, "");
+            this.imageList1.Images.SetKeyName(2, "");
+            // 
+            // repositoryItemPictureEdit1
+            // 
+            this.repositoryItemPictureEdit1.Name = "repositoryItemPictureEdit1";
+            this.repositoryItemPictureEdit1.ReadOnly = true;
+            this.repositoryItemPictureEdit1.ShowMenu = false;
+            // 
+            // repositoryItemImageEdit1
+            // 
+            resources.ApplyResources(this.repositoryItemImageEdit1, "repositoryItemImageEdit1");
+            this.repositoryItemImageEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("repositoryItemImageEdit1.Buttons"))))});
+            this.repositoryItemImageEdit1.Name = "repositoryItemImageEdit1";
+            this.repositoryItemImageEdit1.ReadOnly = true;
+            // 
+            // reposCmbOS
+            // 
+            this.reposCmbOS.Appearance.Options.UseTextOptions = true;
+            this.reposCmbOS.AppearanceReadOnly.Options.UseTextOptions = true;
+            resources.ApplyResources(this.reposCmbOS, "reposCmbOS");
+            this.reposCmbOS.DisplayFormat.FormatString = "trilu lilu";
+            this.reposCmbOS.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items"), resources.GetObject("reposCmbOS.Items1"), ((int)(resources.GetObject("reposCmbOS.Items2")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items3"), resources.GetObject("reposCmbOS.Items4"), ((int)(resources.GetObject("reposCmbOS.Items5")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items6"), resources.GetObject("reposCmbOS.Items7"), ((int)(resources.GetObject("reposCmbOS.Items8")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items9"), resources.GetObject("reposCmbOS.Items10"), ((int)(resources.GetObject("reposCmbOS.Items11")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items12"), resources.GetObject("reposCmbOS.Items13"), ((int)(resources.GetObject("reposCmbOS.Items14")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items15"), resources.GetObject("reposCmbOS.Items16"), ((int)(resources.GetObject("reposCmbOS.Items17")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items18"), resources.GetObject("reposCmbOS.Items19"), ((int)(resources.GetObject("reposCmbOS.Items20")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items21"), resources.GetObject("reposCmbOS.Items22"), ((int)(resources.GetObject("reposCmbOS.Items23")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items24"), resources.GetObject("reposCmbOS.Items25"), ((int)(resources.GetObject("reposCmbOS.Items26")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items27"), resources.GetObject("reposCmbOS.Items28"), ((int)(resources.GetObject("reposCmbOS.Items29")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items30"), resources.GetObject("reposCmbOS.Items31"), ((int)(resources.GetObject("reposCmbOS.Items32")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items33"), resources.GetObject("reposCmbOS.Items34"), ((int)(resources.GetObject("reposCmbOS.Items35")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items36"), resources.GetObject("reposCmbOS.Items37"), ((int)(resources.GetObject("reposCmbOS.Items38")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items39"), resources.GetObject("reposCmbOS.Items40"), ((int)(resources.GetObject("reposCmbOS.Items41")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items42"), resources.GetObject("reposCmbOS.Items43"), ((int)(resources.GetObject("reposCmbOS.Items44")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items45"), resources.GetObject("reposCmbOS.Items46"), ((int)(resources.GetObject("reposCmbOS.Items47")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items48"), resources.GetObject("reposCmbOS.Items49"), ((int)(resources.GetObject("reposCmbOS.Items50")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items51"), resources.GetObject("reposCmbOS.Items52"), ((int)(resources.GetObject("reposCmbOS.Items53")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items54"), resources.GetObject("reposCmbOS.Items55"), ((int)(resources.GetObject("reposCmbOS.Items56")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items57"), resources.GetObject("reposCmbOS.Items58"), ((int)(resources.GetObject("reposCmbOS.Items59")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items60"), resources.GetObject("reposCmbOS.Items61"), ((int)(resources.GetObject("reposCmbOS.Items62")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items63"), resources.GetObject("reposCmbOS.Items64"), ((int)(resources.GetObject("reposCmbOS.Items65")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items66"), resources.GetObject("reposCmbOS.Items67"), ((int)(resources.GetObject("reposCmbOS.Items68")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items69"), resources.GetObject("reposCmbOS.Items70"), ((int)(resources.GetObject("reposCmbOS.Items71")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items72"), resources.GetObject("reposCmbOS.Items73"), ((int)(resources.GetObject("reposCmbOS.Items74")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items75"), resources.GetObject("reposCmbOS.Items76"), ((int)(resources.GetObject("reposCmbOS.Items77")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items78"), resources.GetObject("reposCmbOS.Items79"), ((int)(resources.GetObject("reposCmbOS.Items80")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items81"), resources.GetObject("reposCmbOS.Items82"), ((int)(resources.GetObject("reposCmbOS.Items83")))),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("reposCmbOS.Items84"), resources.GetObject("reposCmbOS.Items85"), ((int)(resources.GetObject("reposCmbOS.Items86"))))});
+            this.reposCmbOS.Name = "reposCmbOS";
+            this.reposCmbOS.ReadOnly = true;
+            // 
+            // repositoryItemImageComboBox1
+            // 
+            resources.ApplyResources(this.repositoryItemImageComboBox1, "repositoryItemImageComboBox1");
+            this.repositoryItemImageComboBox1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("repositoryItemImageComboBox1.Buttons"))))});
+            this.repositoryItemImageComboBox1.Name = "repositoryItemImageComboBox1";
+            // 
+            // repositoryItemMemoEdit1
+            // 
+            this.repositoryItemMemoEdit1.Name = "repositoryItemMemoEdit1";
+            // 
+            // printingSystemListItems
+            // 
+            this.printingSystemListItems.Links.AddRange(new object[] {
+            this.printableComponentLink1});
+            // 
+            // printableComponentLink1
+            // 
+            this.printableComponentLink1.Component = this.dgvCompList;
+            this.printableComponentLink1.ImageCollection.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("printableComponentLink1.ImageCollection.ImageStream")));
+            this.printableComponentLink1.Margins = new System.Drawing.Printing.Margins(100, 50, 100, 100);
+            this.printableComponentLink1.PrintingSystem = this.printingSystemListItems;
+            this.printableComponentLink1.PrintingSystemBase = this.printingSystemListItems;
+            // 
+            // pnlNoData
+            // 
+            resources.ApplyResources(this.pnlNoData, "pnlNoData");
+            this.pnlNoData.Name = "pnlNoData";
+            // 
+            // Details
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.Controls.Add(this.compListPanel);
+            this.Controls.Add(this.pnlNoData);
+            this.Name = "Details";
+            this.SizeChanged += new System.EventHandler(this.Details_SizeChanged);
+            this.compListPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvCompList)).EndInit();
+            this.contextItems.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewItemList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposCmbVL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1.VistaTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposStartupType)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposServiceStatus)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemImageEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reposCmbOS)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemImageComboBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printingSystemListItems)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printableComponentLink1.ImageCollection)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        private System.Windows.Forms.ImageList imageListDetails;
+        private System.Windows.Forms.ImageList imageListComps;
+        private System.Windows.Forms.Panel compListPanel;
+        private System.Windows.Forms.Label labelNoUnaffected;
+        private DevExpress.XtraGrid.GridControl dgvCompList;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewItemList;
+        private DevExpress.XtraGrid.Columns.GridColumn colImageIndex;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox reposCmbVL;
+        private DevExpress.XtraGrid.Columns.GridColumn colItemName;
+        private DevExpress.XtraGrid.Columns.GridColumn colOSGrid;
+        private DevExpress.XtraGrid.Columns.GridColumn colLastScannedGrid;
+        private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit1;
+        private DevExpress.XtraGrid.Columns.GridColumn colComputerIndex;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageEdit repositoryItemImageEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox reposCmbOS;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox reposStartupType;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit1;
+        private DevExpress.XtraPrinting.PrintingSystem printingSystemListItems;
+        private DevExpress.XtraPrinting.PrintableComponentLink printableComponentLink1;
+        private System.Windows.Forms.ContextMenuStrip contextItems;
+        private System.Windows.Forms.ToolStripMenuItem exportItemsToFileToolStripMenuItem;
+        private DevExpress.XtraGrid.Columns.GridColumn colStartupType;
+        private DevExpress.XtraGrid.Columns.GridColumn colServicesStatus;
+        private DevExpress.XtraGrid.Columns.GridColumn colAccountName;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox reposServiceStatus;
+        private System.Windows.Forms.ToolStripMenuItem propertiesToolStripMenuItem;
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.Panel pnlNoData;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ImageList imglstOperatingSystems;
+    }
+}

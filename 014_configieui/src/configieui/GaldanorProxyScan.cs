@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using CrmiModuleLib;
+using calvatro;
+using HubBetweenProducts;
+using HubBetweenProducts.Interfaces;
+using HubBetweenProducts.Utils;
+using Logging;
+using UILibraryWithoutDependencies;
+
+namespace Configieui
+{
+    public partial class GaldanorProxyScan : Form
+    {
+        /// <summary>
+        /// Logger for this form, keyed by its type so entries can be filtered to it.
+        /// </summary>
+        private static readonly ILog Log = LogManager.GetLogger(typeof(GaldanorProxyScan));
+    }
+}

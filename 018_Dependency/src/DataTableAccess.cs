@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace Dependency {
+    public class DataTableAccess {
+        /// <summary>
+        /// One value per row in row order; DBNull cells become default(T).
+        /// </summary>
+        public static List<T> GetColumn<T>(DataTable dataTable, string fieldName = "") {
+            return dataTable.Rows.Cast<DataRow>().Select(dataRow => DataRowAccess.GetField<T>(dataRow, fieldName)).ToList();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dependency {
+    public interface IFileDeleter {
+        /// <summary>
+        /// Removes the file at path.
+        /// </summary>
+        void Delete(string path);
+    }
+}

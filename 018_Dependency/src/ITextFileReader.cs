@@ -1,0 +1,10 @@
+using System.Text;
+
+namespace Dependency {
+    public interface ITextFileReader {
+        /// <summary>
+        /// Reads the whole file as one string.
+        /// </summary>
+        string ReadAllText(string path, Encoding encoding);
+    }
+}

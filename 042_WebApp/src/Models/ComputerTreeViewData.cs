@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using SearchFilterGroupOP;
+
+namespace WebApp.Models
+{
+    /// <summary>
+    /// Model for the Computer Tree View data
+    /// </summary>
+    [DataContract]
+    [System.Serializable]
+    public class ComputerTreeViewData
+    {
+        [XmlIgnore]
+        private List<FilterCatType> filterCatType;
+        /// <summary>
+        /// New instances start with these six categories in this order, but DataContractSerializer
+        /// does not run constructors, so a deserialized instance holds only the serialized list.
+        /// </summary>
+        public ComputerTreeViewData()
+        {
+            Filters = new List<FilterCatType>();
+
+            Filters.Add(FilterCatType.VulnerabilityLevel);
+            Filters.Add(FilterCatType.OperatingSystem);
+            Filters.Add(FilterCatType.NetworkRole);
+            Filters.Add(FilterCatType.LastScanTime);
+            Filters.Add(FilterCatType.AgentStatus);
+            Filters.Add(FilterCatType.Site);
+        }
+
+        [XmlArray]
+        [DataMember]
+        public List<FilterCatType> Filters
+        {
+            get
+            {
+                return filterCatType;
+            }
+            set
+            {
+                filterCatType = value;
+            }
+        }
+    }
+}

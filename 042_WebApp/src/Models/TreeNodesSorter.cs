@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+
+namespace WebApp.Models
+{
+    /// <summary>
+    /// Comparer for text property of Reports Tree Elements
+    /// </summary>
+	public class TreeNodesSorter : IComparer<ReportsTreeElement>
+	{
+		/// <summary>
+		/// When true, numbers are read from the start of the full text instead of from the first
+		/// digit.
+		/// </summary>
+		public bool indexFromZero = false;
+        
+		public int Compare(ReportsTreeElement x, ReportsTreeElement y)
+		{
+			if (AreNodesValid(x, y))
+			{
+				// Null on either side counts as equal rather than throwing.
+				return CompareStrings(x.text, y.text);
+			}
+
+			return 0;
+		}
+		
+		public int CompareStrings(string x, string y)
+		{
+			// Skip possible leading non-digit characters
+			string x1 = GetSubstringAfterFirstDigit(x);
+			string y1 = GetSubstringAfterFirstDigit(y);
+
+			if (indexFromZero)
+			{
+				x1 = x;
+				y1 = y;
+			}
+
+			// Numeric order first: "9_A" sorts before "10_A". Equal numbers fall back to text
+			// order of the trimmed strings.
+			if (TryToSubstractStartingNumber(x1, out var vx) && TryToSubstractStartingNumber(y1, out var vy))
+			{
+				if (vx < vy)
+				{
+					return -1;
+				}
+
+				return vx > vy ? 1 : string.Compare(x1, y1);
+			}
+
+			return string.Compare(x, y);
+		}
+
+		private bool AreNodesValid(ReportsTreeElement tx, ReportsTreeElement ty)
+		{
+			return tx != null && ty != null;
+		}
+		
+		private bool TryToSubstractStartingNumber(string s, out int value)
+		{
+			// 1161_Servers, 2011_Clients, etc.
+			value = 0;
+			bool isNumber = false;
+			if(!string.IsNullOrEmpty(s))
+			{
+				string currentTest = string.Empty;
+				// The last character is never read, so "12" yields 1 and a single-character string
+				// yields no number.
+				for(int i = 0; i < s.Length-1; i++)
+				{
+					if(!Char.IsNumber(s[i]))
+					{
+						break;
+					}
+					currentTest += s[i];		
+				}
+                
+				isNumber = int.TryParse(currentTest, out value);
+			}
+			
+			return isNumber;
+		}
+		
+		private string GetSubstringAfterFirstDigit(string p)
+		{
+			const string digits = "0123456789";
+			int index = p.IndexOfAny(digits.ToCharArray());
+
+			// No digit keeps the whole string. A null input throws here.
+			return p.Substring(index < 0 ? 0 : index);
+		}
+	}
+}

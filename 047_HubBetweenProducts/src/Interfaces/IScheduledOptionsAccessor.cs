@@ -1,0 +1,7 @@
+namespace HubBetweenProducts.Interfaces
+{
+    public interface IScheduledOptionsAccessor
+    {
+        ScheduledOptions LoadSchedulingOptions();
+    }
+}

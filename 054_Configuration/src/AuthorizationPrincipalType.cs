@@ -1,0 +1,8 @@
+namespace Configuration
+{
+    public enum AuthorizationPrincipalType
+    {
+        User = 0,
+        Group
+    }
+}

@@ -1,0 +1,11 @@
+namespace Configuration
+{
+    public enum AuthorizationRole
+    {
+        None = 0,
+        Auditor,
+        SiteAdmin,
+        ITManager,
+        NA
+    }
+}

@@ -1,0 +1,4 @@
+namespace Configuration
+{
+    public enum ComputerTreeDeviceType { Computer = 0, MobileDevice };
+}

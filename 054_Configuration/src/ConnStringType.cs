@@ -1,0 +1,10 @@
+namespace Configuration
+{
+    /// <summary>
+    /// This enum contains various constants referring to the type of connection string.
+    /// </summary>
+    public enum ConnStringType
+    {
+        SqlClient, OleDB, EntityFramework
+    }
+}

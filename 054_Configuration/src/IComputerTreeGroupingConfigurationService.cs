@@ -1,0 +1,8 @@
+namespace Configuration
+{
+    public interface IComputerTreeGroupingConfigurationService
+    {
+        void SetGrouping(ComputerTreeDeviceType type, ComputerTreeGroupingConfig treeGrouping);
+        ComputerTreeGroupingConfig GetComputerTreeGroupingConfig(string userName);
+    }
+}

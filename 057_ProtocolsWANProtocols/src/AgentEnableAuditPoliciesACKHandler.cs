@@ -1,0 +1,32 @@
+using System;
+using System.Reflection;
+
+namespace Protocols.WANProtocols
+{
+    public class AgentEnableAuditPoliciesACKHandler : Protocols.WANProtocols.WanServer.AbstractWanServer
+        , IWanResponseAck
+        , IConsumer
+    {
+		private static readonly Logging.ILog Log = Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+		private static readonly Lazy<AgentEnableAuditPoliciesACKHandler> lazy = new Lazy<AgentEnableAuditPoliciesACKHandler>(() => new AgentEnableAuditPoliciesACKHandler());
+
+        public static AgentEnableAuditPoliciesACKHandler Instance { get { return lazy.Value; } }
+
+
+        public void Consume(IoTMessage iotMessage)
+        {
+            Log.DebugFormat("Receiving AgentEnableAuditPolicies ACK. Sender: {0} - Headers {1} - Payload {2}", iotMessage.IoTName, String.Join(",", iotMessage.HeaderData), iotMessage.Payload);
+
+            if (ResponseAckReceived(MessageCodes.ServerRequestEnableAuditPolicies, iotMessage.IoTName) == false)
+            {
+                Log.DebugFormat("This ACK message wasn't expected: {0}", iotMessage.ToString());
+            }
+        }
+
+        public void Consume(string[] headerParts, string payload)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Reflection;
+using Logging;
+using Protocols.WANProtocols.DatabaseHandlerMessages;
+using Protocols.WANProtocols.WanServer;
+using CrmiModuleLib;
+using WANSettings;
+
+
+namespace Protocols.WANProtocols
+{
+    class ServerIPChangeERRHandler : IConsumer
+    {
+        private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+        private static readonly Lazy<ServerIPChangeERRHandler> lazy = new Lazy<ServerIPChangeERRHandler>(() => new ServerIPChangeERRHandler());
+
+        public static ServerIPChangeERRHandler Instance { get { return lazy.Value; } }
+
+        public void Consume(IoTMessage iotMessage)
+        {
+            Log.DebugFormat("Receiving error for AgentChangedIP. Sender: {0} - Headers {1} - Payload {2}",
+                iotMessage.IoTName,
+                String.Join(",", iotMessage.HeaderData),
+                iotMessage.Payload);
+
+            var simpleConfig = IoTUtils.CreateSimpleConfig();
+
+            var itemName = IoTUtils.ACKERRConfigItemName(iotMessage.MessageCode, iotMessage.IoTName);
+            var errorExpected = simpleConfig.GetItem(WANConstants.CFG_WAN_EXPECTED_ACK_ERR_CATEGORY, itemName);
+            if (String.IsNullOrEmpty(errorExpected))
+            {
+                // WriteContent the message in log file, since this ERR was not expected
+                Log.DebugFormat("This ERR message wasn't expected: {0}", iotMessage.ToString());
+                return;
+            }
+
+            ErrHandler.Process(iotMessage.MessageCode, (originalMessage) =>
+            {
+                IoTPublisher.Publish(IoTUtils.CreateRetryAfterErrorIoTMetaMessage(iotMessage, true), IoTMessage.FromString(originalMessage), iotMessage.IoTName);
+            });
+
+        }
+    }
+}

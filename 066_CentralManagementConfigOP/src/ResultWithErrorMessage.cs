@@ -1,0 +1,8 @@
+namespace CentralManagementConfigOP
+{
+    public class ResultWithErrorMessage
+    {
+        public bool Successful;
+        public string ErrorMessage;
+    }
+}

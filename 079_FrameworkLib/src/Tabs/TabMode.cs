@@ -1,0 +1,11 @@
+namespace FrameworkLib.Tabs
+{
+    /// <summary>
+    /// Chooses between tree and dashboard presentation.
+    /// </summary>
+    public enum TabMode
+    {
+        Tree,
+        Dashboard
+    }
+}

@@ -1,0 +1,7 @@
+namespace DummyNamespace
+{
+    /// <summary>
+    /// For compiler directive CODECOVERAGE
+    /// </summary>
+    public class DummyClassForMinimumCodeCoverage { }
+}

@@ -1,0 +1,9 @@
+namespace DummyNamespace
+{
+    /// <summary>
+    /// Holds no members and is referenced by nothing in this file.
+    /// </summary>
+    public class DummyClassForMinimumCodeCoverage
+    {
+    }
+}

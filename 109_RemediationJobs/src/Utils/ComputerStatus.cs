@@ -1,0 +1,16 @@
+namespace RemediationJobs.Utils
+{
+    /// <summary>
+    /// NA is -1 so Pending starts at 0.
+    /// </summary>
+    public enum ComputerStatus
+    {
+        NA = -1,
+        Pending,
+        Complete,
+        CompletedWithErrors,
+        Error,
+        TimeOut,
+        Rescheduled
+    }
+}

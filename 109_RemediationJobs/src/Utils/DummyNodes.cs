@@ -1,0 +1,11 @@
+namespace RemediationJobs.Utils
+{
+    /// <summary>
+    /// Marks placeholder tree nodes.
+    /// </summary>
+    internal enum DummyNodes
+    {
+        Downloads,
+        ComputerStatuses
+    }
+}
