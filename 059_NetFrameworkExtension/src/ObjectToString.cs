@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 
 namespace NetFrameworkExtension
 {
-    public class ObjectToString
+    public static class ObjectToString
     {
         /// <summary>
         /// Output looks like "Name 'Bob', Age '3'", properties first, then fields; a null member
@@ -56,7 +56,7 @@ namespace NetFrameworkExtension
             return stringBuilder.ToString();
         }
 
-        public static string ToJsonString<T>(T value)
+        public static string ToJsonString<T>(this T value)
         {
             return JsonConvert.SerializeObject(value);
         }
