@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace NorveRio
 {
-    internal partial class GFILog
+    public partial class GFILog
     {
         // Constants
         private const int GFILOG_OUTPUT_NTEVENTS = 1;	// Log to system event log
