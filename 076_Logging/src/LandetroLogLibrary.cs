@@ -40,6 +40,9 @@ namespace Logging
         }
 
         [DllImport("landetro_log.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+        public static extern bool gfilog_start_ex_w(ref UIntPtr phndl, string strRequest, string strSource, uint nLocking, string strLogFile, string strRegistryKey, uint nOutputType, uint nLogFileLimit);
+
+        [DllImport("landetro_log.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
         public static extern void gfilog_stop(uint hndl);
 
         [DllImport("landetro_log.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]

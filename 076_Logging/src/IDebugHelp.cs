@@ -1,0 +1,7 @@
+namespace Logging
+{
+    public interface IDebugHelp
+    {
+        ExistsAnd<T> Get<T>(DebugHelpID debugHelpID);
+    }
+}

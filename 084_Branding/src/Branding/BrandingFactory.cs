@@ -1,0 +1,10 @@
+namespace Branding
+{
+    public class BrandingFactory
+    {
+        public static IBranding Make()
+        {
+            return new ProductBranding();
+        }
+    }
+}
