@@ -42,7 +42,24 @@ namespace WANSettings
             PatchAgent,
             WanAgentScanResults,
             UpdateFolder,
-            WanMessagesCache
+            WanMessagesCache,
+
+            // Other names callers use for the same paths; each shares its member's entry.
+            CERTS_PATH = Certificates,
+            CERTIFICATES_PATH = Certificates,
+            CERTS_PUBLIC = Certificates,
+            CertificatesRootPath = Certificates,
+            SimpleConfigAlternateStorage = SimpleConfig,
+            CONST_WINCLIENT_PATHS_AGENT = SimpleConfig,
+            DATABASE_PATH = AgentServersConfig,
+            WANServerInstallationDir = ServersFolder,
+            LanGuardScanOrders = ServersFolder,
+            PatchAgentBinaryFolder = AgentInstallation,
+            PatchBundleDownloadFolder = PatchManagement,
+            PatchAgentBinary = PatchAgent,
+            CFG_WAN_RESULTS_DOWNLOAD_PATH = WanAgentScanResults,
+            UpdatesDir = UpdateFolder,
+            DATAFILESFORONERRORRETRIES = WanMessagesCache
         }
 
         /// <summary>
