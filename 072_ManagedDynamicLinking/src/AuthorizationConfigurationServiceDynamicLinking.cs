@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using HubBetweenProducts;
+using Branding;
 using System.Diagnostics.CodeAnalysis;
 
 namespace ManagedDynamicLinking

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using HubBetweenProducts;
+using Branding;
 using Dependency;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,5 +1,6 @@
 using System;
 using HubBetweenProducts;
+using Branding;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
 

@@ -6,7 +6,7 @@ using System.Reflection;
 namespace Branding
 {
 	/// <summary>Utilities related to modules.</summary>
-	internal class ModuleUtils
+	public class ModuleUtils
 	{
 		/// <summary>Get full path for this executing assembly file, i.e. the one containing this source code file, when compiled.</summary>
 		/// <returns>Path for containing assembly.</returns>

@@ -1,0 +1,7 @@
+namespace HubBetweenProducts
+{
+    public class SqlServerData
+    {
+        public string ServerName { get; set; }
+    }
+}
