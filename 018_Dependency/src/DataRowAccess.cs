@@ -3,12 +3,12 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Dependency {
-    public class DataRowAccess {
+    public static class DataRowAccess {
         /// <summary>
         /// Reads one cell converted to T, or default(T) when the cell is DBNull. An empty fieldName
         /// means the first column.
         /// </summary>
-        public static T GetField<T>(DataRow dataRow, string fieldName = "") {
+        public static T GetField<T>(this DataRow dataRow, string fieldName = "") {
             T result = default(T);
             if (!string.IsNullOrEmpty(fieldName) && !dataRow.IsNull(fieldName)) {
                 var columnType = dataRow.Table.Columns[fieldName].DataType;
