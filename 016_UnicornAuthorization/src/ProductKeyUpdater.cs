@@ -59,6 +59,7 @@ namespace UnicornAuthorization
 			var clientId = customerInformationProvider.ClientIdProvider.GetClientId(customerInformationProvider.AuthorizationResult.Username);
 			var authorizationClient = new AuthorizationClient(clientId);
 
+			var username = customerInformationProvider.AuthorizationResult.Username;
 			var newAuthorizationResult = await authorizationClient.CheckAndUpdateAuthorizationToken(customerInformationProvider.AuthorizationResult);
 			customerInformationProvider.AuthorizationResult = newAuthorizationResult;
 			customerInformationProvider.Save();
@@ -68,7 +69,7 @@ namespace UnicornAuthorization
 				Log.Info(new
 				{
 					Message = "AuthorizationToken is expired.",
-					Username = customerInformationProvider.AuthorizationResult.Username,
+					Username = username,
 					ProductCode = productKey
 				});
 				ModelHelper.ReturnCustomerInformation(new CustomerInformation() { UpdateStatus = ProductKeyUpdateStatus.ProductKeyAuthTokenExpired });

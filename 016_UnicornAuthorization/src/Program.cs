@@ -45,7 +45,7 @@ namespace UnicornAuthorization
 					Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(lang.Value);
 				}
 
-				if (runMode == RunMode.Normal)
+				if (runMode == RunMode.Installer)
 				{
 					Application.Run(new LicenseKeyForm());
 				}

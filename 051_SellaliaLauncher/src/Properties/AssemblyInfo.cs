@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests follow the launcher's internal website chain.
+[assembly: InternalsVisibleTo("Tests")]
