@@ -79,7 +79,7 @@ namespace Configuration
 			// Any other device type changes nothing.
 			switch (type)
 			{
-				case ComputerTreeDeviceType.Workstation:
+				case ComputerTreeDeviceType.Computer:
 					{
 						currentGroup.Grouping.ComputerGrouping = treeGrouping.Grouping.ComputerGrouping;
 						currentGroup.Grouping.ComputerAttribute = treeGrouping.Grouping.ComputerAttribute;

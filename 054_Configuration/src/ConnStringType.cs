@@ -5,6 +5,8 @@ namespace Configuration
     /// </summary>
     public enum ConnStringType
     {
-        SqlClient, OleDB, EntityFramework
+        SqlClient, OleDB, EntityFramework,
+        // Names newer callers use; both hand the string to SqlConnection or Entity Framework.
+        Db = SqlClient, OleDb = SqlClient
     }
 }
