@@ -7,7 +7,7 @@ namespace LsapiDotnet
     /// This class implements the methods for accessing the branding text
     /// string from LSAPI VC++ dll's.
     /// </summary>
-    public class BrandingLsapi
+    public partial class BrandingLsapi
     {
         /// <summary>
         /// These values are the string ids passed to the native loader and must keep their numbers

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using CentralManagementHttpClient;
+using Xunit;
+
+namespace Tests.CentralManagementHttpClient
+{
+    public class CentralManagementHttpClientTests
+    {
+        private static readonly AuthData Auth = new AuthData(@"CORP\site", "secret");
+
+        [Fact]
+        public void GetAllReadsTheServersJsonListAndNothingOnAnErrorAnswer()
+        {
+            using (var server = new LocalHttpServer(c => LocalHttpServer.Write(c, c.Request.Url.AbsolutePath.EndsWith("/ok") ? 200 : 500,
+                "[{\"Name\":\"site1\",\"ErrorDescription\":\"\",\"LastSyncTime\":\"2024-05-01T10:00:00\",\"Status\":2}]")))
+            {
+                var details = new HttpGetter().GetAll<CentralManagementRegistration_Details>(server.Url + "api/agents/ok", Auth).Single();
+
+                Assert.Equal("site1", details.Name);
+                Assert.Equal(2, details.Status);
+                Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), details.LastSyncTime);
+                Assert.Empty(new HttpGetter().GetAll<CentralManagementRegistration_Details>(server.Url + "api/agents/fail", Auth));
+            }
+        }
+
+        [Fact]
+        public void GetStringGivesContentAndInstallLanguageOrTheRefusal()
+        {
+            using (var server = new LocalHttpServer(c =>
+            {
+                if (c.Request.Headers["Authorization"] == null && c.Request.Url.Query == "?deny")
+                {
+                    LocalHttpServer.Write(c, 401, "");
+                    return;
+                }
+                c.Response.AddHeader("Install-Language-ID", "1033");
+                LocalHttpServer.Write(c, 200, "\"acknowledged\"");
+            }))
+            {
+                ResultOfGetString ok = new HttpGetter().GetStringIgnoringCertificate(server.Url + "api/centralmanagement/GetAcknowledge", Auth);
+                ResultOfGetString denied = new HttpGetter().GetString(server.Url + "api/centralmanagement/GetAcknowledge?deny", Auth);
+
+                Assert.True(ok.Successful);
+                Assert.Equal("acknowledged", ok.Content);
+                Assert.Equal("1033", ok.InstallLanguageID);
+                Assert.False(denied.Successful);
+                Assert.Equal(HttpStatusCode.Unauthorized, denied.StatusCode);
+                Assert.Null(denied.Content);
+            }
+        }
+
+        [Fact]
+        public void NoServerMakesGetStringThrowButTryGetStringAnswerUnsuccessful()
+        {
+            string url = "http://127.0.0.1:" + LocalHttpServer.FreePort() + "/api/centralmanagement/GetAcknowledge";
+
+            Assert.Throws<AggregateException>(() => new HttpGetter().GetString(url, Auth));
+            Assert.False(new HttpGetter().TryGetString(url, Auth).Successful);
+        }
+
+        [Fact]
+        public void DownloadFileSavesTheBodyOnlyOnSuccess()
+        {
+            string file = Path.GetTempFileName();
+            File.Delete(file);
+            using (var server = new LocalHttpServer(c => LocalHttpServer.Write(c, c.Request.Url.AbsolutePath.EndsWith("root.cer") ? 200 : 404, "CERT")))
+            {
+                new HttpGetter().DownloadFile(server.Url + "api/files/missing.cer", Auth, file, true);
+                Assert.False(File.Exists(file));
+
+                new HttpGetter().DownloadFile(server.Url + "api/files/root.cer", Auth, file, true);
+                Assert.Equal("CERT", File.ReadAllText(file));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void UploadRefusedByTheServerReportsTheFailure()
+        {
+            string file = Path.GetTempFileName();
+            using (var server = new LocalHttpServer(c => LocalHttpServer.Write(c, 417, "")))
+            {
+                var uploader = new FileUploader();
+
+                Assert.False(uploader.UploadFile(server.Url + "api/upload/files", file, Auth));
+                Assert.StartsWith("File upload failed (ProtocolError)", uploader.ErrorMessage);
+            }
+            File.Delete(file);
+        }
+    }
+}
