@@ -3,7 +3,6 @@ namespace CoreService
     using System.ServiceModel;
     using System.Collections.ObjectModel;
     using DataContracts;
-    using ScanResultsDatabase.DataClasses;
     using Logging;
     using ScanResultsDatabase.Queries;
     using NetFrameworkExtension;

@@ -103,7 +103,7 @@ namespace AuthenticationAndAuthorizationOP {
             // configured group, so they keep access through that group.
             if (parser.IsSameName(nameofUserOrUserGroupToDelete, currentUserAuthorizationPrincipal.Name)) {
                 var authorizationPrincipals = this.GetAuthorizationPrincipals();
-                var userGroups = authorizationPrincipals.Where(item => item.AuthType == AuthorizationPrincipalType.UserGroup.ToString()).Select(group => group.Name).ToList();
+                var userGroups = authorizationPrincipals.Where(item => item.AuthType == AuthorizationPrincipalType.Group.ToString()).Select(group => group.Name).ToList();
                 var matchingUserGroups = this.userGroupMembership.GetUserGroupsWhereUserIsMember(userAccessToken, currentUserAuthorizationPrincipal.Name, userGroups);
 
                 if (!matchingUserGroups.Any()) {
@@ -123,12 +123,12 @@ namespace AuthenticationAndAuthorizationOP {
 
             if (currentUserAuthorizationPrincipal.IsITManager) {
                 // if the authorization user to be deleted is an IT Manager and there are no other ITManagers, forbid the delete
-                if ((item.IsITManager && item.AuthType == AuthorizationPrincipalType.UserGroup.ToString() && data.AuthorizationPrincipals.Where(p => p.IsITManager).ToList().Count == 1)) {
+                if ((item.IsITManager && item.AuthType == AuthorizationPrincipalType.Group.ToString() && data.AuthorizationPrincipals.Where(p => p.IsITManager).ToList().Count == 1)) {
                     Log.InfoFormat("Current user '{0}' has IT Manager role inherited from group '{1}' that is the only IT Manager authorization defined and it can't be deleted.", currentUserAuthorizationPrincipal.Name, nameofUserOrUserGroupToDelete);
                     return AuthorizationDeleteResult.DeleteSingleITManager;
                 }
             } else {
-                if (this.GetActualRole(currentUserAuthorizationPrincipal) != AuthorizationRole.Administrator.ToString()) {
+                if (this.GetActualRole(currentUserAuthorizationPrincipal) != AuthorizationRole.SiteAdmin.ToString()) {
                     Log.InfoFormat("Current user '{0}' has role '{1}' and isn't allowed to delete any user", currentUserAuthorizationPrincipal.Name, this.GetActualRole(currentUserAuthorizationPrincipal));
                     return AuthorizationDeleteResult.InsufficientRights;
                 }
@@ -141,7 +141,7 @@ namespace AuthenticationAndAuthorizationOP {
                 // This picks target sites holding Viewer or Administrator where the current user
                 // holds a non-Administrator role. Sites the current user has no entry for do not
                 // block the delete.
-                var sites = item.Sites.Where(p => (p.Role == AuthorizationRole.Viewer.ToString() || p.Role == AuthorizationRole.Administrator.ToString()) && this.CurrentUserHasLowerRights(currentUserAuthorizationPrincipal, p.CentralManagementAgentID)).ToList().Select(s => s.CentralManagementAgentID).ToList();
+                var sites = item.Sites.Where(p => (p.Role == AuthorizationRole.Auditor.ToString() || p.Role == AuthorizationRole.SiteAdmin.ToString()) && this.CurrentUserHasLowerRights(currentUserAuthorizationPrincipal, p.CentralManagementAgentID)).ToList().Select(s => s.CentralManagementAgentID).ToList();
                 if (sites.Count > 0) {
                     Log.InfoFormat("Current user '{0}' has insufficient roles for sites '{1}' belonging to '{2}'", currentUserAuthorizationPrincipal.Name, GetItemsForLogging(sites, MAXIMUM_COUNT_ITEMS_TO_LOG), nameofUserOrUserGroupToDelete);
                     return AuthorizationDeleteResult.InsufficientRights;
@@ -194,7 +194,7 @@ namespace AuthenticationAndAuthorizationOP {
 
                 // Index 0 is the placeholder for the role of new sites, so a non-IT Manager may
                 // not grant any role for future sites. This throws if Sites is empty.
-                if (target.Sites[0].Role != AuthorizationRole.NotAuthorized.ToString()) {
+                if (target.Sites[0].Role != AuthorizationRole.None.ToString()) {
                     valid = false;
                 }
 
@@ -202,7 +202,7 @@ namespace AuthenticationAndAuthorizationOP {
                     // Real sites start at index 2, after the two placeholder entries. Each site
                     // granted any role must be one where the acting user is an Administrator.
                     for (int i = 2; i < target.Sites.Count; i++) {
-                        if (target.Sites[i].Role != AuthorizationRole.NotAuthorized.ToString() && authItem.Sites.Where(x => x.Role.Equals(AuthorizationRole.Administrator.ToString()) && x.CentralManagementAgentID == target.Sites[i].CentralManagementAgentID).ToList().Count == 0) {
+                        if (target.Sites[i].Role != AuthorizationRole.None.ToString() && authItem.Sites.Where(x => x.Role.Equals(AuthorizationRole.SiteAdmin.ToString()) && x.CentralManagementAgentID == target.Sites[i].CentralManagementAgentID).ToList().Count == 0) {
                             valid = false;
                         }
                     }
@@ -351,18 +351,18 @@ namespace AuthenticationAndAuthorizationOP {
         }
 
         public string GetActualRole(AuthorizationPrincipal authItem) {
-            string actualRole = AuthorizationRole.NotAuthorized.ToString();
+            string actualRole = AuthorizationRole.None.ToString();
             if (authItem.IsITManager) {
                 actualRole = AuthorizationRole.ITManager.ToString();
             } else {
                 // Any administrative power makes the role Administrator: registering new sites,
                 // Administrator for new sites, or Administrator on any site. Otherwise any Viewer
                 // right makes it Viewer.
-                if (authItem.CanRegisterNewSites || authItem.RoleForNewSites == AuthorizationRole.Administrator.ToString() || authItem.Sites.Where(x => x.Role == AuthorizationRole.Administrator.ToString()).ToList().Count > 0) {
-                    actualRole = AuthorizationRole.Administrator.ToString();
+                if (authItem.CanRegisterNewSites || authItem.RoleForNewSites == AuthorizationRole.SiteAdmin.ToString() || authItem.Sites.Where(x => x.Role == AuthorizationRole.SiteAdmin.ToString()).ToList().Count > 0) {
+                    actualRole = AuthorizationRole.SiteAdmin.ToString();
                 } else {
-                    if (authItem.RoleForNewSites == AuthorizationRole.Viewer.ToString() || authItem.Sites.Where(x => x.Role == AuthorizationRole.Viewer.ToString()).ToList().Count > 0) {
-                        actualRole = AuthorizationRole.Viewer.ToString();
+                    if (authItem.RoleForNewSites == AuthorizationRole.Auditor.ToString() || authItem.Sites.Where(x => x.Role == AuthorizationRole.Auditor.ToString()).ToList().Count > 0) {
+                        actualRole = AuthorizationRole.Auditor.ToString();
                     }
                 }
             }
@@ -429,7 +429,7 @@ namespace AuthenticationAndAuthorizationOP {
             AuthorizationPrincipal item = store.Load().AuthorizationPrincipals.Find(x => string.Equals(x.Name, user, StringComparison.InvariantCultureIgnoreCase));
 
             if (item != null && !item.IsITManager) {
-                foreach (Site site in item.Sites.Where(x => x.Role == AuthorizationRole.Administrator.ToString() || x.Role == AuthorizationRole.Viewer.ToString()).ToList()) {
+                foreach (Site site in item.Sites.Where(x => x.Role == AuthorizationRole.SiteAdmin.ToString() || x.Role == AuthorizationRole.Auditor.ToString()).ToList()) {
                     siteIDs.AppendFormat("'{0}',", site.CentralManagementAgentID);
                 }
 
@@ -495,7 +495,7 @@ namespace AuthenticationAndAuthorizationOP {
         }
 
         public bool UserIsMemberOfGroupWhichIsITManager(string username, IntPtr userAccessToken) {
-            var it_username_groups = GetAuthorizationPrincipals().Where(p => p.AuthType == AuthorizationPrincipalType.UserGroup.ToString() && p.IsITManager).Select(item => item.Name).ToList();
+            var it_username_groups = GetAuthorizationPrincipals().Where(p => p.AuthType == AuthorizationPrincipalType.Group.ToString() && p.IsITManager).Select(item => item.Name).ToList();
             return this.userGroupMembership.GetUserGroupsWhereUserIsMember(userAccessToken, username, it_username_groups).Any();
         }
         
@@ -504,7 +504,7 @@ namespace AuthenticationAndAuthorizationOP {
             // itself, directly or through a group.
             if (!authorizationPrincipal.IsITManager && authorizationPrincipal.CanRegisterNewSites) {
                 if (authorizationPrincipalService.IsAuthorizationPrincipalOfUser(authorizationPrincipal, userWhichUploaded) || this.IsUserMemberOfAuthorizationPrincipalForGroup(authorizationPrincipal, authorizedUserGroupsWhereUserIsMember)) {
-                    return AuthorizationRole.Administrator.ToString();
+                    return AuthorizationRole.SiteAdmin.ToString();
                 }
             }
 
@@ -512,13 +512,13 @@ namespace AuthenticationAndAuthorizationOP {
         }
 
         private bool IsUserMemberOfAuthorizationPrincipalForGroup(AuthorizationPrincipal authorizationPrincipal, List<string> authorizedUserGroupsWhereUserIsMember) {
-            return authorizationPrincipal.AuthType == AuthorizationPrincipalType.UserGroup.ToString() && authorizedUserGroupsWhereUserIsMember.Contains(authorizationPrincipal.Name, StringComparer.InvariantCultureIgnoreCase);
+            return authorizationPrincipal.AuthType == AuthorizationPrincipalType.Group.ToString() && authorizedUserGroupsWhereUserIsMember.Contains(authorizationPrincipal.Name, StringComparer.InvariantCultureIgnoreCase);
         }
         
         private bool ShouldAddSiteToAuthorizationPrincipalInXml(AuthorizationPrincipal authorizationPrincipal, int centralManagementAgentID) {
             // Only non-IT Managers whose role for new sites is Viewer or Administrator receive new
             // sites. IT Managers need no per-site entry.
-            var returnValue = !authorizationPrincipal.IsITManager && (authorizationPrincipal.RoleForNewSites == AuthorizationRole.Viewer.ToString() || authorizationPrincipal.RoleForNewSites == AuthorizationRole.Administrator.ToString());
+            var returnValue = !authorizationPrincipal.IsITManager && (authorizationPrincipal.RoleForNewSites == AuthorizationRole.Auditor.ToString() || authorizationPrincipal.RoleForNewSites == AuthorizationRole.SiteAdmin.ToString());
             var sitesContainsSiteToAdd = authorizationPrincipal.Sites.Exists(site => site.CentralManagementAgentID == centralManagementAgentID);
 
             return returnValue && !sitesContainsSiteToAdd;
@@ -526,7 +526,7 @@ namespace AuthenticationAndAuthorizationOP {
 
         private bool CurrentUserHasLowerRights(AuthorizationPrincipal authItem, int targetCentralManagementAgentID) {
             // Get the list of roles for the current user for the specific site
-            return authItem.Sites.Where(s => s.CentralManagementAgentID == targetCentralManagementAgentID && s.Role != AuthorizationRole.Administrator.ToString()).ToList().Count > 0;
+            return authItem.Sites.Where(s => s.CentralManagementAgentID == targetCentralManagementAgentID && s.Role != AuthorizationRole.SiteAdmin.ToString()).ToList().Count > 0;
         }
 
         private string GetCentralManagementAgentIdsForLogging(List<Site> sites) {
@@ -538,7 +538,7 @@ namespace AuthenticationAndAuthorizationOP {
         }
 
         private List<AuthorizationPrincipal> GetAuthorizationPrincipalsForUserGroupsWhereUserIsMember(string username, IntPtr userAccessToken, AuthorizationData authorizationData) {
-            var userGroups = authorizationData.AuthorizationPrincipals.Where(x => x.AuthType == AuthorizationPrincipalType.UserGroup.ToString());
+            var userGroups = authorizationData.AuthorizationPrincipals.Where(x => x.AuthType == AuthorizationPrincipalType.Group.ToString());
             var authorizedUserGroupsWhereUserIsMember = this.GetAuthorizedUserGroupsWhereUserIsMember(username, userAccessToken, authorizationData);
             // The membership match here is case-sensitive, unlike the case-insensitive group match
             // used when adding sites.
@@ -546,7 +546,7 @@ namespace AuthenticationAndAuthorizationOP {
         }
 
         private List<string> GetAuthorizedUserGroupsWhereUserIsMember(string username, IntPtr userAccessToken, AuthorizationData authorizationData) {
-            var userGroups = authorizationData.AuthorizationPrincipals.Where(x => x.AuthType == AuthorizationPrincipalType.UserGroup.ToString()).Select(group => group.Name).ToList();
+            var userGroups = authorizationData.AuthorizationPrincipals.Where(x => x.AuthType == AuthorizationPrincipalType.Group.ToString()).Select(group => group.Name).ToList();
 
             return this.userGroupMembership.GetUserGroupsWhereUserIsMember(userAccessToken, username, userGroups);
         }
