@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Text.RegularExpressions;
+using Branding;
+using HubBetweenProducts;
+using HubBetweenProducts.Interfaces;
+using SearchOP;
+using Xunit;
+
+namespace Tests.SearchOP
+{
+    /// <summary>
+    /// Runs on the branded index folder, template and settings file under the product folder, and
+    /// registers the scan database in the process-wide container.
+    /// </summary>
+    [Collection("IocContainer")]
+    public class SearchOPTests : IDisposable
+    {
+        /// <summary>
+        /// Scan N is computer N's; its missing patch names CVE-2021-000N and the shared CVE-2021-1000.
+        /// </summary>
+        private class ScanDatabase : BaseGenericDBConnection, IGenericDbConnection
+        {
+            DataSet IGenericDbConnection.GetDataSet(string sqlQuery, params OleDbParameter[] parameters)
+            {
+                var id = long.Parse(Regex.Match(sqlQuery, @"\]\s?=\s?(\d+)").Groups[1].Value);
+                var table = new DataTable();
+                if (sqlQuery.Contains("[Scans]"))
+                    Fill(table, "CreatedOn,ComputerID,OS,Name,IP", DateTime.Now, id, "Windows", "PC" + id, "");
+                else if (sqlQuery.Contains("[OverviewCategory]"))
+                    Fill(table, "ResultsCategoryName,ScanIDOfActualResults", "MissingPatches", id);
+                else if (sqlQuery.Contains("FROM [Patches] WHERE [ScanID]=" + id))
+                    Fill(table, "PatchID,ScanID,References", 10 * id, id, $"<References><ref type='CVE' id='CVE-2021-000{id}'/><ref type='CVE' id='CVE-2021-1000'/></References>");
+                var dataSet = new DataSet();
+                dataSet.Tables.Add(table);
+                return dataSet;
+            }
+
+            private static void Fill(DataTable table, string columns, params object[] values)
+            {
+                var names = columns.Split(',');
+                for (int i = 0; i < names.Length; i++)
+                    table.Columns.Add(names[i], values[i].GetType());
+                table.Rows.Add(values);
+            }
+        }
+
+        private static readonly string ProductFolder = BrandingFactory.Make().GetString(BrandingID.Websites_Path);
+        private readonly string template = Path.Combine(ProductFolder, "Templates", "searchtransformation.xml");
+        private readonly string disabledSwitch = Path.Combine(ProductFolder, "fulltextsearch.xml");
+        private readonly SearchIndexManager manager;
+
+        public SearchOPTests()
+        {
+            IocContainer.Register<IGenericDbConnection, ScanDatabase>();
+            Directory.CreateDirectory(Path.GetDirectoryName(template));
+            File.WriteAllText(template, "<tables><table name='Patches' category='MissingUpdates'><fields><field name='PatchID' primaryKey='1'/><field name='ScanID'/><field name='References'/></fields></table></tables>");
+            manager = new SearchIndexManager();
+            manager.EmptyIndex();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(disabledSwitch);
+            manager.EmptyIndex();
+            File.Delete(template);
+        }
+
+        [Fact]
+        public void ScansAreIndexedFoundAndRemovedWithTheirComputer()
+        {
+            manager.AddToIndex("<Items><Item Type='ScanID'>1</Item></Items>");
+            manager.AddToIndex("<Items><Item Type='ScanID'>2</Item></Items>");
+
+            string found = new Index().Search("CVE-2021-1000");
+            Assert.Contains("<CountOfMatchingDocuments>2</CountOfMatchingDocuments>", found);
+            Assert.Contains("<ComputerName><![CDATA[PC1]]></ComputerName>", found);
+            Assert.Contains("<Category><![CDATA[MissingUpdates]]></Category>", found);
+            Assert.Contains("<CountOfMatchingDocuments>1</CountOfMatchingDocuments>", new Index().Search("CVE-2021-0002"));
+
+            manager.RemoveFromIndex("<Items><Item Type='ComputerID'>1</Item></Items>");
+
+            found = new Index().Search("CVE-2021-1000");
+            Assert.Contains("<CountOfMatchingDocuments>1</CountOfMatchingDocuments>", found);
+            Assert.Contains("<ComputerID><![CDATA[2]]></ComputerID>", found);
+            Assert.DoesNotContain("CVE-2021-0001", found);
+        }
+
+        [Fact]
+        public void TheSettingsFileSwitchesIndexMaintenanceOffButNotSearch()
+        {
+            manager.AddToIndex("<Items><Item Type='ScanID'>1</Item></Items>");
+            File.WriteAllText(disabledSwitch, "");
+
+            manager.EmptyIndex();
+            manager.RemoveFromIndex("<Items><Item Type='ComputerID'>1</Item></Items>");
+
+            Assert.Contains("<CountOfMatchingDocuments>1</CountOfMatchingDocuments>", new Index().Search("CVE-2021-0001"));
+        }
+    }
+}
