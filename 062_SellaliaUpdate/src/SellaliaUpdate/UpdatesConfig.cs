@@ -218,10 +218,10 @@ namespace SellaliaUpdate
                     bsVal = package.Version;
                     break;
                 case "check":
-                    bsVal = package.LastCheckDate.ToString();
+                    bsVal = package.LastCheckDate;
                     break;
                 case "download":
-                    bsVal = package.LastUpdateDate.ToString();
+                    bsVal = package.LastUpdateDate;
                     break;
             }
         }
