@@ -78,7 +78,7 @@ namespace WuaChecker
                 result.WuaResponseResult = new WuaResponseResult { value = true };
                 result.lansswuaclientresponse = new LanssWuaClientResponse
                 {
-                    Updates = new List<WuaChecker.Xml.Update>()
+                    Updates = new List<global::WuaChecker.Xml.Update>()
                 };
                 // A failure on one update is logged and skipped, so the remaining updates are
                 // still written.
@@ -93,7 +93,7 @@ namespace WuaChecker
 
                         // IsInstalled is stored as 0 or 1 rather than a boolean so the attribute
                         // reads as a number.
-                        var update = new WuaChecker.Xml.Update
+                        var update = new global::WuaChecker.Xml.Update
                         {
                             IsInstalled = searchUpdate.IsInstalled ? 1 : 0,
                             UpdateID = searchUpdate.Identity.UpdateID,
