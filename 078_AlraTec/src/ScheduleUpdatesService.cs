@@ -117,6 +117,7 @@ namespace AlraTec
             {
                 RemoveSchedulerJob();
                 isJobRegistered = false;
+                currentTriggerExpression = null;
             }
         }
         
