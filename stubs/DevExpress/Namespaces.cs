@@ -1,0 +1,26 @@
+// Stand-in for DevExpress WinForms (no registry serves it): namespaces the callers import but take nothing from.
+namespace DevExpress { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.LookAndFeel.Design { internal static class NamespaceMarker { } }
+namespace DevExpress.Skins { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraSplashScreen { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraTabbedMdi { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraWizard { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Painters { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Base.Drawing { internal static class NamespaceMarker { } }
+namespace DevExpress.Printing.ExportHelpers { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Export.Text { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Export.Imaging { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraTreeList.StyleFormatConditions { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Printing { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Preview { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Localization { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.Filtering { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.BarCode.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Menu { internal static class NamespaceMarker { } }
