@@ -49,7 +49,7 @@ namespace NotificationOP
 
         public void CreateAllUserGroupRows()
         {
-            var authorizationPrincipals = authorizationData.AuthorizationPrincipals.FindAll(x => x.AuthType == AuthorizationPrincipalType.USER_GROUP.ToString());
+            var authorizationPrincipals = authorizationData.AuthorizationPrincipals.FindAll(x => x.AuthType == AuthorizationPrincipalType.Group.ToString());
 
             // Refreshes the domain cache from the table first, so domains already in the database
             // keep their existing IDs instead of getting new rows.
@@ -73,7 +73,7 @@ namespace NotificationOP
 
         public void CreateAllUserRows()
         {
-            var authorizationPrincipals = authorizationData.AuthorizationPrincipals.FindAll(x => x.AuthType == AuthorizationPrincipalType.USER.ToString());
+            var authorizationPrincipals = authorizationData.AuthorizationPrincipals.FindAll(x => x.AuthType == AuthorizationPrincipalType.User.ToString());
 
             entityFrameworkCommands.GetAll<CmsUserDomain>().ForEach(row =>
             {

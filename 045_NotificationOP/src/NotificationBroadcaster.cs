@@ -92,11 +92,11 @@ namespace NotificationOP
             }
 
             // Any principal with at least auditor role on this site, admins included, qualifies.
-            var authorizationPrincipalsForSites = this.authorizationData.AuthorizationPrincipals.Where(item => this.authorizationPrincipalService.HasAuthorizationRoleGreaterOrEqualForCma(item, centralManagementAgentID, AuthorizationRole.AUDITOR)).ToList();
+            var authorizationPrincipalsForSites = this.authorizationData.AuthorizationPrincipals.Where(item => this.authorizationPrincipalService.HasAuthorizationRoleGreaterOrEqualForCma(item, centralManagementAgentID, AuthorizationRole.Auditor)).ToList();
 
-            List<string> userGroupAdminOrAuditor = authorizationPrincipalsForSites.Where(x => x.AuthType == AuthorizationPrincipalType.USER_GROUP.ToString())
+            List<string> userGroupAdminOrAuditor = authorizationPrincipalsForSites.Where(x => x.AuthType == AuthorizationPrincipalType.Group.ToString())
                 .Select(item => item.Name).ToList();
-            List<string> userAdminOrAuditor = authorizationPrincipalsForSites.Where(x => x.AuthType == AuthorizationPrincipalType.USER.ToString())
+            List<string> userAdminOrAuditor = authorizationPrincipalsForSites.Where(x => x.AuthType == AuthorizationPrincipalType.User.ToString())
                 .Select(item => item.Name).ToList();
             List<string> usersInUserGroups = new List<string>();
 
@@ -116,8 +116,8 @@ namespace NotificationOP
             // IT managers receive console-wide notifications whatever their site roles.
             var authorizationPrincipalsITManagers = this.authorizationData.AuthorizationPrincipals.Where(x => x.IsITManager).ToList();
 
-            List<string> userGroupITManager = authorizationPrincipalsITManagers.Where(x => x.AuthType == AuthorizationPrincipalType.USER_GROUP.ToString()).Select(item => item.Name).ToList();
-            List<string> userITManager = authorizationPrincipalsITManagers.Where(x => x.AuthType == AuthorizationPrincipalType.USER.ToString()).Select(item => item.Name).ToList();
+            List<string> userGroupITManager = authorizationPrincipalsITManagers.Where(x => x.AuthType == AuthorizationPrincipalType.Group.ToString()).Select(item => item.Name).ToList();
+            List<string> userITManager = authorizationPrincipalsITManagers.Where(x => x.AuthType == AuthorizationPrincipalType.User.ToString()).Select(item => item.Name).ToList();
             List<string> usersInUserGroups = new List<string>();
 
             foreach (var usergroupName in userGroupITManager)

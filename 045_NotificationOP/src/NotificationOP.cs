@@ -295,11 +295,11 @@ namespace NotificationOP
             NotificationBroadcaster broadcaster = new NotificationBroadcaster(this.sqlGateway);
             bool isItManager = authorizationPrincipal.IsITManager;
             AuthorizationPrincipalService authorizationPrincipalService = new AuthorizationPrincipalService();
-            // Only sites where the user holds at least the Controller role are passed to the
+            // Only sites where the user holds at least the Auditor role are passed to the
             // broadcast.
             List<int> sites =
                 authorizationPrincipalService
-                .GetSitesWithRoleGreaterOrEqual(authorizationPrincipal, AuthorizationRole.Controller)
+                .GetSitesWithRoleGreaterOrEqual(authorizationPrincipal, AuthorizationRole.Auditor)
                 .Select(site => site.CentralManagementAgentID)
                 .ToList();
 

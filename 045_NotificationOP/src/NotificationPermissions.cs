@@ -30,9 +30,9 @@ namespace NotificationOP
             {
                 if (site.CentralManagementAgentID == centralManagementAgentID)
                 {
-                    // Only the limited-admin role on the matching site permits deletion; auditors
+                    // Only the site-admin role on the matching site permits deletion; auditors
                     // on that site cannot.
-                    if (site.Role == AuthorizationRole.LIMITED_ADMIN.ToString())
+                    if (site.Role == AuthorizationRole.SiteAdmin.ToString())
                     {
                         return true;
                     }

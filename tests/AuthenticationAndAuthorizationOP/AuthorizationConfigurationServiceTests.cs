@@ -11,6 +11,7 @@ namespace Tests.AuthenticationAndAuthorizationOP
     /// <summary>
     /// Each test writes the product's authorization.xml beside the binaries and removes it after.
     /// </summary>
+    [Collection("authorization.xml")]
     public class AuthorizationConfigurationServiceTests : IDisposable
     {
         private static AuthorizationPrincipal Principal(string name, AuthorizationPrincipalType type, bool itManager, string roleForNewSites, params (int id, AuthorizationRole role)[] sites)
