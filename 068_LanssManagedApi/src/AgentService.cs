@@ -2,6 +2,7 @@ using CrmiModuleLib;
 using Dependency;
 using HubBetweenProducts;
 using LanssApiLib;
+using computer = DataContracts.computer;
 using Logging;
 using Newtonsoft.Json;
 using NetFrameworkExtension;

@@ -37,7 +37,7 @@ namespace LanssManagedApi
         /// <param name="computer">Information about the computer to be used.</param>
         /// <param name="cacheDirectory">Local cache Directory</param>
         /// <returns></returns>
-        [OperationContract]
+        [OperationContract(Name = "SetAsRelayWithCacheDirectory")]
         bool SetAsRelay(computer computer, string cacheDirectory);
     }
 }

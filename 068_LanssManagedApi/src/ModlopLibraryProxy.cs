@@ -33,8 +33,8 @@ namespace LanssManagedApi
             int yearQuant = 0, yearTillEval = 0;
             int reserved = 0;
             int computerCount = 0;
-            UnmanagedLibraries.ModlopLibrary.ProcessDataEx(licenseKey, ref dayQuant, ref dayTillEval, ref monthQuant, ref monthTillEval,
-                ref yearQuant, ref yearTillEval, ref reserved, ref computerCount);
+            UnmanagedLibraries.ModlopLibrary.ProcessDataEx(licenseKey, out dayQuant, out dayTillEval, out monthQuant, out monthTillEval,
+                out yearQuant, out yearTillEval, out reserved, out computerCount);
             return dayTillEval;
         }
 
