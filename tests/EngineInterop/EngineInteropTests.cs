@@ -11,6 +11,7 @@ namespace Tests.EngineInterop
     /// The engine's configuration objects as the console uses them, the product's string API
     /// through LsapiDotnet, and the licence check. The engine's storage goes to a folder of its own.
     /// </summary>
+    [Collection("EngineData")]
     public class EngineInteropTests : IDisposable
     {
         const string Key = "00000000-0000-0000-0000-000000000000";

@@ -16,6 +16,7 @@ namespace Tests.LanssManagedApi
     /// The managed API's services on the engine's configuration stand-in (kept in a folder of its
     /// own) and the licence stand-ins, which refuse.
     /// </summary>
+    [Collection("EngineData")]
     public class LanssManagedApiTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "lanssapi-" + Guid.NewGuid().ToString("N"));

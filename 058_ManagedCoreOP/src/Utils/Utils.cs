@@ -12,9 +12,29 @@ namespace Utils
     {
         private static readonly Branding.IBranding branding = Branding.BrandingFactory.Make();
 
-        private static string GetDataDir()
+        public static string GetDataDir()
         {
             return branding.GetString(Branding.BrandingID.BI_ProductDataDirPath);
+        }
+
+        public static string GetDataDirRaw()
+        {
+            return GetDataDir().TrimEnd('\\', '/');
+        }
+
+        public static string GetDataCacheDir()
+        {
+            return GetDataDir() + "Cache\\";
+        }
+
+        public static string GetDataOperationalLogsDir()
+        {
+            return GetDataDir() + "OperationalLogs\\";
+        }
+
+        public static string GetDataTemplatesDir()
+        {
+            return GetDataDir() + "Templates\\";
         }
 
         public static string GetDataGraphicsDir()
@@ -37,7 +57,17 @@ namespace Utils
             return GetDataDir() + "Reports\\";
         }
 
+        public static string GetMainAppDir()
+        {
+            return GetAppDir("Path");
+        }
+
         public static string GetAgentAppDir()
+        {
+            return GetAppDir("AgentPath");
+        }
+
+        private static string GetAppDir(string valueName)
         {
             string agentAppDir = string.Empty;
             try
@@ -45,7 +75,7 @@ namespace Utils
                 // Registry.GetValue returns null when the key is missing, and null plus "\\" gives
                 // just "\\", so a missing key yields a lone backslash rather than an empty string.
                 // Any exception leaves the empty string.
-                agentAppDir = Microsoft.Win32.Registry.GetValue(Microsoft.Win32.Registry.LocalMachine + @"\" + branding.GetString(Branding.BrandingID.BI_ProductRegistryKey), "AgentPath", "") + "\\";
+                agentAppDir = Microsoft.Win32.Registry.GetValue(Microsoft.Win32.Registry.LocalMachine + @"\" + branding.GetString(Branding.BrandingID.BI_ProductRegistryKey), valueName, "") + "\\";
             }
             catch (Exception)
             {

@@ -51,9 +51,15 @@ namespace CrmiModuleLib
 
         void Load()
         {
+            cursors.Clear();
+            Read();
+        }
+
+        /// <summary>Takes the values from the storage file, as another object may have written it.</summary>
+        void Read()
+        {
             map.Clear();
             order.Clear();
-            cursors.Clear();
             try
             {
                 XElement root = File.Exists(path) ? XDocument.Load(path).Root : null;
@@ -100,6 +106,7 @@ namespace CrmiModuleLib
             string s = value is bool b ? (b ? "1" : "0")
                 : value is DateTime d ? d.ToString("o", CultureInfo.InvariantCulture)
                 : Convert.ToString(value, CultureInfo.InvariantCulture);
+            if (!buffered) Read();
             Put(s, key);
             if (!buffered) Commit();
         }
@@ -107,6 +114,7 @@ namespace CrmiModuleLib
         /// <summary>Drops the key and everything stored below it.</summary>
         protected void Remove(params string[] key)
         {
+            if (!buffered) Read();
             string k = string.Join(Sep.ToString(), key);
             foreach (string x in order.Where(x => x == k || x.StartsWith(k + Sep)).ToList())
             {
@@ -119,6 +127,7 @@ namespace CrmiModuleLib
         /// <summary>Renames a child of the key, keeping everything stored below it.</summary>
         protected void Rename(string from, string to, params string[] key)
         {
+            if (!buffered) Read();
             string p = key.Length == 0 ? "" : string.Join(Sep.ToString(), key) + Sep;
             for (int i = 0; i < order.Count; i++)
             {
