@@ -21,7 +21,8 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox, ISupportInitialize
     {
         void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
-        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+        public TextEdit() { Properties = Registrator.EditorRegistrationInfo.Default.CreateRepositoryItem(EditorTypeName) as RepositoryItemTextEdit ?? new RepositoryItemTextEdit(); }
+        public RepositoryItemTextEdit Properties { get; }
         public virtual string EditorTypeName => "TextEdit";
         protected ViewInfo.BaseEditViewInfo ViewInfo { get { var vi = Properties.CreateViewInfo(); vi.Bounds = ClientRectangle; vi.EditValue = EditValue; vi.ContentRect = ClientRectangle; return vi; } }
         public object EditValue { get => Text; set => Text = Convert.ToString(value); }

@@ -138,7 +138,7 @@ namespace ManagedCoreUI.XtraGridHelpers
 
 					if (fileChoice.ShowDialog() == DialogResult.OK)
 					{
-						var fontFamily = HubBetweenProducts.PrintingUtils.GetAppropriateFontFamily();
+						var fontFamily = Utils.PrintingUtils.GetAppropriateFontFamily();
 
 						if (fontFamily == null)
 						{

@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting.Control;
-using HubBetweenProducts;
+using Utils;
 using Logging;
 
 namespace ManagedCoreUI.XtraGridHelpers

@@ -1,7 +1,7 @@
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using HubBetweenProducts;
+using Utils;
 using System;
 using System.Drawing;
 using System.Reflection;
