@@ -22,7 +22,7 @@ namespace DorvalixWinService
         {
             InitializeComponent();
 
-            this.services = new List<IService>();
+            this.services = new List<IService> { new WindowsUsersCacheService.WindowsUsersCacheWinServicePlugin() };
 
             // Hosts are built here, so a bad WCF configuration for any of them makes the
             // constructor throw before OnStart.
