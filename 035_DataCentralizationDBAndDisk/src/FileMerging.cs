@@ -8,7 +8,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using Branding;
 using DataCentralizationDBAndDisk.DBToDisk;
-using HubBetweenProducts.DataSyncUtils;
+using static HubBetweenProducts.DataSyncUtils;
 using Logging;
 using PayloadType = HubBetweenProducts.DataSyncUtils.PayloadType;
 

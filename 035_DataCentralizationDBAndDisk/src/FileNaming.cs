@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
-using HubBetweenProducts.DataSyncUtils;
+using static HubBetweenProducts.DataSyncUtils;
 
 namespace DataCentralizationDBAndDisk
 {

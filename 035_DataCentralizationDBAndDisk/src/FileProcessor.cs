@@ -1,7 +1,7 @@
 namespace DataCentralizationDBAndDisk
 {
     using global::Dependency;
-    using global::HubBetweenProducts.DataSyncUtils;
+    using static global::HubBetweenProducts.DataSyncUtils;
     using Logging;
     using System;
     using System.Collections.Generic;
@@ -108,18 +108,18 @@ namespace DataCentralizationDBAndDisk
        
         private Tuple<List<string>, List<string>> SplitRemainingFilesAndDeleteAllFiles(List<string> files)
         {
-            List<string> remaing = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType != PayloadType.DELETEALL)).ToList();
+            List<string> remaing = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType != PayloadType.DeleteAll)).ToList();
 
-            List<string> deleteAll = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType == PayloadType.DELETEALL)).ToList();
+            List<string> deleteAll = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType == PayloadType.DeleteAll)).ToList();
 
             return new Tuple<List<string>, List<string>>(remaing, deleteAll);
         }
 
         private Tuple<List<string>, List<string>> SplitRemainingFilesAndDeleteComputerFiles(List<string> files)
         {
-            List<string> allButDeleteComputerFiles = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType != PayloadType.DELETECOMPUTER)).ToList();
+            List<string> allButDeleteComputerFiles = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType != PayloadType.DeleteComputer)).ToList();
 
-            List<string> deleteComputerFiles = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType == PayloadType.DELETECOMPUTER)).ToList();
+            List<string> deleteComputerFiles = files.Where(file => (this.fileNaming.GetFilenameParts(file).PayloadType == PayloadType.DeleteComputer)).ToList();
 
             return new Tuple<List<string>, List<string>>(allButDeleteComputerFiles, deleteComputerFiles);
         }
@@ -294,19 +294,19 @@ namespace DataCentralizationDBAndDisk
 
         private string GetNewestDeleteAllFilename(List<string> files)
         {
-            return files.FirstOrDefault(file => GetPayloadType(file) == PayloadType.DELETEALL);
+            return files.FirstOrDefault(file => GetPayloadType(file) == PayloadType.DeleteAll);
         }
 
         private string GetNewestDeleteComputerFilename(List<string> files)
         {
-            return files.FirstOrDefault(file => GetPayloadType(file) == PayloadType.DELETECOMPUTER);
+            return files.FirstOrDefault(file => GetPayloadType(file) == PayloadType.DeleteComputer);
         }
 
         private string GetNewestFullComputerFilename(List<string> files)
         {
-            // A full-computer file is a DATA payload whose name contains "._xm"; any other DATA
+            // A full-computer file is a Full payload whose name contains "._xm"; any other Full
             // file does not count.
-            return files.FirstOrDefault(file => file.Contains("._xm") && GetPayloadType(file) == PayloadType.DATA);
+            return files.FirstOrDefault(file => file.Contains("._xm") && GetPayloadType(file) == PayloadType.Full);
         }
 
         private List<string> SortByCreationTimeDesc(List<string> files)

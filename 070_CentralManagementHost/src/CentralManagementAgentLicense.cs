@@ -51,7 +51,7 @@ namespace CentralManagementHost
                 int startingDays;
                 ModlopLibrary.ProcessData(licenseKey, out startingDays);
                 int demoADomains = 0, siteAdomains = 0, demoBDomains = 0, siteBdomains = 0, userDomains = 0, moduleintegrate = 0, hubserver = 0, siemintegration = 0;
-                ModlopLibrary.ProcessDataEx(licenseKey, ref demoADomains, ref siteAdomains, ref demoBDomains, ref siteBdomains, ref userDomains, ref moduleintegrate, ref hubserver, ref siemintegration);
+                ModlopLibrary.ProcessDataEx(licenseKey, out demoADomains, out siteAdomains, out demoBDomains, out siteBdomains, out userDomains, out moduleintegrate, out hubserver, out siemintegration);
                 // For example 30 from siteAdomains and 12 starting days gives an expiry 18 days
                 // from now; a negative result puts the date in the past.
                 int expirationDays = siteAdomains - startingDays;

@@ -9,7 +9,7 @@ using CentralManagementHttpClient;
 using Configuration;
 using Dependency;
 using HubBetweenProducts;
-using HubBetweenProducts.DataSyncUtils;
+using static HubBetweenProducts.DataSyncUtils;
 using Logging;
 using NetFrameworkExtension;
 using ScanResultsDatabase.EntityFramework;
@@ -58,8 +58,8 @@ namespace CentralManagementHost
                 CentralManagementAgentUid = new Guid(centralManagement.CentralManagementAgentUid),
                 Name = centralManagement.Site.Name,
                 Location = centralManagement.Site.Location,
-                Latitude = centralManagement.Site.Latitude,
-                Longitude = centralManagement.Site.Longitude,
+                Latitude = (double)centralManagement.Site.Latitude,
+                Longitude = (double)centralManagement.Site.Longitude,
                 Description = centralManagement.Site.Description,
                 InstallationID = installationID,
                 EditTimeStamp = centralManagement.Site.EditTimeStamp

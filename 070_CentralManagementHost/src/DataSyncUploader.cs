@@ -5,7 +5,7 @@ using System.Reflection;
 using Configuration;
 using Dependency;
 using HubBetweenProducts;
-using HubBetweenProducts.DataSyncUtils;
+using static HubBetweenProducts.DataSyncUtils;
 using HubBetweenProducts.Interfaces;
 using Logging;
 using CentralManagementHttpClient;
@@ -55,7 +55,7 @@ namespace CentralManagementHost
 
             var mergedFullDataDict = fileProcessor.MergeAndSaveFilesByType(unmergedFiles, PayloadType.Full, forceSend);
             var mergedDifferentialDataDict = fileProcessor.MergeAndSaveFilesByType(unmergedFiles, PayloadType.Differential, forceSend);
-            var mergedDifferentialDeletionDataDict = fileProcessor.MergeAndSaveFilesByType(unmergedFiles, PayloadType.DifferentialDeletion, forceSend);
+            var mergedDifferentialDeletionDataDict = fileProcessor.MergeAndSaveFilesByType(unmergedFiles, PayloadType.AfterDeployment, forceSend);
             
             foreach (var fileFilesPair in mergedFullDataDict.Union(mergedDifferentialDataDict).ToDictionary(k => k.Key, v => v.Value).Union(mergedDifferentialDeletionDataDict).ToDictionary(k => k.Key, v => v.Value))
             {

@@ -12,14 +12,8 @@ using Branding;
 using Dependency;
 using System.Data;
 using NetFrameworkExtension;
-using ScanResultsDatabase.ScanResults;
-using ScanResultsDatabase.Trends;
-using ScanResultsDatabase.Statistics;
-using ScanResultsDatabase.Settings;
-using DataCentralizationDBAndDisk.DataCentralization;
 using HubBetweenProducts;
 using Configuration;
-using ScanResultsDatabase.Queries.Alerts;
 using CentralManagementHttpClient;
 
 

@@ -57,7 +57,7 @@ namespace DataCentralizationDBAndDisk.DBToDisk
         public void PutCompleteComputer(long computerID, long scanID = 0)
         {
             Log.DebugFormat(">> computerID {0} scanID {1}", computerID, scanID);
-            var dbToXml = InitializeDBToXml(computerID, scanID, DataSyncUtils.PayloadType.Computer);
+            var dbToXml = InitializeDBToXml(computerID, scanID, DataSyncUtils.PayloadType.Full);
             PutCompleteComputer(dbToXml);
             var hashGenerator = new ActualAndSentHashGenerator(sqlGateway, computerID);
             hashGenerator.UpdateSentHashForComputerBasedTables();
@@ -67,7 +67,7 @@ namespace DataCentralizationDBAndDisk.DBToDisk
         public void PutDifferentialComputer(long computerID, long scanID)
         {
             Log.DebugFormat(">> computerID {0} scanID {1}", computerID, scanID);
-            var dbToXml = InitializeDBToXml(computerID, scanID, DataSyncUtils.PayloadType.DifferentialComputer);
+            var dbToXml = InitializeDBToXml(computerID, scanID, DataSyncUtils.PayloadType.Differential);
             PutDifferentialComputer(dbToXml);
             var hashGenerator = new ActualAndSentHashGenerator(sqlGateway, computerID);
             hashGenerator.UpdateSentHashForComputerBasedTables();
@@ -81,7 +81,7 @@ namespace DataCentralizationDBAndDisk.DBToDisk
         public void PutDeleteAllComputers(string centralManagementAgentUid) 
         {
             Log.DebugFormat(">> centralManagementAgentUid {0}", centralManagementAgentUid);
-            var filenameWithoutExtension = GetFilenameWithoutExtension(centralManagementAgentUid, DateTime.Now, DateTime.Now, DataSyncUtils.PayloadType.DeleteAllComputers);
+            var filenameWithoutExtension = GetFilenameWithoutExtension(centralManagementAgentUid, DateTime.Now, DateTime.Now, DataSyncUtils.PayloadType.DeleteAll);
             CreateArchiveWithEmptyFile(filenameWithoutExtension);
             fileProcessor.DeleteSupersededFiles("*.*");
             Log.DebugFormat("<< centralManagementAgentUid {0}", centralManagementAgentUid);
@@ -117,7 +117,7 @@ namespace DataCentralizationDBAndDisk.DBToDisk
         public void PutDeployments(long computerID, int deploymentID, long scansID, int deploymentsID)
         {
             Log.DebugFormat(">> deploymentsID {0}", deploymentsID);
-            var dbToXml = InitializeDBToXml(computerID, 0, DataSyncUtils.PayloadType.Deployment, deploymentsID);
+            var dbToXml = InitializeDBToXml(computerID, 0, DataSyncUtils.PayloadType.AfterDeployment, deploymentsID);
             dbToXml.PutDeployment(deploymentID, scansID, deploymentsID);
             SaveScanData(dbToXml);
             var hashGenerator = new ActualAndSentHashGenerator(sqlGateway, computerID);

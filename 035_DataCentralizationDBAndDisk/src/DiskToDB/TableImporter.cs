@@ -618,7 +618,7 @@ namespace DataCentralizationDBAndDisk.DiskToDB
                         List<List<OleDbParameter>> tableValues = this.GetCentralManagementAgentTableValues(datasetNode, "CentralManagementAgent", primaryKey.Name,
                             out centralManagementAgentUid, out installationID, out editTimeStamp, out siteName);
 
-                        if (new CentralManagementAgentTable(this.sqlGateway).FindSite(centralManagementAgentUid, ref existingSiteId, ref existingSiteName) && siteName != existingSiteName)
+                        if (new CentralManagementAgentTable(this.sqlGateway).FindSite(centralManagementAgentUid, out existingSiteId, out existingSiteName) && siteName != existingSiteName)
                         {
                             Log.InfoFormat("Site name for id '{0}' is changed from '{1}' into '{2}'", existingSiteId, existingSiteName, siteName);
                         }

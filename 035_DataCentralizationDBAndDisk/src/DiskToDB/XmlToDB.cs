@@ -9,7 +9,7 @@ using NString;
 using ManagedDynamicLinking;
 using ScanResultsDatabase.Queries;
 using HubBetweenProducts;
-using HubBetweenProducts.DataSyncUtils;
+using static HubBetweenProducts.DataSyncUtils;
 
 namespace DataCentralizationDBAndDisk.DiskToDB
 {
@@ -385,15 +385,15 @@ namespace DataCentralizationDBAndDisk.DiskToDB
         //Different for full, differential and deployment payloads
         private ResultOfPickupFile ImportOnce()
         {
-            if (dataCentralizationTransferDetails.PayloadType == PayloadType.FullPayload)
+            if (dataCentralizationTransferDetails.PayloadType == PayloadType.Full)
             {
 			    return ImportFullComputerXml();
             }
-            if (PayloadType.DifferentialPayload == dataCentralizationTransferDetails.PayloadType)
+            if (PayloadType.Differential == dataCentralizationTransferDetails.PayloadType)
             {
                 return ImportDifferentialComputerXml();
             }
-            if (PayloadType.DeploymentPayload == dataCentralizationTransferDetails.PayloadType)
+            if (PayloadType.AfterDeployment == dataCentralizationTransferDetails.PayloadType)
             {
                 return ImportDeploymentComputerXml();
             }
