@@ -21,11 +21,11 @@ namespace ResultComparisonService
                 {
                     if (ComparisonCategory.MissingSecurityUpdates == comparisonCategory || ComparisonCategory.MissingNonSecurityUpdates == comparisonCategory)
                     {
-                        resultsCategoryName = ResultsCategoryName.MissingUpdates;
+                        resultsCategoryName = ResultsCategoryName.MissingPatches;
                     }
                     else if (ComparisonCategory.InstalledSecurityUpdates == comparisonCategory || ComparisonCategory.InstalledNonSecurityUpdates == comparisonCategory)
                     {
-                        resultsCategoryName = ResultsCategoryName.InstalledUpdates;
+                        resultsCategoryName = ResultsCategoryName.InstalledPatches;
                     }
                 }
             }

@@ -332,7 +332,7 @@ namespace ResultComparisonService
             // The column list must match the order of values produced by
             // GetPartForAddRowInTableOverviewComparison.
             string queryInsert = "INSERT INTO [OverviewComparison] ([ScanID], [PreviousScanID], [DeploymentsID], [ComputerID], [Timestamp], [ResultsCategoryName], [Type], [Title], [Text], [ScanIDWithResults], [PreviousScanIDWithResults], [DeploymentID]) VALUES ";
-            queryInsert += insertQuery.GetPartForAddRowInTableOverviewComparison(scanID, 0, 0, computerID, timestamp, ResultsCategoryName.Computers, DetailedComparisonType.ANewComputerHasBeenDiscovered, title, text, scanID, 0, 0);
+            queryInsert += insertQuery.GetPartForAddRowInTableOverviewComparison(scanID, 0, 0, computerID, timestamp, ResultsCategoryName.ComputerInformation, DetailedComparisonType.ANewComputerHasBeenDiscovered, title, text, scanID, 0, 0);
             // Strips the trailing comma, CR, LF and spaces that the value part ends with.
             genericDbConnection.ExecuteNonQuery(queryInsert.TrimEnd(",\r\n ".ToCharArray()));
         }
