@@ -114,7 +114,7 @@ namespace Reports
             string retVal = string.Empty;
             try
             {
-                Subreports.GsUtilsBase.GetGroupingText(GroupingTextDictionary, parameters, groupLevel, out retVal);
+                Subreports.GsUtilsBase.GetGroupingText(GroupingTextDictionary, parameters, groupLevel, ref retVal);
             }
             catch (Exception ex)
             {

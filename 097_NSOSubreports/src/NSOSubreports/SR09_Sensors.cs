@@ -130,7 +130,7 @@ namespace NSOSubreports
                 chart.Series[1].Points.Add(new DevExpress.XtraCharts.SeriesPoint("level1", nTotalCompsCount - nCompsCount));
 
                 // Set sensor state
-                if (TriStateSensor.NoData == sensorState)
+                if (TriStateSensor.Disabled == sensorState)
                 {
                     picture.Image = Reports.Properties.Resources.sensorNA;
                     mainLabel.ForeColor = CONST_COLOR_NA;
