@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ExportOptionsDialogs.Common;
 
 namespace PatchAutodownloadOptionsUI
 {
