@@ -23,7 +23,7 @@ namespace DataCentralizationMonitor {
             // new Guid throws if the uid string is not a valid GUID; the caller only checks that
             // it is non-empty.
             var centralManagementAgent = new EntityFrameworkCommands(sqlGateway).GetFirst<CentralManagementAgent>(row => row.CentralManagementAgentUid == new Guid(resultOfPickupFile.CentralManagementAgentUid));
-            authorizationConfigurationService.AddSiteIfMissingToAuthorizationPrincipals(centralManagementAgent.CentralManagementAgentID, resultOfPickupFile.EvletroUser);
+            authorizationConfigurationService.AddSiteIfMissingToAuthorizationPrincipals(centralManagementAgent.CentralManagementAgentID, resultOfPickupFile.LanssUser);
         }
     }
 }

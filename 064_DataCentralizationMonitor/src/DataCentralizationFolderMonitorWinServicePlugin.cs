@@ -145,7 +145,7 @@ namespace DataCentralizationMonitor
                 var siteName = GetSiteName(sqlGateway, siteId);
                 centralManagementAgentTable.SetSyncErrorMessage(string.Format(Resources.IDS_SiteSyncOlderThanXDays, 7), siteId);
                 var notificationText = string.Format(Resources.IDS_DataCentralizationNotification_LastSyncOlderThanXDays, siteName, 7);
-                var notification = new Notification() {CentralManagementAgentID = siteId, SiteName = siteName, Message = notificationText, Level = NotificationLevel.Error, Type = NotificationType.DataCentralizationSyncError};
+                var notification = new Notification() {CentralManagementAgentID = siteId, SiteName = siteName, Message = notificationText, Level = NotificationLevel.Error, Type = NotificationType.DATA_CENTRALIZATION_OLDER_THAN_DAYS};
                 var notificationService = new NotificationService();
                 notificationService.AddNotification(notification, true);
             }

@@ -4,7 +4,7 @@ using System.Reflection;
 using DataCentralizationDBAndDisk;
 using DataCentralizationDBAndDisk.DiskToDB;
 using Dependency;
-using HubBetweenProducts.DataSyncUtils;
+using static HubBetweenProducts.DataSyncUtils;
 using Logging;
 using ManagedDynamicLinking;
 
@@ -46,7 +46,7 @@ namespace DataCentralizationMonitor
                     var resultOfPickupFile = diskToDB.PickupFile(fileName);
                     // A null result means nothing usable was imported, and all follow-up calls are
                     // skipped.
-                    if (resultOfPickupFile!=null && resultOfPickupFile.PayloadType == PayloadType.ComputerHierarchy) {
+                    if (resultOfPickupFile!=null && resultOfPickupFile.PayloadType == PayloadType.Full) {
                         NotifyUserSessionManagement(resultOfPickupFile);
                     }
                     // Without an agent uid the site cannot be resolved, so authorization and

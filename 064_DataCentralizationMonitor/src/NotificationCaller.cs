@@ -46,7 +46,7 @@ namespace DataCentralizationMonitor {
             // be read from a missing record.
             CentralManagementAgent centralManagementAgent = centralManagementAgentTable.GetByUid(resultOfPickupFile.CentralManagementAgentUid);
             string notificationText = string.Format(Resources.IDS_NewSiteAdded, centralManagementAgent.Name);
-            var notification = new Notification() { Level = NotificationLevel.Info, Type = NotificationType.DataCentralizationSiteAdded, SiteName = centralManagementAgent.Name, Message = notificationText };
+            var notification = new Notification() { Level = NotificationLevel.Info, Type = NotificationType.NEW_CENTRAL_MANAGEMENT_AGENT, SiteName = centralManagementAgent.Name, Message = notificationText };
                 notificationService.AddNotification(notification, true);
 
             //If we've added a notification, update our list of existing agent uids.
