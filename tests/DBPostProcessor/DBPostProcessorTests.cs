@@ -7,7 +7,7 @@ using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
 using ManagedCoreOP;
 using ManagedDynamicLinking;
-using Tests.ResultComparisonService;
+using ScanResultsDb = Tests.ResultComparisonService.ScanResultsDb;
 using Xunit;
 using PostProcessor = DBPostProcessor.DBPostProcessor;
 
