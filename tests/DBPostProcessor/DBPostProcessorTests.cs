@@ -7,12 +7,13 @@ using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
 using ManagedCoreOP;
 using ManagedDynamicLinking;
-using ScanResultsDb = Tests.ResultComparisonService.ScanResultsDb;
 using Xunit;
 using PostProcessor = DBPostProcessor.DBPostProcessor;
 
 namespace Tests.DBPostProcessor
 {
+    using ScanResultsDb = Tests.ResultComparisonService.ScanResultsDb;
+
     [Collection("IocContainer")]
     public class DBPostProcessorTests : IDisposable
     {
