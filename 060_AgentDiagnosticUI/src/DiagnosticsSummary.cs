@@ -12,6 +12,7 @@ using System.Drawing;
 using CrmiModuleLib;
 using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
+using Table = DevExpress.XtraRichEdit.API.Native.Table;
 
 namespace AgentDiagnosticUI
 {
@@ -81,7 +82,7 @@ namespace AgentDiagnosticUI
 
                 switch (result.RecType)
                 {
-                    case RecurrenceType.Daily:
+                    case RecurrenceType.DAILY:
                         int days = 0;
                         // The day period is returned through a ref argument, so days keeps 0 if
                         // the call leaves it untouched.
@@ -89,7 +90,7 @@ namespace AgentDiagnosticUI
                         result.Daily.period = days;
                         break;
 
-                    case RecurrenceType.Weekly:
+                    case RecurrenceType.WEEKLY:
                         int repeat = 0;
                         string weekDays = string.Empty;
                         agentReccurence.GetRecurrenceWeekly(out repeat, out weekDays);
@@ -97,14 +98,14 @@ namespace AgentDiagnosticUI
                         result.Weekly.days = weekDays;
                         break;
 
-                    case RecurrenceType.MonthlyExactDay:
+                    case RecurrenceType.MONTHLY_EXACT_DAY:
                         int day = 0;
                         int exactday = 0;
                         agentReccurence.GetRecurrenceMonthlyExactDay(ref day, ref exactday);
                         result.MonthlyExactDay.day = day;
                         result.MonthlyExactDay.period = exactday;
                         break;
-                    case RecurrenceType.MonthlyDayOf:
+                    case RecurrenceType.MONTHLY_ORDINAL_DAY:
                         int ordinal = 0;
                         int dayname = 0;
                         int repety = 0;

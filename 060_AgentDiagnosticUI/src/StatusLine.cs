@@ -31,7 +31,7 @@ namespace AgentDiagnosticUI
             
         }
  
-        public StatusLine(RichEditControl richEditControl, DocumentPosition position, string text, Font font, Color foreColor, string imageFile, float leftIndent, float rightIndent)
+        public StatusLine(RichEditControl richEditControl, DocumentPosition position, string text, Font font, Color foreColor, string imageFile, float leftIndent, float rightIndent = 0.0f)
         {
             _richEditControl = richEditControl;
             Text = text;
