@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using ManagedCoreOP;
 
 //to get carefull when using the data member because of the alignment.
 namespace LanguardFramework
@@ -18,12 +19,6 @@ namespace LanguardFramework
 
 	namespace Communication
 	{
-		/// <summary>
-		/// NA is -1. The remaining values count up from 0, so their order is part of the exchanged
-		/// data.
-		/// </summary>
-		public enum ScanStatusType { NA = -1, ScanStarted, ScanEnded, AgentStatusChanged, NewComputerAdded, ComputerNotOnline, AgentScanEnded };
-
 		struct ScanStatusBuffer
 		{
 			public int nComputerID;

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using CRMIMODULELib;
 using NorveRio;
 using Utils;
+using ManagedCoreOP.Utils;
 
 namespace LanguardFramework
 {

@@ -116,10 +116,9 @@ namespace LanguardFramework
             {
                 string sPath = "";
 
-                sPath = Process.GetCurrentProcess().MainModule.FileName;
-                // Removes "\<exe name>" from the full module path to leave its folder. It would
-                // also strip the same text anywhere else in the path.
-                sPath = sPath.Replace(@"\" + Process.GetCurrentProcess().MainModule.ModuleName, "");
+                // The folder of the program that started the console: the native host's folder,
+                // or under Mono (whose process module is the runtime) the start assembly's.
+                sPath = Application.StartupPath;
 
                 return sPath;
             }

@@ -16,7 +16,7 @@ namespace LanguardFramework
     /// <summary>
     /// The application object. Started by the native host through Start.
     /// </summary>
-    class Program : CalvaTro.FormApplication<ProductInformation>
+    partial class Program : CalvaTro.FormApplication<ProductInformation>
     {
         /// <summary>
         /// Entry points exported by the native proxy DLL and used by the start and exit sequence.
@@ -53,8 +53,9 @@ namespace LanguardFramework
         private static int Start(string strParams)
         {
             // Sets the thread to STA for Windows Forms and COM; this only has effect if the thread
-            // has not yet entered an apartment.
-            Thread.CurrentThread.SetApartmentState(ApartmentState.STA);
+            // has not yet entered an apartment; a thread already in STA is left as it is.
+            if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
+                Thread.CurrentThread.SetApartmentState(ApartmentState.STA);
             LANDETROLog.InitializeLogging("languarddll", "appframework");
             LANDETROLog.LogInfo("Application is starting...");
 

@@ -11,7 +11,7 @@ using Microsoft.Win32;
 
 using NorveRio;
 using Utils;
-using ModLib;
+using ManagedCoreOP.Utils;
 using LsapiDotnet;
 using CalvaTro;
 using LanguardFramework.Communication;

@@ -7,6 +7,7 @@ namespace CommonUtils.Recurrency
 	using System.Timers;
 
 	using CalvaTro;
+	using HubBetweenProducts.Interfaces;
 	using NorveRio;
 	using CommonUtils.ScheduleControl;
 	using System.Globalization;

@@ -3,7 +3,7 @@ using System.Linq;
 
 using CommonUtils.ScheduleControl;
 using System.Xml.Serialization;
-using CommonUtils.Globalization;
+using HubBetweenProducts.Interfaces;
 using NorveRio;
 
 namespace CommonUtils.Recurrency

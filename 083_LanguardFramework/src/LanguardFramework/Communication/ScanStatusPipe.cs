@@ -6,6 +6,7 @@ using System.ComponentModel;
 using LsapiDotnet;
 using NorveRio;
 using CalvaTro;
+using ManagedCoreOP;
 
 
 namespace LanguardFramework.Communication
@@ -157,7 +158,7 @@ namespace LanguardFramework.Communication
                         if (type >= ScanStatusType.ScanProfileChanged)
                         {
                             Framework.SendRequest("Framework",                          // szSender: string
-                                                  Utils.Mod_Config_ManageAgents.Path,   // szModId: string
+                                                  ManagedCoreOP.Utils.Mod_Config_ManageAgents.Path,   // szModId: string
                                                   "RefreshLiveStatus",                  // szAction: string
                                                   false,                                // waitProcessToFinish: bool
                                                   false,                                // responseRequired: bool
@@ -190,7 +191,7 @@ namespace LanguardFramework.Communication
 
                             //Enviar mensagem para paigne de jobs
                             Framework.SendRequest("Framework",                          // szSender: string
-                                                  Utils.Mod_Action_Activity_Remediations.Path,                            // szModId: string
+                                                  ManagedCoreOP.Utils.Mod_Action_Activity_Remediations.Path,                            // szModId: string
                                                   "RefreshRemediationJobs",             // szAction: string
                                                   false,                                // waitProcessToFinish: bool
                                                   false,                                // responseRequired: bool
@@ -204,7 +205,7 @@ namespace LanguardFramework.Communication
                         {
                             //Enviar mensagem para o ouutro modulo
                             Framework.SendRequest("Framework",                          // szSender: string
-                                                  Utils.Mod_Action_Activity_Scans.Path, // szModId: string
+                                                  ManagedCoreOP.Utils.Mod_Action_Activity_Scans.Path, // szModId: string
                                                   "RefreshLiveStatus",                  // szAction: string
                                                   false,                                // waitProcessToFinish: bool
                                                   false,                                // responseRequired: bool
