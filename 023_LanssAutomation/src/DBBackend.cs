@@ -17,7 +17,7 @@ namespace LanssAutomation
 
             ConnectionAttributesStorer attributesStorer = new ConnectionAttributesStorer();
             DBBackendChanger changer = new DBBackendChanger(
-                newDatabaseBackend, DBChangeForcedOptions.ForceDeleteRecreate,
+                newDatabaseBackend, DBChangeForcedOptions.DeleteRecreateDB,
                 new MssqlPrimitive(newDatabaseBackend), dataSyncDatabaseName, attributesStorer, ProductType.LANScout, false);
             return changer.Change();
         }

@@ -18,6 +18,21 @@ namespace ProductSpecificHubPlug.Implementation
             scanResultsEntities = ScanResultsEntitiesFactory.Make(databaseBackend.GetString(ConnStringType.OleDb));
         }
 
+        // The activity is kept in the ReportActivity table, not in a log file.
+        public void GetLogs(out List<ScheduledActivityLog> logs)
+        {
+            logs = new List<ScheduledActivityLog>();
+        }
+
+        public void ClearLogs()
+        {
+        }
+
+        public DateTime GetLogFileTimestamp()
+        {
+            return DateTime.MinValue;
+        }
+
         public void AddActivityLog(ScheduledActivityType logLevel, ScheduledActivityEventType eventType, string schedRepID, string schedRepName, string logDescr)
         {
         }
