@@ -18,6 +18,8 @@ namespace DorvalixWinService
             DorvalixInstSqlLibrary.RegisterCrashHandler();
 
             Log.Info(">> Service started.");
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IGenericDbConnection, LanssProductSpecificHubPlug.Implementation.GenericDbConnection>();
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IProductDirectories, LanssProductSpecificHubPlug.Implementation.ProductDirectories>();
 
             try
             {

@@ -22,7 +22,7 @@ namespace DorvalixWinService
         {
             InitializeComponent();
 
-            this.services = new List<IService> { new WindowsUsersCacheService.WindowsUsersCacheWinServicePlugin() };
+            this.services = new List<IService> { new WindowsUsersCacheService.WindowsUsersCacheWinServicePlugin(), new DataCentralizationMonitor.DataCentralizationFolderMonitorWinServicePlugin() };
 
             // Hosts are built here, so a bad WCF configuration for any of them makes the
             // constructor throw before OnStart.
