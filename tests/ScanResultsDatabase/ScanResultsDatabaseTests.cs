@@ -13,9 +13,13 @@ namespace Tests.ScanResultsDb
 {
     public class ScanResultsDatabaseTests
     {
-        static ScanResultsDatabaseTests()
+        /// <summary>
+        /// No SQL Server here: EF is told the server version instead of asking the server. Run when
+        /// the test assembly loads, before any test uses EF.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void TellEntityFrameworkTheServerVersion()
         {
-            // No SQL Server here: EF is told the server version instead of asking the server.
             DbConfiguration.Loaded += (sender, e) => e.ReplaceService<IManifestTokenResolver>((resolver, key) => new SqlServer2008Token());
         }
 
