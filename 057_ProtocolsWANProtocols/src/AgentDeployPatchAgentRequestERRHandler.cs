@@ -1,6 +1,5 @@
 using System.Reflection;
 using Logging;
-using Protocols.WANProtocols.DatabaseHandlerMessages;
 using Protocols.WANProtocols.WanServer;
 using System;
 

@@ -571,7 +571,9 @@ namespace Protocols.WANProtocols
                         if (ipAddressInformation.Address.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ipAddressInformation.Address))
                         {
                             string localIp = ipAddressInformation.Address.ToString();
-                            string localNetwork = GetNetworkCIDR(GetPrefix(localIp, ipAddressInformation.PrefixLength), ipAddressInformation.PrefixLength);
+                            // Counted from the mask: Mono does not implement PrefixLength.
+                            int prefixLength = ipAddressInformation.IPv4Mask.GetAddressBytes().Sum(b => Convert.ToString(b, 2).Count(c => c == '1'));
+                            string localNetwork = GetNetworkCIDR(GetPrefix(localIp, prefixLength), prefixLength);
 
                             IpInfo ipInfo = new IpInfo
                             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Logging;
-using MessageLibrary;
 using Newtonsoft.Json;
 using System.Text;
 using CrmiModuleLib;

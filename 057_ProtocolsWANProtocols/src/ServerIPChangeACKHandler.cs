@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using Logging;
-using Protocols.WANProtocols.DatabaseHandlerMessages;
 using Protocols.WANProtocols.WanServer;
 using CrmiModuleLib;
 using WANSettings;

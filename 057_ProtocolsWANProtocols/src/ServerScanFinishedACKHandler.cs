@@ -1,11 +1,9 @@
-using Protocols.WANProtocols.DatabaseHandlerMessages;
 using Protocols.WANProtocols.WanServer;
 using Newtonsoft.Json;
 using CrmiModuleLib;
 using System;
 using WANSettings;
 using static Protocols.WANProtocols.AgentCreateScanJob;
-using Protocols.WANProtocols.LoggingObjectSerializable;
 using System.Reflection;
 using Logging;
 

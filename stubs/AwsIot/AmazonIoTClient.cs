@@ -3,6 +3,7 @@
 // account's things and jobs in this process (no network). Only the members the callers use.
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using Amazon.IoT.Model;
@@ -10,7 +11,20 @@ using Amazon.Runtime;
 
 namespace Amazon.IoT
 {
-    public class AmazonIoTClient
+    public interface IAmazonIoT
+    {
+        DescribeThingResponse DescribeThing(string thingName);
+        Task<CreateJobResponse> CreateJobAsync(CreateJobRequest request, CancellationToken cancellationToken = default(CancellationToken));
+        Task<CancelJobResponse> CancelJobAsync(CancelJobRequest request, CancellationToken cancellationToken = default(CancellationToken));
+    }
+
+    /// <summary>The client's settings; the region names the account's endpoint, which is not reached.</summary>
+    public class AmazonIoTConfig
+    {
+        public RegionEndpoint RegionEndpoint { get; set; }
+    }
+
+    public class AmazonIoTClient : IAmazonIoT
     {
         private const string ArnPrefix = "arn:aws:iot:local::";
         private static readonly object sync = new object();
@@ -21,6 +35,10 @@ namespace Amazon.IoT
         public AmazonIoTClient(AWSCredentials credentials)
         {
             this.credentials = credentials ?? throw new ArgumentNullException(nameof(credentials));
+        }
+
+        public AmazonIoTClient(AWSCredentials credentials, AmazonIoTConfig config) : this(credentials)
+        {
         }
 
         public CreateThingResponse CreateThing(CreateThingRequest request)
@@ -59,11 +77,30 @@ namespace Amazon.IoT
                         if (!things.ContainsValue(target)) throw new ResourceNotFoundException(string.Format("Target {0} cannot be found.", target));
                     if (!jobIds.Add(request.JobId)) throw new ResourceAlreadyExistsException(string.Format("Job {0} already exists.", request.JobId));
                 }
-                return Task.FromResult(new CreateJobResponse { JobId = request.JobId, JobArn = ArnPrefix + "job/" + request.JobId, Description = request.Description });
+                return Task.FromResult(new CreateJobResponse { JobId = request.JobId, JobArn = ArnPrefix + "job/" + request.JobId, Description = request.Description, HttpStatusCode = HttpStatusCode.OK });
             }
             catch (Exception e)
             {
                 return Task.FromException<CreateJobResponse>(e);
+            }
+        }
+
+        /// <summary>A cancelled job is no longer the account's; an unknown one is not found.</summary>
+        public Task<CancelJobResponse> CancelJobAsync(CancelJobRequest request, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            try
+            {
+                credentials.GetCredentials();
+                lock (sync)
+                {
+                    if (request.JobId == null || !jobIds.Remove(request.JobId))
+                        throw new ResourceNotFoundException(string.Format("Job {0} cannot be found.", request.JobId));
+                }
+                return Task.FromResult(new CancelJobResponse { JobId = request.JobId, JobArn = ArnPrefix + "job/" + request.JobId, HttpStatusCode = HttpStatusCode.OK });
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<CancelJobResponse>(e);
             }
         }
     }

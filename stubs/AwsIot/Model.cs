@@ -9,6 +9,7 @@ namespace Amazon.IoT.Model
     public class CreateThingResponse { public string ThingName { get; set; } public string ThingArn { get; set; } }
     public class DescribeThingResponse { public string ThingName { get; set; } public string ThingArn { get; set; } }
     public class PresignedUrlConfig { public string RoleArn { get; set; } }
+    public class TimeoutConfig { public long InProgressTimeoutInMinutes { get; set; } }
 
     public class CreateJobRequest
     {
@@ -17,13 +18,26 @@ namespace Amazon.IoT.Model
         public List<string> Targets { get; set; }
         public string Document { get; set; }
         public PresignedUrlConfig PresignedUrlConfig { get; set; }
+        public TimeoutConfig TimeoutConfig { get; set; }
     }
 
-    public class CreateJobResponse
+    public class CreateJobResponse : AmazonWebServiceResponse
     {
         public string JobId { get; set; }
         public string JobArn { get; set; }
         public string Description { get; set; }
+    }
+
+    public class CancelJobRequest
+    {
+        public string JobId { get; set; }
+        public bool Force { get; set; }
+    }
+
+    public class CancelJobResponse : AmazonWebServiceResponse
+    {
+        public string JobId { get; set; }
+        public string JobArn { get; set; }
     }
 
     public class InvalidRequestException : AmazonServiceException { public InvalidRequestException(string message) : base(message) { } }

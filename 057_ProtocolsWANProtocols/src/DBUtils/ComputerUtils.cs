@@ -38,7 +38,7 @@ namespace Protocols.WANProtocols.DBUtils
             try
             {
                 var databaseGateway = CreateSqlGateway();
-                var wandGroupName = SpecialComputerTreeNodeHelper.GetDisplayName(SpecialComputerTreeNode.WAN);
+                var wandGroupName = SpecialComputerTreeNodeHelper.GetDisplayName(SpecialComputerTreeNode.RemoteAgentsID);
                 string query = "SELECT * FROM ComputerGroup WHERE Name = ? AND IsInvisible = 1";
                 System.Data.DataSet ds = databaseGateway.GetDataSet(query, new OleDbParameter[] { new OleDbParameter("Name", wandGroupName ?? string.Empty) });
                 if (ds.Tables[0].Rows.Count == 0)
