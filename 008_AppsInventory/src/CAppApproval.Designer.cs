@@ -47,7 +47,7 @@ namespace AppsInventory
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.repositoryItemDateEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.repositoryItemHyperLinkEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
-            this.linkLblInfoValidation = new CommonUtils.AutoLinkLabel();
+            this.linkLblInfoValidation = new ManagedCoreUI.AutoLinkLabel();
             this.btnConfigure = new System.Windows.Forms.Button();
             this.btnFind = new System.Windows.Forms.Button();
             this.textBoxFind = new System.Windows.Forms.TextBox();
@@ -735,7 +735,7 @@ namespace AppsInventory
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem mniConfigureApp;
         private System.Windows.Forms.ToolStripMenuItem mniRemoveApp;
-        private CommonUtils.AutoLinkLabel linkLblInfoValidation;
+        private ManagedCoreUI.AutoLinkLabel linkLblInfoValidation;
         private System.Windows.Forms.ImageList imageList1;
         private DevExpress.XtraGrid.GridControl dgvItems;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewItemList;

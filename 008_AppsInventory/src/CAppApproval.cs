@@ -10,6 +10,7 @@ using System.Threading;
 
 using CalvaTro;
 using CalvaTro.UI;
+using LsapiDotnet;
 
 namespace AppsInventory
 {
@@ -120,7 +121,7 @@ namespace AppsInventory
 
         public override bool OnContextHelp()
         {
-            Utils.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
+            ManagedCoreOP.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
             return true;
         }
 

@@ -578,7 +578,7 @@ namespace AutoUninstallValidation
         //-------------------------------------------------------------------------
         private void linkLabelHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Utils.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
+            ManagedCoreOP.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
         }
 
         //-------------------------------------------------------------------------

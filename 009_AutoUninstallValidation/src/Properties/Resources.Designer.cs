@@ -1,0 +1,42 @@
+namespace AutoUninstallValidation.Properties {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("AutoUninstallValidation.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static string IDS_Version {
+            get { return ResourceManager.GetString("IDS_Version", resourceCulture); }
+        }
+
+        internal static string IDS_Publisher {
+            get { return ResourceManager.GetString("IDS_Publisher", resourceCulture); }
+        }
+
+        internal static System.Drawing.Bitmap ScheduledScan48x48 {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("ScheduledScan48x48", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap _555x66_TopBar {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("_555x66_TopBar", resourceCulture))); }
+        }
+    }
+}
