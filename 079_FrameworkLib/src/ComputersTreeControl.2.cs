@@ -10,35 +10,31 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraTreeList.Nodes;
 using FrameworkLib.Communication;
-using FrameworkLib.DataSets;
 using FrameworkLib.Utils;
 using FrameworkLib.Utils.Enums;
 using NorveRio;
 using CalvaTro;
-using languard;
-using LanguardFramework;
-using LanguardFramework.Communication;
-using LSAPIDotNet;
+using ManagedCoreOP;
 using FrameworkLib.Data;
 using DevExpress.Data;
 using Utils;
 using CommonUtils;
 using DevExpress.Utils;
-using ReporterOP;
+using SelectionChangedEventArgs = FrameworkLib.Communication.SelectionChangedEventArgs;
 
 namespace FrameworkLib
 {
     public partial class ComputersTreeControl : XtraUserControl, Communication.IComputerTree
     {
-        public void ProcessScanStatusMessage(LanguardFramework.Communication.ScanStatusType statusType, int computerID)
+        public void ProcessScanStatusMessage(ScanStatusType statusType, int computerID)
         {
             WorkTask newTask = new WorkTask(Utils.Enums.WorkType.ProcessScanStatusMessage, statusType, computerID);
-            // IgnoreScanRefresh drops everything except OverFound, while IgnoreNewComputers drops
-            // only OverFound. Ignored tasks are logged and never queued, so they are lost for
+            // IgnoreScanRefresh drops everything except NewComputerAdded, while IgnoreNewComputers drops
+            // only NewComputerAdded. Ignored tasks are logged and never queued, so they are lost for
             // good.
             if (refreshVerbosity == RefreshVerbosity.IgnoreAll
-                || (refreshVerbosity == RefreshVerbosity.IgnoreScanRefresh && statusType != ScanStatusType.OverFound)
-                || (refreshVerbosity == RefreshVerbosity.IgnoreNewComputers && statusType == ScanStatusType.OverFound))
+                || (refreshVerbosity == RefreshVerbosity.IgnoreScanRefresh && statusType != ScanStatusType.NewComputerAdded)
+                || (refreshVerbosity == RefreshVerbosity.IgnoreNewComputers && statusType == ScanStatusType.NewComputerAdded))
             {
                 NorveRio.LANDETROLog.LogInfo("Ignoring task {0}...", newTask);
                 return;
@@ -111,7 +107,7 @@ namespace FrameworkLib
         /// <param name="statusType">The status type.</param>
         /// <param name="computerID">The computer ID.</param>
         /// <returns></returns>
-        private ASSMResult ApplyScanStatusMessage(LanguardFramework.Communication.ScanStatusType statusType, int computerID)
+        private ASSMResult ApplyScanStatusMessage(ScanStatusType statusType, int computerID)
         {
             // Any failure, or a status that nothing matches, returns DoNothing. Exceptions are
             // logged and swallowed, so the caller never sees them.
@@ -131,7 +127,7 @@ namespace FrameworkLib
                 switch (statusType)
                 {
 
-                    case ScanStatusType.ScanBegin:
+                    case ScanStatusType.ScanStarted:
                         #region Scan begin
 
                         //First check if we have it in the tree.
@@ -190,19 +186,19 @@ namespace FrameworkLib
                                 }
                             }
 
-                            if (ComputerAffectsCurrentSelection(scanTE) && (ae != null))
-                                ae(this, new EventArgs());
+                            if (ComputerAffectsCurrentSelection(scanTE) && (OnRefreshingNodesChanged != null))
+                                OnRefreshingNodesChanged(this, new EventArgs());
                             #endregion
                         }
                         #endregion
                         break;
 
-                    case ScanStatusType.ScanEnd:
-                    case ScanStatusType.ScanAbort:
+                    case ScanStatusType.ScanEnded:
+                    case ScanStatusType.AgentScanEnded:
                         #region Scan end and abort
                         //Scan abort is traited as scan stop.
 
-                        if (statusType == ScanStatusType.ScanEnd)
+                        if (statusType == ScanStatusType.ScanEnded)
                         {
                             //If scan abort => we don't have to check if the computer is a new one.
                             if (!Nodes.Contains(new TargetEntity(computerID), new TargetEntity.UIDComparer()))
@@ -255,14 +251,14 @@ namespace FrameworkLib
                         NorveRio.LANDETROLog.LogInfo("Checking if computer affects current selection...");
                         if (ComputerAffectsCurrentSelection(scanEndedTE))
                         {
-                            if (ae != null)
+                            if (OnRefreshingNodesChanged != null)
                             {
-                                ae(this, new EventArgs());
+                                OnRefreshingNodesChanged(this, new EventArgs());
                             }
 
-                            // An abort raises the ae notification but leaves the result at
+                            // An abort raises OnRefreshingNodesChanged but leaves the result at
                             // DoNothing, so no refresh or selection change is requested.
-                            if (statusType == ScanStatusType.ScanEnd)
+                            if (statusType == ScanStatusType.ScanEnded)
                             {
                                 NorveRio.LANDETROLog.LogInfo("Computer affects current selection. Raise a tree selection changed event...");
                                 // A newly added computer needs a full selection-changed event. An
@@ -273,7 +269,7 @@ namespace FrameworkLib
                         #endregion
                         break;
 
-                    case ScanStatusType.ComputerFound:
+                    case ScanStatusType.AgentStatusChanged:
                         #region Computer found
                         //Check if this is a new computer.
                         if (Nodes.Contains(new TargetEntity(computerID), new TargetEntity.UIDComparer()))
@@ -292,7 +288,7 @@ namespace FrameworkLib
 
                         // A computer found is also sent to agent management as a ScanStatusRefresh
                         // request, whether it was new or already known.
-                        Framework.SendRequest("Framework", global::Utils.Mod_Config_ManageAgents.Path, "ScanStatusRefresh", false, false, null);
+                        Framework.SendRequest("Framework", ManagedCoreOP.Utils.Mod_Config_ManageAgents.Path, "ScanStatusRefresh", false, false, null);
 
                         if (ComputerAffectsCurrentSelection(teToAdd))
                         {
@@ -302,9 +298,9 @@ namespace FrameworkLib
                         #endregion
                         break;
 
-                    // OverFound adds only unknown computers. A known one is logged and skipped,
+                    // NewComputerAdded adds only unknown computers. A known one is logged and skipped,
                     // and the result stays DoNothing.
-                    case ScanStatusType.OverFound:
+                    case ScanStatusType.NewComputerAdded:
                         #region Over found
 
                         if (!Nodes.Contains(new TargetEntity(computerID), new TargetEntity.UIDComparer()))
@@ -550,8 +546,8 @@ namespace FrameworkLib
                 LANDETROLog.LogInfo("Re-raise last tree selection changed event...");
                 // Without a recompute, the cached arguments are raised again as they are, and they
                 // may be null if no selection change has happened yet.
-                if (ah != null)
-                    ah(lastSelChangedEventArgs);
+                if (OnSelectionChanged != null)
+                    OnSelectionChanged(lastSelChangedEventArgs);
             }
 
             LANDETROLog.LogInfo("<<");
@@ -564,8 +560,8 @@ namespace FrameworkLib
         {
             LANDETROLog.LogInfo(">>");
 
-            if (ag != null)
-                ag(this, new EventArgs());
+            if (OnCurrentSelectionUpdated != null)
+                OnCurrentSelectionUpdated(this, new EventArgs());
 
             LANDETROLog.LogInfo("<<");
         }
@@ -657,10 +653,10 @@ namespace FrameworkLib
                     // The TreeListNode Id is used as an index into Nodes, which assumes the tree's
                     // node ids line up with positions in the Nodes list.
                     te = Nodes[node.Id];
-                    // Image indexes up to and including LocalHost count as container nodes whose
-                    // children are walked. Any higher index counts as a computer leaf whose ID is
-                    // taken directly.
-                    if (te.ImageIndex > (int)Image.LocalHost)
+                    // Computers (the local host node and computers of unknown OS included) are
+                    // leaves whose ID is taken directly; other nodes are containers whose children
+                    // are walked.
+                    if (te.Type == EntityType.Computer)
                     {
                         idsList.Add(te.ComputerID);
                     }
@@ -834,16 +830,16 @@ namespace FrameworkLib
                 {
                     _lastTreeSelectionChange = DateTime.Now;
                     lastSelChangedEventArgs = new SelectionChangedEventArgs(selection.ComputersCount, selection.ConsiderGroupSelection);
-                    if (ah != null)
-                        ah(lastSelChangedEventArgs);
+                    if (OnSelectionChanged != null)
+                        OnSelectionChanged(lastSelChangedEventArgs);
                 }
-                else if (ag != null)
-                    ag(this, new EventArgs());
+                else if (OnCurrentSelectionUpdated != null)
+                    OnCurrentSelectionUpdated(this, new EventArgs());
 
                 // The caption event is raised in both cases, so the caption stays in step with
                 // every recompute.
-                if (ai != null)
-                    ai(new SelCaptionChangedEventArgs(selection.SelectionCaption));
+                if (OnSelCaptionChanged != null)
+                    OnSelCaptionChanged(new SelCaptionChangedEventArgs(selection.SelectionCaption));
             }
             catch (Exception ex)
             {

@@ -11,22 +11,15 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 using FrameworkLib.Communication;
-using FrameworkLib.Components;
 using FrameworkLib.Filters;
 using FrameworkLib.Properties;
 using FrameworkLib.Utils;
 using FrameworkLib.Utils.Enums;
 using NorveRio;
-using LanguardFramework.Communication;
-using LanguardFramework.Data;
-using LanguardFramework.Utils;
-using ReporterOP;
+using ManagedCoreOP;
 using TargetList = System.ComponentModel.BindingList<FrameworkLib.Utils.TargetEntity>;
 using Color=System.Drawing.Color;
 using Timer=System.Windows.Forms.Timer;
-using ComputersCollection = System.Collections.Generic.Dictionary<int, LanguardFramework.Data.Computer>;
-using DomainsCollection = System.Collections.Generic.Dictionary<int, LanguardFramework.Data.Domain>;
-using GroupsCollection = System.Collections.Generic.Dictionary<int, LanguardFramework.Data.OtherComputersGroup>;
 namespace FrameworkLib
 {
     public partial class ComputersTreeControl : XtraUserControl, IComputerTree
@@ -189,11 +182,11 @@ namespace FrameworkLib
                 _lastTreeSelectionChange = DateTime.Now;
                 bkgWorker2.RunWorkerAsync(new WorkTask(WorkType.UpdateCurrentSelection, true));
 
-                // af is raised only while the control is visible, and only when the worker was
-                // actually started.
-                if (af != null && Visible)
+                // OnSelectedNodesChanged is raised only while the control is visible, and only
+                // when the worker was actually started.
+                if (OnSelectedNodesChanged != null && Visible)
                 {
-                    af(this, new EventArgs());
+                    OnSelectedNodesChanged(this, new EventArgs());
                 }
             }
             else

@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using FrameworkLib.Utils;
-using CalvaTro.LogClasses;
 using FrameworkLib.Communication;
 
 

@@ -13,7 +13,6 @@ using System.Windows.Forms.Integration;
 using CommonUtils;
 
 using CRMIMODULELib;
-using CRS;
 
 using DevExpress.Data;
 using DevExpress.XtraEditors;
@@ -25,18 +24,12 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 
 using FrameworkLib.Filters;
-using FrameworkLib.UIHelpers;
 using FrameworkLib.Utils;
 using FrameworkLib.Utils.Enums;
 
 using NorveRio;
 using CalvaTro;
 
-using Languard;
-
-using ReporterOP;
-using ReporterOP.ComputerGroupProperties;
-using ReporterOP.ComputerGroupProperties.PatchingProfile;
 
 namespace FrameworkLib
 {

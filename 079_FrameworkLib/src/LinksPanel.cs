@@ -1,15 +1,10 @@
 using System.Windows.Forms;
-using CalvaTro.LogClasses;
 
 using System.Collections.Generic;
 using CalvaTro;
 using CalvaTro.UI;
 using FrameworkLib.Utils;
 using FrameworkLib.Communication;
-
-using ReporterOP;
-using lsapidotnet;
-using computergroupproperties;
 
 namespace FrameworkLib
 {
@@ -71,7 +66,7 @@ namespace FrameworkLib
 
             // Unlike the plain scan, custom scan takes the raw selection processed at the named
             // level.
-            List<TargetEntity> selection = computersTree.GetCurrentRawSelection(Enums.SelectionProcessingLevel.ReplaceOCGroupAndRemoveLhDuplicate);
+            List<TargetEntity> selection = computersTree.GetCurrentRawSelection(Utils.Enums.SelectionProcessingLevel.ReplaceOCGroupAndRemoveLhDuplicate);
             commands.CustomScan(selection, computersTree.Framework);
         }
 

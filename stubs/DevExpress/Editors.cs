@@ -116,7 +116,10 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class XtraUserControl : UserControl { }
+    public class XtraUserControl : UserControl
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
 
     public class XtraScrollableControl : Panel
     {

@@ -112,11 +112,55 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject CustomizationFormHint => Get(nameof(CustomizationFormHint));
     }
 
+    public enum FilterConditionEnum { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual }
+
+    /// <summary>A condition on a column's value; Visible tells whether matching nodes are shown.</summary>
     public class FilterCondition
     {
+        public FilterCondition() { }
+        public FilterCondition(FilterConditionEnum condition, TreeListColumn column, object val1, object val2, bool visible)
+        { Condition = condition; Column = column; Value1 = val1; Value2 = val2; Visible = visible; }
+        public FilterConditionEnum Condition { get; set; }
         public TreeListColumn Column { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+        public bool Visible { get; set; }
+
+        /// <summary>Whether a node value meets the condition; values are compared as the node value's type.</summary>
+        public bool Matches(object value)
+        {
+            int? Cmp(object v)
+            {
+                try { return Math.Sign(Comparer.Default.Compare(value, value == null || v == null ? v : Convert.ChangeType(v, value is Enum ? Enum.GetUnderlyingType(value.GetType()) : value.GetType()))); }
+                catch (Exception) { return null; }
+            }
+            if (value is Enum) value = Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType()));
+            int? a = Cmp(Value1), b = Cmp(Value2);
+            switch (Condition)
+            {
+                case FilterConditionEnum.Equal: return a == 0;
+                case FilterConditionEnum.NotEqual: return a != 0;
+                case FilterConditionEnum.Between: return a >= 0 && b <= 0;
+                case FilterConditionEnum.NotBetween: return a < 0 || b > 0;
+                case FilterConditionEnum.Less: return a < 0;
+                case FilterConditionEnum.LessOrEqual: return a <= 0;
+                case FilterConditionEnum.Greater: return a > 0;
+                case FilterConditionEnum.GreaterOrEqual: return a >= 0;
+                default: return false;
+            }
+        }
     }
-    public class FilterConditionCollection : List<FilterCondition> { }
+
+    /// <summary>The tree's conditions; changing them filters the tree again.</summary>
+    public class FilterConditionCollection : List<FilterCondition>
+    {
+        readonly TreeList owner;
+        public FilterConditionCollection() { }
+        internal FilterConditionCollection(TreeList owner) { this.owner = owner; }
+        public new void Add(FilterCondition item) { base.Add(item); owner?.FilterNodes(); }
+        public new void AddRange(IEnumerable<FilterCondition> items) { base.AddRange(items); owner?.FilterNodes(); }
+        public new void Clear() { base.Clear(); owner?.FilterNodes(); }
+    }
 
     public class TreeList : Control, ISupportInitialize, XtraPrinting.IPrintable
     {
@@ -125,7 +169,7 @@ namespace DevExpress.XtraTreeList
         TreeListNode focused;
         int nextId;
         protected TreeList(object ignore) : this() { }
-        public TreeList() { Nodes = new TreeListNodes(this, null); Selection = new TreeListMultiSelection(this); Columns = new TreeListColumnCollection(this); SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
+        public TreeList() { FilterConditions = new FilterConditionCollection(this); Nodes = new TreeListNodes(this, null); Selection = new TreeListMultiSelection(this); Columns = new TreeListColumnCollection(this); SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; }
         public List<TreeListColumn> VisibleColumns => Columns.Where(c => c.VisibleIndex >= 0).OrderBy(c => c.VisibleIndex).ToList();
@@ -142,7 +186,7 @@ namespace DevExpress.XtraTreeList
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public FilterConditionCollection FilterConditions { get; } = new FilterConditionCollection();
+        public FilterConditionCollection FilterConditions { get; }
         public ToolTipController ToolTipController { get; set; }
         public object SelectImageList { get; set; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
@@ -271,7 +315,7 @@ namespace DevExpress.XtraTreeList
         internal void OnAfterExpand(TreeListNode node, bool expand) { (expand ? AfterExpand : AfterCollapse)?.Invoke(this, new NodeEventArgs(node)); Invalidate(); }
         internal void OnSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); Invalidate(); }
 
-        void ApplyFilter() { if (FilterNode != null || FindFilterText.Length > 0) FilterNodes(); }
+        void ApplyFilter() { if (FilterNode != null || FindFilterText.Length > 0 || FilterConditions.Count > 0) FilterNodes(); }
         /// <summary>Shows or hides every node: by the FilterNode handler, else by the find text.</summary>
         public virtual void FilterNodes() { foreach (var n in AllNodes().ToList()) DoFilterNode(n); Invalidate(); }
         /// <summary>Returns true when the node is hidden.</summary>
@@ -279,7 +323,8 @@ namespace DevExpress.XtraTreeList
         {
             var e = new FilterNodeEventArgs(node) { NodeVisible = true };
             FilterNode?.Invoke(this, e);
-            if (!e.Handled) e.NodeVisible = FindFilterText.Length == 0 || VisibleColumns.Any(c => GetFindMatchedText(c, node.GetDisplayText(c)).Length > 0);
+            if (!e.Handled) e.NodeVisible = (FindFilterText.Length == 0 || VisibleColumns.Any(c => GetFindMatchedText(c, node.GetDisplayText(c)).Length > 0))
+                && !FilterConditions.Any(f => !f.Visible && f.Column != null && f.Matches(node.GetValue(f.Column)));
             node.Visible = e.NodeVisible;
             return !node.Visible;
         }

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 
 using FrameworkLib.Communication;
-using FrameworkLib.CRMI;
 using FrameworkLib.Utils.Enums;
 
 using NorveRio;
@@ -23,6 +22,8 @@ using CalvaTro.UI;
 using LsapiDotnet;
 
 using Utils;
+using static ComputersOverview.Utils;
+using ManagedCoreOP.Utils;
 
 namespace ComputersOverview
 {
@@ -291,7 +292,7 @@ namespace ComputersOverview
                     {
                         LANDETROLog.LogInfo("Selecting in tree the computer with ID:{0}", selectedNodeId);
 
-                        NodeToSelect nodeToSelect = new NodeToSelect(EntityType.ET_COMPUTER, selectedNodeId);
+                        NodeToSelect nodeToSelect = new NodeToSelect(EntityType.Computer, selectedNodeId);
                         List<NodeToSelect> selectedIDs = new List<NodeToSelect>();
                         selectedIDs.Add(nodeToSelect);
 
@@ -510,8 +511,8 @@ namespace ComputersOverview
                 printableComponentLink1.Images.Clear();
                 // Image 0 is the header logo and image 1 the footer logo; the "[Image n]"
                 // placeholders below refer to these indexes, so the Add order must not change.
-                printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataHeaderLogoFilePath()));
-                printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataFooterLogoFilePath()));
+                printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
                 printableComponentLink1.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { "", "", "[Image 0]" },                _printFont, BrickAlignment.Center),
                                                                                 new PageFooterArea(new string[] { "", "[Image 1]", ""  },               _printFont, BrickAlignment.Center));
 

@@ -4,17 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using frameworklib;
 using CalvaTro;
 using CalvaTro.UI;
-using LandetroLSDB;
-using computersOverview;
-using CalvaTro.Utility;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using CommonUtils;
-using CalvaTro.Diagnostics;
 
 #region Pragma directives
 #pragma warning disable 169, 649, 693

@@ -429,7 +429,7 @@ namespace FrameworkLib.Dialogs
         /// <param name="eventArgs"></param>
         private void bkgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
-            ILogo logoLanSs = BrandingFactory.Make();
+            IBranding logoLanSs = BrandingFactory.Make();
             string logoName = logoLanSs.GetString(BrandingID.LogoName);
 
             // Closing the progress dialog first lets the ShowDialog call in btnShutdown_Click

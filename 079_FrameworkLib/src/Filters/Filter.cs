@@ -4,19 +4,16 @@ using System.Windows.Media.Imaging;
 
 using NorveRio;
 
-using FrameworkLib.Utils.Enums;
+using SearchFilterGroupOP;
+using SearchFilterGroupOP.Filters;
 
 namespace FrameworkLib.Filters
 {
     /// <summary>
     /// Class that defines a Filter, which is a group of criteria.
     /// </summary>
-    internal class Filter : INotifyPropertyChanged
+    internal class Filter : FilterUI, INotifyPropertyChanged
     {
-        /// <summary>
-        /// Global flag to show the state of the check boxes. This will be true when the user manually manipulates the interface.
-        /// </summary>
-        public static bool userTriggeredAChecked = false;
         public static int count = 0;
 
         #region Public Fields
@@ -99,7 +96,7 @@ namespace FrameworkLib.Filters
         /// field is never read here. Reading it with nothing defined also switches ToggleState off,
         /// which resets the caption and icon.
         /// </summary>
-        public bool FilterDefined
+        public override bool FilterDefined
         {
             get
             {

@@ -12,8 +12,10 @@ using FrameworkLib.Data;
 using FrameworkLib.Utils;
 using System.Runtime.InteropServices;
 using System.Windows.Threading;
-using FrameworkLib.Utils.Enums;
-using LS_SecureDesktopApi;
+using HubBetweenProducts;
+using SearchFilterGroupOP;
+using SearchFilterGroupOP.Filters;
+using FilterOptions = SearchFilterGroupOP.Filters.FilterOptions;
 using System.Data.SqlClient;
 using NorveRio;
 
@@ -65,6 +67,21 @@ namespace FrameworkLib.Filters
 
 
 
+        /// <summary>
+        /// The filter panel of the filter options tab (Utils.FilterOptions).
+        /// </summary>
+        internal FiltersControl(ComputersTreeControl parent, Utils.FilterOptions optionsTab) : this(parent)
+        {
+        }
+
+        /// <summary>
+        /// Opens or closes the filter panel, as the filter options tab opens or closes.
+        /// </summary>
+        public void UpdateFilterState(bool isOpen)
+        {
+            FilterPanel.IsExpanded = isOpen;
+        }
+
         [DllImport("scanfilterpropertiesui.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, EntryPoint = "ShowAdvancedFilteringDialog")]
         static extern Int32 ShowAdvancedFilteringDialog(UInt64 parentWindow);
 
@@ -78,14 +95,14 @@ namespace FrameworkLib.Filters
         {
             // FilterCriteria holds one category's options. UpdateProperties is called only after
             // options, owner and tooltip are all set.
-            FilterCriteria vulns = new FilterCriteria(Properties.Resources.Filter_VulnerabilityLevel, Enums.FilterCatType.VulnLevel);
+            FilterCriteria vulns = new FilterCriteria(Properties.Resources.Filter_VulnerabilityLevel, FilterCatType.VulnLevel);
 
             FilterOptions vulnerabilities = new FilterOptions();
-            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_AllVulnerabilityLevlels, (int)Enums.VulnerabilityLevel.All, true, vulns));
-            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_High, (int)Enums.VulnerabilityLevel.High, true, vulns));
-            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_Medium, (int)Enums.VulnerabilityLevel.Medium, true, vulns));
-            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_Low, (int)Enums.VulnerabilityLevel.Low, true, vulns));
-            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_NA, (int)Enums.VulnerabilityLevel.NA, true, vulns));
+            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_AllVulnerabilityLevlels, (int)VulnLevelCriteria.All, true, vulns));
+            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_High, (int)VulnLevelCriteria.High, true, vulns));
+            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_Medium, (int)VulnLevelCriteria.Medium, true, vulns));
+            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_Low, (int)VulnLevelCriteria.Low, true, vulns));
+            vulnerabilities.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_NA, (int)VulnLevelCriteria.NA, true, vulns));
 
             vulns.CriterionOptions = vulnerabilities;
             vulns.filterControl = filter;
@@ -101,12 +118,12 @@ namespace FrameworkLib.Filters
             // reload, and the next drop-down will not retry until something sets the flag again.
             ReloadOSes = false;
 
-            FilterCriteria OSes = new FilterCriteria(Properties.Resources.Filter_OperatingSystem, Enums.FilterCatType.OS);
+            FilterCriteria OSes = new FilterCriteria(Properties.Resources.Filter_OperatingSystem, FilterCatType.OS);
 
             FilterOptions osOptions = new FilterOptions();
             // The "all" option is added before the query, so the list keeps at least this entry
             // even when the query fails or returns no tables.
-            osOptions.Add(new FilterOption(Properties.Resources.Filter_OperatingSystem_AllOperatingSystems, (int)Enums.OperatingSystem.None, true, OSes));
+            osOptions.Add(new FilterOption(Properties.Resources.Filter_OperatingSystem_AllOperatingSystems, (int)OSCriteria.All, true, OSes));
 
             DataSet osData;
             string osQuery = string.Format(Queries.GetOperatingSystems, EnviromentUtils.InstallID);
@@ -130,7 +147,7 @@ namespace FrameworkLib.Filters
                             LANDETROLog.LogInfo("Adding '{0}' operating systems to filter list.", os);
                             // All distinct operating systems share one ID, so the filter can only
                             // tell them apart by their text.
-                            osOptions.Add(new FilterOption(os, (int)Enums.OperatingSystem.All, true, OSes));
+                            osOptions.Add(new FilterOption(os, (int)OSCriteria.Custom, true, OSes));
                         }
                         else
                         {
@@ -143,7 +160,7 @@ namespace FrameworkLib.Filters
                     if (foundNull)
                     {
                         LANDETROLog.LogInfo("Adding '{0}' operating systems to filter list.", Properties.Resources.Filter_VulnerabilityLevel_NA);
-                        osOptions.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_NA, (int)Enums.OperatingSystem.NA, true, OSes));
+                        osOptions.Add(new FilterOption(Properties.Resources.Filter_VulnerabilityLevel_NA, (int)OSCriteria.NA, true, OSes));
                     }
                 }
                 else
@@ -167,14 +184,14 @@ namespace FrameworkLib.Filters
 
         private FilterCriteria GetLastScanTimeOptions()
         {
-            FilterCriteria criteria = new FilterCriteria(Properties.Resources.Filter_LastScanTime, Enums.FilterCatType.LastScanTime);
+            FilterCriteria criteria = new FilterCriteria(Properties.Resources.Filter_LastScanTime, FilterCatType.LastScanTime);
 
             FilterOptions options = new FilterOptions();
-            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_AllScanTimes, (int)Enums.LastScanTime.All, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_Last24Hours, (int)Enums.LastScanTime.Last24Hours, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_LastWeek, (int)Enums.LastScanTime.LastWeek, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_LastMonth, (int)Enums.LastScanTime.LastMonth, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_Older, (int)Enums.LastScanTime.Older, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_AllScanTimes, (int)LastScanCriteria.All, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_Last24Hours, (int)LastScanCriteria.Last24Hours, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_LastWeek, (int)LastScanCriteria.LastWeek, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_LastMonth, (int)LastScanCriteria.LastMonth, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_LastScanTime_Older, (int)LastScanCriteria.Older, true, criteria));
 
             criteria.CriterionOptions = options;
             criteria.filterControl = filter;
@@ -185,14 +202,14 @@ namespace FrameworkLib.Filters
 
         private FilterCriteria GetAgentStatusOptions()
         {
-            FilterCriteria criteria = new FilterCriteria(Properties.Resources.Filter_AgentStatus, Enums.FilterCatType.AgentStatus);
+            FilterCriteria criteria = new FilterCriteria(Properties.Resources.Filter_AgentStatus, FilterCatType.AgentStatus);
 
             FilterOptions options = new FilterOptions();
-            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_AllAgentStatuses, (int)Enums.AgentStatus.All, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_NotInstalled,     (int)Enums.AgentStatus.NotInstalled, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_PendingInstallation,     (int)Enums.AgentStatus.PendingInstallation, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_Installed,      (int)Enums.AgentStatus.Install, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_PendingRemoval, (int)Enums.AgentStatus.Remove, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_AllAgentStatuses, (int)AgentStatusCriteria.All, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_NotInstalled,     (int)AgentStatusCriteria.NotInstalled, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_PendingInstallation,     (int)AgentStatusCriteria.PendingInstallation, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_Installed,      (int)AgentStatusCriteria.Installed, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_AgentStatus_PendingRemoval, (int)AgentStatusCriteria.PendingRemoval, true, criteria));
 
             criteria.CriterionOptions = options;
             criteria.filterControl = filter;
@@ -203,12 +220,12 @@ namespace FrameworkLib.Filters
 
         private FilterCriteria GetNetworkRoleOptions() 
         {
-            FilterCriteria criteria = new FilterCriteria(Properties.Resources.Filter_NetworkRole, Enums.FilterCatType.NetworkRole);
+            FilterCriteria criteria = new FilterCriteria(Properties.Resources.Filter_NetworkRole, FilterCatType.NetworkRole);
 
             FilterOptions options = new FilterOptions();
-            options.Add(new FilterOption(Properties.Resources.Filter_NetworkRole_AllNetworkRoles, (int)Enums.NetworkRole.All, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_NetworkRole_Workstation, (int)Enums.NetworkRole.Workstation, true, criteria));
-            options.Add(new FilterOption(Properties.Resources.Filter_NetworkRole_Server, (int)Enums.NetworkRole.Server, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_NetworkRole_AllNetworkRoles, (int)NetworkRoleCriteria.All, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_NetworkRole_Workstation, (int)NetworkRoleCriteria.Workstation, true, criteria));
+            options.Add(new FilterOption(Properties.Resources.Filter_NetworkRole_Server, (int)NetworkRoleCriteria.Server, true, criteria));
 
             criteria.CriterionOptions = options;
             criteria.filterControl = filter;
@@ -449,27 +466,27 @@ namespace FrameworkLib.Filters
             NotifyOnFilterChange();
         }
 
-        public List<Enums.FilterCatType> GetCurrentlyToggledCats()
+        public List<FilterCatType> GetCurrentlyToggledCats()
         {
-            List<Enums.FilterCatType> toggledCats = new List<Enums.FilterCatType>();
+            List<FilterCatType> toggledCats = new List<FilterCatType>();
 
             if (filter.VulnLevelCriteria.ToggleState)
-                toggledCats.Add(Enums.FilterCatType.VulnLevel);
+                toggledCats.Add(FilterCatType.VulnLevel);
 
             if (filter.OSCriteria.ToggleState)
-                toggledCats.Add(Enums.FilterCatType.OS);
+                toggledCats.Add(FilterCatType.OS);
 
             if (filter.LastScanTimeCriteria.ToggleState)
-                toggledCats.Add(Enums.FilterCatType.LastScanTime);
+                toggledCats.Add(FilterCatType.LastScanTime);
 
             if (filter.AgentStatusCriteria.ToggleState)
-                toggledCats.Add(Enums.FilterCatType.AgentStatus);
+                toggledCats.Add(FilterCatType.AgentStatus);
 
             if (filter.NetworkRoleCriteria.ToggleState)
-                toggledCats.Add(Enums.FilterCatType.NetworkRole);
+                toggledCats.Add(FilterCatType.NetworkRole);
 
             if (filter.IsAdvancedFilteringEnabled)
-                toggledCats.Add(Enums.FilterCatType.AdvancedFiltering);
+                toggledCats.Add(FilterCatType.AdvancedFiltering);
 
             return toggledCats;
         }

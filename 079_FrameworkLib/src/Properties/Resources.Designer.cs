@@ -956,5 +956,626 @@ namespace FrameworkLib.Properties {
                 return ResourceManager.GetString("Txt_Yes", resourceCulture);
             }
         }
+        
+        internal static System.Drawing.Bitmap Acknowledge_48x48 {
+            get {
+                object obj = ResourceManager.GetObject("Acknowledge_48x48", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ChangeSeverity_48x48 {
+            get {
+                object obj = ResourceManager.GetObject("ChangeSeverity_48x48", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap FilterActive_32 {
+            get {
+                object obj = ResourceManager.GetObject("FilterActive_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Filter_32 {
+            get {
+                object obj = ResourceManager.GetObject("Filter_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Ignore_48x48 {
+            get {
+                object obj = ResourceManager.GetObject("Ignore_48x48", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap LeftArrow_Disabled {
+            get {
+                object obj = ResourceManager.GetObject("LeftArrow_Disabled", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap LeftArrow_Enabled {
+            get {
+                object obj = ResourceManager.GetObject("LeftArrow_Enabled", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap RightArrow_Disabled {
+            get {
+                object obj = ResourceManager.GetObject("RightArrow_Disabled", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap RightArrow_Enabled {
+            get {
+                object obj = ResourceManager.GetObject("RightArrow_Enabled", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge the missing patch "{0}" for:.
+        /// </summary>
+        internal static string IDS_AcknowledgePatch_Description_Format {
+            get {
+                return ResourceManager.GetString("IDS_AcknowledgePatch_Description_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge the threat "{0}" for:.
+        /// </summary>
+        internal static string IDS_AcknowledgeThreat_Description_Formant {
+            get {
+                return ResourceManager.GetString("IDS_AcknowledgeThreat_Description_Formant", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge the vulnerability "{0}" for:.
+        /// </summary>
+        internal static string IDS_AcknowledgeVuln_Description_Format {
+            get {
+                return ResourceManager.GetString("IDS_AcknowledgeVuln_Description_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge forever.
+        /// </summary>
+        internal static string IDS_Acknowledge_Forever {
+            get {
+                return ResourceManager.GetString("IDS_Acknowledge_Forever", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge items older than {0}.
+        /// </summary>
+        internal static string IDS_Acknowledge_Older {
+            get {
+                return ResourceManager.GetString("IDS_Acknowledge_Older", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge until:.
+        /// </summary>
+        internal static string IDS_Acknowledge_Until {
+            get {
+                return ResourceManager.GetString("IDS_Acknowledge_Until", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The selection contains computers with agents installed and relays in use. Removing them uninstalls the agents and the computers that use these relays must be assigned another relay. Do you want to continue?.
+        /// </summary>
+        internal static string IDS_AgentAndRelayToRemove {
+            get {
+                return ResourceManager.GetString("IDS_AgentAndRelayToRemove", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Applying changes....
+        /// </summary>
+        internal static string IDS_ApplyChanges {
+            get {
+                return ResourceManager.GetString("IDS_ApplyChanges", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change the severity of the missing patch "{0}" for:.
+        /// </summary>
+        internal static string IDS_ChangeSeverityForPatch_Description_Format {
+            get {
+                return ResourceManager.GetString("IDS_ChangeSeverityForPatch_Description_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change the severity of the vulnerability "{0}" for:.
+        /// </summary>
+        internal static string IDS_ChangeSeverityForVuln_Description_Format {
+            get {
+                return ResourceManager.GetString("IDS_ChangeSeverityForVuln_Description_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge Patch.
+        /// </summary>
+        internal static string IDS_CreateRule_AcknowledgePatch {
+            get {
+                return ResourceManager.GetString("IDS_CreateRule_AcknowledgePatch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge Vulnerability.
+        /// </summary>
+        internal static string IDS_CreateRule_AcknowledgeVuln {
+            get {
+                return ResourceManager.GetString("IDS_CreateRule_AcknowledgeVuln", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change Severity.
+        /// </summary>
+        internal static string IDS_CreateRule_ChangeSeverity {
+            get {
+                return ResourceManager.GetString("IDS_CreateRule_ChangeSeverity", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ignore Patch.
+        /// </summary>
+        internal static string IDS_CreateRule_IgnorePatch {
+            get {
+                return ResourceManager.GetString("IDS_CreateRule_IgnorePatch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ignore Vulnerability.
+        /// </summary>
+        internal static string IDS_CreateRule_IgnoreVuln {
+            get {
+                return ResourceManager.GetString("IDS_CreateRule_IgnoreVuln", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge Threats.
+        /// </summary>
+        internal static string IDS_Create_Rule_IgnoreThreats {
+            get {
+                return ResourceManager.GetString("IDS_Create_Rule_IgnoreThreats", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Forever.
+        /// </summary>
+        internal static string IDS_CriterionForever {
+            get {
+                return ResourceManager.GetString("IDS_CriterionForever", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Current selection ({0}).
+        /// </summary>
+        internal static string IDS_CurrentSelection_Format {
+            get {
+                return ResourceManager.GetString("IDS_CurrentSelection_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Current severity: {0}.
+        /// </summary>
+        internal static string IDS_CurrentSeverity_Format {
+            get {
+                return ResourceManager.GetString("IDS_CurrentSeverity_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This computer is a relay in use. The computers that use it will connect to its upstream relay, {0}. Do you want to continue?.
+        /// </summary>
+        internal static string IDS_DeleteComputer_RelayUpstreamRequired {
+            get {
+                return ResourceManager.GetString("IDS_DeleteComputer_RelayUpstreamRequired", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This computer is a relay in use. The computers that use it will connect directly to the {0} server. Do you want to continue?.
+        /// </summary>
+        internal static string IDS_DeleteComputer_RelayUpstreamRequiredMainServer {
+            get {
+                return ResourceManager.GetString("IDS_DeleteComputer_RelayUpstreamRequiredMainServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to delete the selected rules?.
+        /// </summary>
+        internal static string IDS_DeleteGroupMessage {
+            get {
+                return ResourceManager.GetString("IDS_DeleteGroupMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to delete the selected rule?.
+        /// </summary>
+        internal static string IDS_DeleteSingleMessage {
+            get {
+                return ResourceManager.GetString("IDS_DeleteSingleMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to (no reason given).
+        /// </summary>
+        internal static string IDS_EmptyRulereasonDisplayText {
+            get {
+                return ResourceManager.GetString("IDS_EmptyRulereasonDisplayText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from High to Low.
+        /// </summary>
+        internal static string IDS_ExceptionHintHighLow {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintHighLow", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from High to Medium.
+        /// </summary>
+        internal static string IDS_ExceptionHintHighMedium {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintHighMedium", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from High to Potential.
+        /// </summary>
+        internal static string IDS_ExceptionHintHighPotential {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintHighPotential", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Low to High.
+        /// </summary>
+        internal static string IDS_ExceptionHintLowHigh {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintLowHigh", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Low to Medium.
+        /// </summary>
+        internal static string IDS_ExceptionHintLowMedium {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintLowMedium", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Low to Potential.
+        /// </summary>
+        internal static string IDS_ExceptionHintLowPotential {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintLowPotential", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Medium to High.
+        /// </summary>
+        internal static string IDS_ExceptionHintMediumHigh {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintMediumHigh", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Medium to Low.
+        /// </summary>
+        internal static string IDS_ExceptionHintMediumLow {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintMediumLow", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Medium to Potential.
+        /// </summary>
+        internal static string IDS_ExceptionHintMediumPotential {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintMediumPotential", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Potential to High.
+        /// </summary>
+        internal static string IDS_ExceptionHintPotentialHigh {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintPotentialHigh", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Potential to Low.
+        /// </summary>
+        internal static string IDS_ExceptionHintPotentialLow {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintPotentialLow", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Severity changed from Potential to Medium.
+        /// </summary>
+        internal static string IDS_ExceptionHintPotentialMedium {
+            get {
+                return ResourceManager.GetString("IDS_ExceptionHintPotentialMedium", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Forever.
+        /// </summary>
+        internal static string IDS_Forever {
+            get {
+                return ResourceManager.GetString("IDS_Forever", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ignore the missing patch "{0}" for:.
+        /// </summary>
+        internal static string IDS_IgnorePatch_Description_Format {
+            get {
+                return ResourceManager.GetString("IDS_IgnorePatch_Description_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ignore the vulnerability "{0}" for:.
+        /// </summary>
+        internal static string IDS_IgnoreVuln_Description_Format {
+            get {
+                return ResourceManager.GetString("IDS_IgnoreVuln_Description_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ignore forever.
+        /// </summary>
+        internal static string IDS_Ignore_Forever {
+            get {
+                return ResourceManager.GetString("IDS_Ignore_Forever", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ignore until:.
+        /// </summary>
+        internal static string IDS_Ignore_Until {
+            get {
+                return ResourceManager.GetString("IDS_Ignore_Until", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The acknowledge date must be later than today..
+        /// </summary>
+        internal static string IDS_Msg_Acknowledge_InvalidDate {
+            get {
+                return ResourceManager.GetString("IDS_Msg_Acknowledge_InvalidDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The ignore date must be later than today..
+        /// </summary>
+        internal static string IDS_Msg_Ignore_InvalidDate {
+            get {
+                return ResourceManager.GetString("IDS_Msg_Ignore_InvalidDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to N/A.
+        /// </summary>
+        internal static string IDS_NA {
+            get {
+                return ResourceManager.GetString("IDS_NA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No active relays.
+        /// </summary>
+        internal static string IDS_NoActiveRelays {
+            get {
+                return ResourceManager.GetString("IDS_NoActiveRelays", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not using a relay.
+        /// </summary>
+        internal static string IDS_NotUsingRelay {
+            get {
+                return ResourceManager.GetString("IDS_NotUsingRelay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Setting relay for {0}....
+        /// </summary>
+        internal static string IDS_SettingRelayFor {
+            get {
+                return ResourceManager.GetString("IDS_SettingRelayFor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Setting relay for the selected targets....
+        /// </summary>
+        internal static string IDS_SettingRelayForSelectedTargets {
+            get {
+                return ResourceManager.GetString("IDS_SettingRelayForSelectedTargets", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ({0} rules).
+        /// </summary>
+        internal static string IDS_SummaryDisplay {
+            get {
+                return ResourceManager.GetString("IDS_SummaryDisplay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 'Until' MMMM dd, yyyy.
+        /// </summary>
+        internal static string IDS_Until {
+            get {
+                return ResourceManager.GetString("IDS_Until", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The selection contains computers with agents installed. Removing them also uninstalls their agents. Do you want to continue?.
+        /// </summary>
+        internal static string Msg_AgentsRemovingQuestion {
+            get {
+                return ResourceManager.GetString("Msg_AgentsRemovingQuestion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Some of the selected computers or groups could not be removed..
+        /// </summary>
+        internal static string Msg_RemoveSelectedComputersError {
+            get {
+                return ResourceManager.GetString("Msg_RemoveSelectedComputersError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Removing computers....
+        /// </summary>
+        internal static string Msg_RemovingComputers {
+            get {
+                return ResourceManager.GetString("Msg_RemovingComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to remove the selected computers?.
+        /// </summary>
+        internal static string Msg_SureToRemoveComputers {
+            get {
+                return ResourceManager.GetString("Msg_SureToRemoveComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to remove the selected computers and groups?.
+        /// </summary>
+        internal static string Msg_SureToRemoveComputersAndGroups {
+            get {
+                return ResourceManager.GetString("Msg_SureToRemoveComputersAndGroups", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to remove the selected groups?.
+        /// </summary>
+        internal static string Msg_SureToRemoveGroups {
+            get {
+                return ResourceManager.GetString("Msg_SureToRemoveGroups", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to remove the selected groups and all the computers they contain?.
+        /// </summary>
+        internal static string Msg_SureToRemoveGroupsAndTheirContent {
+            get {
+                return ResourceManager.GetString("Msg_SureToRemoveGroupsAndTheirContent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to remove {0}?.
+        /// </summary>
+        internal static string Msg_SureToRemoveSingle {
+            get {
+                return ResourceManager.GetString("Msg_SureToRemoveSingle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to remove {0} and all the computers it contains?.
+        /// </summary>
+        internal static string Msg_SureToRemoveSingleGroupAndItsContent {
+            get {
+                return ResourceManager.GetString("Msg_SureToRemoveSingleGroupAndItsContent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Filter.
+        /// </summary>
+        internal static string Txt_Filter {
+            get {
+                return ResourceManager.GetString("Txt_Filter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Computers using relay {0}.
+        /// </summary>
+        internal static string Txt_RelayGrouping_ContainerCaption {
+            get {
+                return ResourceManager.GetString("Txt_RelayGrouping_ContainerCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Refresh Content.
+        /// </summary>
+        internal static string RefreshContent {
+            get {
+                return ResourceManager.GetString("RefreshContent", resourceCulture);
+            }
+        }
     }
 }

@@ -542,7 +542,7 @@ namespace FrameworkLib.Tabs
                 // A separate bar is built inside the description panel, copying the caption and
                 // tree from the one passed in. The passed bar then only feeds its visibility
                 // changes here.
-                _SelectionCaptionBar = new SelectionCaptionBar(compTreeBtn: true)
+                _SelectionCaptionBar = new SelectionCaptionBar(showRefreshLink: true)
                 {
                     Dock = DockStyle.Fill,
                     Parent = pnlDescription,
@@ -561,7 +561,7 @@ namespace FrameworkLib.Tabs
             _SelectionCaptionBar.RefreshContentVisible = isVisible;
         }
 
-        private void OptionsTabsControl_OnSelCaptionChanged(CalvaTro.ComputerTreeTypes.SelCaptionChangedEventArgs e)
+        private void OptionsTabsControl_OnSelCaptionChanged(FrameworkLib.Communication.SelCaptionChangedEventArgs e)
         {
             _SelectionCaptionBar.CaptionText = e.NewCaption;
         }

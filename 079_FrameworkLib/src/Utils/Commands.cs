@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using FrameworkLib.Dialogs;
 
 namespace FrameworkLib.Utils
 {
@@ -65,7 +66,7 @@ namespace FrameworkLib.Utils
 
         public void GoToManageAgents(CalvaTro.IFramework framework)
         {
-            framework.SendRequest("Framework", global::Utils.Mod_Config_ManageAgents.Path, "Show", true, true, null);
+            framework.SendRequest("Framework", ManagedCoreOP.Utils.Mod_Config_ManageAgents.Path, "Show", true, true, null);
         }
 
         /// <summary>
@@ -300,7 +301,7 @@ namespace FrameworkLib.Utils
 
                 NorveRio.GFILog.LogInfo("Scan target list created. {0} targets were added to list. Sending request.", scanTargetList.Count);
 
-                framework.SendRequest("Framework", global::Utils.Mod_Action_Scan.Path, "Prepare Scan", true, scanTargetList);
+                framework.SendRequest("Framework", ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Prepare Scan", true, scanTargetList);
             }
             catch (Exception ex)
             {
@@ -364,7 +365,7 @@ namespace FrameworkLib.Utils
 
         public void GoToRemediation(CalvaTro.IFramework framework)
         {
-            framework.SendRequest("Framework", global::Utils.Mod_Action_Remediate.Path, "Show", true, true, null);
+            framework.SendRequest("Framework", ManagedCoreOP.Utils.Mod_Action_Remediate.Path, "Show", true, true, null);
         }
 
         /// <summary>
@@ -379,7 +380,7 @@ namespace FrameworkLib.Utils
 
                 gcd_param.call = new global::Utils.ModulesCommunication.callType();
                 gcd_param.call.caller = "Framework";
-                gcd_param.call.module = global::Utils.Mod_Action_Remediate_RDP.Path;
+                gcd_param.call.module = ManagedCoreOP.Utils.Mod_Action_Remediate_RDP.Path;
                 gcd_param.call.method = "OpenRemoteConnection";
                 gcd_param.call.run_in_background = "0";
                 
@@ -423,7 +424,7 @@ namespace FrameworkLib.Utils
         }
         public void OtherReports(CalvaTro.IFramework framework)
         {
-            framework.SendRequest("Framework", global::Utils.Mod_Reporting_RealTimeReports.Path, "Show", true, true, null);
+            framework.SendRequest("Framework", ManagedCoreOP.Utils.Mod_Reporting_RealTimeReports.Path, "Show", true, true, null);
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace FrameworkLib.Utils
     /// <summary>
     /// Holds common methods to accomplish general tasks...
     /// </summary>
-    class GenericUtils
+    static class GenericUtils
     {
         /// <summary>
         /// Check if a given TargetEntity is in fact the localhost...
@@ -15,7 +15,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="te"></param>
         /// <returns></returns>
-        public static bool IsLocalhost(TargetEntity te)
+        public static bool IsLocalhost(this TargetEntity te)
         {
             // Only Computer entities can be the localhost; a group with the same name returns
             // false.
@@ -38,7 +38,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="te"></param>
         /// <returns></returns>
-        public static bool IsLocalDomain(TargetEntity te)
+        public static bool IsLocalDomain(this TargetEntity te)
         {
             // Only Group entities can be the local domain.
             return (te.Type == Enums.EntityType.Group && IsLocalDomain(te.Name));

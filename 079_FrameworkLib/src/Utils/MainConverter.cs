@@ -10,7 +10,7 @@ using FrameworkLib.Utils.Enums;
 
 namespace FrameworkLib.Utils
 {
-    class MainConverter
+    static class MainConverter
     {
         #region conversions from one type to another with various checks
 
@@ -19,7 +19,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="rawAgentStatus"></param>
         /// <returns></returns>
-        public static FrameworkLib.Utils.Enums.AgentStatus ToAgentStatus(object rawAgentStatus)
+        public static FrameworkLib.Utils.Enums.AgentStatus ToAgentStatus(this object rawAgentStatus)
         {
             // Only a boxed int is accepted; a long, short or DBNull value falls through to
             // NotInstalled.
@@ -66,7 +66,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="rawVulnLevel"></param>
         /// <returns></returns>
-        public static int ToVulnLevel(object rawVulnLevel)
+        public static int ToVulnLevel(this object rawVulnLevel)
         {
             // Only a boxed int within 0 to 10 passes through unchanged; 11 or -1 become 0.
             if (rawVulnLevel != null && rawVulnLevel is int)
@@ -88,7 +88,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="rawIsVirtualMachine"></param>
         /// <returns></returns>
-        public static bool ToIsVirtualMachine(object rawIsVirtualMachine)
+        public static bool ToIsVirtualMachine(this object rawIsVirtualMachine)
         {
             // Only exactly 1 means true; 2, a non-int or null all give false.
             if (rawIsVirtualMachine != null && rawIsVirtualMachine is int)
@@ -101,7 +101,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="rawLST"></param>
         /// <returns></returns>
-        public static DateTime ToLastScanTime(object rawLST)
+        public static DateTime ToLastScanTime(this object rawLST)
         {
             if (rawLST != null && rawLST is DateTime)
                 return (DateTime)rawLST;
@@ -115,7 +115,7 @@ namespace FrameworkLib.Utils
         /// </summary>
         /// <param name="rawNetworkRole"></param>
         /// <returns></returns>
-        public static FrameworkLib.Utils.Enums.NetworkRole ToNetworkRole(object rawNetworkRole)
+        public static FrameworkLib.Utils.Enums.NetworkRole ToNetworkRole(this object rawNetworkRole)
         {
             if (rawNetworkRole != null && rawNetworkRole is string)
             {

@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
+using CalvaTro.ComputerTreeTypes;
 using FrameworkLib.Data;
 using FrameworkLib.Properties;
 using FrameworkLib.Utils.Enums;
 
 namespace FrameworkLib.Utils
 {
-    public class TargetEntity : ICloneable, INotifyPropertyChanged
+    public class TargetEntity : ICloneable, INotifyPropertyChanged, ITargetEntity
     {
         #region Events
         private PropertyChangedEventHandler _propertyChanged;
@@ -188,6 +189,26 @@ namespace FrameworkLib.Utils
                 UpdateImageIndex();
                 Notify("Caption");
             }
+        }
+
+        /// <summary>
+        /// The local host node, or a computer whose name is this machine's (first label, any case).
+        /// </summary>
+        public bool IsAnyLocalHost
+        {
+            get
+            {
+                return IsLocalHost || (Type == EntityType.Computer &&
+                    string.Equals(Name.Split('.')[0], Environment.MachineName, StringComparison.OrdinalIgnoreCase));
+            }
+        }
+
+        /// <summary>
+        /// The OS is known and is not a Windows one.
+        /// </summary>
+        public bool IsNonWindowsOS
+        {
+            get { return OS != "" && !OS.ToUpper().Contains("WINDOWS"); }
         }
 
         public bool IsLicensed

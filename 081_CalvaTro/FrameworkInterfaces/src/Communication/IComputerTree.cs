@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using CalvaTro;
+using CalvaTro.ComputerTreeTypes;
 using CommonUtils;
+using FrameworkLib.Utils;
+using FrameworkLib.Utils.Enums;
 using ManagedCoreOP;
 
 namespace FrameworkLib.Communication
@@ -20,7 +23,7 @@ namespace FrameworkLib.Communication
     /// The computers tree as the framework hands it to pages (IFramework.ComputersTree); 079's
     /// ComputersTreeControl implements it.
     /// </summary>
-    public interface IComputerTree
+    public interface IComputerTree : IComputerTreeBase
     {
         IFramework Framework { get; set; }
         GenericDbConnection ScanResultsConnection { get; }
@@ -29,6 +32,8 @@ namespace FrameworkLib.Communication
         bool IsRelayGrouping { get; }
         bool IsDefaultGrouping { get; }
         string GroupingAttribute { get; }
+
+        List<TargetEntity> RefreshingNodes { get; }
 
         event EventHandler OnSelectedNodesChanged;
         event EventHandler OnCurrentSelectionUpdated;
@@ -40,6 +45,14 @@ namespace FrameworkLib.Communication
         void ApplySelection(SelectNodesEventArgs e);
         SelectionChangedEventArgs GetSelectionEventArgs();
         void GenerateSelectionChangedEvent(bool recomputeSelection);
+        void GenerateSelectionUpdatedEvent();
+        List<TargetEntity> GetCurrentSelection();
+        List<TargetEntity> GetCurrentRawSelection();
+        List<TargetEntity> GetCurrentRawSelection(SelectionProcessingLevel level);
+        TargetEntity GetOneSelected();
+        TargetEntity GetTargetEntityForComputerID(long computerID);
+        void SetRefreshIconsToPeding(List<TargetEntity> selection);
+        void OpenComputerPoperties(int computerID, CGPropertiesTabIndex tab = CGPropertiesTabIndex.General);
         void OpenPopertiesForCurrentSelection();
         void ProcessComputerNotOnline(string targetComputer);
         void ProcessScanStatusMessage(ScanStatusType statusType, int computerID);

@@ -146,16 +146,15 @@ namespace LanguardFramework.Communication
                     if (type == ScanStatusType.AgentScanEnded)
                         return;
 
-                    // The forwarding relies on ScanStatusType ordering: only values from
-                    // XScanProfileChanged upward reach the other modules, and ScanProfileChanged
-                    // and above also reach Manage Agents.
-                    if (type >= ScanStatusType.XScanProfileChanged)
+                    // The forwarding relies on ScanStatusType ordering: every status from
+                    // ScanStarted upward reaches the other modules and Manage Agents.
+                    if (type >= ScanStatusType.ScanStarted)
                     {
 
                         LANDETROLog.LogInfo("Forwarding the message to other modules...");
 
                         //Enviar mensagem para o Manage Agents
-                        if (type >= ScanStatusType.ScanProfileChanged)
+                        if (type >= ScanStatusType.ScanStarted)
                         {
                             Framework.SendRequest("Framework",                          // szSender: string
                                                   ManagedCoreOP.Utils.Mod_Config_ManageAgents.Path,   // szModId: string
