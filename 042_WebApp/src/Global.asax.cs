@@ -64,8 +64,10 @@ namespace WebApp
             // Logging is set up first so that anything logged during the rest of startup is
             // captured.
             new SellaliaLog4NetInitializer().Initialize("lgcmcwebapp");
-		
-		
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IGenericDbConnection, ProductSpecificHubPlug.Implementation.GenericDbConnection>();
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IScheduledReportAccessor, ProductSpecificHubPlug.Implementation.ScheduledReportAccessor>();
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IScheduledReportsAccessor, ProductSpecificHubPlug.Implementation.ScheduledReportsAccessor>();
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IReportActivityLog, ProductSpecificHubPlug.Implementation.ReportActivityLog>();
             
             // These are extra folders searched for partials by bare name, where {0} is the view
             // name; for example, "Grid" is first tried as

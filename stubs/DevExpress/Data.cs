@@ -36,7 +36,7 @@ namespace DevExpress.Data.Filtering
     public enum GroupOperatorType { And }
 
     /// <summary>A filter condition; ToString gives its filter text.</summary>
-    public abstract class CriteriaOperator { }
+    public abstract partial class CriteriaOperator { }
     public class BinaryOperator : CriteriaOperator
     {
         static readonly string[] ops = { "=", "<>", ">", "<", "<=", ">=" };

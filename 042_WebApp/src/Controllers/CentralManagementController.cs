@@ -16,7 +16,7 @@ using WebApp.Models;
 using Configuration;
 using Resources;
 using Branding;
-using internationalization;
+using Internationalization;
 using HubBetweenProducts;
 using DataContracts;
 using WcfServiceReference;

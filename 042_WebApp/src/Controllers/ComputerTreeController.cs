@@ -407,7 +407,7 @@ namespace WebApp.Controllers
             // Mobile devices grouping.
             if (mobileDevicesGroup.HasValue)
             {
-                TreeListVirtualModeHelper.SetGrouping(mobileDevicesGroup.Value, mobileDevicesCustomAttribute, ComputerTreeDeviceType.Mobile);
+                TreeListVirtualModeHelper.SetGrouping(mobileDevicesGroup.Value, mobileDevicesCustomAttribute, ComputerTreeDeviceType.MobileDevice);
                 Session["MDPrevGrouping"] = Session["MDGroupingType"];
                 Session["MDGroupingType"] = mobileDevicesGroup;
                 Session["MDPrevAttribute"] = Session["CustomMDGroupingAttribute"];

@@ -1,5 +1,4 @@
 using System.Web.Mvc;
-using DataContracts.V1.Reporter;
 using HubBetweenProducts.Interfaces;
 using WebApp.Areas.Reports.Helpers;
 using WebApp.Helpers;

@@ -8,6 +8,8 @@ using System.Xml.Serialization;
 using Configuration;
 using ScanResultsDatabase.EntityFramework;
 using WebApp.Models;
+using AdvancedFilters;
+using InternalSettings = Resources.InternalSettings;
 using Logging;
 using Resources;
 

@@ -44,7 +44,7 @@ namespace WebApp.Helpers
             var authorizationConfigurationService = new AuthorizationConfigurationService();
             if (principal != null)
             {
-                return (authorizationConfigurationService.GetActualRole(principal) == AuthorizationRole.CentralManagementAgentAdmin.ToString());
+                return (authorizationConfigurationService.GetActualRole(principal) == AuthorizationRole.SiteAdmin.ToString());
             }
             return false;
         }
@@ -82,7 +82,7 @@ namespace WebApp.Helpers
             else
             {
                 AuthorizationPrincipalService authorizationPrincipalService = new AuthorizationPrincipalService();
-                return authorizationPrincipalService.GetSitesWithRoleGreaterOrEqual(principal, AuthorizationRole.CentralManagementAgentViewer).ToList();
+                return authorizationPrincipalService.GetSitesWithRoleGreaterOrEqual(principal, AuthorizationRole.Auditor).ToList();
             }
         }
 
@@ -126,7 +126,7 @@ namespace WebApp.Helpers
                 Site referringSite = principal.Sites.Find(s => (s.CentralManagementAgentID == centralManagementAgentID));
                 if (referringSite != null)
                 {
-                    if (referringSite.Role == AuthorizationRole.CentralManagementAgentViewer.ToString())
+                    if (referringSite.Role == AuthorizationRole.Auditor.ToString())
                     {
                         readOnly = true;
                     }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using WebApp.Models;
-using WebApp.Models.GlobalEnums;
+using static WebApp.Models.GlobalEnums;
 using WebApp.Areas.Reports.Models;
 
 namespace WebApp.Helpers

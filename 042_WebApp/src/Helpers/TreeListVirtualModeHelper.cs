@@ -17,6 +17,8 @@ using Resources;
 using ScanResultsDatabase;
 using ScanResultsDatabase.EntityFramework;
 using WebApp.Models;
+using EntityType = WebApp.Models.EntityType;
+using InternalSettings = Resources.InternalSettings;
 using WcfServiceReference.UserSessionManagementServiceReference;
 
 #endregion
@@ -171,23 +173,23 @@ namespace WebApp.Helpers
             switch(grouping)
             {
                 case GlobalEnums.ComputerGrouping.DomainsAndOUs:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.DomainSite, string.Empty,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.Domain, string.Empty,
                         EntityType.Domain, applicationUserSessionID, false);
                     break;
                 case GlobalEnums.ComputerGrouping.OperatingSystemAttribute:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.OperatingSystem, OperatingSystemAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.AutomaticAttribute, OperatingSystemAttribute,
                         EntityType.Domain, applicationUserSessionID, false);
                     break;
                 case GlobalEnums.ComputerGrouping.NetworkRoleAttribute:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.OperatingSystem, NetworkRoleAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.AutomaticAttribute, NetworkRoleAttribute,
                         EntityType.Domain, applicationUserSessionID, false);
                     break;
                 case GlobalEnums.ComputerGrouping.RelayToUseAttribute:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.OperatingSystem, RelayToUseAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.AutomaticAttribute, RelayToUseAttribute,
                         EntityType.Domain, applicationUserSessionID, false);
                     break;
                 case GlobalEnums.ComputerGrouping.Attributes:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.CustomAttribute, customAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.Attribute, customAttribute,
                         EntityType.Domain, applicationUserSessionID, false);
                     break;
                 case GlobalEnums.ComputerGrouping.Site:
@@ -209,24 +211,24 @@ namespace WebApp.Helpers
             switch (grouping)
             {
                 case MobileDevicesGrouping.OperatingSystemAttribute:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.OperatingSystemMobileDevice, OperatingSystemAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.MDAutomaticAttribute, OperatingSystemAttribute,
                         EntityType.MobileDevicesGroup, applicationUserSessionID, true);
                     break;
                 case MobileDevicesGrouping.UserAccountAttribute:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.OperatingSystemMobileDevice, UserAccountAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.MDAutomaticAttribute, UserAccountAttribute,
                         EntityType.MobileDevicesGroup, applicationUserSessionID, true);
                     break;
                 case MobileDevicesGrouping.HardwareModelAttribute:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.OperatingSystemMobileDevice, HardwareModelAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.MDAutomaticAttribute, HardwareModelAttribute,
                         EntityType.MobileDevicesGroup, applicationUserSessionID, true);
                     break;
                 case MobileDevicesGrouping.Attributes:
-                    groupChildren = GetAttributeGroups(parent, GroupDetailType.CustomAttributeMobileDevice, customAttribute,
+                    groupChildren = GetAttributeGroups(parent, GroupDetailType.MDAttribute, customAttribute,
                         EntityType.MobileDevicesGroup, applicationUserSessionID, true);
                     break;
                 case MobileDevicesGrouping.Site:
                     groupChildren = GetSiteGroups(parent, applicationUserSessionID, authorizedSitesCondition,
-                        EntityType.Site, Convert.ToInt32(Computer_Type.WindowsCE), Convert.ToInt32(Computer_Type.WindowsCE));
+                        EntityType.Site, Convert.ToInt32(Computer_Type.MobileDevice), Convert.ToInt32(Computer_Type.MobileDevice));
                     break;
             }
 
@@ -259,7 +261,7 @@ namespace WebApp.Helpers
                 return
                     DBGetter.GetList<AttributeGroup>(dorvalixContext, InternalSettings.SQL_GetAccountsForSite,
                         new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
-                        new SqlParameter("@paramType", (int)GroupDetailType.OperatingSystemMobileDevice),
+                        new SqlParameter("@paramType", (int)GroupDetailType.MDAutomaticAttribute),
                         new SqlParameter("@paramDetailData", UserAccountAttribute),
                         new SqlParameter(ParameterSiteId, int.Parse(ids[1]))).ToList()
                         .Select(account => new TargetEntity
@@ -971,8 +973,8 @@ namespace WebApp.Helpers
             {
                 sqlGateway.ExecuteNonQuery(InternalSettings.SQL_UpdateCurrentSelectionSite,
                     new OleDbParameter(ParameterApplicationUserSessionId, sessionId),
-                    new OleDbParameter(ParameterFirstComputerType, Computer_Type.WindowsCE),
-                    new OleDbParameter(ParameterSecondComputerType, Computer_Type.WindowsCE),
+                    new OleDbParameter(ParameterFirstComputerType, Computer_Type.MobileDevice),
+                    new OleDbParameter(ParameterSecondComputerType, Computer_Type.MobileDevice),
                     new OleDbParameter(ParameterSiteId, siteId));
             }
         }
@@ -1174,7 +1176,7 @@ namespace WebApp.Helpers
             {
                 // A computer with no domain group is placed under the other-computers node (last
                 // segment 1000002).
-                if (groups != null && groups.Any(group => group.Type == (int) GroupDetailType.DomainSite))
+                if (groups != null && groups.Any(group => group.Type == (int) GroupDetailType.Domain))
                 {
                     AddDomaninAndOUs(groups, ref longestPath, ref result);
                 }
@@ -1200,11 +1202,11 @@ namespace WebApp.Helpers
 
             if(computerGrouping == GlobalEnums.ComputerGrouping.Attributes)
             {
-                if(groups != null && groups.Any(group => group != null && group.Type == (int) GroupDetailType.CustomAttribute &&
+                if(groups != null && groups.Any(group => group != null && group.Type == (int) GroupDetailType.Attribute &&
                     group.Data == groupData))
                 {
                     AddGroupToPath(ref longestPath, ref result, groups.First(group => group != null && group.Type ==
-                        (int) GroupDetailType.CustomAttribute).ComputerGroupID.ToString());
+                        (int) GroupDetailType.Attribute).ComputerGroupID.ToString());
                     AddDomaninAndOUs(groups, ref longestPath, ref result);
                 }
                 else
@@ -1291,11 +1293,11 @@ namespace WebApp.Helpers
 
         private static string AddMobileDeviceAttributesToPath(List<ComputerSearchGroup> groups, ref string result, string groupData, string longestPath)
         {
-            if(groups != null && groups.Any(group => group != null && group.Type == (int) GroupDetailType.CustomAttributeMobileDevice &&
+            if(groups != null && groups.Any(group => group != null && group.Type == (int) GroupDetailType.MDAttribute &&
                     group.Data == groupData))
             {
                 AddGroupToPath(ref longestPath, ref result, groups.First(group => group != null && group.Type ==
-                    (int) GroupDetailType.CustomAttributeMobileDevice).ComputerGroupID.ToString());
+                    (int) GroupDetailType.MDAttribute).ComputerGroupID.ToString());
             }
             else
             {
@@ -1431,8 +1433,8 @@ namespace WebApp.Helpers
                         DBGetter.GetList<AttributeGroup>(dorvalixContext,
                             InternalSettings.SQL_GetDomainsByAttribute,
                             new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
-                            new SqlParameter("@paramType1", (int) GroupDetailType.OperatingSystemMobileDevice),
-                            new SqlParameter("@paramType2", (int) GroupDetailType.CustomAttributeMobileDevice),
+                            new SqlParameter("@paramType1", (int) GroupDetailType.MDAutomaticAttribute),
+                            new SqlParameter("@paramType2", (int) GroupDetailType.MDAttribute),
                             new SqlParameter("@paramDetailData", attributeName)).ToList();
                 }
                 else
@@ -1440,8 +1442,8 @@ namespace WebApp.Helpers
                     attributeGroups =
                         DBGetter.GetList<AttributeGroup>(dorvalixContext, InternalSettings.SQL_GetDomainsByAttribute,
                             new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
-                            new SqlParameter("@paramType1", (int) GroupDetailType.OperatingSystem),
-                            new SqlParameter("@paramType2", (int) GroupDetailType.CustomAttribute),
+                            new SqlParameter("@paramType1", (int) GroupDetailType.AutomaticAttribute),
+                            new SqlParameter("@paramType2", (int) GroupDetailType.Attribute),
                             new SqlParameter("@paramDetailData", attributeName)).ToList();
                 }
 
@@ -1526,7 +1528,7 @@ namespace WebApp.Helpers
                         InternalSettings.SQL_GetDomainOUsFromSite,
                         new SqlParameter("@paramParentID", "0"),
                         new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
-                        new SqlParameter("@paramType", (int)GroupDetailType.DomainSite),
+                        new SqlParameter("@paramType", (int)GroupDetailType.Domain),
                         new SqlParameter(ParameterSiteId, parentIDs[1])).ToList()
                         .Select(item => new TargetEntity
                         {
@@ -1542,7 +1544,7 @@ namespace WebApp.Helpers
             {
                 groupChildren =
                     DBGetter.GetList<AttributeGroup>(dorvalixContext, InternalSettings.SQL_DomainsByAttribute,
-                        new SqlParameter("@paramType", (int)GroupDetailType.DomainSite),
+                        new SqlParameter("@paramType", (int)GroupDetailType.Domain),
                         new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
                         new SqlParameter(ParameterAttributeGroupId, parentID)).ToList()
                         .Select(item => new TargetEntity
@@ -1752,7 +1754,7 @@ namespace WebApp.Helpers
                         InternalSettings.SQL_GetDomainOUsFromSite,
                         new SqlParameter("@paramParentID", parentID),
                         new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
-                        new SqlParameter("@paramType", (int)GroupDetailType.OU),
+                        new SqlParameter("@paramType", (int)GroupDetailType.ADOrganizationalUnit),
                         new SqlParameter(ParameterSiteId, parentIDs[1])).ToList()
                         .Select(item => new TargetEntity
                         {
@@ -1768,7 +1770,7 @@ namespace WebApp.Helpers
             {
                 groupChildren = DBGetter.GetList<AttributeGroup>(dorvalixContext, InternalSettings.SQL_GetDomainOUByAttribute,
                                         new SqlParameter("@paramParentID", parentID),
-                                        new SqlParameter("@paramType", (int)GroupDetailType.OU),
+                                        new SqlParameter("@paramType", (int)GroupDetailType.ADOrganizationalUnit),
                                         new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
                                         new SqlParameter(ParameterAttributeGroupId, parentIDs[1])).ToList()
                                         .Select(item => new TargetEntity
@@ -1933,7 +1935,7 @@ namespace WebApp.Helpers
                         new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
                         new SqlParameter("@paramParentID", parentID),
                         new SqlParameter(ParameterAttributeType,
-                            GroupDetailType.DomainSite)).ToList();
+                            GroupDetailType.Domain)).ToList();
             }
 
             return (from item in otherComputers
@@ -1960,7 +1962,7 @@ namespace WebApp.Helpers
                     new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID),
                     new SqlParameter("@paramParentID", parentID),
                     new SqlParameter(ParameterAttributeType,
-                        GroupDetailType.DomainSite)).ToList();
+                        GroupDetailType.Domain)).ToList();
 
             return (from item in otherComputers
                     select new TargetEntity
@@ -2029,28 +2031,28 @@ namespace WebApp.Helpers
         private static GroupDetailType ConvertGroupingTypeToGroupDetailType(GlobalEnums.ComputerGrouping grouping)
         {
             // Groupings without a case here, such as Site, map to DomainSite.
-            GroupDetailType groupDetailType = GroupDetailType.DomainSite;
+            GroupDetailType groupDetailType = GroupDetailType.Domain;
 
             switch (grouping)
             {
                 case GlobalEnums.ComputerGrouping.DomainsAndOUs:
-                    groupDetailType = GroupDetailType.DomainSite;
+                    groupDetailType = GroupDetailType.Domain;
                     break;
 
                 case GlobalEnums.ComputerGrouping.OperatingSystemAttribute:
-                    groupDetailType = GroupDetailType.OperatingSystem;
+                    groupDetailType = GroupDetailType.AutomaticAttribute;
                     break;
 
                 case GlobalEnums.ComputerGrouping.NetworkRoleAttribute:
-                    groupDetailType = GroupDetailType.OperatingSystem;
+                    groupDetailType = GroupDetailType.AutomaticAttribute;
                     break;
 
                 case GlobalEnums.ComputerGrouping.RelayToUseAttribute:
-                    groupDetailType = GroupDetailType.OperatingSystem;
+                    groupDetailType = GroupDetailType.AutomaticAttribute;
                     break;
 
                 case GlobalEnums.ComputerGrouping.Attributes:
-                    groupDetailType = GroupDetailType.CustomAttribute;
+                    groupDetailType = GroupDetailType.Attribute;
                     break;
             }
 
@@ -2060,24 +2062,24 @@ namespace WebApp.Helpers
         private static GroupDetailType ConvertGroupingTypeToGroupDetailType(MobileDevicesGrouping grouping)
         {
             // Mobile groupings without a case here, such as Site, map to DomainSite.
-            GroupDetailType mobileDevicesGroupDetailType = GroupDetailType.DomainSite;
+            GroupDetailType mobileDevicesGroupDetailType = GroupDetailType.Domain;
 
             switch (grouping)
             {
                 case MobileDevicesGrouping.UserAccountAttribute:
-                    mobileDevicesGroupDetailType = GroupDetailType.DomainSite;
+                    mobileDevicesGroupDetailType = GroupDetailType.Domain;
                     break;
 
                 case MobileDevicesGrouping.OperatingSystemAttribute:
-                    mobileDevicesGroupDetailType = GroupDetailType.OperatingSystemMobileDevice;
+                    mobileDevicesGroupDetailType = GroupDetailType.MDAutomaticAttribute;
                     break;
 
                 case MobileDevicesGrouping.HardwareModelAttribute:
-                    mobileDevicesGroupDetailType = GroupDetailType.OperatingSystemMobileDevice;
+                    mobileDevicesGroupDetailType = GroupDetailType.MDAutomaticAttribute;
                     break;
 
                 case MobileDevicesGrouping.Attributes:
-                    mobileDevicesGroupDetailType = GroupDetailType.CustomAttributeMobileDevice;
+                    mobileDevicesGroupDetailType = GroupDetailType.MDAttribute;
                     break;
             }
 
@@ -2087,9 +2089,9 @@ namespace WebApp.Helpers
         // TFS 2860
         private static void AddDomaninAndOUs(List<ComputerSearchGroup> groups, ref string longestPath, ref string result)
         {
-            if (groups.Count(g => g.Type == (int) GroupDetailType.DomainSite) > 0)
+            if (groups.Count(g => g.Type == (int) GroupDetailType.Domain) > 0)
             {
-                var group = groups.First(g => g.Type == (int) GroupDetailType.DomainSite);
+                var group = groups.First(g => g.Type == (int) GroupDetailType.Domain);
 
                 AddGroupToPath(ref longestPath, ref result, group.ComputerGroupID.ToString());
 

@@ -1,7 +1,7 @@
 using Configuration;
 using Dependency;
 using HubBetweenProducts;
-using internationalization;
+using Internationalization;
 using Logging;
 using ScanResultsDatabase;
 using ScanResultsDatabase.EntityFramework;

@@ -41,7 +41,7 @@ namespace WebApp.Models
             List<PerUserEmailSetting> perUserEmailSettingList = new List<PerUserEmailSetting>();
             List<string> users =
                 alertingSettings.EmailAddress.Select(item => item.Name)
-                    .Distinct()
+                    .Distinct(System.StringComparer.InvariantCultureIgnoreCase)
                     .ToList();
             foreach (string userName in users)
             {

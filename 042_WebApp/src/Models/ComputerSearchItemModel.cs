@@ -1,4 +1,3 @@
-using ReporterOP;
 
 namespace WebApp.Models
 {

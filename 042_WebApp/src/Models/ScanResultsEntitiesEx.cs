@@ -30,9 +30,9 @@ namespace WebApp.Models
         /// </summary>
         public ScanResultsEntities MakeScanResultsEntitiesUsingCurrentDBBackend()
         {
-            ConfigurationXmlStore<DatabaseBackend> dbBackendStore = ConfigurationXmlStore<DatabaseBackend>.Make();
+            var dbBackendStore = ConfigurationXmlStore<DatabaseBackend>.Make();
             DatabaseBackend dbBackend = dbBackendStore.Load();
-            string connString = dbBackend.GetString(ConnStringType.activeConnString);
+            string connString = dbBackend.GetString(ConnStringType.SqlClient);
 
             return ScanResultsEntitiesFactory.Make( connString );
         }

@@ -16,9 +16,9 @@ namespace WebApp.Models
 		/// </summary>
 		public static string GetOldEntityFrameworkConnectionString()
 		{
-			ConfigurationXmlStore<DatabaseBackend> dbBackendStore = ConfigurationXmlStore<DatabaseBackend>.Make();
+			var dbBackendStore = ConfigurationXmlStore<DatabaseBackend>.Make();
 			DatabaseBackend dbBackend = dbBackendStore.Load();
-			string connString = dbBackend.GetString(ConnStringType.activeConnString);
+			string connString = dbBackend.GetString(ConnStringType.SqlClient);
 
 			string new_conn_string = new EntityConnectionStringBuilder
 			{

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using NsisServices;
+using OSAndFormFactorDetection;
 using ScanResultsDatabase;
 using WebApp.Areas.Dashboard.DashboardResources.Computers;
 

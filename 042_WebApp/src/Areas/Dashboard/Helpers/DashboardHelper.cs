@@ -22,7 +22,6 @@ namespace WebApp.Areas.Dashboard.Helpers
     using WebApp.Areas.Dashboard.DashboardResources.Overview;
     using WebApp.Areas.Dashboard.DashboardResources.Software;
     using WebApp.Areas.Dashboard.DashboardResources.SystemInfo;
-    using WebApp.Areas.Dashboard.Extensions;
     using WebApp.Areas.Dashboard.Helpers.Charts;
     using WebApp.Areas.Dashboard.Models;
     using WebApp.Areas.Dashboard.Models.Hardware;
@@ -33,11 +32,7 @@ namespace WebApp.Areas.Dashboard.Helpers
     using WebApp.Areas.Dashboard.Models.Software;
     using WebApp.Areas.Dashboard.Models.SystemInfo;
     using WebApp.Areas.Dashboard.Models.Vulnerabilities;
-    using WebApp.DataProviders;
-    using WebApp.DataProviders.Overview.Computer;
-    using WebApp.DataProviders.Overview.Group;
     using WebApp.Models;
-    using WebApp.Resources.SharedResources;
 
     using Point = DotNet.Highcharts.Options.Point;
 

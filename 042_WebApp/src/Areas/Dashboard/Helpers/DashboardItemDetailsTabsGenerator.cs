@@ -6,7 +6,7 @@ using WebApp.Areas.Dashboard.Models.Patches;
 using WebApp.Areas.Dashboard.Models.Software;
 using WebApp.Areas.Dashboard.Models.SystemInfo;
 using WebApp.Areas.Dashboard.Models.Vulnerabilities;
-using WebApp.Models.GlobalEnums;
+using static WebApp.Models.GlobalEnums;
 using WebApp.Areas.Dashboard.DashboardResources.Software;
 
 namespace WebApp.Areas.Dashboard.Helpers
@@ -129,7 +129,7 @@ namespace WebApp.Areas.Dashboard.Helpers
                 // affected one.
                 if (patchType == PatchesEnum.PatchCategoryType.MajorUpdates ||
                     patchType == PatchesEnum.PatchCategoryType.MissingNonSecurityPatches ||
-                    patchType == PatchesEnum.PatchCategoryType.MissingPatches ||
+                    patchType == PatchesEnum.PatchCategoryType.MissingSecurityPatches ||
                     patchType == PatchesEnum.PatchCategoryType.MissingServicePacks)
                 {
                     tabs.Add(new DashboardItemDetailsTabModel("tab-unaffected", CommonResources.IDS_MissingOn, "icon icon-pictos-581"));

@@ -4,7 +4,7 @@ using DevExpress.Data;
 using DevExpress.Web.Mvc;
 using WebApp.Areas.Dashboard.DashboardResources.Common;
 using WebApp.Areas.Dashboard.Models.SystemInfo;
-using WebApp.Models.GlobalEnums;
+using static WebApp.Models.GlobalEnums;
 
 namespace WebApp.Areas.Dashboard.Helpers
 {

@@ -1,4 +1,3 @@
-using ReporterOP;
 
 using ScanResultsDatabase.EntityFramework;
 

@@ -7,9 +7,7 @@ namespace WebApp.Areas.Dashboard.Helpers
     using System.Text;
     using System.Web;
     using ScanResultsDatabase;
-    using ScanResultsDatabase.CentralDatabase.DashboardEntities;
     using ScanResultsDatabase.EntityFramework;
-    using WebApp.Areas.Dashboard.DashboardResources.Dashboard;
     using WebApp.Areas.Dashboard.DashboardResources.SystemInfo;
     using WebApp.Areas.Dashboard.Models;
     using WebApp.Areas.Dashboard.Models.SystemInfo;

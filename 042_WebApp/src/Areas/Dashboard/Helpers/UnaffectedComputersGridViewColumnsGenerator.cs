@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using DevExpress.Web.Mvc;
 using WebApp.Areas.Dashboard.DashboardResources.Software;
-using WebApp.Models.GlobalEnums;
+using static WebApp.Models.GlobalEnums;
 
 
 namespace WebApp.Areas.Dashboard.Helpers

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using HubBetweenProducts;
-using ReporterOP;
 using WebApp.Areas.Dashboard.Models.Vulnerabilities;
 using WebApp.Models;
 using Branding;

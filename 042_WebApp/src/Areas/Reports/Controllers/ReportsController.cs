@@ -17,7 +17,6 @@ using System.Reflection;
 using Logging;
 using Configuration;
 using WebApp.Controllers;
-using WcfServiceReference.ExportServiceReference;
 using Dependency;
 using WebApp.Areas.Dashboard.Models.History;
 using System.Xml.Serialization;
@@ -723,7 +722,7 @@ namespace WebApp.Areas.Reports.Controllers
                 while (!isFull &&
                         -1 != contexts.FindIndex(r => r.ReportUID == reportContext.ReportUID))
                 {
-                    string reportFilePath = ((ReporterServiceClient)client).GetPartialReport(reportContext.ReportUID, ref isFull);
+                    string reportFilePath = ((ReporterServiceClient)client).GetPartialReport(reportContext.ReportUID, out isFull);
 
                     if (!string.IsNullOrEmpty(reportFilePath) && reportFilePath != finalReportFilePath)
                     {

@@ -1,4 +1,3 @@
-using ReporterOP;
 using WebApp.Areas.Dashboard.Controllers;
 using WebApp.Areas.Reports.Helpers;
 using WebApp.Areas.Reports.Models;

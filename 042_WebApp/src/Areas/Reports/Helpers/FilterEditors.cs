@@ -2,7 +2,7 @@ using DevExpress.Web;
 using DevExpress.Web.Mvc;
 using HubBetweenProducts;
 using ReporterOP;
-using ReporterOP.QAndFUtils;
+using static ReporterOP.QAndFUtils;
 using System.Collections.Generic;
 using System.Linq;
 using System;

@@ -62,8 +62,8 @@ namespace WebApp.Areas.Settings.Controllers
                 }
 
                 WcfServiceReference.DBBackendConfigurationServiceReference.DBChangeForcedOptions dbChangeForcedOptions = obj["DBChangeForcedOptions_DeleteRecreateDB"] ?
-                    WcfServiceReference.DBBackendConfigurationServiceReference.DBChangeForcedOptions.DeleteRecreateDB_ForcedOption :
-                    WcfServiceReference.DBBackendConfigurationServiceReference.DBChangeForcedOptions.None_ForcedOption;
+                    WcfServiceReference.DBBackendConfigurationServiceReference.DBChangeForcedOptions.DeleteRecreateDB :
+                    WcfServiceReference.DBBackendConfigurationServiceReference.DBChangeForcedOptions.None;
 
                 this.HandleDBRetentionChange(enableRetentionPolicy_NeverDeleteHistory, historyAgeInMonthsParsed);
                 this.HandleDBChange(sqlInstance, databaseName, useNTAuthentification, userName, password, dbChangeForcedOptions);
@@ -223,7 +223,7 @@ namespace WebApp.Areas.Settings.Controllers
                         retentionPolicy_NeverDeleteHistory, retentionPolicy_HistoryAgeInMonths
                 );
 
-            if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.InvalidRetentionPolicyHistoryAge)
+            if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.WrongRetentionInterval)
             {
                 ModelState.AddModelError("RetentionPolicy_HistoryAgeInMonths", SettingsResource.InvalidRetentionPeriod);
             }
@@ -240,7 +240,7 @@ namespace WebApp.Areas.Settings.Controllers
             var previousDatabaseBackend = databaseBackendStorage.Load();
             if (IsSystemDatabase(database))
             {
-                result = WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.CouldNotCreateTheNewDatabase;
+                result = WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.CouldNotCreateDB;
             }
             else
             {
@@ -267,28 +267,28 @@ namespace WebApp.Areas.Settings.Controllers
                 }
             }
 
-            if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.CouldNotFindTheServer)
+            if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.ServerDoesNotExist)
             {
                 ModelState.AddModelError("SQLServerAddress", SettingsResource.DBChangeError_ServerDoesNotExist);
             }
-            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.OldVersionOfSQLServer)
+            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.OldVersionSqlServer)
             {
                 ModelState.AddModelError("SQLServerAddress", SettingsResource.DBChangeError_OldVersionSqlServer);
             }
-            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.CouldNotConnectWithTheGivenCredentials)
+            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.WrongCredentials)
             {
                 ModelState.AddModelError("SQLServerAddress", SettingsResource.DBChangeError_WrongCredentials);
             }
-            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.DBAlreadyExistsAndItIsForALANSS)
+            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.DBIsForLanss)
             {
                 string error = string.Format(SettingsResource.DBChangeError_DBIsForLanss, "LANDETRO LanGuard");
                 ModelState.AddModelError("DatabaseName", error);
             }
-            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.CouldNotCreateTheNewDatabase)
+            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.CouldNotCreateDB)
             {
                 ModelState.AddModelError("DatabaseName", SettingsResource.DBChangeError_CouldNotCreateDB);
             }
-            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.DBAlreadyExistsAndItIsForOtherProductBesidesALANSS)
+            else if (result == WcfServiceReference.DBBackendConfigurationServiceReference.ResultOfChange.WrongDBStructure)
             {
                 ModelState.AddModelError("DatabaseName", "WrongDBStructure");
             }

@@ -1,7 +1,6 @@
 using System.Web.Mvc;
 using WebApp.Areas.Settings.Models;
 using Configuration;
-using EventsServiceInformation;
 
 namespace WebApp.Areas.Settings.Controllers
 {

@@ -1,11 +1,8 @@
 using DevExpress.Web;
-using SearchFilterGroupOP;
 using System.Web.Mvc;
 using WebApp.Areas.Settings.Helpers;
 using WebApp.Areas.Settings.Models;
 using WebApp.Helpers;
-using WebApp.Areas.Dashboard.ActiveReports;
-using EventsServiceInformation;
 using WebApp.Models;
 using System;
 using DevExpress.XtraReports.UI;

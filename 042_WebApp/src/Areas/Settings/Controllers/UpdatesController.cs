@@ -306,9 +306,9 @@ namespace WebApp.Areas.Settings.Controllers
             return CreateUpdater().IsRunning();
         }
 
-        Helpers.Updater CreateUpdater()
+        WebApp.Helpers.Updater CreateUpdater()
         {
-            return new Helpers.Updater(GetInstallPath(), new Dependency.ProcessStarter());
+            return new WebApp.Helpers.Updater(GetInstallPath(), new Dependency.ProcessStarter());
         }
         
         ActionResult ReplyWithRecurrence(RecurrenceData recurrenceData)
@@ -411,14 +411,14 @@ namespace WebApp.Areas.Settings.Controllers
 
         private static string FormatEpochTime(long epochTime)
         {
-            var timeOfDay = Helpers.RecurrenceHelper.ConvertEpochTimeToDateTime(epochTime);
+            var timeOfDay = WebApp.Helpers.RecurrenceHelper.ConvertEpochTimeToDateTime(epochTime);
             // Only the time of day is kept, so the date part of epochTime is discarded.
             return timeOfDay.TimeOfDay.ToString();
         }
 
         private static string FormatRunOnceDate(long epochDate)
         {
-            return Helpers.RecurrenceHelper.ConvertEpochTimeToDateTime(epochDate)
+            return WebApp.Helpers.RecurrenceHelper.ConvertEpochTimeToDateTime(epochDate)
                 .ToString(DateFormats.RUNONCE_FORMAT);
         }
     }

@@ -64,7 +64,7 @@ namespace WebApp.Areas.Settings.Helpers
                     {
                         Log.WarnFormat("User {0} already has the role {1} on the site {2}.", name, role, siteName);
                         // Any role other than SitesAdmin is reported as Auditor in this message.
-                        var selectedRoleString = role == AuthorizationRole.SitesAdmin.ToString() ? SitesResource.IDS_SiteAdmin : SitesResource.IDS_Auditor; // translate the role
+                        var selectedRoleString = role == AuthorizationRole.SiteAdmin.ToString() ? SitesResource.IDS_SiteAdmin : SitesResource.IDS_Auditor; // translate the role
                         errorMessage = string.Format(authType == "User" ? SitesResource.IDS_UserAlreadyHasSelectedRole : SitesResource.IDS_GroupAlreadyHasSelectedRole, selectedRoleString);
                     }
                     else // change the user's role 
@@ -173,7 +173,7 @@ namespace WebApp.Areas.Settings.Helpers
                     // role on the site, such as All, appears in neither list.
                     if (site.Role == AuthorizationRole.Auditor.ToString())
                         model.auditors.Add(new UserModel(authPrincipal.Name));
-                    else if (site.Role == AuthorizationRole.SitesAdmin.ToString())
+                    else if (site.Role == AuthorizationRole.SiteAdmin.ToString())
                         model.siteAdmins.Add(new UserModel(authPrincipal.Name));
                 }
             }
@@ -197,7 +197,7 @@ namespace WebApp.Areas.Settings.Helpers
                 var site = currentUser.Sites.Find(s => s.CentralManagementAgentID == centralManagementAgentID);
                 if (site != null)
                 {
-                    if (site.Role == AuthorizationRole.All.ToString() || site.Role == AuthorizationRole.SitesAdmin.ToString())
+                    if (site.Role == AuthorizationRole.ITManager.ToString() || site.Role == AuthorizationRole.SiteAdmin.ToString())
                         isAuthorized = true;
                 }
             }
@@ -250,7 +250,7 @@ namespace WebApp.Areas.Settings.Helpers
                 foreach (var authorizedSite in customerUser.Sites)
                 {
                     var site = sites.Find(s => s.CentralManagementAgentID == authorizedSite.CentralManagementAgentID
-                             && (authorizedSite.Role == AuthorizationRole.SitesAdmin.ToString() || authorizedSite.Role == AuthorizationRole.Auditor.ToString()));
+                             && (authorizedSite.Role == AuthorizationRole.SiteAdmin.ToString() || authorizedSite.Role == AuthorizationRole.Auditor.ToString()));
                     if (site != null)
                         filteredSites.Add(site);
                 }

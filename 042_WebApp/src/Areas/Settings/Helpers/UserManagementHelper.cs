@@ -50,19 +50,19 @@ namespace WebApp.Areas.Settings.Helpers
             string errorMessageActual;
             switch (deleteResult)
             {
-                case AuthorizationDeleteResult.Granted:
+                case AuthorizationDeleteResult.Success:
                     errorMessageActual = string.Empty;
                     break;
-                case AuthorizationDeleteResult.SelfDelete:
+                case AuthorizationDeleteResult.ExceptionCantDeleteCurrentlyLoggedOnUser:
                     errorMessageActual = SettingsResource.ExceptionCantDeleteCurrentlyLoggedOnUser;
                     break;
-                case AuthorizationDeleteResult.NotFound:
+                case AuthorizationDeleteResult.UserNotFound:
                     errorMessageActual = SettingsResource.IDS_UserNotFound;
                     break;
                 case AuthorizationDeleteResult.InsufficientRights:
                     errorMessageActual = SettingsResource.IDS_InsufficientRights;
                     break;
-                case AuthorizationDeleteResult.LastITManager:
+                case AuthorizationDeleteResult.DeleteSingleITManager:
                     errorMessageActual = SettingsResource.ExceptionDeleteSingleITManager;
                     break;
                 // Unknown results are logged and treated as insufficient rights, so deletion is
@@ -102,7 +102,7 @@ namespace WebApp.Areas.Settings.Helpers
             string errorMessageActual;
             switch (addResult)
             {
-                case AuthorizationAddResult.Granted:
+                case AuthorizationAddResult.Success:
                     errorMessageActual = string.Empty;
                     break;
                 case AuthorizationAddResult.InvalidName:
@@ -133,7 +133,7 @@ namespace WebApp.Areas.Settings.Helpers
             // other value is stored as it arrives.
             AuthorizationPrincipal item = new AuthorizationPrincipal
             {
-                Name = name, AuthType = authType == SettingsResource.UserGroup ? AuthorizationPrincipalType.UserGroup.ToString() : authType, IsITManager = isITManager, CanRegisterNewSites = canRegisterNewSites, Sites = editableSites
+                Name = name, AuthType = authType == SettingsResource.UserGroup ? AuthorizationPrincipalType.Group.ToString() : authType, IsITManager = isITManager, CanRegisterNewSites = canRegisterNewSites, Sites = editableSites
             };
 
             if (IsAuthorizedOperation(item, true))
@@ -151,7 +151,7 @@ namespace WebApp.Areas.Settings.Helpers
         private static bool IsAuthorizedOperation(AuthorizationPrincipal target, bool isEdit = false)
         {
             AuthorizationPrincipal source = AuthorizationHelper.GetCurrentUserAuthorizationPrincipal_FromSession_AndRefreshIfNeeded();
-            return new AuthorizationConfigurationService().IsAuthorizedOperation(target, source, isEdit ? AuthorizationPrincipalOperationType.Edit : AuthorizationPrincipalOperationType.Create);
+            return new AuthorizationConfigurationService().IsAuthorizedOperation(target, source, isEdit ? AuthorizationPrincipalOperationType.Edit : AuthorizationPrincipalOperationType.Add);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using DotNet.Highcharts;
 using DotNet.Highcharts.Enums;
 using DotNet.Highcharts.Helpers;
 using DotNet.Highcharts.Options;
+using Point = DotNet.Highcharts.Options.Point;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;

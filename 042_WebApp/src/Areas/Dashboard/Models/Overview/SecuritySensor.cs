@@ -31,7 +31,7 @@ namespace WebApp.Areas.Dashboard.Models.Overview
         /// and warning classes.
         /// </summary>
         public SecuritySensor()
-            : this(SensorType.NA, HubBetweenProducts.TriStateSensor.Unknown, false, 0)
+            : this(SensorType.NA, HubBetweenProducts.TriStateSensor.Disabled, false, 0)
         {
         }
 
@@ -121,10 +121,10 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                 string returnValue = string.Empty;
                 switch (this.State)
                 {
-                    case HubBetweenProducts.TriStateSensor.IsFalse:
+                    case HubBetweenProducts.TriStateSensor.Green:
                         returnValue = GroupOverviewResources.IDS_NoAffectedDevices;
                         break;
-                    case HubBetweenProducts.TriStateSensor.IsTrue:
+                    case HubBetweenProducts.TriStateSensor.Red:
                         returnValue = GroupOverviewResources.IDS_AffectedDevices;
                         break;
                     default:
@@ -164,15 +164,15 @@ namespace WebApp.Areas.Dashboard.Models.Overview
         /// </summary>
         private static readonly Dictionary<Tuple<PropertyType, HubBetweenProducts.TriStateSensor>, string> StringResult = new Dictionary<Tuple<PropertyType, HubBetweenProducts.TriStateSensor>, string>
                                                                     {
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssStateIcon, HubBetweenProducts.TriStateSensor.Unknown)  , CssStateIcon637 },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssStateIcon, HubBetweenProducts.TriStateSensor.IsFalse)  , CssStateIcon446 },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssStateIcon, HubBetweenProducts.TriStateSensor.IsTrue)     , CssStateIcon610 },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssState, HubBetweenProducts.TriStateSensor.Unknown)         , CssStateGray },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssState, HubBetweenProducts.TriStateSensor.IsFalse)         , CssStateGreen },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssState, HubBetweenProducts.TriStateSensor.IsTrue)             , CssStateRed },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssTooltip, HubBetweenProducts.TriStateSensor.Unknown)       , CssTooltipWarning },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssTooltip, HubBetweenProducts.TriStateSensor.IsFalse)       , CssTooltipSuccess },
-                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssTooltip, HubBetweenProducts.TriStateSensor.IsTrue)        , CssTooltipError }
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssStateIcon, HubBetweenProducts.TriStateSensor.Disabled)  , CssStateIcon637 },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssStateIcon, HubBetweenProducts.TriStateSensor.Green)  , CssStateIcon446 },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssStateIcon, HubBetweenProducts.TriStateSensor.Red)     , CssStateIcon610 },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssState, HubBetweenProducts.TriStateSensor.Disabled)         , CssStateGray },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssState, HubBetweenProducts.TriStateSensor.Green)         , CssStateGreen },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssState, HubBetweenProducts.TriStateSensor.Red)             , CssStateRed },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssTooltip, HubBetweenProducts.TriStateSensor.Disabled)       , CssTooltipWarning },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssTooltip, HubBetweenProducts.TriStateSensor.Green)       , CssTooltipSuccess },
+                                                                        { new Tuple<PropertyType, HubBetweenProducts.TriStateSensor>( PropertyType.CssTooltip, HubBetweenProducts.TriStateSensor.Red)        , CssTooltipError }
                                                                     };
 
         /// <summary>
@@ -222,13 +222,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.AgentHealth:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionAgentHealthGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionAgentHealthGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 // Only this sensor and state splits on single versus multiple
                                 // selection. All other red descriptions use one text either way.
                                 resultStr = this.IsSingleSelection
@@ -240,13 +240,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.AuditStatus:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionAuditGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionAuditGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionAuditRed;
                                 break;
                         }
@@ -254,13 +254,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.Credentials:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionCredentialsGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionCredentialsGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionCredentialsRed;
                                 break;
                         }
@@ -268,13 +268,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.Firewall:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionFirewallGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionFirewallGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionFirewallRed;
                                 break;
                         }
@@ -282,13 +282,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.Malware:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMalwareProtectionGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMalwareProtectionGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMalwareProtectionRed;
                                 break;
                         }
@@ -296,13 +296,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.MissingPatches:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMissingPatchesGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMissingPatchesGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMissingPatchesRed;
                                 break;
                         }
@@ -310,13 +310,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.MissingServicePack:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMissingServicePacksGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMissingServicePacksGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionMissingServicePacksRed;
                                 break;
                         }
@@ -324,13 +324,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.UnauthorizedApplications:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionUnauthorizedApplicationsGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionUnauthorizedApplicationsGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionUnauthorizedApplicationsRed;
                                 break;
                         }
@@ -338,13 +338,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                     case SensorType.Vulnerabilities:
                         switch (this.State)
                         {
-                            case HubBetweenProducts.TriStateSensor.Unknown:
+                            case HubBetweenProducts.TriStateSensor.Disabled:
                                 resultStr = OverviewResources.IDS_SensorDescriptionVulnerabilitiesGray;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsFalse:
+                            case HubBetweenProducts.TriStateSensor.Green:
                                 resultStr = OverviewResources.IDS_SensorDescriptionVulnerabilitiesGreen;
                                 break;
-                            case HubBetweenProducts.TriStateSensor.IsTrue:
+                            case HubBetweenProducts.TriStateSensor.Red:
                                 resultStr = OverviewResources.IDS_SensorDescriptionVulnerabilitiesRed;
                                 break;
                         }
@@ -373,13 +373,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.AgentHealth:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintAgentHealthGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintAgentHealthGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        // Same single versus multi split as the AgentHealth red
                                        // description.
                                        resultStr = this.IsSingleSelection
@@ -391,13 +391,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.AuditStatus:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintAuditGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintAuditGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintAuditRed;
                                        break;
                                }
@@ -405,13 +405,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.Credentials:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintCredentialsGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintCredentialsGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintCredentialsRed;
                                        break;
                                }
@@ -419,13 +419,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.Firewall:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintFirewallGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintFirewallGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintFirewallRed;
                                        break;
                                }
@@ -433,13 +433,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.Malware:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintMalwareProtectionGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintMalwareProtectionGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintMalwareProtectionRed;
                                        break;
                                }
@@ -447,13 +447,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.MissingPatches:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintMissingPatchesGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintMissingPatchesGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintMissingPatchesRed;
                                        break;
                                }
@@ -461,13 +461,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.MissingServicePack:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintMissingServicePacksGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintMissingServicePacksGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintMissingServicePacksRed;
                                        break;
                                }
@@ -475,13 +475,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.UnauthorizedApplications:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintUnauthorizedApplicationsGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintUnauthorizedApplicationsGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintUnauthorizedApplicationsRed;
                                        break;
                                }
@@ -489,13 +489,13 @@ namespace WebApp.Areas.Dashboard.Models.Overview
                            case SensorType.Vulnerabilities:
                                switch (this.State)
                                {
-                                   case HubBetweenProducts.TriStateSensor.Unknown:
+                                   case HubBetweenProducts.TriStateSensor.Disabled:
                                        resultStr = OverviewResources.IDS_HintVulnerabilitiesGray;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsFalse:
+                                   case HubBetweenProducts.TriStateSensor.Green:
                                        resultStr = OverviewResources.IDS_HintVulnerabilitiesGreen;
                                        break;
-                                   case HubBetweenProducts.TriStateSensor.IsTrue:
+                                   case HubBetweenProducts.TriStateSensor.Red:
                                        resultStr = OverviewResources.IDS_HintVulnerabilitiesRed;
                                        break;
                                }

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Text;
 using System;
 using WebApp.Areas.Dashboard.DashboardResources.Patches;
-using WebApp.Areas.Dashboard.Actions;
 using WebApp.Areas.Dashboard.Helpers;
 
 namespace WebApp.Areas.Dashboard.Models.Patches

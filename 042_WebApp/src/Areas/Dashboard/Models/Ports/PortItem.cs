@@ -1,7 +1,6 @@
 using System.Web;
 using System.Web.Routing;
 using WebApp.Areas.Dashboard.DashboardResources.Ports;
-using WebApp.Areas.Dashboard.Actions;
 using WebApp.Areas.Dashboard.Helpers;
 
 namespace WebApp.Areas.Dashboard.Models.Ports

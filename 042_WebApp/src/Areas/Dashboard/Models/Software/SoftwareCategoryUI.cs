@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Routing;
 using System.ServiceModel;
 using WebApp.Areas.Dashboard.Helpers;
-using WebApp.Areas.Dashboard.Actions;
 using WebApp.Areas.Dashboard.DashboardResources.Software;
 using WebApp.Areas.Dashboard.DashboardResources.Overview;
 using System.Web.Mvc;
@@ -119,7 +118,7 @@ namespace WebApp.Areas.Dashboard.Models.Software
                     default:
                         // This getter writes back to CustomName, so reading DisplayName can change
                         // CustomName and therefore DatabaseID afterwards.
-                        if (CustomName == DashboardResources.Overview.Resources.InternalSettings.IDS_OperatingSystem)
+                        if (CustomName == SoftwareInternalStrings.IDS_OperatingSystem)
                         {
                             CustomName = SoftwareResources.IDS_SoftwareTypeOperatingSystem;
                         }
