@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using FrameworkLib.Utils;
 using FrameworkLib.Utils.Enums;
-using Resources = FrameworkLib.Properties.Resources;
+using TreeStrings = FrameworkLib.Properties.Resources;
 using Xunit;
 
 namespace Tests.FrameworkLib
@@ -46,18 +46,18 @@ namespace Tests.FrameworkLib
             var pc = new TargetEntity { Type = EntityType.Computer, Name = "pc1", VulnLevel = 9, OS = "Windows 7" };
             Assert.Equal("pc1", pc.Caption);
             Assert.Equal((int)ImgIndx.OS_windows7, pc.ImageIndex);
-            Assert.Equal(string.Format(Resources.Tip_VulnLevel_High, 9), pc.ToolTip);
+            Assert.Equal(string.Format(TreeStrings.Tip_VulnLevel_High, 9), pc.ToolTip);
             pc.RefreshIcon = -4; // scanning
             Assert.Equal(10010, pc.VulnLevelIcon);
-            Assert.Equal(Resources.Tip_Scanning, pc.ToolTip);
+            Assert.Equal(TreeStrings.Tip_Scanning, pc.ToolTip);
             Assert.False(pc.IsNonWindowsOS);
 
             var group = new TargetEntity { Type = EntityType.Group, Name = "Servers", VulnLevel = 3 };
             Assert.Equal(103, group.VulnLevelIcon);
-            Assert.Equal(string.Format(Resources.Tip_VulnLevel_Low, 3), group.ToolTip);
+            Assert.Equal(string.Format(TreeStrings.Tip_VulnLevel_Low, 3), group.ToolTip);
 
             var domain = new TargetEntity { Type = EntityType.LocalDomain, UID = DbIDs.LocaDomainID };
-            Assert.Equal(Resources.LocalDomain, domain.Caption);
+            Assert.Equal(TreeStrings.LocalDomain, domain.Caption);
             Assert.True(domain.IsVirtual);
         }
     }
