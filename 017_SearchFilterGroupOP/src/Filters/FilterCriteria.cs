@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
-using Actions;
-using Filters;
 using Logging;
-using LSC;
-using NUtility;
 using SearchFilterGroupOP.Properties;
 
 namespace SearchFilterGroupOP.Filters

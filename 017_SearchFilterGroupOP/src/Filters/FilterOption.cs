@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using Logging;
-using LSC;
-using NUtility;
 
 namespace SearchFilterGroupOP.Filters
 {

@@ -7,8 +7,6 @@ using NorveRio;
 using System.Drawing;
 using System.Xml.Serialization;
 using DevExpress.XtraReports;
-using Utilities;
-using InfoTrackerNS;
 using System.Data.SqlClient;
 using ReporterOP.FTSearchXML;
 
@@ -831,6 +829,23 @@ namespace ReporterOP
     [Serializable()]
     public class ReportFilter
     {
+        // Filter kinds (Type) as QAndFUtils reads them, numbered as UtilsOP.ReportIFType.
+        public const int ErrorCode = 0, NumFilter = 1, TextFilter = 2, VendorsFilter = 3, StatusFilter = 4, PeriodFilter = 5,
+            ProductsFilter = 6, CategoriesFilter = 7, AssignedToFilter = 8, BaseComputer = 9, ScanIDFilter = 10, SeveritiesFilter = 17;
+
+        /// <summary>
+        /// Filter kinds as ReportFilterQueryGenerator reads them; the ones UtilsOP.ReportIFType
+        /// also names keep its numbers.
+        /// </summary>
+        public static class Types
+        {
+            public const int Check = 0, NumValue = 1, TextValue = 2, ValuesList = 3, CheckedValuesList = 4, DateRangesList = 5,
+                AvailableSoftwareTitlesList = 6, EnumeratedListAsText = 7, DateRangesListEx = 8, AvailableComputersList = 9,
+                ScansSelectionList = 10, TextValuesList = 11, AvailableReportsList = 12, AvailableSoftwareCategoriesList = 13,
+                AvailableOperatingSystemsList = 14, AvailableGroupsList = 15, AvailableOuList = 16, NumberFromEnumeratedList = 17,
+                EnumerateSoftwareCategoriesList = 18, EnumerateOSFamilyList = 19, NumericValueWithFilter = 20, Date = 21;
+        }
+
         [XmlIgnore()]
         private string rfId;
 

@@ -11,7 +11,7 @@ using System.Xml.XPath;
 using Branding;
 using Logging;
 using UnmanagedLibraries;
-using UtilsOP;
+using static ReporterOP.UtilsOP;
 
 namespace ReporterOP
 {

@@ -101,13 +101,23 @@ namespace ReporterOP
         /// </summary>
         public static List<ComputerInfo> GetComputersFromDB(GenericDbConnection dbConn)
         {
+            return GetComputersFromDB(dbConn.GetDataSet);
+        }
+
+        public static List<ComputerInfo> GetComputersFromDB(HubBetweenProducts.Interfaces.IGenericDbConnection dbConn)
+        {
+            return GetComputersFromDB(query => dbConn.GetDataSet(query));
+        }
+
+        private static List<ComputerInfo> GetComputersFromDB(Func<string, DataSet> getDataSet)
+        {
             List<ComputerInfo> computersInDB = null;
             
             try
             {
                 string query = QueriesStrings.QRY_CompsList;
                 query = InsertInstallIDInQuery(query);
-                DataSet ds = dbConn.GetDataSet(query);
+                DataSet ds = getDataSet(query);
 
                 computersInDB = new List<ComputerInfo>(0);
 

@@ -95,7 +95,7 @@ namespace ReporterOP
                 }
 
                 LANDETROLog.LogInfo("Creating a database connection");
-                CommonUtils.GenericDbConnection dbConn = new CommonUtils.GenericDbConnection();
+                CommonUtils.GenericDbConnection dbConn = new CommonUtils.GenericDbConnection(null);
 
                 //entire network
                 LANDETROLog.LogInfo("Setting target table as Entire Network");
@@ -115,7 +115,7 @@ namespace ReporterOP
                 System.Collections.Generic.List<Scheduling.SingleTarget> sInMemoryTargets = new System.Collections.Generic.List<Scheduling.SingleTarget>(0);
                 // The in-memory target mirrors the entire-network row just written to the
                 // database, with computer ID 1 and the network type.
-                sInMemoryTargets.Add(new Scheduling.SingleTarget(lstrLSAPI.LoadStringFromLSAPI("IDS_EntireNewtork"), 1, FrameworkLib.Utils.Enums.EntityType.NetworkType));
+                sInMemoryTargets.Add(new Scheduling.SingleTarget(lstrLSAPI.LoadStringFromLSAPI("IDS_EntireNewtork"), 1, FrameworkLib.Utils.Enums.EntityType.EntireNetwork));
                 //end entire network
 
                 XtraReport xrResultedReport = _repOP.GenerateDailyDigestReportOPIfNotEmpty(dbConn, opSourceReport, sInMemoryTargets, true, sSessionID);
@@ -230,6 +230,18 @@ namespace ReporterOP
         }
 
         /// <summary>
+        /// As GenerateScheduled(schedRepID), skipped once the service stopping the run has
+        /// cancelled it.
+        /// </summary>
+        public void GenerateScheduled(string schedRepID, System.Threading.CancellationTokenSource cancelToken)
+        {
+            if (cancelToken == null || !cancelToken.IsCancellationRequested)
+            {
+                GenerateScheduled(schedRepID);
+            }
+        }
+
+        /// <summary>
         /// Generates a report from a scheduled context
         /// </summary>
         /// <param name="schedRepID">The ID of the scheduled report to generate (from db)</param>
@@ -294,7 +306,7 @@ namespace ReporterOP
                 }
 
                 LANDETROLog.LogInfo("Creating a database connection");
-                CommonUtils.GenericDbConnection dbConn = new CommonUtils.GenericDbConnection();
+                CommonUtils.GenericDbConnection dbConn = new CommonUtils.GenericDbConnection(null);
 
                 LANDETROLog.LogInfo("Setting ScheduledSelection table with current scheduled report target");
                 string sInstallID = LsapiDotnet.BrandingLsapi.LoadBrandingString((int)LsapiDotnet.BrandingLsapi.BrandingOptions.IDS_PRODUCTSESSIONID);
@@ -528,7 +540,7 @@ namespace ReporterOP
                 LANDETROLog.LogInfo("Getting scan details for scansID:'{0}'", scansID);
 
                 LANDETROLog.LogInfo("Connecting to database");
-                CommonUtils.GenericDbConnection dbConn = new CommonUtils.GenericDbConnection();
+                CommonUtils.GenericDbConnection dbConn = new CommonUtils.GenericDbConnection(null);
                 ScansElementData seData = ScansElementData.LoadDetails(dbConn, scansID);
                 // If the scan entry cannot be loaded, the whole post-scan run is skipped and only
                 // a warning is logged.
@@ -756,7 +768,7 @@ namespace ReporterOP
                         // A single entire-network target makes every other target redundant, so
                         // this pass runs before any other type is handled and stops at the first
                         // match.
-                        if (targets[i].Type == FrameworkLib.Utils.Enums.EntityType.NetworkType)
+                        if (targets[i].Type == FrameworkLib.Utils.Enums.EntityType.EntireNetwork)
                         {
                             //from here we add entire network and no more targets (if more than one exist)
                             LANDETROLog.LogInfo("Adding as scheduled report target the entire network");
@@ -778,7 +790,7 @@ namespace ReporterOP
                         {
                             switch (targets[i].Type)
                             {
-                                case FrameworkLib.Utils.Enums.EntityType.ComputerType:
+                                case FrameworkLib.Utils.Enums.EntityType.Computer:
                                     {
                                         // Computer targets are inserted in batches of at most 10
                                         // IDs per query. The current batch is flushed only when an
@@ -797,17 +809,17 @@ namespace ReporterOP
                                         }
                                     }
                                     break;
-                                case FrameworkLib.Utils.Enums.EntityType.GroupOrDomainType:
+                                case FrameworkLib.Utils.Enums.EntityType.Group:
                                     {
                                         bResult = InsertGroupInDB(dbConn, targets[i].Name, sInstallID, sSessionID, dtSessionDate);
                                     }
                                     break;
-                                case FrameworkLib.Utils.Enums.EntityType.LocalDomainType:
+                                case FrameworkLib.Utils.Enums.EntityType.LocalDomain:
                                     {
                                         bResult = InsertLocalDomainInDB(dbConn, targets[i].Name, sInstallID, sSessionID, dtSessionDate);
                                     }
                                     break;
-                                case FrameworkLib.Utils.Enums.EntityType.NoGroupType:
+                                case FrameworkLib.Utils.Enums.EntityType.OtherComputersGroup:
                                     {
                                         bResult = InsertOtherComputersInDB(dbConn, sInstallID, sSessionID, dtSessionDate);
                                     }
@@ -846,6 +858,21 @@ namespace ReporterOP
         }
 
         /// <summary>
+        /// The QRY_TRG_ inserts mark this run's [Selection] rows with the session ID and date (the
+        /// two parameters) and skip computers the session already holds (the condition).
+        /// </summary>
+        private static string SessionCondition(string sSessionID)
+        {
+            return string.Format("[SessionID] = '{0}'", sSessionID.Replace("'", "''"));
+        }
+
+        private static System.Data.OleDb.OleDbParameter[] SessionParameters(string sSessionID, DateTime dtSessionDate)
+        {
+            return new[] { new System.Data.OleDb.OleDbParameter("@paramSessionID", sSessionID) { DbType = DbType.String },
+                           new System.Data.OleDb.OleDbParameter("@paramTimestamp", dtSessionDate) { DbType = DbType.DateTime } };
+        }
+
+        /// <summary>
         /// Cleans the targets table to avoid any remnants from past scheduled reports or recurrent jobs.
         /// </summary>
         /// <returns>True if succesful; false otherwise</returns>
@@ -856,9 +883,7 @@ namespace ReporterOP
             try
             {
                 int iCount = 0;
-                // The table name and both IDs are placed into the query template. The install ID
-                // keeps different installations apart, and the session ID keeps runs of one
-                // installation apart.
+                // The session ID picks this run's rows; [Selection] does not store the install ID.
                 string sDel = string.Format(QueriesStrings.QRY_TRG_CleanUp, "[Selection]", sInstallID, sSessionID);
 
                 LANDETROLog.LogInfo("Deleting targets using query: '{0}'", sDel);
@@ -905,13 +930,12 @@ namespace ReporterOP
             bool bResult = true;
             try
             {
-                // The session date is written with the invariant culture, so the SQL text is the
-                // same whatever the machine's regional settings.
-                string sQry = string.Format(QueriesStrings.QRY_TRG_AddEntireNetwork, "[Selection]", sInstallID, sSessionID, dtSessionDate.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                // The session date goes in as a parameter, so regional settings do not matter.
+                string sQry = string.Format(QueriesStrings.QRY_TRG_AddEntireNetwork, SessionCondition(sSessionID));
 
                 LANDETROLog.LogInfo("Adding EntireNetwork to targets using query: '{0}'", sQry);
                 // Success means the insert affected at least one row.
-                if (dbConn.ExecuteNonQuery(sQry) > 0)
+                if (dbConn.ExecuteNonQuery(sQry, SessionParameters(sSessionID, dtSessionDate)) > 0)
                 {
                     LANDETROLog.LogInfo("EntireNetwork added as target");
                     bResult = true;
@@ -959,9 +983,9 @@ namespace ReporterOP
                     }
                 }
 
-                string sQry = string.Format(QueriesStrings.QRY_TRG_AddComputer, "[Selection]", sInstallID, sSessionID, dtSessionDate.ToString(System.Globalization.CultureInfo.InvariantCulture), sCondition);
+                string sQry = string.Format(QueriesStrings.QRY_TRG_AddComputer, sCondition, SessionCondition(sSessionID));
                 LANDETROLog.LogInfo("Adding computers to targets using query: '{0}'", sQry);
-                if (dbConn.ExecuteNonQuery(sQry) > 0)
+                if (dbConn.ExecuteNonQuery(sQry, SessionParameters(sSessionID, dtSessionDate)) > 0)
                 {
                     LANDETROLog.LogInfo("Computers list added as targets");
                     bResult = true;
@@ -1141,10 +1165,10 @@ namespace ReporterOP
             {
                 // Single quotes in the group name are doubled before it is placed into the SQL
                 // text, and a null name becomes empty.
-                string sQry = string.Format(QueriesStrings.QRY_TRG_AddGroup, "[Selection]", sInstallID, sSessionID, dtSessionDate.ToString(System.Globalization.CultureInfo.InvariantCulture), (groupName ?? "").Replace("'", "''"));
+                string sQry = string.Format(QueriesStrings.QRY_TRG_AddGroup, string.Format("(SELECT TOP 1 [ComputerGroupID] FROM [ComputerGroup] WHERE [Name] = '{0}')", (groupName ?? "").Replace("'", "''")), SessionCondition(sSessionID));
 
                 LANDETROLog.LogInfo("Adding group:'{0}' to targets using query: '{1}'", groupName, sQry);
-                if (dbConn.ExecuteNonQuery(sQry) > 0)
+                if (dbConn.ExecuteNonQuery(sQry, SessionParameters(sSessionID, dtSessionDate)) > 0)
                 {
                     LANDETROLog.LogInfo("Group '{0}' added as target", groupName);
                     bResult = true;
@@ -1174,9 +1198,9 @@ namespace ReporterOP
             bool bResult = true;
             try
             {
-                string sQry = string.Format(QueriesStrings.QRY_TRG_OtherComputers, "[Selection]", sInstallID, sSessionID, dtSessionDate.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                string sQry = string.Format(QueriesStrings.QRY_TRG_OtherComputers, SessionCondition(sSessionID));
                 LANDETROLog.LogInfo("Adding other computers (not into a group) to targets using query: '{0}'", sQry);
-                if (dbConn.ExecuteNonQuery(sQry) > 0)
+                if (dbConn.ExecuteNonQuery(sQry, SessionParameters(sSessionID, dtSessionDate)) > 0)
                 {
                     LANDETROLog.LogWarning("Other computers list added as targets");
                     bResult = true;

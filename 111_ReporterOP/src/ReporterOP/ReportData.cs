@@ -96,12 +96,27 @@ namespace ReporterOP
             set { limit = value; }
         }
 
+        /// <summary>
+        /// A limit of 0 means the report takes every computer.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsLimited
+        {
+            get { return limit > 0; }
+        }
+
         [XmlAttribute]
         public UtilsOP.CompliancyGroup CG
         {
             get { return cg; }
             set { cg = value; }
         }
+
+        /// <summary>
+        /// The user who owns a custom report; custom report names are kept unique per user.
+        /// </summary>
+        [XmlAttribute]
+        public string User { get; set; }
 
         [XmlElement]
         public string Labels

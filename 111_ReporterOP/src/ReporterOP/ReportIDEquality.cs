@@ -2,9 +2,9 @@ using System;
 
 namespace ReporterOP
 {
-	public class ReportIDEquality
+	public static class ReportIDEquality
 	{
-		public static bool EqualsCaseInsensitive(string reportName, ReportID reportID)
+		public static bool EqualsCaseInsensitive(this string reportName, ReportID reportID)
 		{
 			return string.Equals(reportName, reportID.ToString(), StringComparison.InvariantCultureIgnoreCase);
 		}

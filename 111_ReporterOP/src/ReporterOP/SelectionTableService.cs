@@ -78,7 +78,7 @@ namespace ReporterOP
                     // stops at the first one and the per-type pass below is skipped.
                     for (int i = 0; i < targets.Count; i++)
                     {
-                        if (targets[i].Type == TargetType.entireNetwork)
+                        if (targets[i].Type == TargetType.EntireNetwork)
                         {
                             Log.Info("Adding as scheduled report target the entire network");
                             InsertEntireNetwork(paramSessionID, paramTimestamp, user, filterQuery);
@@ -98,12 +98,12 @@ namespace ReporterOP
                             {
                                 #region Computers
 
-                                case TargetType.computer:
+                                case TargetType.Computer:
                                     {
                                         compIDs.Add(targets[i].ComputerID);
                                         break;
                                     }
-                                case TargetType.computerGroup:
+                                case TargetType.Group:
                                     {
                                         // SiteID 0 means the group is not tied to a site; any
                                         // other value restricts the group query to that site.
@@ -119,29 +119,29 @@ namespace ReporterOP
                                         break;
                                     }
 
-                                case TargetType.site:
+                                case TargetType.Site:
                                     {
                                         InsertSiteInDB(targets[i].Name, (int)targets[i].ComputerID, paramSessionID, paramTimestamp, filterQuery);
                                         break;
                                     }
-                                case TargetType.localDomain:
+                                case TargetType.LocalDomain:
                                     {
                                         InsertLocalDomainInDB(targets[i].Name, (int)targets[i].ComputerID, paramSessionID, paramTimestamp, filterQuery);
                                         break;
                                     }
-                                case TargetType.otherComputers:
+                                case TargetType.OtherComputersGroup:
                                     {
                                         InsertOtherComputersInDB(paramSessionID, paramTimestamp, filterQuery);
                                         break;
                                     }
-                                case TargetType.ipRange:
+                                case TargetType.IPRange:
                                     {
-                                        InsertComputersFromIPRangeInDB(TargetType.ipRange, targets[i].Name, paramSessionID, paramTimestamp, filterQuery);
+                                        InsertComputersFromIPRangeInDB(TargetType.IPRange, targets[i].Name, paramSessionID, paramTimestamp, filterQuery);
                                         break;
                                     }
-                                case TargetType.ipRangeIPv6:
+                                case TargetType.IPCIDRSubnet:
                                     {
-                                        InsertComputersFromIPRangeInDB(TargetType.ipRangeIPv6, targets[i].Name, paramSessionID, paramTimestamp, filterQuery);
+                                        InsertComputersFromIPRangeInDB(TargetType.IPCIDRSubnet, targets[i].Name, paramSessionID, paramTimestamp, filterQuery);
                                         break;
                                     }
                                 #endregion
@@ -163,7 +163,7 @@ namespace ReporterOP
                     bool bAllMobileDevicesAdded = false;
                     for (int i = 0; i < targets.Count; i++)
                     {
-                        if (targets[i].Type == TargetType.allMobileDevices)
+                        if (targets[i].Type == TargetType.MobileDevices)
                         {
                             Log.Info("Adding as scheduled report target mobile devices");
                             InsertAllMobileDevices(paramSessionID, paramTimestamp, filterQuery);
@@ -181,7 +181,7 @@ namespace ReporterOP
                         {
                             switch (targets[i].Type)
                             {
-                                case TargetType.singleMobileDevice:
+                                case TargetType.MobileDevice:
                                     {
                                         compIDs.Add(targets[i].ComputerID);
                                         break;
@@ -191,7 +191,7 @@ namespace ReporterOP
                                         InsertGroupInDB(targets[i].Name, (int)targets[i].ComputerID, paramSessionID, paramTimestamp, filterQuery);
                                         break;
                                     }
-                                case TargetType.otherMobileDevices:
+                                case TargetType.OtherMobileDevicesGroup:
                                     {
                                         InsertOtherMobileDevicesInDB(paramSessionID, paramTimestamp, filterQuery);
                                         break;
@@ -601,7 +601,7 @@ namespace ReporterOP
                 string toAddress = string.Empty;
                 UInt32 toAddressNumeric = 0;
 
-                if (UtilsOP.GetLimitsFromIPRange(tType == TargetType.ipRangeIPv6, IPRange, out fromAddress, out fromAddressNumeric, out toAddress, out toAddressNumeric))
+                if (UtilsOP.GetLimitsFromIPRange(tType == TargetType.IPCIDRSubnet, IPRange, out fromAddress, out fromAddressNumeric, out toAddress, out toAddressNumeric))
                 {
                     string sessionCondition = string.Format("[SessionID] = '{0}'", Convert.ToString(paramSessionID.Value).Replace("'", "''"));
                     string strQuery = string.Empty;

@@ -1,7 +1,6 @@
 using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
 using Logging;
-using ReporterOP.BLL;
 using ReporterOP.Properties;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 
-namespace ReporterOP.Utils
+namespace ReporterOP
 {
 	/// <summary>
 	/// Builds SQL condition fragments from one ReportFilter at a time. Every generator returns an
@@ -614,7 +613,7 @@ namespace ReporterOP.Utils
 
 		private static void ProcessQueryDatabaseType(ReportFilter reportFilter, int dbType, StringBuilder filter, DateTime date, DateTime dateTo)
 		{
-			if (dbType == (int)ReporterDatabaseType.Access)
+			if (dbType == (int)UtilsOP.DBType.Access)
 			{
 				// Access compares both sides as yyyyMMddHHmmss text, which sorts the same way as
 				// the date and time it encodes.
