@@ -162,7 +162,7 @@ namespace Tests.ReporterOP
         }
     }
 
-    class TwoComputersDb : HubBetweenProducts.Interfaces.IGenericDbConnection
+    class TwoComputersDb : global::HubBetweenProducts.Interfaces.IGenericDbConnection
     {
         public readonly List<string> Queries = new List<string>();
 
