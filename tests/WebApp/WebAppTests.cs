@@ -31,6 +31,8 @@ namespace Tests.WebApp
         {
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);
+            // Controllers are looked for in the web app alone; other loaded parts hold WPF types Mono cannot load.
+            config.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new WebAppAssemblyOnly());
             config.EnsureInitialized();
 
             // Attribute routes sit in one nested collection route.
@@ -39,6 +41,11 @@ namespace Tests.WebApp
             Assert.Contains("api/centralmanagement/computerstogetfulldatafor", templates);
             Assert.Contains("api/upload/files", templates);
             Assert.Contains("api/currentselection/initcurrentselection", templates);
+        }
+
+        class WebAppAssemblyOnly : System.Web.Http.Dispatcher.IAssembliesResolver
+        {
+            public ICollection<System.Reflection.Assembly> GetAssemblies() => new[] { typeof(WebApiConfig).Assembly };
         }
 
         [Fact]
