@@ -757,7 +757,7 @@ namespace SoftwareCategoriesManager
 
         private void RemoveCurrentSelection()
         {
-            IBrandingProvider bp = BrandingFactory.Make();
+            IBranding bp = BrandingFactory.Make();
             var caption = bp.GetString(BrandingID.AntiMalwareMain);
 
             if (

@@ -6,12 +6,9 @@ using Microsoft.Win32;
 using UnmanagedLibraries;
 using ManagedCoreOP;
 using ManagedCoreUI;
-using ManagedCoreUI.Languages;
 using CommonUtils;
-using calvatro;
 using bralavio;
 using Logging;
-using branding;
 using MobileDevicesConfigOP;
 using DevExpress.XtraWizard;
 

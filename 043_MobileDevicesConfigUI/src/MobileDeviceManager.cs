@@ -131,7 +131,7 @@ namespace MobileDevicesConfigUI
                 currentManagementSource = managementSource;
                 string query = string.Format(Properties.Queries.IDS_GetAccountsForSpecificSourceAccess, currentManagementSource.server, currentManagementSource.type);
 
-                DataSet accountsDataSet = Framework.DBConnection.GetDataSet(query);
+                DataSet accountsDataSet = Framework.DBConnection.GetDataSet(query, new OleDbParameter("@server", currentManagementSource.server), new OleDbParameter("@type", currentManagementSource.type));
                 if (accountsDataSet.Tables[0].Rows.Count == 0)
                 {
                     currentManagementSource.managedAccounts.Clear();
@@ -180,6 +180,7 @@ namespace MobileDevicesConfigUI
                 var mobileDeviceConfig = new MobileDeviceConfig();
 
                 mobileDeviceConfig.SetRetention(mobileDeviceRetention.timeAmount, timeUnitInText);
+                mobileDeviceConfig.SaveUpdates();
             }
             catch (Exception exc)
             {
@@ -249,6 +250,7 @@ namespace MobileDevicesConfigUI
                     Recurrence recurrence = mobileDeviceConfig.Recurrence;
                     recurrence.ForcedOccurNow = true;
                     mobileDeviceConfig.Recurrence = recurrence;
+                    mobileDeviceConfig.SaveUpdates();
                 }
                 else
                 {
@@ -388,7 +390,7 @@ namespace MobileDevicesConfigUI
                 foreach (string server in servers)
                 {
                     string query = string.Format(Properties.Queries.IDS_GetComputerCountForSpecificSourceAddress, server);
-                    numberOfDevices += Framework.DBConnection.GetDataSet(query).Tables[0].Rows[0].Field<int>("N");
+                    numberOfDevices += Framework.DBConnection.GetDataSet(query, new OleDbParameter("@server", server)).Tables[0].Rows[0].Field<int>("N");
                 }
             }
             catch (Exception exc)
@@ -442,7 +444,7 @@ namespace MobileDevicesConfigUI
                 ComputerService computerService = new ComputerService();                
                 string query = string.Format(Properties.Queries.IDS_GetComputerIdsForSpecificSourceAddress, server);
 
-                foreach (DataRow row in Framework.DBConnection.GetDataSet(query).Tables[0].Rows)
+                foreach (DataRow row in Framework.DBConnection.GetDataSet(query, new OleDbParameter("@server", server)).Tables[0].Rows)
                 {
                     RemoveAccountUsingComputerService(computerService, DataRowAccess.GetField<long>(row, "ComputerID"));
                 }
@@ -490,7 +492,7 @@ namespace MobileDevicesConfigUI
             {
                 string query = string.Format(Properties.Queries.IDS_GetSourceIdForSpecificSourceAddress, server);
 
-                foreach (DataRow row in Framework.DBConnection.GetDataSet(query).Tables[0].Rows)
+                foreach (DataRow row in Framework.DBConnection.GetDataSet(query, new OleDbParameter("@server", server)).Tables[0].Rows)
                 {
                     DBProcessorOPLibrary.RemoveMobileSource(Convert.ToInt32(row.Field<int>("MobileDeviceSourceID")));
                 }
@@ -691,7 +693,7 @@ namespace MobileDevicesConfigUI
                 //Start the hub service if it is stopped.
                 bool doChangeServiceStatus = false;
                 ServiceController hubBetweenProductsService;
-                ServerConfigs serverConfigs = Branding.BrandingFactory.Make();
+                IBranding serverConfigs = Branding.BrandingFactory.Make();
                 hubBetweenProductsService = new ServiceController(serverConfigs.GetString(BrandingID.HUB_BETWEEN_PRODUCTS_SERVICE_NAME));
 
                 if (hubBetweenProductsService.Status == ServiceControllerStatus.Stopped)
@@ -727,7 +729,7 @@ namespace MobileDevicesConfigUI
                 try
                 {
                     string queryString = string.Format(Properties.Queries.IDS_GetLatestFinishedScansIDForSpecificSource, currentManagementSource.server.ToUpper());
-                    DataSet selectedScans = Framework.DBConnection.GetDataSet(queryString);
+                    DataSet selectedScans = Framework.DBConnection.GetDataSet(queryString, new OleDbParameter("@server", currentManagementSource.server.ToUpper()));
                     if (selectedScans.Tables.Count > 0 && selectedScans.Tables[0].Rows.Count > 0)
                     {
                         DataRow dr = selectedScans.Tables[0].Rows[0];
@@ -735,7 +737,7 @@ namespace MobileDevicesConfigUI
                         if (1 == dr.Field<int>("ScansEnded"))
                         {
                             queryString = string.Format(Properties.Queries.IDS_GetScansErrorForSpecificScansID, scanId);
-                            var selectedErrs = Framework.DBConnection.GetDataSet(queryString);
+                            var selectedErrs = Framework.DBConnection.GetDataSet(queryString, new OleDbParameter("@scansId", scanId));
                             if (selectedErrs.Tables.Count > 0)
                             {
                                 foreach (DataRow dre in selectedErrs.Tables[0].Rows)
@@ -745,7 +747,7 @@ namespace MobileDevicesConfigUI
                             }
 
                             queryString = string.Format(Properties.Queries.IDS_GetScanErrorsForSpecificScansID, scanId);
-                            selectedErrs = Framework.DBConnection.GetDataSet(queryString);
+                            selectedErrs = Framework.DBConnection.GetDataSet(queryString, new OleDbParameter("@scansId", scanId));
                             if (selectedErrs.Tables.Count > 0)
                             {
                                 foreach (DataRow dre in selectedErrs.Tables[0].Rows)
@@ -824,7 +826,7 @@ namespace MobileDevicesConfigUI
                 }
 
                 mobileDeviceConfig.SaveUpdates();
-                Framework.SendRequest("idMobileDevicesConfigUI", Mod_Dashboard_OverviewFramework.Path, "ForceRefreshUnmanagedDevicesUI");
+                Framework.SendRequest("idMobileDevicesConfigUI", Mod_Dashboard_OverviewFramework.Path, "ForceRefreshUnmanagedDevicesUI", false);
                 RequestRefreshUI(this, null);
             }
             catch (Exception exc)
@@ -893,7 +895,7 @@ namespace MobileDevicesConfigUI
 
             mobileDeviceConfig.SaveUpdates();
 
-            Framework.SendRequest("idMobileDevicesConfigUI", Mod_Dashboard_OverviewFramework.Path, "ForceRefreshUnmanagedDevicesUI");
+            Framework.SendRequest("idMobileDevicesConfigUI", Mod_Dashboard_OverviewFramework.Path, "ForceRefreshUnmanagedDevicesUI", false);
             RequestRefreshUI(this, null);
         }
 

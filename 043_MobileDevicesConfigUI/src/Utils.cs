@@ -12,18 +12,18 @@ namespace MobileDevicesConfigUI
         {
             // Any string not matched exactly, including null, empty or different casing, falls
             // back to Months.
-            MobileDeviceRetention.Unit timeUnit = MobileDeviceRetention.Unit.Months;
+            MobileDeviceRetention.Unit timeUnit = MobileDeviceRetention.Unit.MONTHS;
 
             switch (timeString)
             {
                 case "days":
-                    timeUnit = MobileDeviceRetention.Unit.Days;
+                    timeUnit = MobileDeviceRetention.Unit.DAYS;
                     break;
                 case "weeks":
-                    timeUnit = MobileDeviceRetention.Unit.Weeks;
+                    timeUnit = MobileDeviceRetention.Unit.WEEKS;
                     break;
                 case "months":
-                    timeUnit = MobileDeviceRetention.Unit.Months;
+                    timeUnit = MobileDeviceRetention.Unit.MONTHS;
                     break;
             }
 
@@ -38,13 +38,13 @@ namespace MobileDevicesConfigUI
 
             switch (timeUnit)
             {
-                case MobileDeviceRetention.Unit.Days:
+                case MobileDeviceRetention.Unit.DAYS:
                     timeString = "days";
                     break;
-                case MobileDeviceRetention.Unit.Weeks:
+                case MobileDeviceRetention.Unit.WEEKS:
                     timeString = "weeks";
                     break;
-                case MobileDeviceRetention.Unit.Months:
+                case MobileDeviceRetention.Unit.MONTHS:
                     timeString = "months";
                     break;
             }

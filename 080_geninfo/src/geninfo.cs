@@ -150,22 +150,22 @@ namespace geninfo
             switch (this.ID)
             {
                 case "idScanProfiles":
-                    Utils.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles);
+                    ManagedCoreOP.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles);
                     break;
                 case "idScanProfiles_Complete":
-                    Utils.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles_CCScans);
+                    ManagedCoreOP.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles_CCScans);
                     break;
                 case "idScanProfiles_NSAudit":
-                    Utils.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles_NSAudit);
+                    ManagedCoreOP.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles_NSAudit);
                     break;
                 case "idScanProfiles_Vulnerability":
-                    Utils.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles_VulnAsses);
+                    ManagedCoreOP.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_ScanningProfiles_VulnAsses);
                     break;
                 case "idRemediationMsUpdates":
-                    Utils.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_SecurityUpdates);
+                    ManagedCoreOP.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_SecurityUpdates);
                     break;
                 case "idGeneral":
-                    Utils.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_FAQ);
+                    ManagedCoreOP.HelpLauncher.Launch(this, geninfo.Properties.InternalStrings.HelpTopic_FAQ);
                     break;
                 default:
                     return base.OnContextHelp();

@@ -17,7 +17,7 @@ using CommonUtils;
 using frameworklib;
 using CalvaTro;
 using CalvaTro.UI;
-using BugTracker;
+using UILibraryWithoutDependencies.Devexpress;
 using SchedScanOperations.Properties;
 using SSMonitorNS;
 
@@ -297,7 +297,7 @@ namespace SchedScanOperations
                     //<parameter value=1 (start)/0 (end)/>
                     if (list.Length > 0 && list[0] is String)
                     {
-                        ModulesCommunication.moduleType cmd = ModulesCommunication.moduleType.Load(list[0] as String); // Load the XML command
+                        Utils.ModulesCommunication.moduleType cmd = Utils.ModulesCommunication.moduleType.Load(list[0] as String); // Load the XML command
                         // Start (1) and end (0) both reload the session's row from the database.
                         if (cmd.call.method == "ScanStatus" && Convert.ToInt32(cmd.call.@params[0].value) == 1)
                         {
@@ -451,7 +451,7 @@ namespace SchedScanOperations
         /// <returns>True if handled by this page control, false otherwise</returns>
         public override bool OnContextHelp()
         {
-            HelpLauncher.Launch(this, InternalStrings.HelpTopic_Main);
+            ManagedCoreOP.HelpLauncher.Launch(this, InternalStrings.HelpTopic_Main);
             return true;
         }
         #endregion
@@ -2445,7 +2445,7 @@ namespace SchedScanOperations
         {
             try
             {
-                DialogResult result = MsgBox.Show(Properties.Resources.IDS_Msg_StopScan, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                DialogResult result = ManagedCoreUI.MsgBox.Show(Properties.Resources.IDS_Msg_StopScan, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 if (result != DialogResult.Yes) // Wait for the result to send the stop scan
                     return;
@@ -3213,8 +3213,8 @@ namespace SchedScanOperations
                     Font font = new Font(PrintingUtils.GetAppropriateFontFamily(), gridView.AppearancePrint.Row.Font.Size);
                     // The images are referenced by their position: the first added is [Image 0] in
                     // the header and the second is [Image 1] in the footer.
-                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataHeaderLogoFilePath()));
-                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataFooterLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
 
                     printableComponentLink1.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(
                         new DevExpress.XtraPrinting.PageHeaderArea(new string[] { "", "", "[Image 0]" }, font, DevExpress.XtraPrinting.BrickAlignment.Center),

@@ -37,10 +37,10 @@ namespace Operations
             // The order here must match the image list: indexes 0 to 3 follow the key order set in
             // InitializeComponent. Formatting with "" fills any {0} placeholder in the resource
             // text with nothing.
-            AddNode(null, string.Format(Properties.Resources.IDS_ScansAll, ""), 0, Utils.ModuleIDs.Activity_SecurityScans);
-            AddNode(null, string.Format(Properties.Resources.IDS_Downloads, ""), 1, Utils.ModuleIDs.Activity_MSUpdatesDownload);
-            AddNode(null, string.Format(Properties.Resources.IDS_Deployments, ""), 2, Utils.ModuleIDs.Activity_RemediationJobs);
-            AddNode(null, string.Format(Properties.Resources.IDS_Updates, ""), 3, Utils.ModuleIDs.Activity_ProductUpdates);
+            AddNode(null, string.Format(Properties.Resources.IDS_ScansAll, ""), 0, ManagedCoreOP.Utils.ModuleIDs.Activity_SecurityScans);
+            AddNode(null, string.Format(Properties.Resources.IDS_Downloads, ""), 1, ManagedCoreOP.Utils.ModuleIDs.Activity_MSUpdatesDownload);
+            AddNode(null, string.Format(Properties.Resources.IDS_Deployments, ""), 2, ManagedCoreOP.Utils.ModuleIDs.Activity_RemediationJobs);
+            AddNode(null, string.Format(Properties.Resources.IDS_Updates, ""), 3, ManagedCoreOP.Utils.ModuleIDs.Activity_ProductUpdates);
 
             NorveRio.GFILog.LogInfo("Preferred page part ID to use for initialization is set to: '{0}'", this.PagePartIDForInitialization);
 
@@ -133,7 +133,7 @@ namespace Operations
         public override void OnClose()
         {
             // The security scans page part is closed explicitly before the base close runs.
-            CalvaTro.UI.PageControl pc = Framework.GetPagePart(Utils.ModuleIDs.Activity_SecurityScans);
+            CalvaTro.UI.PageControl pc = Framework.GetPagePart(ManagedCoreOP.Utils.ModuleIDs.Activity_SecurityScans);
             if (pc != null)
             {
                 pc.OnClose();

@@ -229,7 +229,7 @@ namespace OperationsUpdates
 
 		public override bool OnContextHelp()
 		{
-			global::Utils.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
+			ManagedCoreOP.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
 			return true;
 		}
 
@@ -268,7 +268,7 @@ namespace OperationsUpdates
 				{
 					// Create session node
 					TreeNode sessionNode;
-					// The session status string is matched against the enum names. Any status not
+					// The session status string is matched against the status numbers. Any status not
 					// listed, including Failed, falls through to the failed text and icon.
 					if (session.status.Equals(UpdateSessionStatus.Done.ToString()))
 					{
@@ -315,17 +315,17 @@ namespace OperationsUpdates
 						foreach (UpdatesHistoryLogSessionUpdate update in session.Update)
 						{
 							TreeNode updateNode;
-							if (update.status.Equals(UpdateStatus.Succeeded.ToString()))
+							if (update.status.Equals(((int)UpdateStatus.Succeeded).ToString()))
 							{
 								updateNode = sessionNode.Nodes.Add(String.Format(Properties.Resources.IDS_UpdateSucceeded, update.name));
 								updateNode.ImageIndex = 3;
 							}
-							else if (update.status.Equals(UpdateStatus.Canceled.ToString()))
+							else if (update.status.Equals(((int)UpdateStatus.Canceled).ToString()))
 							{
 								updateNode = sessionNode.Nodes.Add(String.Format(Properties.Resources.IDS_UpdateCanceled, update.name));
 								updateNode.ImageIndex = 4;
 							}
-							else if (update.status.Equals(UpdateStatus.Postponed.ToString()))
+							else if (update.status.Equals(((int)UpdateStatus.Postponed).ToString()))
 							{
 								updateNode = sessionNode.Nodes.Add(String.Format(Properties.Resources.IDS_UpdatePostponed, update.name));
 								updateNode.ImageIndex = 11;
@@ -613,10 +613,8 @@ namespace OperationsUpdates
 					{
 						if (session.status.Equals(UpdateSessionStatus.Failed.ToString()))
 						{
-							// The type string is compared with the enum name here, while the tree
-							// view converts the same field with Convert.ToInt32. Keep both
-							// readings in mind before changing how the type is written.
-							if(session.type != SessionType.Manual.ToString())// manual sessions don't count
+							// The type is the session type's number, as the tree view reads it.
+							if(session.type != ((int)SessionType.Manual).ToString())// manual sessions don't count
 								errorsFoundOnScheduledUpdates++;
 						}
 					}
@@ -626,7 +624,7 @@ namespace OperationsUpdates
 					{
 						foreach (UpdatesHistoryLogSessionUpdate update in session.Update)
 						{
-							if (update.status.Equals(UpdateStatus.Succeeded.ToString()))
+							if (update.status.Equals(((int)UpdateStatus.Succeeded).ToString()))
 							{
 								try
 								{

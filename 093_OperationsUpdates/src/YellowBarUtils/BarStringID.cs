@@ -1,5 +1,3 @@
-using LANDETRO.AppFramework;
-using LANDETRO.AppFramework.EvolutionCore.Data;
 
 namespace YellowBarUtils
 {

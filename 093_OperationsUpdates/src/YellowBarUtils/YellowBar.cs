@@ -225,7 +225,7 @@ namespace YellowBarUtils
       {
         string displayMessage = "";
         BarIndices index = BarIndices.NagEvalDays; //we may need the index than the text
-        BottomNoteType type = BottomNoteType.Info;
+        BottomNoteType type = BottomNoteType.Information;
 
         // Every licence response turns the freeware nag off unless it was already consumed; only
         // code 300 arms it again below.
@@ -895,7 +895,7 @@ namespace YellowBarUtils
             case GFIkeyAction.Invalid:
               priority = BarPriorities.BlackListedInvalid;
               textForBar = String.Format(Resources.IDS_Bar_Nag_BlackListed, LsapiDotnet.BrandingLsapi.LoadBrandingString(4), LsapiDotnet.BrandingLsapi.LoadBrandingString(1));
-              type = BottomNoteType.Info;
+              type = BottomNoteType.Information;
               break;
 
             case GFIkeyAction.Grace2Freeware:
@@ -919,7 +919,7 @@ namespace YellowBarUtils
             case GFIkeyAction.Block:
               priority = BarPriorities.BlackListedBlock;
               textForBar = String.Format(Resources.IDS_Bar_Nag_BlackListed, LsapiDotnet.BrandingLsapi.LoadBrandingString(4));
-              type = BottomNoteType.Info;
+              type = BottomNoteType.Information;
               break;
 
             case GFIkeyAction.Redirected:

@@ -59,7 +59,7 @@ namespace quickstartui{
             {
                 // Any exception is logged and turned into an empty string, so callers get ""
                 // rather than null when a lookup fails.
-                LandetroLogging.LANDETROLog.LogError("Exception in BrandingAPI.LoadBrandingString: "+err.Message);
+                NorveRio.LANDETROLog.LogError("Exception in BrandingAPI.LoadBrandingString: "+err.Message);
                 return "";
             }
         }
