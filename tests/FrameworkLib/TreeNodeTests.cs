@@ -4,7 +4,7 @@ using FrameworkLib.Utils.Enums;
 using TreeStrings = FrameworkLib.Properties.Resources;
 using Xunit;
 
-namespace Tests.FrameworkLib
+namespace Tests.FrameworkLibTree
 {
     /// <summary>
     /// The computers tree's node rules: tree ids of database groups, parents of loaded rows, the
