@@ -22,9 +22,7 @@ using System.Text.RegularExpressions;
 using Logging;
 using CalvaTro;
 using CrmiModuleLib;
-using commonutils;
 using UnmanagedLibraries;
-using gfi.Branding;
 
 namespace computergroupproperties
 {

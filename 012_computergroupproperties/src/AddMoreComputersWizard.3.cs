@@ -25,14 +25,10 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.ViewInfo;
 
-using branding;
 using HubBetweenProducts;
 using CommonUtils;
+using UsefulMethods = CommonUtils.UsefulMethods;
 
-using LandetroLanssUtils;
-using LandetroCrmUtils;
-using LandetroWanUtils;
-using LandetroOPUtils;
 
 using Dependency;
 using WANSettings;
@@ -44,9 +40,7 @@ namespace computergroupproperties
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.StyleFormatConditions;
     using CalvaTro;
-    using CalvaTro.Comparisons;
     using CalvaTro.ComputerTreeTypes;
-    using CalvaTro.Legacy;
     using Logging;
     using System.Collections.Generic;
     using System.Net;
@@ -730,7 +724,7 @@ namespace computergroupproperties
                 {
                     if (!string.IsNullOrEmpty(str.Trim()))
                     {
-                        if (UsefulMethods.IsValidComputerName(str) || UsefulMethods.IsValidIP(str))
+                        if (GlobalMethods.IsValidComputerName(str) || GlobalMethods.IsValidIP(str))
                         {
                             ImportedComputer computer = new ImportedComputer();
 
@@ -782,7 +776,7 @@ namespace computergroupproperties
                 UpdateProgressBar(0, importedList.Count);
                 UpdateStepDescription(importedList.Count > 0 ? String.Format(computergroupproperties.Properties.Resources.IDS_AddingComputersProgress, 0, importedList.Count) : computergroupproperties.Properties.Resources.IDS_AddingNonComputersProgress);
 
-                IPAddress[] LocalIPList = UsefulMethods.GetLocalIP();
+                IPAddress[] LocalIPList = GlobalMethods.GetLocalIP();
                 for (int t = 0; t < importedList.Count; t++)
                 {
                     // On cancel, the loop stops and returns true, but the DoWork handler also
@@ -923,7 +917,7 @@ namespace computergroupproperties
                     // gives null and the Type access below throws; the catch turns that into
                     // false, which means a rollback.
                     ITargetEntity targetEntity = this.lvTarget.Items[item].Tag as ITargetEntity;
-                    switch (targetEntity.Type)
+                    switch ((EntityType)targetEntity.Type)
                     {
                         case EntityType.Computer:
                             if (!this.ApplyAttributesChanges(compAttribute, 0, targetEntity.ComputerID,
@@ -933,7 +927,7 @@ namespace computergroupproperties
                                 return false;
                             }
                             break;
-                        case EntityType.Domain:
+                        case EntityType.LocalDomain:
                             if (!this.ApplyAttributesChanges(compAttribute, 0, 0, true, 0))
                             {
                                 Log.Error("error on setting attributes");
@@ -950,21 +944,21 @@ namespace computergroupproperties
                                 return false;
                             }
                             break;
-                        case EntityType.GroupMember:
+                        case EntityType.MobileDevice:
                             if (!this.ApplyAttributesChanges(compAttribute, 0, targetEntity.ComputerID, false, 2))
                             {
                                 Log.Error("error on setting attributes");
                                 return false;
                             }
                             break;
-                        case EntityType.GroupSub:
+                        case EntityType.MobileDeviceGroup:
                             if (!this.ApplyAttributesChanges(compAttribute, targetEntity.GroupID, 0, false, 2))
                             {
                                 Log.Error("error on setting attributes");
                                 return false;
                             }
                             break;
-                        case EntityType.Org:
+                        case EntityType.MobileDevices:
                             if (!this.ApplyAttributesChanges(compAttribute, 0, 0, false, 2))
                             {
                                 Log.Error("error on setting attributes");

@@ -18,16 +18,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
 using CalvaTro;
-using GFILanssApiLib;
-using HubBetweenProducts.ComputerPropertyStructures;
 using ManagedCoreOP.Utils;
-using Management4AI;
 using ManagedCoreOP.Utils.ModulesCommunication;
 using ManagedCoreUI;
 using PlatformServicesLib;
 using Logging;
-using ManagedCoreUI.Classes.UIClassesExtensions;
-using ManagedCoreUI.Classes.UIClassesExtensions.UIExtensions;
 using UILibraryWithoutDependencies.Devexpress;
 
 namespace computergroupproperties
@@ -823,7 +818,7 @@ namespace computergroupproperties
 
 			try
 			{
-				currentRawSelection = Framework.ComputersTree.GetCurrentRawSelection(ComputerTreeTypes.SelectionProcessingLevel.Computer);
+				currentRawSelection = Framework.ComputersTree.GetCurrentRawSelection(FrameworkLib.Utils.Enums.SelectionProcessingLevel.ReplaceOCGroupAndRemoveLhDuplicate).ConvertAll(entity => (CalvaTro.ComputerTreeTypes.ITargetEntity)entity);
 				if ((currentRawSelection != null) && ( currentRawSelection.Count > 0 ))
 				{
 					for (int i = 0; i < currentRawSelection.Count; i++)
@@ -833,34 +828,34 @@ namespace computergroupproperties
 						item.Text = string.IsNullOrEmpty(currentRawSelection[i].Name) ? currentRawSelection[i].ComputerIP : currentRawSelection[i].Name;
 						// Types not listed here keep the default image index. The local domain
 						// also gets a fixed caption.
-						switch (currentRawSelection[i].Type)
+						switch ((HubBetweenProducts.EntityType)currentRawSelection[i].Type)
 						{
-							case HubBetweenProducts.EntityType.MachineGroup:
+							case HubBetweenProducts.EntityType.Computer:
 								item.ImageIndex = 2;
 								break;
 
-							case HubBetweenProducts.EntityType.Machine:
+							case HubBetweenProducts.EntityType.EntireNetwork:
 								item.ImageIndex = 0;
 								break;
 							
-							case HubBetweenProducts.EntityType.Domain:
+							case HubBetweenProducts.EntityType.Group:
 								item.ImageIndex = 1;
 								break;
 
-							case HubBetweenProducts.EntityType.DomainLocal:
+							case HubBetweenProducts.EntityType.LocalDomain:
 								item.ImageIndex = 1;
 								item.Text = Properties.Resources.IDS_LocalDomain;
 								break;
 
-							case HubBetweenProducts.EntityType.OrganizationalUnit:
+							case HubBetweenProducts.EntityType.MobileDeviceGroup:
 								item.ImageIndex = 4;
 								break;
 
-							case HubBetweenProducts.EntityType.Workgroup:
+							case HubBetweenProducts.EntityType.OtherMobileDevicesGroup:
 								item.ImageIndex = 4;
 								break;
 
-							case HubBetweenProducts.EntityType.GroupsRootDynamic:
+							case HubBetweenProducts.EntityType.MobileDevices:
 								item.ImageIndex = 3;
 								break;
 						}

@@ -25,10 +25,6 @@ namespace computergroupproperties
 			LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
 		#region Delegates
-		private delegate void SetNodeRetrieveStateDelegate(TreeListNode DomainParent, GlobalMethods.RetrieveState retrieveState);
-
-		private delegate bool LoadCredentialsDialogDelegate(TreeListNode DomainParent, string userName, string userPassword);
-
 		private delegate void SetADCredentialsDelegate(TreeListNode node, string userName, string password);
 
 		private delegate TreeListNode AddTreeNodeDelegate(TreeListNode nodeParent, string nodeText,object nodeTag, int nodeImageIndex );
@@ -47,7 +43,6 @@ namespace computergroupproperties
 
 		private delegate void DelUpdateStepDescription(string description);
 
-		private delegate void DeleteNodeDelegate(TreeListNode parentNode, int childIndex);
 		#endregion
 
 		/// <summary>

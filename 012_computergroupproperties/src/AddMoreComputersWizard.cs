@@ -737,7 +737,7 @@ namespace computergroupproperties
                     {
                         long EntityUID = 0;
                         uint entityType = (uint)listNodes[i].DatabaseID;
-                        int type = (int)LogOnType.CREDENTIAL_GFI;
+                        int type = (int)LogOnType.LogOnTypeCustom;
 
                         CredentialClass CurrentCredential = (CredentialClass)new CredentialClass();
                         CurrentCredential.Username = listNodes[i].UserName;

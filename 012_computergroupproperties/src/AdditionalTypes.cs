@@ -36,6 +36,16 @@ namespace computergroupproperties
         public GlobalMethods.DomainMember MemberType { get; set; }
         public int DatabaseID;
         public string DCName { get; set; }
+
+        /// <summary>
+        /// The range of imageList1 that marks the "retrieving" placeholder node (frames 3 to 8),
+        /// which is drawn in italics and cannot be checked.
+        /// </summary>
+        public enum ImageIndex
+        {
+            Computer = 3,
+            ComputerInDormantState = 8
+        }
     }
 
     [System.ComponentModel.Browsable(false)]

@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Financials.ManagedCoreUI;
-using Financials.ManagedCore.UILibrary;
 using System.Data.OleDb;
-using Patching.BusinessLayer;
-using Rule.BusinessLayer.DataAccess;
-using Financials.Utilities;
 
 namespace computergroupproperties
 {
@@ -588,10 +583,10 @@ namespace computergroupproperties
                             // An OLE Automation date of 1 or less is 31 Dec 1899 or earlier, for
                             // example 0 for DateTime.MinValue. So this hides the next-occurrence
                             // label when the schedule gives no real date.
-                            if (recurrenceParser.GetNextOccurrence(m_ScheduleRecNetworkDiscovery).ToOADate() > 1)
+                            if (m_ScheduleRecNetworkDiscovery.GetNextOccurrence().ToOADate() > 1)
                             {
                                 lblNextOccurrence.Visible = true;
-                                lblNextOccurrence.Text = String.Format(Properties.Resources.IDS_NextOccurrence, recurrenceParser.GetNextOccurrence(m_ScheduleRecNetworkDiscovery));
+                                lblNextOccurrence.Text = String.Format(Properties.Resources.IDS_NextOccurrence, m_ScheduleRecNetworkDiscovery.GetNextOccurrence());
                             }
                             else
                             {

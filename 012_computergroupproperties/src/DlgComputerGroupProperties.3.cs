@@ -14,8 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using RegExUtilities;
-using LogWrapper;
 using CommonUtils;
 using System.IO;
 using System.Xml;
@@ -23,7 +21,6 @@ using System.Xml.Serialization;
 using UnmanagedLibraries.Proxies;
 using UILibraryWithoutDependencies.Devexpress;
 using Dependency;
-using DllHubBetweenProducts;
 using computergroupproperties.Properties;
 
 namespace computergroupproperties
@@ -142,14 +139,14 @@ namespace computergroupproperties
                         long id;
                         if (long.TryParse(name, out id) && id != 0)
                         {
-                            name = UsefulMethods.GetComputerNameByID(Framework.DBConnection, id);
+                            name = UsefulMethods.GetComputerNameByID(null, id);
                         }
                     }
                
                     cg.InheritedFrom = name;
                     // Parents of type DependentOnNumber show "type: name" in the inherited text,
                     // for example "Relay: PC01". Other types show only the name.
-                    cg.InheritedText = (parentGroup.Type == GFI_FAM_ATSRemoteControl.AtsComputerTreeStructureAttributeType.DependentOnNumber) ? 
+                    cg.InheritedText = (parentGroup.Type == AtsComputerTreeStructureAttributeType.DependentOnNumber) ? 
                         string.Format(Resources.IDS_InheritedFrom, string.Format("{0}: {1}", type, name)) : string.Format(Resources.IDS_InheritedFrom, name);
                 }
                 else

@@ -1,12 +1,10 @@
-using Common.Log;
 using CommonUtils;
 using CommonUtils.Recurrency;
+using RecurrenceData = CommonUtils.Recurrency.RecurrenceData;
 using CrmiModuleLib;
-using Framework.Shared;
 using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
 using ManagedCoreUI;
-using SubOSDetection;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -350,7 +348,7 @@ namespace computergroupproperties
                     if (this.agentRecurrenceData == null)
                     {
                         this.agentRecurrenceData = new RecurrenceData();
-                        this.agentRecurrenceData.RecType = RecurrenceType.Daily;
+                        this.agentRecurrenceData.RecType = RecurrenceType.DAILY;
                         this.agentRecurrenceData.Daily.period = 1;
                         DateTime data = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0); //noon
                         // Uses the invariant culture so the stored time always has the form
@@ -417,7 +415,7 @@ namespace computergroupproperties
                 if (this.agentRecurrenceData == null)
                 {
                     this.agentRecurrenceData = new RecurrenceData();
-                    this.agentRecurrenceData.RecType = RecurrenceType.Daily;
+                    this.agentRecurrenceData.RecType = RecurrenceType.DAILY;
                     this.agentRecurrenceData.Daily.period = 1;
                     this.agentRecurrenceData.Enabled = false;
                     DateTime data = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0); //noon
@@ -500,19 +498,19 @@ namespace computergroupproperties
                     if (this.m_ScheduleRecNetworkDiscovery == null)
                     {
                         this.m_ScheduleRecNetworkDiscovery = new RecurrenceData();
-                        this.m_ScheduleRecNetworkDiscovery.RecType = RecurrenceType.Daily;
+                        this.m_ScheduleRecNetworkDiscovery.RecType = RecurrenceType.DAILY;
                         this.m_ScheduleRecNetworkDiscovery.Daily.period = 5;
                         DateTime data = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 15, 0, 0); //03pm
                         this.m_ScheduleRecNetworkDiscovery.Time = data.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                         this.lblNDGNDCDescription.Text = RecurrenceControl.BuildRecurrenceString(this.m_ScheduleRecNetworkDiscovery);
                         RecurrenceDataParser parser = new RecurrenceDataParser();
-                        DateTime date = parser.GetNextOccurrence(m_ScheduleRecNetworkDiscovery);
+                        DateTime date = m_ScheduleRecNetworkDiscovery.GetNextOccurrence();
                         // An OLE Automation date of 1 or less (30 Dec 1899 is 0) means no next
                         // occurrence, so the label is hidden.
                         if (date.ToOADate() > 1)
                         {
                             lblNextOccurrence.Visible = true;
-                            lblNextOccurrence.Text = string.Format(Properties.Resources.IDS_NextOccurrence, parser.GetNextOccurrence(m_ScheduleRecNetworkDiscovery));
+                            lblNextOccurrence.Text = string.Format(Properties.Resources.IDS_NextOccurrence, m_ScheduleRecNetworkDiscovery.GetNextOccurrence());
                         }
                         else
                             lblNextOccurrence.Visible = false;
@@ -559,11 +557,11 @@ namespace computergroupproperties
                     this.btnApply.Enabled = true;
                     this.lblNDGNDCDescription.Text = string.Format(Properties.Resources.IDS_NetworkDiscoveryRecurrence, RecurrenceControl.BuildRecurrenceString(this.m_ScheduleRecNetworkDiscovery));
                     RecurrenceDataParser parser = new RecurrenceDataParser();
-                    DateTime date = parser.GetNextOccurrence(m_ScheduleRecNetworkDiscovery);
+                    DateTime date = m_ScheduleRecNetworkDiscovery.GetNextOccurrence();
                     if (date.ToOADate() > 1)
                     {
                         lblNextOccurrence.Visible = true;
-                        lblNextOccurrence.Text = string.Format(Properties.Resources.IDS_NextOccurrence, parser.GetNextOccurrence(m_ScheduleRecNetworkDiscovery));
+                        lblNextOccurrence.Text = string.Format(Properties.Resources.IDS_NextOccurrence, m_ScheduleRecNetworkDiscovery.GetNextOccurrence());
                     }
                     else
                         lblNextOccurrence.Visible = false;
@@ -596,13 +594,13 @@ namespace computergroupproperties
                 {
                     case ComputerGroupType.Domain:
                     case ComputerGroupType.Workgroup:
-                        this.GlobalMethods.CreateRunOnceSS("domain:" + this.GroupValue, "ApplicationInternalNetworkDiscovery", CredentialType.CREDENTIAL_TYPE_DEFAULT, "", "", true);
+                        GlobalMethods.CreateRunOnceSS("domain:" + this.GroupValue, "ApplicationInternalNetworkDiscovery", CredentialType.CREDENTIAL_TYPE_DEFAULT, "", "", true);
                         break;
                     case ComputerGroupType.OrganizationalUnit:
                         if (this.scanOU_checkBox.Checked)
-                            this.GlobalMethods.CreateRunOnceSS("our:" + this.GroupValue, "ApplicationInternalNetworkDiscovery", CredentialType.CREDENTIAL_TYPE_DEFAULT, "", "", true);
+                            GlobalMethods.CreateRunOnceSS("our:" + this.GroupValue, "ApplicationInternalNetworkDiscovery", CredentialType.CREDENTIAL_TYPE_DEFAULT, "", "", true);
                         else
-                            this.GlobalMethods.CreateRunOnceSS("ou:" + this.GroupValue, "ApplicationInternalNetworkDiscovery", CredentialType.CREDENTIAL_TYPE_DEFAULT, "", "", true);
+                            GlobalMethods.CreateRunOnceSS("ou:" + this.GroupValue, "ApplicationInternalNetworkDiscovery", CredentialType.CREDENTIAL_TYPE_DEFAULT, "", "", true);
                         break;
                 }
                 // The cursor and button are restored only on success. After an exception, the
@@ -736,7 +734,7 @@ namespace computergroupproperties
                 this.btnASCAARSChangeSettings.Enabled = true;
             }
 
-            if (this.GlobalMethods.GetAutoRemediationStatus(this.ComputerID, 0, ComputerSettings))
+            if (GlobalMethods.GetAutoRemediationStatus(this.ComputerID, 0, ComputerSettings))
             {
                 this.lblASCAARSValue.Text = Properties.Resources.IDS_ON;
             }
@@ -754,7 +752,7 @@ namespace computergroupproperties
                     if (this.agentRecurrenceData == null)
                     {
                         this.agentRecurrenceData = new RecurrenceData();
-                        this.agentRecurrenceData.RecType = RecurrenceType.Daily;
+                        this.agentRecurrenceData.RecType = RecurrenceType.DAILY;
                         this.agentRecurrenceData.Daily.period = 1;
                         DateTime data = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0);   //noon
                         this.agentRecurrenceData.Time = data.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
@@ -795,7 +793,7 @@ namespace computergroupproperties
                     // If no relays are listed, the message names this server instead.
                     if (string.IsNullOrEmpty(blockingRelaysDescription))
                     {
-                        blockingRelaysDescription = string.Format(Properties.Resources.IDS_thisLanGuardServer, branding.GetString(Branding.BrandingID.DynProductName));
+                        blockingRelaysDescription = string.Format(Properties.Resources.IDS_ThisMainServer, branding.GetString(Branding.BrandingID.DynProductName));
                     }
 
                     if (blocked)
@@ -845,7 +843,7 @@ namespace computergroupproperties
         {
             try
             {
-                dlgAutoRemediationSettings dlg = new dlgAutoRemediationSettings(this.ComputerID, 0, m_AutoRemediationSettingsComputer);
+                dlgAutoRemediationSettings dlg = new dlgAutoRemediationSettings((uint)this.ComputerID, 0, m_AutoRemediationSettingsComputer);
                 dlg.framework = this.Framework;
                 // The dialog is told the computer is a relay when it is active, has pending
                 // settings, or is pending activation.

@@ -2,14 +2,11 @@ using CrmiModuleLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Backup.Schedule;
 using Branding;
-using CommonUtils.ADUtils;
 using CommonUtils.Recurrency;
+using RecurrenceData = CommonUtils.Recurrency.RecurrenceData;
 using CalvaTro;
 using HubBetweenProducts.Interfaces;
-using HubBetweenProducts.TreeExtension;
-using ADUserOrComputer;
 using Logging;
 using Microsoft.Win32;
 using System;
@@ -25,9 +22,7 @@ using UnmanagedLibraries;
 using WANSettings;
 using System.ComponentModel;
 using CommonUtils;
-using ConnectionWizard;
 using DevExpress.Utils;
-using GfiOpIntegration;
 using LanssApiLib;
 
 
@@ -36,6 +31,8 @@ namespace computergroupproperties
 {
     public partial class DlgComputerGroupProperties : Form
     {
+        private static readonly ILog Log = LogManager.GetLogger(typeof(DlgComputerGroupProperties));
+
         /// <summary>
         /// Opens the schedule editor for how often the agent runs. On OK it stores the result,
         /// flags it as modified and enables Apply.
@@ -50,7 +47,7 @@ namespace computergroupproperties
                 if (null == agentRecurrenceData)
                 {
                     agentRecurrenceData = new RecurrenceData();
-                    agentRecurrenceData.RecType = RecurrenceType.None;
+                    agentRecurrenceData.RecType = RecurrenceType.RUN_ONCE;
                     agentRecurrenceData.Daily.period = 1;
                     agentRecurrenceData.Enabled = false;
                     agentRecurrenceData.Time = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0, DateTimeKind.Local).ToString("HH:mm:ss", CultureInfo.InvariantCulture);

@@ -1,5 +1,6 @@
 using System;
 using HubBetweenProducts.Interfaces;
+using RecurrenceData = CommonUtils.Recurrency.RecurrenceData;
 using CrmiModuleLib;
 
 

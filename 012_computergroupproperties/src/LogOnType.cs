@@ -13,6 +13,21 @@ namespace computergroupproperties
 		/// <summary>
 		/// private key logon type
 		/// </summary>
-		PrivateKey = 3
+		PrivateKey = 3,
+
+		/// <summary>
+		/// no credentials of its own (the service account is used)
+		/// </summary>
+		None = 0,
+
+		/// <summary>
+		/// user name and password, as Password
+		/// </summary>
+		Interactive = Password,
+
+		/// <summary>
+		/// alternative credentials given for a domain, as Password
+		/// </summary>
+		LogOnTypeCustom = Password
 	}
 }

@@ -25,6 +25,7 @@ using CalvaTro;
 using HubBetweenProducts;
 using Logging;
 using ManagedCoreOP.Utils;
+using ModulesCommunication = ManagedCoreOP.Utils.ModulesCommunication;
 using UnmanagedLibraries;
 using System.Runtime.InteropServices;
 

@@ -4,8 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using NorveRio;
 using CalvaTro;
-using CRMIMODULELib;
-using LSAPIDotNET;
+using CrmiModuleLib;
 
 namespace computergroupproperties
 {
@@ -54,6 +53,11 @@ namespace computergroupproperties
         public AutoRemediationSettings m_AutoremediationSettings = null;
 
         /// <summary>
+        /// Set by the caller when the computer is an active (or activating) relay.
+        /// </summary>
+        public bool OwnerIsRelay { get; set; }
+
+        /// <summary>
         /// This must be set before the dialog is shown, because the Shown handler sends a request
         /// through it.
         /// </summary>
@@ -93,7 +97,7 @@ namespace computergroupproperties
             {
                 // If the request fails or its result is not a bool, the error is logged and
                 // gbInfo3 keeps the visibility set in the designer.
-                bool bHasUnapproved = (bool)framework.SendRequest("AutoRemediationSettings", Utils.Mod_Config_RemediationDeployments.Path, "CheckUnapprovedPatches", false, null);
+                bool bHasUnapproved = (bool)framework.SendRequest("AutoRemediationSettings", ManagedCoreOP.Utils.Mod_Config_RemediationDeployments.Path, "CheckUnapprovedPatches", false, null);
 
                 gbInfo3.Visible = bHasUnapproved;
             }

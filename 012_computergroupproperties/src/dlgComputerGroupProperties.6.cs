@@ -9,15 +9,11 @@ using System.Xml.XPath;
 using System.Collections.Generic;
 using CalvaTro;
 using DevExpress.XtraGrid.Views.Base;
-using AgentConfig;
 using Branding;
 using computergroupproperties.Relays;
-using computergroupproperties.SetComputerSettings;
-using computergroupproperties.SetComputerSettings.Common;
 using CrmiModuleLib;
 using HubBetweenProducts.Interfaces;
 using Logging;
-using NSSADatabaseAgentManagement;
 
 namespace computergroupproperties
 {
@@ -43,8 +39,8 @@ namespace computergroupproperties
         private int m_nDefaultTab;
         private bool m_showAttributesOnly;
         private int computerType;
-        private HubBetweenProducts.Interfaces.RecurrenceData agentRecurrenceData;
-        private HubBetweenProducts.Interfaces.RecurrenceData m_ScheduleRecNetworkDiscovery;
+        private CommonUtils.Recurrency.RecurrenceData agentRecurrenceData;
+        private CommonUtils.Recurrency.RecurrenceData m_ScheduleRecNetworkDiscovery;
         private AutoRemediationSettings m_AutoRemediationSettingsComputer;
         private ComputerSettingsConfig ComputerSettings;
         private List<ComputerGrouppingAttribute> listAttributes = new List<ComputerGrouppingAttribute>();

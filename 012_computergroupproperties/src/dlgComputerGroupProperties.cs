@@ -1,6 +1,7 @@
 using CommonUtils.Recurrency;
+using RecurrenceType = HubBetweenProducts.Interfaces.RecurrenceType;
 using computergroupproperties.Properties;
-using CRMIMODULELib;
+using CrmiModuleLib;
 using NorveRio;
 using CalvaTro;
 using LsapiDotnet;
@@ -1299,7 +1300,7 @@ namespace computergroupproperties
 			if (this.m_ScheduleRecComputer == null)
 			{
 				this.m_ScheduleRecComputer = new RecurrenceData();
-				this.m_ScheduleRecComputer.RecType = RecurrenceType.DailyData;
+				this.m_ScheduleRecComputer.RecType = RecurrenceType.DAILY;
 				this.m_ScheduleRecComputer.Daily.period = 1;
 				this.m_ScheduleRecComputer.Enabled = true;
 				this.m_ScheduleRecComputer.strRecurrenceTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0, DateTimeKind.Local).ToString("HH:mm:ss");
@@ -1382,7 +1383,7 @@ namespace computergroupproperties
 			if (this.m_ScheduleRecComputer == null)
 			{
 				this.m_ScheduleRecComputer = new RecurrenceData();
-				this.m_ScheduleRecComputer.RecType = RecurrenceType.DailyData;
+				this.m_ScheduleRecComputer.RecType = RecurrenceType.DAILY;
 				this.m_ScheduleRecComputer.Daily.period = 1;
 				this.m_ScheduleRecComputer.Enabled = true;
 				this.m_ScheduleRecComputer.strRecurrenceTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0, DateTimeKind.Local).ToString("HH:mm:ss");
@@ -1489,7 +1490,7 @@ namespace computergroupproperties
 					if (this.m_ScheduleRecComputer == null)
 					{
 						this.m_ScheduleRecComputer = new RecurrenceData();
-						this.m_ScheduleRecComputer.RecType = RecurrenceType.DailyData;
+						this.m_ScheduleRecComputer.RecType = RecurrenceType.DAILY;
 						this.m_ScheduleRecComputer.Daily.period = 1;
 						// Only the time of day is kept: today at 12:00 formatted with "HH:mm:ss"
 						// gives "12:00:00".
@@ -1709,7 +1710,7 @@ namespace computergroupproperties
 					if (this.m_ScheduleRecComputer == null)
 					{
 						this.m_ScheduleRecComputer = new RecurrenceData();
-						this.m_ScheduleRecComputer.RecType = RecurrenceType.DailyData;
+						this.m_ScheduleRecComputer.RecType = RecurrenceType.DAILY;
 						this.m_ScheduleRecComputer.Daily.period = 1;
 						this.m_ScheduleRecComputer.strRecurrenceTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0, DateTimeKind.Local).ToString("HH:mm:ss");
 					}
@@ -1762,7 +1763,7 @@ namespace computergroupproperties
 					if (this.m_ScheduleRecNetworkDiscovery == null)
 					{
 						this.m_ScheduleRecNetworkDiscovery = new RecurrenceData();
-						this.m_ScheduleRecNetworkDiscovery.RecType = RecurrenceType.DailyData;
+						this.m_ScheduleRecNetworkDiscovery.RecType = RecurrenceType.DAILY;
 						// Default discovery schedule: daily type, period 5, time "15:00:00".
 						this.m_ScheduleRecNetworkDiscovery.Daily.period = 5;
 						this.m_ScheduleRecNetworkDiscovery.strRecurrenceTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 15, 0, 0, DateTimeKind.Local).ToString("HH:mm:ss");

@@ -19,7 +19,6 @@ using ADInquirer;
 using CalvaTro;
 using CommonUtils;
 
-using XmlHandle;
 
 namespace computergroupproperties
 {
@@ -67,7 +66,7 @@ namespace computergroupproperties
         private TabPage tabPage1;
         private BackgroundWorker workerAddDomains;
         private TreeList treeList1;
-        private CRMIMODULELib.ComputerSettingsConfig compSettings;
+        private CrmiModuleLib.ComputerSettingsConfig compSettings;
         public bool ReturnSelectedGroups;
 
         /// <summary>
@@ -153,7 +152,7 @@ namespace computergroupproperties
             InitializeComponent();
 
             // Used for group credentials and inserts, and released in FormClosed.
-            compSettings = new CRMIMODULELib.ComputerSettingsConfigClass();
+            compSettings = new CrmiModuleLib.ComputerSettingsConfigClass();
 
             NorveRio.LANDETROLog.InitializeLogging("computergroupproperties", "configtools");
         }
@@ -661,7 +660,7 @@ namespace computergroupproperties
                         newVariable.DomainName = server.sv101_name;
 
                         NetApi32.NetApiStatus ApiStat = NetApi32.NetGetDCName(null, server.sv101_name, out ptrDC);
-                        if (ApiStat == NetApi32.NetApiStatus.NERR_Success)
+                        if (ApiStat == NetApi32.NetApiStatus.Success)
                         {
                             tvDomains.Invoke(new AddDomainToList(AddDomain), new object[] { server.sv101_name, 1 });
                             // Depends on AddDomain having just appended this name as the last root
@@ -698,7 +697,7 @@ namespace computergroupproperties
             try
             {
 
-                CRMIMODULELib.DbConfig dbConfig = new CRMIMODULELib.DbConfig();
+                CrmiModuleLib.DbConfig dbConfig = new CrmiModuleLib.DbConfig();
                 string strConnectionString = dbConfig.GetConnectionString("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
                 OleDbConnection conn = new OleDbConnection(strConnectionString);
                 conn.Open();
@@ -1370,7 +1369,7 @@ namespace computergroupproperties
                     if (ParentNode.StateImageIndex != 0 && ParentNode.Tag != null && ParentNode.Tag is DomainTag)
                     {
                         ComputerGroupNode NewGroupNode = new ComputerGroupNode();
-                        NewGroupNode.CheckState = ParentNode.StateImageIndex;
+                        NewGroupNode.CheckState = (CheckState)ParentNode.StateImageIndex;
                         NewGroupNode.GroupName = ParentNode.Text;
                         NewGroupNode.GroupValue = (ParentNode.Tag as DomainTag).DomainValue;
                         NewGroupNode.AlreadyExists = (ParentNode.Tag as DomainTag).AlreadyExists;
@@ -1378,11 +1377,11 @@ namespace computergroupproperties
 
                         if (ParentNode.Level == 0)
                         {
-                            NewGroupNode.GroupType = ComputerGroupType.GROUPTYPE_DOMAIN;
+                            NewGroupNode.GroupType = (int)ComputerGroupType.GROUPTYPE_DOMAIN;
                         }
                         else
                         {
-                            NewGroupNode.GroupType = ComputerGroupType.GROUPTYPE_OU;
+                            NewGroupNode.GroupType = (int)ComputerGroupType.GROUPTYPE_OU;
                         }
                         
                         for (int i = 0; i < ParentNode.Nodes.Count; i++)
@@ -1397,7 +1396,7 @@ namespace computergroupproperties
                     if (ParentNode.StateImageIndex != 0 && ParentNode.Tag != null && ParentNode.Tag is DomainTag)
                     {
                         ComputerGroupNode NewGroupNode = new ComputerGroupNode();
-                        NewGroupNode.CheckState = ParentNode.StateImageIndex;
+                        NewGroupNode.CheckState = (CheckState)ParentNode.StateImageIndex;
                         NewGroupNode.GroupName = ParentNode.Text;
                         NewGroupNode.GroupValue = (ParentNode.Tag as DomainTag).DomainValue;
                         NewGroupNode.AlreadyExists = (ParentNode.Tag as DomainTag).AlreadyExists;
@@ -1405,11 +1404,11 @@ namespace computergroupproperties
 
                         if (ParentNode.Level == 0)
                         {
-                            NewGroupNode.GroupType = ComputerGroupType.GROUPTYPE_DOMAIN;
+                            NewGroupNode.GroupType = (int)ComputerGroupType.GROUPTYPE_DOMAIN;
                         }
                         else
                         {
-                            NewGroupNode.GroupType = ComputerGroupType.GROUPTYPE_OU;
+                            NewGroupNode.GroupType = (int)ComputerGroupType.GROUPTYPE_OU;
                         }
 
                         GroupNode.SubNodes.Add(NewGroupNode);
@@ -1438,7 +1437,7 @@ namespace computergroupproperties
                     if (tvDomains.Nodes[i].StateImageIndex != 0)
                     {
                         ComputerGroupNode GroupNode = new ComputerGroupNode();
-                        GroupNode.CheckState = tvDomains.Nodes[i].StateImageIndex;
+                        GroupNode.CheckState = (CheckState)tvDomains.Nodes[i].StateImageIndex;
                         GroupNode.GroupName = tvDomains.Nodes[i].Text;
                         GroupNode.GroupValue = (tvDomains.Nodes[i].Tag as DomainTag).DomainValue;
                         GroupNode.AlreadyExists = (tvDomains.Nodes[i].Tag as DomainTag).AlreadyExists;
@@ -1448,11 +1447,11 @@ namespace computergroupproperties
 
                         if (tvDomains.Nodes[i].Level == 0)
                         {
-                            GroupNode.GroupType = ComputerGroupType.GROUPTYPE_DOMAIN;
+                            GroupNode.GroupType = (int)ComputerGroupType.GROUPTYPE_DOMAIN;
                         }
                         else
                         {
-                            GroupNode.GroupType = ComputerGroupType.GROUPTYPE_OU;
+                            GroupNode.GroupType = (int)ComputerGroupType.GROUPTYPE_OU;
                         }
 
                         for (int j = 0; j < tvDomains.Nodes[i].Nodes.Count; j++)

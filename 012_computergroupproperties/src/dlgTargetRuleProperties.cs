@@ -15,23 +15,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 
-using GFInfoUsers;
 
-using LANDETROUtilities;
-using LANDETROCommonTypes;
 
-using LandetroCompMgmtADInquirer;
-using LandetroCompMgmtLSAPI;
-using LandetroCompMgmtCompGroupsManager;
 
-using LANDETROUtilities.BrandingLsapi;
-using LANDETROUtilities.ComputerGroupXMLNodes;
-using LANDETROUtilities.StringExtenders;
 
-using LANDETROCompMgmtCommonObjects.ComputerManagement;
 using NorveRio;
 
-using GlobalUtilsCfgTools;
 using CalvaTro;
 
 namespace computergroupproperties

@@ -1156,5 +1156,1191 @@ namespace computergroupproperties.Properties {
                 return ResourceManager.GetString("IDS_Workgroup", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Could not connect to the domain controller {0}. .
+        /// </summary>
+        internal static string CouldNotConnectToDC {
+            get {
+                return ResourceManager.GetString("CouldNotConnectToDC", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select the domains and organizational units to synchronize with Active Directory..
+        /// </summary>
+        internal static string Description_SyncAD1 {
+            get {
+                return ResourceManager.GetString("Description_SyncAD1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to These computers were found in Active Directory and are not in the computer tree. Select the ones to add..
+        /// </summary>
+        internal static string Description_SyncAD2 {
+            get {
+                return ResourceManager.GetString("Description_SyncAD2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No new computers were found in Active Directory..
+        /// </summary>
+        internal static string Description_SyncAD2_empty {
+            get {
+                return ResourceManager.GetString("Description_SyncAD2_empty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to These computers were moved to another organizational unit in Active Directory. Select the ones to move..
+        /// </summary>
+        internal static string Description_SyncAD3 {
+            get {
+                return ResourceManager.GetString("Description_SyncAD3", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No computers were moved in Active Directory..
+        /// </summary>
+        internal static string Description_SyncAD3_empty {
+            get {
+                return ResourceManager.GetString("Description_SyncAD3_empty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to These computers are no longer in Active Directory. Select the ones to remove..
+        /// </summary>
+        internal static string Description_SyncAD4 {
+            get {
+                return ResourceManager.GetString("Description_SyncAD4", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No computers were removed from Active Directory. Computers that are not in Active Directory stay in {0}..
+        /// </summary>
+        internal static string Description_SyncAD4_empty {
+            get {
+                return ResourceManager.GetString("Description_SyncAD4_empty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Synchronizing the selected computers with Active Directory..
+        /// </summary>
+        internal static string Description_SyncADFinal {
+            get {
+                return ResourceManager.GetString("Description_SyncADFinal", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error: {0}.
+        /// </summary>
+        internal static string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add an attribute to {0}..
+        /// </summary>
+        internal static string IDS_AddAttributeDlgDescription {
+            get {
+                return ResourceManager.GetString("IDS_AddAttributeDlgDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add an attribute to the selected computers..
+        /// </summary>
+        internal static string IDS_AddAttributeDlgDescriptionSelectedComputers {
+            get {
+                return ResourceManager.GetString("IDS_AddAttributeDlgDescriptionSelectedComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The attribute cannot be added here..
+        /// </summary>
+        internal static string IDS_AddAttributeOwnerError {
+            get {
+                return ResourceManager.GetString("IDS_AddAttributeOwnerError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Import the computers listed in a text file, one name or IP address per line..
+        /// </summary>
+        internal static string IDS_AddComputersFromFile {
+            get {
+                return ResourceManager.GetString("IDS_AddComputersFromFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select computers from the domains and workgroups of the network..
+        /// </summary>
+        internal static string IDS_AddComputersFromNetwork {
+            get {
+                return ResourceManager.GetString("IDS_AddComputersFromNetwork", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Type the names or IP addresses of the computers to add..
+        /// </summary>
+        internal static string IDS_AddComputersManually {
+            get {
+                return ResourceManager.GetString("IDS_AddComputersManually", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The service {0} is already in the list..
+        /// </summary>
+        internal static string IDS_AddServiceError {
+            get {
+                return ResourceManager.GetString("IDS_AddServiceError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding attributes for {0}....
+        /// </summary>
+        internal static string IDS_AddingAttributesFor {
+            get {
+                return ResourceManager.GetString("IDS_AddingAttributesFor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding computers: {0} of {1}.
+        /// </summary>
+        internal static string IDS_AddingComputersProgress {
+            get {
+                return ResourceManager.GetString("IDS_AddingComputersProgress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding domain....
+        /// </summary>
+        internal static string IDS_AddingDomain {
+            get {
+                return ResourceManager.GetString("IDS_AddingDomain", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding computer groups....
+        /// </summary>
+        internal static string IDS_AddingNonComputersProgress {
+            get {
+                return ResourceManager.GetString("IDS_AddingNonComputersProgress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The attribute {0} already exists..
+        /// </summary>
+        internal static string IDS_AlreadyExistsAttribute {
+            get {
+                return ResourceManager.GetString("IDS_AlreadyExistsAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Applying the new settings to {0}....
+        /// </summary>
+        internal static string IDS_ApplyingNewSettings {
+            get {
+                return ResourceManager.GetString("IDS_ApplyingNewSettings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Assign attributes.
+        /// </summary>
+        internal static string IDS_AssignAttributes {
+            get {
+                return ResourceManager.GetString("IDS_AssignAttributes", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Department.
+        /// </summary>
+        internal static string IDS_AttributeDepartment {
+            get {
+                return ResourceManager.GetString("IDS_AttributeDepartment", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File.
+        /// </summary>
+        internal static string IDS_AttributeFile {
+            get {
+                return ResourceManager.GetString("IDS_AttributeFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Location.
+        /// </summary>
+        internal static string IDS_AttributeLocation {
+            get {
+                return ResourceManager.GetString("IDS_AttributeLocation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to &lt;New attribute&gt;.
+        /// </summary>
+        internal static string IDS_AttributeNewName {
+            get {
+                return ResourceManager.GetString("IDS_AttributeNewName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to &lt;New value&gt;.
+        /// </summary>
+        internal static string IDS_AttributeNewValue {
+            get {
+                return ResourceManager.GetString("IDS_AttributeNewValue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cancel.
+        /// </summary>
+        internal static string IDS_Cancel {
+            get {
+                return ResourceManager.GetString("IDS_Cancel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to cancel?.
+        /// </summary>
+        internal static string IDS_CancelMessage {
+            get {
+                return ResourceManager.GetString("IDS_CancelMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Finish.
+        /// </summary>
+        internal static string IDS_CaptionFinish {
+            get {
+                return ResourceManager.GetString("IDS_CaptionFinish", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Next &gt;.
+        /// </summary>
+        internal static string IDS_CaptionNext {
+            get {
+                return ResourceManager.GetString("IDS_CaptionNext", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Closing....
+        /// </summary>
+        internal static string IDS_Closing {
+            get {
+                return ResourceManager.GetString("IDS_Closing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} properties.
+        /// </summary>
+        internal static string IDS_ComputerGroupPropertiesCaption {
+            get {
+                return ResourceManager.GetString("IDS_ComputerGroupPropertiesCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} properties (relay).
+        /// </summary>
+        internal static string IDS_ComputerGroupPropertiesCaptionRelay {
+            get {
+                return ResourceManager.GetString("IDS_ComputerGroupPropertiesCaptionRelay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connect directly to {0}.
+        /// </summary>
+        internal static string IDS_ConnectDirectly {
+            get {
+                return ResourceManager.GetString("IDS_ConnectDirectly", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Relays in this group still serve other computers. Remove the agents anyway?.
+        /// </summary>
+        internal static string IDS_ConputerGroupRelaysRemoval {
+            get {
+                return ResourceManager.GetString("IDS_ConputerGroupRelaysRemoval", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Credentials.
+        /// </summary>
+        internal static string IDS_Credentials {
+            get {
+                return ResourceManager.GetString("IDS_Credentials", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to delete the selected attributes?.
+        /// </summary>
+        internal static string IDS_DeleteAttributeMessage {
+            get {
+                return ResourceManager.GetString("IDS_DeleteAttributeMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This computer is a relay that other computers use..
+        /// </summary>
+        internal static string IDS_DeleteComputer_RelayParentRequired {
+            get {
+                return ResourceManager.GetString("IDS_DeleteComputer_RelayParentRequired", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you want to delete the selected attribute?.
+        /// </summary>
+        internal static string IDS_DeleteSingleAttributeMessage {
+            get {
+                return ResourceManager.GetString("IDS_DeleteSingleAttributeMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to These settings are not available for remote agents..
+        /// </summary>
+        internal static string IDS_DisabledForWANAgent_Description {
+            get {
+                return ResourceManager.GetString("IDS_DisabledForWANAgent_Description", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The domain is already in the list..
+        /// </summary>
+        internal static string IDS_DomainIsAlreadyInList {
+            get {
+                return ResourceManager.GetString("IDS_DomainIsAlreadyInList", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Edit attribute.
+        /// </summary>
+        internal static string IDS_EditAttributeTitle {
+            get {
+                return ResourceManager.GetString("IDS_EditAttributeTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Could not retrieve the computers of {0}: {1}.
+        /// </summary>
+        internal static string IDS_ExpandWorkgroupFailed {
+            get {
+                return ResourceManager.GetString("IDS_ExpandWorkgroupFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Attribute.
+        /// </summary>
+        internal static string IDS_GroupTypeAttribute {
+            get {
+                return ResourceManager.GetString("IDS_GroupTypeAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Relay.
+        /// </summary>
+        internal static string IDS_GroupTypeRelay {
+            get {
+                return ResourceManager.GetString("IDS_GroupTypeRelay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Inherited from {0}.
+        /// </summary>
+        internal static string IDS_InheritedFrom {
+            get {
+                return ResourceManager.GetString("IDS_InheritedFrom", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid attribute name..
+        /// </summary>
+        internal static string IDS_InvalidAttributeName {
+            get {
+                return ResourceManager.GetString("IDS_InvalidAttributeName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid attribute value..
+        /// </summary>
+        internal static string IDS_InvalidAttributeValue {
+            get {
+                return ResourceManager.GetString("IDS_InvalidAttributeValue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid domain name..
+        /// </summary>
+        internal static string IDS_InvalidDomainName {
+            get {
+                return ResourceManager.GetString("IDS_InvalidDomainName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Loading the current selection....
+        /// </summary>
+        internal static string IDS_LoadingCurrentSelection {
+            get {
+                return ResourceManager.GetString("IDS_LoadingCurrentSelection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Local domain.
+        /// </summary>
+        internal static string IDS_LocalDomain {
+            get {
+                return ResourceManager.GetString("IDS_LocalDomain", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Properties of the mobile device..
+        /// </summary>
+        internal static string IDS_MobileDev_Description {
+            get {
+                return ResourceManager.GetString("IDS_MobileDev_Description", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mobile device.
+        /// </summary>
+        internal static string IDS_MobileDev_Title {
+            get {
+                return ResourceManager.GetString("IDS_MobileDev_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mobile device.
+        /// </summary>
+        internal static string IDS_MobileDevice {
+            get {
+                return ResourceManager.GetString("IDS_MobileDevice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Properties of the mobile devices group..
+        /// </summary>
+        internal static string IDS_MobileDevicesGroup_Description {
+            get {
+                return ResourceManager.GetString("IDS_MobileDevicesGroup_Description", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to N/A.
+        /// </summary>
+        internal static string IDS_NA {
+            get {
+                return ResourceManager.GetString("IDS_NA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Network role.
+        /// </summary>
+        internal static string IDS_NetworkRoleAttribute {
+            get {
+                return ResourceManager.GetString("IDS_NetworkRoleAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to New attribute.
+        /// </summary>
+        internal static string IDS_NewAttributeTitle {
+            get {
+                return ResourceManager.GetString("IDS_NewAttributeTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to New path.
+        /// </summary>
+        internal static string IDS_NewPath {
+            get {
+                return ResourceManager.GetString("IDS_NewPath", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No.
+        /// </summary>
+        internal static string IDS_No {
+            get {
+                return ResourceManager.GetString("IDS_No", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to There are no computers to update..
+        /// </summary>
+        internal static string IDS_NoComputersToUpdate {
+            get {
+                return ResourceManager.GetString("IDS_NoComputersToUpdate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please select at least one item..
+        /// </summary>
+        internal static string IDS_NoSelection {
+            get {
+                return ResourceManager.GetString("IDS_NoSelection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No computers were added..
+        /// </summary>
+        internal static string IDS_NonComputersAddedToDatabase {
+            get {
+                return ResourceManager.GetString("IDS_NonComputersAddedToDatabase", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
+        internal static string IDS_OK {
+            get {
+                return ResourceManager.GetString("IDS_OK", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Old path.
+        /// </summary>
+        internal static string IDS_OldPath {
+            get {
+                return ResourceManager.GetString("IDS_OldPath", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Operating system.
+        /// </summary>
+        internal static string IDS_OperatingSystemAttribute {
+            get {
+                return ResourceManager.GetString("IDS_OperatingSystemAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Path.
+        /// </summary>
+        internal static string IDS_Path {
+            get {
+                return ResourceManager.GetString("IDS_Path", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Synchronizing computers: {0} of {1}.
+        /// </summary>
+        internal static string IDS_ProgressSyncComputers {
+            get {
+                return ResourceManager.GetString("IDS_ProgressSyncComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid address..
+        /// </summary>
+        internal static string IDS_RelayMsg_AddressValidationFailed {
+            get {
+                return ResourceManager.GetString("IDS_RelayMsg_AddressValidationFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid cache directory..
+        /// </summary>
+        internal static string IDS_RelayMsg_CacheDirValidationFailed {
+            get {
+                return ResourceManager.GetString("IDS_RelayMsg_CacheDirValidationFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid port number..
+        /// </summary>
+        internal static string IDS_RelayMsg_PortValidationFailed {
+            get {
+                return ResourceManager.GetString("IDS_RelayMsg_PortValidationFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The relay settings of this computer are inherited from {0}..
+        /// </summary>
+        internal static string IDS_RelaySettingsInheritedComputer {
+            get {
+                return ResourceManager.GetString("IDS_RelaySettingsInheritedComputer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The relay settings of this group are inherited from {0}..
+        /// </summary>
+        internal static string IDS_RelaySettingsInheritedGroup {
+            get {
+                return ResourceManager.GetString("IDS_RelaySettingsInheritedGroup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose how the agents connect to {0}..
+        /// </summary>
+        internal static string IDS_RelayTabHeader {
+            get {
+                return ResourceManager.GetString("IDS_RelayTabHeader", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No active relays.
+        /// </summary>
+        internal static string IDS_RelayTxt_NoActiveRelays {
+            get {
+                return ResourceManager.GetString("IDS_RelayTxt_NoActiveRelays", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Other computers use this computer as a relay: {0}. Uninstall the agent anyway?.
+        /// </summary>
+        internal static string IDS_RelayUpstreamRequired {
+            get {
+                return ResourceManager.GetString("IDS_RelayUpstreamRequired", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Activation pending.
+        /// </summary>
+        internal static string IDS_RelaysStatus_ActivationPending {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_ActivationPending", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Active.
+        /// </summary>
+        internal static string IDS_RelaysStatus_Active {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_Active", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Active, settings pending.
+        /// </summary>
+        internal static string IDS_RelaysStatus_ActiveSettingsPending {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_ActiveSettingsPending", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Deactivation pending.
+        /// </summary>
+        internal static string IDS_RelaysStatus_DeactivationPending {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_DeactivationPending", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Inactive.
+        /// </summary>
+        internal static string IDS_RelaysStatus_Inactive {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_Inactive", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not available for groups.
+        /// </summary>
+        internal static string IDS_RelaysStatus_NA_Group {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_NA_Group", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not available: this computer runs {0}.
+        /// </summary>
+        internal static string IDS_RelaysStatus_NA_Localhost {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_NA_Localhost", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not available for non-Windows computers.
+        /// </summary>
+        internal static string IDS_RelaysStatus_NA_NonWindows {
+            get {
+                return ResourceManager.GetString("IDS_RelaysStatus_NA_NonWindows", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Rename the attribute value {0} to {1} for the whole group?.
+        /// </summary>
+        internal static string IDS_RenamingGroupAttribute {
+            get {
+                return ResourceManager.GetString("IDS_RenamingGroupAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Retrieve the computers of Active Directory..
+        /// </summary>
+        internal static string IDS_RetrieveADComputers {
+            get {
+                return ResourceManager.GetString("IDS_RetrieveADComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Retrieving the Active Directory structure....
+        /// </summary>
+        internal static string IDS_RetrievingADStructure {
+            get {
+                return ResourceManager.GetString("IDS_RetrievingADStructure", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Retrieving the computers of {0}....
+        /// </summary>
+        internal static string IDS_RetrievingComputersProgress {
+            get {
+                return ResourceManager.GetString("IDS_RetrievingComputersProgress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please type a valid service name..
+        /// </summary>
+        internal static string IDS_ServiceValidName {
+            get {
+                return ResourceManager.GetString("IDS_ServiceValidName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose the attributes to assign..
+        /// </summary>
+        internal static string IDS_SettingAttributesStep1Description {
+            get {
+                return ResourceManager.GetString("IDS_SettingAttributesStep1Description", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 1: Attributes.
+        /// </summary>
+        internal static string IDS_SettingAttributesStep1Title {
+            get {
+                return ResourceManager.GetString("IDS_SettingAttributesStep1Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Assigning the attributes..
+        /// </summary>
+        internal static string IDS_SettingAttributesStep3Description {
+            get {
+                return ResourceManager.GetString("IDS_SettingAttributesStep3Description", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 2: Finish.
+        /// </summary>
+        internal static string IDS_SettingAttributesStep3Title {
+            get {
+                return ResourceManager.GetString("IDS_SettingAttributesStep3Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 2: Computers.
+        /// </summary>
+        internal static string IDS_SettingAttributesStepTitle2 {
+            get {
+                return ResourceManager.GetString("IDS_SettingAttributesStepTitle2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose how to add computers..
+        /// </summary>
+        internal static string IDS_StepDescription1 {
+            get {
+                return ResourceManager.GetString("IDS_StepDescription1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose the attributes of the new computers..
+        /// </summary>
+        internal static string IDS_StepDescription3 {
+            get {
+                return ResourceManager.GetString("IDS_StepDescription3", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding the computers..
+        /// </summary>
+        internal static string IDS_StepDescription4 {
+            get {
+                return ResourceManager.GetString("IDS_StepDescription4", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select the domains, organizational units and computers to add..
+        /// </summary>
+        internal static string IDS_StepDescriptionAD2 {
+            get {
+                return ResourceManager.GetString("IDS_StepDescriptionAD2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose the file that lists the computers..
+        /// </summary>
+        internal static string IDS_StepDescriptionFromFile2 {
+            get {
+                return ResourceManager.GetString("IDS_StepDescriptionFromFile2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Type the computers to add..
+        /// </summary>
+        internal static string IDS_StepDescriptionManually2 {
+            get {
+                return ResourceManager.GetString("IDS_StepDescriptionManually2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 1: Source.
+        /// </summary>
+        internal static string IDS_StepTitle1 {
+            get {
+                return ResourceManager.GetString("IDS_StepTitle1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 2: Computers.
+        /// </summary>
+        internal static string IDS_StepTitle2 {
+            get {
+                return ResourceManager.GetString("IDS_StepTitle2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 3: Attributes.
+        /// </summary>
+        internal static string IDS_StepTitle3 {
+            get {
+                return ResourceManager.GetString("IDS_StepTitle3", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step 4: Finish.
+        /// </summary>
+        internal static string IDS_StepTitle4 {
+            get {
+                return ResourceManager.GetString("IDS_StepTitle4", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The attributes were added to the current selection..
+        /// </summary>
+        internal static string IDS_SuccesfullAddedAttributesForCurrentSelection {
+            get {
+                return ResourceManager.GetString("IDS_SuccesfullAddedAttributesForCurrentSelection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} computers were added..
+        /// </summary>
+        internal static string IDS_SuccesfullAddedComputers {
+            get {
+                return ResourceManager.GetString("IDS_SuccesfullAddedComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} computers were synchronized..
+        /// </summary>
+        internal static string IDS_SuccessfullSyncComputers {
+            get {
+                return ResourceManager.GetString("IDS_SuccessfullSyncComputers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Text files (*.txt)|*.txt|All files (*.*)|*.*.
+        /// </summary>
+        internal static string IDS_TextFilter {
+            get {
+                return ResourceManager.GetString("IDS_TextFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to this {0} server.
+        /// </summary>
+        internal static string IDS_ThisMainServer {
+            get {
+                return ResourceManager.GetString("IDS_ThisMainServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User name.
+        /// </summary>
+        internal static string IDS_UserName {
+            get {
+                return ResourceManager.GetString("IDS_UserName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This feature is not available for remote agents..
+        /// </summary>
+        internal static string IDS_WanFeatureError {
+            get {
+                return ResourceManager.GetString("IDS_WanFeatureError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The selected group is a workgroup, not an Active Directory domain..
+        /// </summary>
+        internal static string IsWorkgroupError {
+            get {
+                return ResourceManager.GetString("IsWorkgroupError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sync.
+        /// </summary>
+        internal static string Sync {
+            get {
+                return ResourceManager.GetString("Sync", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Synchronize {0} with Active Directory..
+        /// </summary>
+        internal static string SyncADWizardDescription {
+            get {
+                return ResourceManager.GetString("SyncADWizardDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Could not read the domain from Active Directory..
+        /// </summary>
+        internal static string SyncADWizardErrorDescription {
+            get {
+                return ResourceManager.GetString("SyncADWizardErrorDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Step {0} of {1}.
+        /// </summary>
+        internal static string Title_Step {
+            get {
+                return ResourceManager.GetString("Title_Step", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add exception....
+        /// </summary>
+        internal static string IDS_AddExceptRule {
+            get {
+                return ResourceManager.GetString("IDS_AddExceptRule", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add....
+        /// </summary>
+        internal static string IDS_AddRule {
+            get {
+                return ResourceManager.GetString("IDS_AddRule", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Alias....
+        /// </summary>
+        internal static string IDS_AliasName {
+            get {
+                return ResourceManager.GetString("IDS_AliasName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Custom scan target.
+        /// </summary>
+        internal static string IDS_CustomTargetTitle {
+            get {
+                return ResourceManager.GetString("IDS_CustomTargetTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Remove.
+        /// </summary>
+        internal static string IDS_RemoveRule {
+            get {
+                return ResourceManager.GetString("IDS_RemoveRule", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon AddMoreComputers_p1_48 {
+            get {
+                object obj = ResourceManager.GetObject("AddMoreComputers_p1_48", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon AddMoreComputers_p21_48 {
+            get {
+                object obj = ResourceManager.GetObject("AddMoreComputers_p21_48", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon AddMoreComputers_p22_48 {
+            get {
+                object obj = ResourceManager.GetObject("AddMoreComputers_p22_48", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon AddMoreComputers_p23_48 {
+            get {
+                object obj = ResourceManager.GetObject("AddMoreComputers_p23_48", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon AddMoreComputers_p3_48 {
+            get {
+                object obj = ResourceManager.GetObject("AddMoreComputers_p3_48", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon AddMoreComputers_p4_48 {
+            get {
+                object obj = ResourceManager.GetObject("AddMoreComputers_p4_48", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon Mobile_Device {
+            get {
+                object obj = ResourceManager.GetObject("Mobile_Device", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
     }
 }

@@ -767,7 +767,7 @@ namespace computergroupproperties.Relays
 			{
 				// Get the relay DNS name
 				var param = Framework.DBConnection.CreateOleDBParameter("@paramGroupID", DbType.Int32, groupID, 0);
-				string res = Framework.DBConnection.ExecuteScalar(InternalStrings.SQL_GetRelayGroupName, param) as string;
+				string res = Framework.DBConnection.GetDataSet(InternalStrings.SQL_GetRelayGroupName, param).Tables[0].Rows.Cast<DataRow>().Select(r => r[0] as string).FirstOrDefault();
 
 				uint TmpValue;
 				// The query result is a name that holds the relay's computer ID as text. If it
@@ -880,7 +880,7 @@ namespace computergroupproperties.Relays
 					// written after the relay last took its configuration, an active relay is
 					// shown as awaiting settings. If no row was found, the timestamp stays at
 					// DateTime.MinValue, so any real settings timestamp counts as pending.
-					bool settingsArePending = (GetNewCrmiRelayManagement().SettingsTimestamp > timestamp);
+					bool settingsArePending = (new DateTime(GetNewCrmiRelayManagement().SettingsTimestamp) > timestamp);
 
 					// The database codes do not match the RelayStatus enum values. For example,
 					// database 2 becomes Active (3) or ActivePendingSettings (4); see
