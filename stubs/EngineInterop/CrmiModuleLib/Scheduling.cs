@@ -289,7 +289,8 @@ namespace CrmiModuleLib
             ordinal = day = months = 0;
             GetRecurrenceMonthlyOrdinalDay(ref ordinal, ref day, ref months);
         }
-        public string GetValue(string name) => Get("report", report, "value", name);
+        /// <summary>A report's ID is the one it was added or opened under, unless a value of that name was set.</summary>
+        public string GetValue(string name) => name == "ID" && !Has("report", report, "value", name) ? report : Get("report", report, "value", name);
         public void SetValue(string name, string value) => Set(value, "report", report, "value", name);
         public string GetGeneralOption(string name) => Get("option", name);
         public void SetGeneralOption(string name, string value) => Set(value, "option", name);

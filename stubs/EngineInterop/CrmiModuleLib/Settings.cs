@@ -31,7 +31,7 @@ namespace CrmiModuleLib
     {
         string profile = "";
         public OptionConfigClass() : base("options", false) { }
-        public void ConnectToSnapshot(string snapshot) { }
+        public void ConnectToSnapshot(string snapshot) => Reconnect();
         public void DisconnectSnapshot() { }
         public void SetProfile(string profileName, int reserved) => profile = profileName ?? "";
         public void GetString(string name, out string value) => value = Get(profile, name);
@@ -71,7 +71,7 @@ namespace CrmiModuleLib
     {
         string profile = "";
         public OperationConfigClass() : base("operations", false) { }
-        public void ConnectToSnapshot(string snapshot) { }
+        public void ConnectToSnapshot(string snapshot) => Reconnect();
         public void DisconnectSnapshot() { }
         public void SetProfile(string profileName, int reserved) => profile = profileName ?? "";
         public void GetEnabled(string operation, out string value) => value = Get(profile, operation);
@@ -100,7 +100,7 @@ namespace CrmiModuleLib
         int? category;
         string current;
         public ProfileConfigClass() : base("profiles", false) { }
-        public void ConnectToSnapshot(string snapshot) { }
+        public void ConnectToSnapshot(string snapshot) => Reconnect();
         public void DisconnectSnapshot() { }
         public bool ShouldIgnoreInternalProfiles { get => GetBool("IgnoreInternal"); set => Set(value, "IgnoreInternal"); }
         public void FilterByCategory(int category) => this.category = category;
@@ -135,7 +135,7 @@ namespace CrmiModuleLib
     public class PortConfigClass : ConfigStore, PortConfig
     {
         public PortConfigClass() : base("ports", false) { }
-        public void ConnectToSnapshot(string snapshot) { }
+        public void ConnectToSnapshot(string snapshot) => Reconnect();
         public void DisconnectSnapshot() { }
         public void GetFirst(int portType, out string port) => port = First("port", portType.ToString());
         public void GetNext(int portType, ref string port) => port = Next("port", portType.ToString());
@@ -160,7 +160,7 @@ namespace CrmiModuleLib
     {
         string current = "";
         public VulnerabilityConfigExClass() : base("vulnerabilities", false) { }
-        public void ConnectToSnapshot(string snapshot) { }
+        public void ConnectToSnapshot(string snapshot) => Reconnect();
         public void DisconnectSnapshot() { }
         public void MoveFirstVulnerability(out string name) => current = name = First("v");
         public void MoveNextVulnerability(ref string name) => current = name = Next("v");
@@ -192,7 +192,7 @@ namespace CrmiModuleLib
         string profile = "", current = "";
         public ApplicationsConfigClass() : this("applications") { }
         protected ApplicationsConfigClass(string name) : base(name, false) { }
-        public void ConnectToSnapshot(string snapshot) { }
+        public void ConnectToSnapshot(string snapshot) => Reconnect();
         public void SetProfile(string profileName) => profile = profileName ?? "";
         public void GetFirst(out string name) => name = Walk(First("a"));
         public void GetNext(out string name) => name = Walk(Next("a"));

@@ -55,6 +55,9 @@ namespace CrmiModuleLib
             Read();
         }
 
+        /// <summary>Connects again: the values are read anew from the storage file.</summary>
+        protected void Reconnect() => Load();
+
         /// <summary>Takes the values from the storage file, as another object may have written it.</summary>
         void Read()
         {
