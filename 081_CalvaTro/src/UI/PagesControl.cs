@@ -346,6 +346,19 @@ namespace CalvaTro.UI
                     LANDETROLog.LogInfo("This application doesn't use the computers tree!");
                     return;
                 }
+                // In a method of its own, so a runtime that cannot load the search bar's types
+                // fails here, inside this try, and only where the tree is used.
+                LoadTreeAndSearchBar();
+            }
+            catch (Exception exc)
+            {
+                LANDETROLog.LogError("Exception caught: {0}", exc.Message);
+            }
+        }
+
+        private void LoadTreeAndSearchBar()
+        {
+            {
                 //
                 //searchBar
                 //
@@ -383,10 +396,6 @@ namespace CalvaTro.UI
                 //
                 
                 searchBar.Bar.ComputersTree = compsTreeControl;
-            }
-            catch (Exception exc)
-            {
-                LANDETROLog.LogError("Exception caught: {0}", exc.Message);
             }
         }
 

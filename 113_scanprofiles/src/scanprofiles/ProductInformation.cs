@@ -62,10 +62,9 @@ namespace scanprofiles
             get
             {
                 string strPath = "";
-                strPath = Process.GetCurrentProcess().MainModule.FileName;
-                // Strips "\<exe name>" from the full module path, leaving the folder; every
-                // occurrence of that text is removed, not just the last.
-                strPath = strPath.Replace("\\" + Process.GetCurrentProcess().MainModule.ModuleName, "");
+                // The folder of the program: under Mono the process module is the runtime, so
+                // the start assembly's folder is taken.
+                strPath = System.Windows.Forms.Application.StartupPath;
                 return strPath;
             }
         }
