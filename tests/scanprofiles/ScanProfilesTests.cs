@@ -22,6 +22,9 @@ namespace Tests.ScanProfilesEditor
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Security\Config")) { dataDir = key.GetValue("DataDir"); key.SetValue("DataDir", dir); }
             try
             {
+                // The colour table is per thread and set on the first thread that used the class; the
+                // program has one UI thread, the test runner several.
+                typeof(CalvaTro.UI.ToolStrips.DisplayInformation).GetMethod("SetScheme", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
                 ScanProfilesFramework app = new ScanProfilesFramework();
                 Controller controller = (Controller)app.Framework;
                 Assert.Equal(dir + @"\ScanProfiles", controller.productInformation.DataPath);
