@@ -14,6 +14,7 @@ namespace LorneRel
         {
             // Initialize log4net
             new SellaliaLog4NetInitializer().Initialize("");
+            HubBetweenProducts.IocContainer.Register<HubBetweenProducts.Interfaces.IGenericDbConnection, ProductSpecificHubPlug.Implementation.GenericDbConnection>();
             Log.DebugFormat(@">> '{0}'", Environment.CommandLine);
 
             try
