@@ -94,7 +94,7 @@ namespace manageagents
                 bool bUnapprovedPatchesRunning = false;
                 //check if unapproved patches are running in machines under this group
                 bUnapprovedPatchesRunning = (bool)Framework.SendRequest("AutoRemediationSettings",
-                                    Utils.Mod_Config_RemediationDeployments.Path,
+                                    ManagedCoreOP.Utils.Mod_Config_RemediationDeployments.Path,
                                     "CheckUnapprovedPatches",
                                     false,
                                     null);
