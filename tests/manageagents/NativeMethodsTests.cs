@@ -9,7 +9,7 @@ namespace Tests.ManageAgents
 {
     public class NativeMethodsTests
     {
-        static readonly Logging.ILog Log = Logging.LogManager.GetLogger(typeof(NativeMethodsTests));
+        static readonly global::Logging.ILog Log = global::Logging.LogManager.GetLogger(typeof(NativeMethodsTests));
         const string Key = @"SOFTWARE\LANDETRO\DORVALIX12";
 
         // The agent folder the product's setup records, holding an IoTPubSubCpp.exe that ends
