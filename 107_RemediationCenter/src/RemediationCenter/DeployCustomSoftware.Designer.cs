@@ -1,3 +1,5 @@
+using computergroupproperties;
+
 namespace RemediationCenter
 {
     internal partial class DeployCustomSoftware

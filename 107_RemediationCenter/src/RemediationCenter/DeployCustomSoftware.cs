@@ -20,6 +20,8 @@ using DevExpress.XtraEditors.Controls;
 using NorveRio;
 using System.Threading;
 using Utils;
+using static RemediationCenter.Utils;
+using LoadBrandingLSAPI = LsapiDotnet.BrandingLsapi;
 using CRMIMODULELib;
 using DevExpress.XtraGrid.Columns;
 

@@ -29,7 +29,8 @@ namespace RemediationCenter
     using System.Linq;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using Utils;
+    using static Utils;
+    using LoadBrandingLSAPI = LsapiDotnet.BrandingLsapi;
 
     /// <summary>
     /// Page that lists patches or service packs for install or uninstall, lets the user tick
@@ -46,11 +47,11 @@ namespace RemediationCenter
         /// so grid rows map back to list entries through colItemIndex even after the grid is
         /// sorted, grouped or filtered.
         /// </summary>
-        private List<PatchInfo> MissingPatchesSBP;
+        private List<PatchInfo> MissingPatchesSBP = new List<PatchInfo>();
         private PatchInfo currentPatch;
         public bool m_SelectionChanged;
         private Color MainColor;
-        private dlgThreadProgress m_ThreadProgress;
+        private computergroupproperties.dlgThreadProgress m_ThreadProgress;
         public computergroupproperties.AutoRemediationSettings DeploymentsSettings;
         /// <summary>
         /// Count of ticked patches, kept up to date by each handler with +1 and -1 steps. The Start
@@ -1411,8 +1412,8 @@ namespace RemediationCenter
                     Font appPrintSystem = new Font(global::Utils.PrintingUtils.GetAppropriateFontFamily(), this.gridViewItemList.AppearancePrint.Row.Font.Size);
                     // Logo images are added on every export. The header and footer texts refer to
                     // them as Image 0 and Image 1.
-                    this.printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataHeaderLogoFilePath()));
-                    this.printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataFooterLogoFilePath()));
+                    this.printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                    this.printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
                     this.printableComponentLink1.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { "", "", "[Image 0]" }, appPrintSystem, BrickAlignment.Near), new PageFooterArea(new string[] { "", "[Image 1]", "" }, appPrintSystem, BrickAlignment.Near));
                     this.printableComponentLink1.CreateMarginalHeaderArea += new CreateAreaEventHandler(UtilMethods.CreateMarginalHeaderArea);
                     this.printableComponentLink1.CreateMarginalFooterArea += new CreateAreaEventHandler(UtilMethods.CreateMarginalFooterArea);
@@ -1524,7 +1525,7 @@ namespace RemediationCenter
         private System.Windows.Forms.Label lblNoItemsTitle;
         private System.Windows.Forms.Label lblReason1;
         private System.Windows.Forms.Label label5;
-        private CommonUtils.AutoLinkLabel lblLinkPerformScan;
+        private ManagedCoreUI.AutoLinkLabel lblLinkPerformScan;
         private System.Windows.Forms.ImageList imageList1;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
         private DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit repositoryItemMemoExEdit1;
@@ -1566,7 +1567,7 @@ namespace RemediationCenter
         private DevExpress.XtraGrid.Columns.GridColumn colDatePosted;
         private DevExpress.XtraGrid.Columns.GridColumn colSeverity;
         private System.Windows.Forms.BindingSource patchInfoBindingSource;
-        private CommonUtils.AutoLinkLabel autoLinkLabel1;
+        private ManagedCoreUI.AutoLinkLabel autoLinkLabel1;
         private System.ComponentModel.BackgroundWorker workerLoadComputers;
         private System.Windows.Forms.Timer tmrGetPatchComputer;
         private System.Windows.Forms.Panel pnlWarning;
@@ -1668,8 +1669,8 @@ namespace RemediationCenter
             this.lblNoItemsTitle = new System.Windows.Forms.Label();
             this.lblReason1 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.lblLinkPerformScan = new CommonUtils.AutoLinkLabel();
-            this.autoLinkLabel1 = new CommonUtils.AutoLinkLabel();
+            this.lblLinkPerformScan = new ManagedCoreUI.AutoLinkLabel();
+            this.autoLinkLabel1 = new ManagedCoreUI.AutoLinkLabel();
             this.repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
             this.repositoryItemMemoExEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit();
             this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();

@@ -94,8 +94,8 @@ namespace RemediationCenter
             this.lblNoItemsTitle = new System.Windows.Forms.Label();
             this.lblReason1 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.lblLinkPerformScan = new CommonUtils.AutoLinkLabel();
-            this.autoLinkLabel1 = new CommonUtils.AutoLinkLabel();
+            this.lblLinkPerformScan = new ManagedCoreUI.AutoLinkLabel();
+            this.autoLinkLabel1 = new ManagedCoreUI.AutoLinkLabel();
             this.printingSystemListItems = new DevExpress.XtraPrinting.PrintingSystem(this.components);
             this.printableComponentLink1 = new DevExpress.XtraPrinting.PrintableComponentLink(this.components);
             this.saveDlg = new System.Windows.Forms.SaveFileDialog();
@@ -1181,7 +1181,7 @@ namespace RemediationCenter
         private System.Windows.Forms.Label lblNoItemsTitle;
         private System.Windows.Forms.Label lblReason1;
         private System.Windows.Forms.Label label5;
-        private CommonUtils.AutoLinkLabel lblLinkPerformScan;
+        private ManagedCoreUI.AutoLinkLabel lblLinkPerformScan;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ImageList imglstPatches;
         private DevExpress.XtraGrid.GridControl dgvItems;
@@ -1216,7 +1216,7 @@ namespace RemediationCenter
         private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit2;
         private DevExpress.XtraGrid.Columns.GridColumn colApplicationName;
         private System.Windows.Forms.ImageList imglstOperatingSystems;
-        private CommonUtils.AutoLinkLabel autoLinkLabel1;
+        private ManagedCoreUI.AutoLinkLabel autoLinkLabel1;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem exportItemsToFileToolStripMenuItem;
         private DevExpress.XtraPrinting.PrintingSystem printingSystemListItems;

@@ -15,6 +15,7 @@ using CRMIMODULELib;
 using computergroupproperties;
 using System.Threading;
 using Utils;
+using static RemediationCenter.Utils;
 
 namespace RemediationCenter
 {
@@ -96,7 +97,7 @@ namespace RemediationCenter
             backgroundWorkerImport.WorkerSupportsCancellation = true;
             // The file name is appended directly to the data directory string, with no separator
             // added here.
-            backgroundWorkerImport.RunWorkerAsync(Utils.ProductDirectories.GetDataDir () + @"toolcfg_endpointremediation.xml");
+            backgroundWorkerImport.RunWorkerAsync(global::Utils.ProductDirectories.GetDataDir () + @"toolcfg_endpointremediation.xml");
         }
 
 
@@ -931,9 +932,9 @@ namespace RemediationCenter
             {
                 try
                 {
-                    Font fTitileFont = new Font(Utils.PrintingUtils.GetAppropriateFontFamily(), gridViewItemList.AppearancePrint.Row.Font.Size);
-                    printableComponentLink1.Images.Add(Image.FromFile(Utils.ProductDirectories.GetDataHeaderLogoFilePath()));
-                    printableComponentLink1.Images.Add(Image.FromFile(Utils.ProductDirectories.GetDataFooterLogoFilePath()));
+                    Font fTitileFont = new Font(global::Utils.PrintingUtils.GetAppropriateFontFamily(), gridViewItemList.AppearancePrint.Row.Font.Size);
+                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
                     // The header shows image 0, the header logo, in its right-hand slot. The
                     // footer shows image 1, the footer logo, in the centre. The indexes follow the
                     // order of the two Images.Add calls above.

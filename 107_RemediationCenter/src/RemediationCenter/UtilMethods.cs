@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 
 namespace RemediationCenter
 {
-    static class UtilMethods
+    static partial class UtilMethods
     {
         // create parameter for OleDatabase prepared statment
         internal static OleDbParameter CreateOleDBParameter(string parameterName, DbType type, object value, int size)
@@ -107,7 +107,7 @@ namespace RemediationCenter
                                        out int p_nDay, out int p_nMonth, out int p_nYear);
 
         //Check the condition of license
-        internal static LicenseType CheckLicense()
+        internal static ManagedCoreOP.LicenseType CheckLicense()
         {
             CRMIMODULELib.LicenseConfig config = new CRMIMODULELib.LicenseConfig();
             string Serial = config.LicenseKey;
@@ -115,10 +115,10 @@ namespace RemediationCenter
             int iRet = ProcessData(Serial, out Days);
             // Starts as expired, so any ProcessDataEx result other than KEY_VALID also ends as
             // expired. Only PRODUCT_EXPIRED, KEY_VALID or EVALUATION_KEY are ever returned.
-            LicenseType iRes = LicenseType.PRODUCT_EXPIRED;
+            ManagedCoreOP.LicenseType iRes = ManagedCoreOP.LicenseType.PRODUCT_EXPIRED;
             if (iRet == PRODUCT_EXPIRED)
             {
-                iRes = LicenseType.PRODUCT_EXPIRED;
+                iRes = ManagedCoreOP.LicenseType.PRODUCT_EXPIRED;
             }
             else
             {
@@ -135,12 +135,12 @@ namespace RemediationCenter
                               out p_nTimeLimited, out p_nDay, out p_nMonth, out p_nYear);
                 if (nRet == KEY_VALID)
                 {
-                    iRes = LicenseType.KEY_VALID;
+                    iRes = ManagedCoreOP.LicenseType.KEY_VALID;
 
                     // An evaluation key replaces KEY_VALID as the result.
                     if (p_nEval == EVALUATION_KEY)
                     {
-                        iRes = LicenseType.EVALUATION_KEY;
+                        iRes = ManagedCoreOP.LicenseType.EVALUATION_KEY;
                     }
                 }
             }

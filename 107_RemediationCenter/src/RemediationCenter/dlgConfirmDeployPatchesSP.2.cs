@@ -2,13 +2,12 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using lsapidotnet;
+using LsapiDotnet;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using RemediationCenter.Properties;
 using DevExpress.XtraGrid.Views.Base;
-using LANDETROFrameworkLIB;
 
 namespace RemediationCenter {
     public partial class dlgConfirmDeployPatchesSP : System.Windows.Forms.Form {

@@ -18,7 +18,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 using CalvaTro;
 using System.Drawing.Drawing2D;
-using LSAPIDotNet;
+using LsapiDotnet;
 using CommonUtils;
 using System.Xml.Linq;
 
@@ -667,7 +667,7 @@ namespace RemediationCenter
             try
             {
                 // Patch Management DB file
-                string filePath = Utils.ProductDirectories.GetDataDir() + "\\PatchManagement\\lanss_10_patchmngmt.mdb";
+                string filePath = global::Utils.ProductDirectories.GetDataDir() + "\\PatchManagement\\lanss_10_patchmngmt.mdb";
 
                 // When the database file is absent, nothing is loaded and lstSupersed stays as it
                 // was (empty by default), so callers see no superseded patches rather than an
@@ -723,7 +723,7 @@ namespace RemediationCenter
                 {
                     // This path has no leading backslash, unlike the one in GetSupersedList, so it
                     // relies on GetDataDir returning a path that ends in a separator.
-                    string destPath = Utils.ProductDirectories.GetDataDir() + "PatchManagement\\";
+                    string destPath = global::Utils.ProductDirectories.GetDataDir() + "PatchManagement\\";
                     var langSupported = SPLanguagesSupported.Load(destPath + "splanguagessupported.xml");
 
                     // The code must be a decimal integer string; otherwise Convert throws

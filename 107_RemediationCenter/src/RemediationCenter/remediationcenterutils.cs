@@ -6,7 +6,6 @@ using System.Xml;
 
 using NorveRio;
 using Utils;
-using LSUtilities;
 using CalvaTro;
 using LsapiDotnet;
 
@@ -79,7 +78,7 @@ public class SPLanguagesSupportedOSLanguageMessages
 
 namespace RemediationCenter
 {
-    public static class Utils
+    public static partial class Utils
     {
         #region constants
 
