@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using RemediationCenter;
 using Tests.Operations;
 using Xunit;
-using Resources = RemediationCenter.Properties.Resources;
+using RemediationStrings = RemediationCenter.Properties.Resources;
 
 namespace Tests.Remediation
 {
@@ -66,12 +66,12 @@ namespace Tests.Remediation
             page.OnRequest("idAnalyzeCat_Vulns", "idRemediate", "@PrepareRemediation", Rc.DeploymentContents.dcServicePacks, "SP2", "Service Pack 2");
 
             var deploy = Assert.IsType<DeployMicrosoftPatches>(page.ActivePage);
-            Assert.Equal(Resources.IDS_DeployServicePacksOption, Field<Label>(deploy, "lblSBPOption1").Text);
+            Assert.Equal(RemediationStrings.IDS_DeployServicePacksOption, Field<Label>(deploy, "lblSBPOption1").Text);
             Assert.False(Field<DevExpress.XtraGrid.Columns.GridColumn>(deploy, "colBulletin").Visible);
             // No database answers here: the list comes back empty and the page says why.
             Label title = Field<Label>(deploy, "lblNoItemsTitle");
-            Run(host, () => { }, () => title.Text == Resources.IDS_NoItemsMissingSecurityServicePaks);
-            Assert.Equal(Resources.IDS_NoItemsMissingSecurityServicePaks, title.Text);
+            Run(host, () => { }, () => title.Text == RemediationStrings.IDS_NoItemsMissingSecurityServicePaks);
+            Assert.Equal(RemediationStrings.IDS_NoItemsMissingSecurityServicePaks, title.Text);
             Assert.True(Field<Panel>(deploy, "pnlNoItems").Visible);
             // The same contents asked for again reuse the page.
             page.OnRequest("idAnalyzeCat_Patches", "idRemediate", "PrepareRemediation", Rc.DeploymentContents.dcServicePacks, "SP3", "Service Pack 3");
@@ -95,7 +95,7 @@ namespace Tests.Remediation
             Assert.Equal("pc-01", tab.rdpc.Server);
             Assert.Equal("admin", tab.rdpc.UserName);
             Assert.False(tab.IsConnected);
-            Assert.Contains(Resources.IDS_ConnectionError, shown);
+            Assert.Contains(RemediationStrings.IDS_ConnectionError, shown);
             // The last session's tab closes and the session area is hidden.
             Assert.Equal(0, page.tabSessions.TabCount);
             Assert.False(page.tabSessions.Visible);
@@ -129,7 +129,7 @@ namespace Tests.Remediation
 
             string shown = Run(host, () => start.Invoke(deploy, new object[] { null, EventArgs.Empty }), () => true);
 
-            Assert.Contains(Resources.Msg_CantUseOptionsLicenseInvalid, shown);
+            Assert.Contains(RemediationStrings.Msg_CantUseOptionsLicenseInvalid, shown);
             Assert.DoesNotContain("dlgConfirmDeployPatchesSP", shown);
             host.Close();
         }
@@ -154,7 +154,7 @@ namespace Tests.Remediation
             var list = Field<System.Collections.Generic.List<Rc.CustomSoftware>>(deploy, "lstCustomSoftwares");
             // A second import adds after the first, numbering on.
             Assert.Equal(new[] { 0, 1, 2, 3 }, list.Select(s => s.ItemIndex));
-            Assert.Equal(new[] { Resources.IDS_NO, Resources.IDS_YES }, list.Take(2).Select(s => s.AuxiliaryFileText));
+            Assert.Equal(new[] { RemediationStrings.IDS_NO, RemediationStrings.IDS_YES }, list.Take(2).Select(s => s.AuxiliaryFileText));
             var written = (DeploySoftwaresWrapper)new System.Xml.Serialization.XmlSerializer(typeof(DeploySoftwaresWrapper)).Deserialize(new StringReader(File.ReadAllText(export)));
             Assert.Equal(new[] { @"C:\setup\tool.msi", @"C:\setup\tool.ini", @"C:\setup\tool.msi", @"C:\setup\tool.ini" }, written.Softwares.Select(s => s.SoftwareLocation));
             Assert.Equal(new[] { 0, 1, 0, 1 }, written.Softwares.Select(s => s.Auxiliary));
@@ -184,8 +184,8 @@ namespace Tests.Remediation
             // Only the ticked patch is taken, numbered by its place in the dialog.
             Rc.PatchInfo taken = Assert.Single(dialog.CheckedPatches);
             Assert.Equal(new object[] { "KB200", 0 }, new object[] { taken.Name, taken.ItemIndex });
-            Assert.Equal(string.Format(Resources.IDS_UninstallPatchesConfirmDlg1, 1, 2), Field<Label>(dialog, "lblDescriptionPatchesSP").Text);
-            Assert.Equal(Resources.IDS_UninstallSecurityPatches, dialog.Text);
+            Assert.Equal(string.Format(RemediationStrings.IDS_UninstallPatchesConfirmDlg1, 1, 2), Field<Label>(dialog, "lblDescriptionPatchesSP").Text);
+            Assert.Equal(RemediationStrings.IDS_UninstallSecurityPatches, dialog.Text);
             // Unticking every patch leaves nothing to deploy.
             Field<ToolStripMenuItem>(dialog, "toolStripMenuItem12").PerformClick();
             Assert.False(proceed.Enabled);
