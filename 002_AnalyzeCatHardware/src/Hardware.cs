@@ -9,17 +9,14 @@ namespace AnalyzeCatHardware
     using System.Security.Principal;
 
     using FrameworkLib;
-    using FrameworkLib.UI;
     using FrameworkLib.Communication;
     using CalvaTro;
     using CalvaTro.UI;
-    using CalvaTro.DB;
     using AnalyzeCatHardware.Panels;
     using AnalyzeCatHardware.Utils;
     using AnalyzeCatHardware.Properties;
     using System.Threading;
     using LsapiDotnet;
-    using CommonUtils.Controls;
     using NorveRio;
 
     [Page()]
@@ -196,7 +193,7 @@ namespace AnalyzeCatHardware
         // Display context help
         public override bool OnContextHelp()
         {
-            global::Utils.HelpLauncher.Launch(this, "Dashboard_Hardware");
+            ManagedCoreOP.HelpLauncher.Launch(this, "Dashboard_Hardware");
             return true;
         }
 

@@ -5,7 +5,7 @@ namespace SearchOP
     /// <summary>
     /// Utilities for working with Xpath.
     /// </summary>
-    internal class XpathUtils
+    public class XpathUtils
     {
         /// <summary>
         /// Surrounds the given text in quotes, using concat() to compensate for text that contains quotation marks.

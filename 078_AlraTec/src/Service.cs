@@ -24,9 +24,12 @@ namespace AlraTec
             var store = ConfigurationXmlStore<UpdateSettings>.Make();
             var updateService = new ScheduleUpdatesService(winServicePlugin, store);
 
+            IocContainer.Register<HubBetweenProducts.Interfaces.IScheduledReportsAccessor, ProductSpecificHubPlug.Implementation.ScheduledReportsAccessor>();
+            IocContainer.Register<HubBetweenProducts.Interfaces.IScheduledReportAccessor, ProductSpecificHubPlug.Implementation.ScheduledReportAccessor>();
             services = new List<IService>
                            {
                                updateService,
+                               new ScheduledReportsMonitor.ScheduledReportsMonitorWinServicePlugin(winServicePlugin),
                                winServicePlugin
                            };
 

@@ -51,11 +51,13 @@ namespace Tests.SearchOP
         private readonly string template = Path.Combine(ProductFolder, "Templates", "searchtransformation.xml");
         private readonly string disabledSwitch = Path.Combine(ProductFolder, "fulltextsearch.xml");
         private readonly SearchIndexManager manager;
+        private readonly string shippedTemplate;
 
         public SearchOPTests()
         {
             IocContainer.Register<IGenericDbConnection, ScanDatabase>();
             Directory.CreateDirectory(Path.GetDirectoryName(template));
+            shippedTemplate = File.Exists(template) ? File.ReadAllText(template) : null;
             File.WriteAllText(template, "<tables><table name='Patches' category='MissingUpdates'><fields><field name='PatchID' primaryKey='1'/><field name='ScanID'/><field name='References'/></fields></table></tables>");
             manager = new SearchIndexManager();
             manager.EmptyIndex();
@@ -65,7 +67,7 @@ namespace Tests.SearchOP
         {
             File.Delete(disabledSwitch);
             manager.EmptyIndex();
-            File.Delete(template);
+            if (shippedTemplate == null) File.Delete(template); else File.WriteAllText(template, shippedTemplate);
         }
 
         [Fact]

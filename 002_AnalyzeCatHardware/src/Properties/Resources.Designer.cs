@@ -699,5 +699,113 @@ namespace AnalyzeCatHardware.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string IDS_DeviceClass {
+            get {
+                return ResourceManager.GetString("IDS_DeviceClass", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_False {
+            get {
+                return ResourceManager.GetString("IDS_False", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Manufacturer {
+            get {
+                return ResourceManager.GetString("IDS_Manufacturer", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_PluggedIn {
+            get {
+                return ResourceManager.GetString("IDS_PluggedIn", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_TabName {
+            get {
+                return ResourceManager.GetString("IDS_TabName", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_True {
+            get {
+                return ResourceManager.GetString("IDS_True", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Type {
+            get {
+                return ResourceManager.GetString("IDS_Type", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Undetectable {
+            get {
+                return ResourceManager.GetString("IDS_Undetectable", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Unplugged {
+            get {
+                return ResourceManager.GetString("IDS_Unplugged", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_DisplayAdapter {
+            get {
+                return ResourceManager.GetString("PNG_Path_DisplayAdapter", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_Drive {
+            get {
+                return ResourceManager.GetString("PNG_Path_Drive", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_Memory {
+            get {
+                return ResourceManager.GetString("PNG_Path_Memory", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_Motherboard {
+            get {
+                return ResourceManager.GetString("PNG_Path_Motherboard", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_NetwAdapter {
+            get {
+                return ResourceManager.GetString("PNG_Path_NetwAdapter", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_OtherDevices {
+            get {
+                return ResourceManager.GetString("PNG_Path_OtherDevices", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_Processor {
+            get {
+                return ResourceManager.GetString("PNG_Path_Processor", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_Storage {
+            get {
+                return ResourceManager.GetString("PNG_Path_Storage", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Path_USB {
+            get {
+                return ResourceManager.GetString("PNG_Path_USB", resourceCulture);
+            }
+        }
     }
 }

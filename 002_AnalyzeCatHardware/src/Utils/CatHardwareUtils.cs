@@ -331,8 +331,8 @@ namespace AnalyzeCatHardware.Utils
                     Font curFont = new Font(PrintingUtils.GetAppropriateFontFamily(), attributeView.AppearancePrint.Row.Font.Size);
                     // Image.FromFile throws if a logo file is missing; the catch below logs it,
                     // and nothing is exported.
-                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataHeaderLogoFilePath()));
-                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataFooterLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
                     // "[Image 0]" and "[Image 1]" refer to the images by their position in Images,
                     // so the header logo must be added first and the footer logo second.
                     printableComponentLink1.PageHeaderFooter =
@@ -439,6 +439,69 @@ namespace AnalyzeCatHardware.Utils
             }
 
             return nIndex;
+        }
+
+        /// <summary>
+        /// Text of a network DeviceType code (1 physical, 2 virtual, 3 software enumerated, 4
+        /// wireless); any other code is unknown.
+        /// </summary>
+        internal static string GetNetworkTypeString(int deviceType)
+        {
+            switch (deviceType)
+            {
+                case 1:
+                    return Resources.IDS_NetworkPhysicalDevice;
+                case 2:
+                    return Resources.IDS_NetworkVirtualDevice;
+                case 3:
+                    return Resources.IDS_NetworkSoftwareDevice;
+                case 4:
+                    return Resources.IDS_NetworkWirelessDevice;
+                default:
+                    return Resources.IDS_NetworkUnknowDevice;
+            }
+        }
+
+        /// <summary>
+        /// Text of a storage MediaType code (0 unknown, 2 removable, 3 fixed disk, 5 optical, 10
+        /// external disk, 11 floppy); any other code is unknown.
+        /// </summary>
+        internal static string GetMediaTypeString(int mediaType)
+        {
+            switch (mediaType)
+            {
+                case 2:
+                    return Resources.IDS_MediaTypeRemovable;
+                case 3:
+                    return Resources.IDS_MediaTypeFixedHDD;
+                case 5:
+                    return Resources.IDS_MediaTypeOpticalDisk;
+                case 10:
+                    return Resources.IDS_MediaTypeExternalHDD;
+                case 11:
+                    return Resources.IDS_MediaTypeFloppyDisk;
+                default:
+                    return Resources.IDS_MediaTypeUnknown;
+            }
+        }
+
+        /// <summary>
+        /// A byte count given as text in binary units, e.g. "1610612736" gives "1.50 GB"; text that
+        /// is not a count above 1 MB gives an empty string.
+        /// </summary>
+        internal static string BytesToStandard(string size)
+        {
+            const double MB = 1048576;
+            long bytes;
+            Int64.TryParse(size, out bytes);
+
+            if (bytes >= MB * MB)
+                return String.Format("{0} {1}", (bytes / (MB * MB)).ToString("0.00"), Resources.IDS_TB);
+            if (bytes >= 1024 * MB)
+                return String.Format("{0} {1}", (bytes / (1024 * MB)).ToString("0.00"), Resources.IDS_GB);
+            if (bytes > MB)
+                return String.Format("{0} {1}", (bytes / MB).ToString("0.00"), Resources.IDS_MB);
+            return String.Empty;
         }
 
         //*****Static functions End*******        

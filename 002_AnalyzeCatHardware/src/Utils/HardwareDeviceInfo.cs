@@ -7,7 +7,7 @@ namespace AnalyzeCatHardware.Utils
     /// Device row bound to the hardware lists; the setters that raise PropertyChanged let bound
     /// views refresh when a value is reassigned.
     /// </summary>
-    class HardwareDeviceInfo : INotifyPropertyChanged
+    public class HardwareDeviceInfo : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
         

@@ -1,4 +1,3 @@
-using frameworklib.device;
 
 namespace AnalyzeCatHardware.Utils
 {

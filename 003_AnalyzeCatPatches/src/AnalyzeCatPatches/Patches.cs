@@ -190,7 +190,7 @@ namespace AnalyzeCatPatches
         /// false if the page doesn't support this command</returns>
         public override bool OnContextHelp()
         {
-            global::Utils.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
+            ManagedCoreOP.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Main);
             return true;
         }
 

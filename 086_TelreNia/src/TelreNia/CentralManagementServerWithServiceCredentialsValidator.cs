@@ -19,7 +19,7 @@ namespace TelreNia
             // 0.
             int.TryParse(contents[1], out port);
             string errorMessage;
-            bool connected = new CentralManagementHostDynamicLinking_DataCentralizationCaller().CanConnectToServer_AndDownloadCertificatesIfNeeded(ipAddress, port, out errorMessage);
+            bool connected = new CentralManagementHostDynamicLinking_DataCentralizationCaller(null, 0).CanConnectToServer_AndDownloadCertificatesIfNeeded(ipAddress, port, out errorMessage);
             // The output file always receives a message when the connection fails, so an empty
             // message is replaced here.
             if (!connected && string.IsNullOrEmpty(errorMessage))

@@ -1529,15 +1529,15 @@ namespace TelreNia
 			    {
 				    QueryParser queryParser =
 					    new QueryParser(
-						    Version.LUCENE_CURRENT,
+						    Lucene.Net.Util.Version.LUCENE_CURRENT,
 						    DatabaseDocument.FieldName.Text, 
 						    new StandardAnalyzer(
-							    Version.LUCENE_CURRENT));
+							    Lucene.Net.Util.Version.LUCENE_CURRENT));
 				    // AND is the default so that every term must match; with OR, a delete like
 				    // "IsHistory:False AND ComputerID:5" written without operators would remove
 				    // far more documents.
 				    queryParser.SetDefaultOperator(QueryParser.Operator.AND);
-				    Query	        query = queryParser.Parse(searchString);
+				    Lucene.Net.Search.Query	        query = queryParser.Parse(searchString);
                     // Deletes are committed at once, so the re-adds that follow start from an
                     // index that no longer holds the stale entries.
                     writer.DeleteDocuments(query);

@@ -1,5 +1,6 @@
 using System.Reflection;
 using HubBetweenProducts;
+using Branding;
 
 namespace TelreNia
 {

@@ -45,6 +45,7 @@ namespace TelreNia
                             {
                                 SW.WriteLine(task);
                             }//using
+                            mutex.ReleaseMutex();
                         }
                     }
                 }
@@ -86,6 +87,7 @@ namespace TelreNia
                                     task = strLine;
                                 }
                             }//using
+                            mutex.ReleaseMutex();
                         }
                     }
                 }
@@ -176,6 +178,7 @@ namespace TelreNia
                                 {
                                     SW.Write(allcontent);
                                 }//using
+                                mutex.ReleaseMutex();
                             }
                         }
                     }

@@ -39,7 +39,7 @@ namespace TelreNia
                     node = fieldNode.SelectSingleNode("category/choose");
                     if (null != node)
                     {
-                        node = fieldNode.SelectSingleNode(String.Format("category/choose/when[@test={0}]/call-template[@name='gettext']/with-param[@name='s']", Utils.XpathUtils.EncaseStringInQuotes(fieldValue)));
+                        node = fieldNode.SelectSingleNode(String.Format("category/choose/when[@test={0}]/call-template[@name='gettext']/with-param[@name='s']", SearchOP.XpathUtils.EncaseStringInQuotes(fieldValue)));
                         if (null != node)
                         {
                             string translation = GetTranslationForString(node.InnerText, true);
@@ -222,7 +222,7 @@ namespace TelreNia
                         // Case-insensitive match: translate folds only A to Z in the test, and
                         // ToLower folds the quoted value. A matching when, else otherwise, becomes
                         // the node whose children are evaluated; with neither, nothing is added.
-                        XmlNode node = currentNode.SelectSingleNode(String.Format("when[translate(@test, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')={0}]", Utils.XpathUtils.EncaseStringInQuotes(fieldValue).ToLower()));
+                        XmlNode node = currentNode.SelectSingleNode(String.Format("when[translate(@test, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')={0}]", SearchOP.XpathUtils.EncaseStringInQuotes(fieldValue).ToLower()));
                         if (null != node)
                         {
                             currentNode = node;

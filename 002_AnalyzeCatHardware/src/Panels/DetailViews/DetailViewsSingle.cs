@@ -292,6 +292,32 @@ namespace AnalyzeCatHardware.Panels.DetailViews
 
         public IGenericDbConnection DBConnection { get; set; }
 
+        private string viewAffectedText = Properties.Resources.IDS_ViewAffectedComputers;
+        private string viewUnaffectedText = Properties.Resources.IDS_ViewUnaffectedComputers;
+        private bool viewCompsLinksVisible = true;
+
+        /// <summary>
+        /// Texts of the two links, which Details switches between view and hide as it shows and
+        /// hides a computer list; a change redraws the page shown.
+        /// </summary>
+        public string ViewAffectedText
+        {
+            set { this.viewAffectedText = value; if (this.Parent != null) UpdateUI(); }
+        }
+
+        public string ViewUnaffectedText
+        {
+            set { this.viewUnaffectedText = value; if (this.Parent != null) UpdateUI(); }
+        }
+
+        /// <summary>
+        /// Whether the page offers the two computer-list links.
+        /// </summary>
+        public bool ViewCompsLinksVisible
+        {
+            set { this.viewCompsLinksVisible = value; }
+        }
+
         public DetailViewsMultiple()
         {
             InitializeComponent();
@@ -474,8 +500,11 @@ namespace AnalyzeCatHardware.Panels.DetailViews
 
                 // The fragments in these link targets must match the suffixes checked in
                 // DetailViewWebBrowser_Navigating, or clicks raise no event.
-                this.detailGenerator.Add("ViewComputersLink", string.Empty, DetailViewXMLDocument.GetCustomHTML_URL("#Action_ViewAffected", Properties.Resources.IDS_ViewAffectedComputers, ""), "");
-                this.detailGenerator.Add("ViewComputersLink", string.Empty, DetailViewXMLDocument.GetCustomHTML_URL("#Action_ViewUnaffected", Properties.Resources.IDS_ViewUnaffectedComputers, ""), "");
+                if (this.viewCompsLinksVisible)
+                {
+                    this.detailGenerator.Add("ViewComputersLink", string.Empty, DetailViewXMLDocument.GetCustomHTML_URL("#Action_ViewAffected", this.viewAffectedText, ""), "");
+                    this.detailGenerator.Add("ViewComputersLink", string.Empty, DetailViewXMLDocument.GetCustomHTML_URL("#Action_ViewUnaffected", this.viewUnaffectedText, ""), "");
+                }
 
                 this.detailGenerator.SaveAndNavigateIn(DetailViewWebBrowser);
             }

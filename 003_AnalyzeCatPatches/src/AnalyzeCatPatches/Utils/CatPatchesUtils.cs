@@ -318,11 +318,11 @@ namespace AnalyzeCatPatches.Utils
                     Font fnt = new Font(PrintingUtils.GetAppropriateFontFamily(), view.AppearancePrint.Row.Font.Size);
                           
                     // Add the images to the formatting.
-                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
                     // Added second, so it is "[Image 1]", the footer's centre cell, while the
                     // header logo added just above is "[Image 0]". A missing file throws, and the
                     // catch then skips the whole export.
-                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataFooterLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
 
                     // Add the header and footer formatting before generating the document.
                     printableComponentLink1.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { "", "", "[Image 0]" }, fnt, BrickAlignment.Center),

@@ -30,7 +30,12 @@ namespace AnalyzeCatPatches.Utils
         /// <summary>
         /// Missing Service Packs
         /// </summary>
-        MissingServicePacks
+        MissingServicePacks,
+
+        /// <summary>
+        /// A patch of no listed category (shown with the installed icon)
+        /// </summary>
+        Undefined
 
     }
 

@@ -195,9 +195,9 @@ namespace AnalyzeCatPorts.Utils
                     System.Drawing.Font headerFont = new System.Drawing.Font(PrintingUtils.GetAppropriateFontFamily(),
                                                                              gridControlView.AppearancePrint.Row.Font.Size);
                     // update the format and images available
-                    printableComponentLink1.Images.Add(System.Drawing.Image.FromFile(ProductDirectories.GetDataHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(System.Drawing.Image.FromFile(ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
                     // index 1
-                    printableComponentLink1.Images.Add(System.Drawing.Image.FromFile(ProductDirectories.GetDataFooterLogoFilePath()));
+                    printableComponentLink1.Images.Add(System.Drawing.Image.FromFile(ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
 
                     // The three-slot arrays are left, center, right: the header logo goes right,
                     // the footer logo center.

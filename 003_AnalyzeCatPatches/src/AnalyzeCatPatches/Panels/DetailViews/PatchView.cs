@@ -384,11 +384,11 @@ namespace AnalyzeCatPatches.Panels.DetailViews
                 RemediationCenter.Utils.DeploymentContents deploymentItem;
 
                 if (this.Patch.ParentCategory == PatchCategoryType.MissingServicePacks)
-                    deploymentItem = RemediationCenter.Utils.DeploymentContents.Service_Pack;
+                    deploymentItem = RemediationCenter.Utils.DeploymentContents.dcServicePacks;
                 else
-                    deploymentItem = RemediationCenter.Utils.DeploymentContents.Patch;
+                    deploymentItem = RemediationCenter.Utils.DeploymentContents.dcPatches;
 
-                TopParent.Framework.SendRequest(TopParent.ID, Mod_Action_Remediate.Path, "PrepareRemediation", true,
+                TopParent.Framework.SendRequest(TopParent.ID, ManagedCoreOP.Utils.Mod_Action_Remediate.Path, "PrepareRemediation", true,
                     deploymentItem,
                     this.patch.BulletinID,
                     this.patch.Title);
@@ -458,7 +458,7 @@ namespace AnalyzeCatPatches.Panels.DetailViews
         private LinkLabel lblUrlValue;
         private Label lblDescriptionField;
         private Label lblDescriptionValue;
-        private CommonUtils.AutoLinkLabel lblLinkViewAffected;
+        private ManagedCoreUI.AutoLinkLabel lblLinkViewAffected;
         private FlowLayoutPanel flowPanelRemdiate;
         private PictureBox pictureBoxRemediate;
         private Label lblUninstallableField;
@@ -466,9 +466,9 @@ namespace AnalyzeCatPatches.Panels.DetailViews
         private TableLayoutPanel tableLayoutHeader;
         private Label lblPatchTitle;
         private Label lblParentCatName;
-        private CommonUtils.AutoLinkLabel autoLinkRemediate;
+        private ManagedCoreUI.AutoLinkLabel autoLinkRemediate;
         private Label lblNoteField;
-        private CommonUtils.AutoLinkLabel lblNoteValue;
+        private ManagedCoreUI.AutoLinkLabel lblNoteValue;
 
         /// <summary>
         /// Required method for Designer support - do not modify
@@ -478,7 +478,7 @@ namespace AnalyzeCatPatches.Panels.DetailViews
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(PatchView));
             this.tableLayoutBottomLinks = new TableLayoutPanel();
-            this.lblLinkViewAffected = new CommonUtils.AutoLinkLabel();
+            this.lblLinkViewAffected = new ManagedCoreUI.AutoLinkLabel();
             this.flowPanelRemdiate = new FlowLayoutPanel();
             this.pictureBoxRemediate = new PictureBox();
             this.lblDescriptionValue = new Label();
@@ -499,12 +499,12 @@ namespace AnalyzeCatPatches.Panels.DetailViews
             this.tableLayoutMain = new TableLayoutPanel();
             this.lblNoteField = new Label();
             this.tableLayoutHeader = new TableLayoutPanel();
-            this.autoLinkRemediate = new CommonUtils.AutoLinkLabel();
+            this.autoLinkRemediate = new ManagedCoreUI.AutoLinkLabel();
             this.lblPatchTitle = new Label();
             this.lblParentCatName = new Label();
             this.lblUninstallableField = new Label();
             this.lblUninstallableValue = new Label();
-            this.lblNoteValue = new CommonUtils.AutoLinkLabel();
+            this.lblNoteValue = new ManagedCoreUI.AutoLinkLabel();
             this.tableLayoutBottomLinks.SuspendLayout();
             ((ISupportInitialize)(this.pictureBoxRemediate)).BeginInit();
             ((ISupportInitialize)(this.pictureBoxDetail)).BeginInit();

@@ -42,7 +42,7 @@ namespace AnalyzeCatPorts.Panels.DetailViews
             this.lblIsTrojanField = new System.Windows.Forms.Label();
             this.lblPortNumberValue = new System.Windows.Forms.Label();
             this.lblPortNumberField = new System.Windows.Forms.Label();
-            this.lblLinkViewAffected = new CommonUtils.AutoLinkLabel();
+            this.lblLinkViewAffected = new ManagedCoreUI.AutoLinkLabel();
             this.pictureBoxDetail = new System.Windows.Forms.PictureBox();
             this.lblPortTypeField = new System.Windows.Forms.Label();
             this.lblPortTypeValue = new System.Windows.Forms.Label();
@@ -265,7 +265,7 @@ namespace AnalyzeCatPorts.Panels.DetailViews
         private System.Windows.Forms.Label lblPortTypeValue;
         private System.Windows.Forms.Label lblDescriptionField;
         private System.Windows.Forms.Label lblDescriptionValue;
-        private CommonUtils.AutoLinkLabel lblLinkViewAffected;
+        private ManagedCoreUI.AutoLinkLabel lblLinkViewAffected;
         private System.Windows.Forms.FlowLayoutPanel flowPanelHeader;
         private System.Windows.Forms.Label lblPortNumberField;
         private System.Windows.Forms.Label lblPortNumberValue;

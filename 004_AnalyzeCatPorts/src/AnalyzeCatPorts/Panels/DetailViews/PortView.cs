@@ -190,7 +190,7 @@ namespace AnalyzeCatPorts.Panels.DetailViews
             try
             {
                 // Build query
-                string portTable = port.Type == PortType.TCP ? "TcpPorts" : "UdpPorts";
+                string portTable = port.PortType == PortType.TCP ? "TcpPorts" : "UdpPorts";
                 // The arguments are the table name, the port number and the numeric port type, in
                 // the order the format string expects.
                 string qry = String.Format(AnalyzeCatPorts.Properties.InternalStrings.QRY_GetPortDetails, portTable, port.Port, (int)port.PortType);
