@@ -123,7 +123,7 @@ namespace Tests.AnalyzeCatPatches
             Call(Get(Get(page, "details"), "patchView"), "RemediateCurrent");
 
             var call = framework.Calls.Single(c => c.MethodName == "SendRequest");
-            Assert.Equal(new object[] { ManagedCoreOP.Utils.Mod_Action_Remediate.Path, "PrepareRemediation", true }, call.Args.Skip(1).Take(3));
+            Assert.Equal(new object[] { global::ManagedCoreOP.Utils.Mod_Action_Remediate.Path, "PrepareRemediation", true }, call.Args.Skip(1).Take(3));
             Assert.Equal(new object[] { RemediationCenter.Utils.DeploymentContents.dcServicePacks, "SP-1", "Service Pack 1" }, (object[])call.Args[4]);
         }
 

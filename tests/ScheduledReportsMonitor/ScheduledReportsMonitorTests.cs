@@ -50,7 +50,7 @@ namespace Tests.ScheduledReportsMonitor
 
         public ScheduledReportsMonitorTests()
         {
-            IocContainer.Register<IScheduledReportsAccessor, ProductSpecificHubPlug.Implementation.ScheduledReportsAccessor>();
+            IocContainer.Register<IScheduledReportsAccessor, global::ProductSpecificHubPlug.Implementation.ScheduledReportsAccessor>();
         }
 
         public void Dispose() => File.WriteAllText(Schedules, shipped);

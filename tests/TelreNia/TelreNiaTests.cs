@@ -80,7 +80,7 @@ namespace Tests.TelreNia
             }
         }
 
-        private static string Search(string terms) => new SearchOP.Index().Search(terms);
+        private static string Search(string terms) => new global::SearchOP.Index().Search(terms);
 
         private static void AddScans(params int[] scanIDs)
         {
