@@ -11,7 +11,7 @@ using FrameworkLib;
 using CommonUtils;
 using RemediationJobs.Utils;
 using RemediationJobs.Properties;
-using ComputersOverview.Utils;
+using static ComputersOverview.Utils;
 using CRMIMODULELib;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -131,6 +131,17 @@ namespace RemediationJobs
                 NorveRio.GFILog.LogError("Exception caught: {0}", ex.Message);
             }
             NorveRio.GFILog.LogInfo("<< Initialize");
+        }
+
+        /// <summary>
+        /// The shell creates the page, gives it its module id and calls OnLoad: as the remediation
+        /// jobs page (idRemediationJobs) it follows the computers selected in the tree, as the
+        /// activity monitor's deployments page it lists every job.
+        /// </summary>
+        public override void OnLoad()
+        {
+            base.OnLoad();
+            Initialize(ID == ManagedCoreOP.Utils.ModuleIDs.Remediation_RemediationJobs);
         }
 
         public override object OnRequest(string senderId, string recipientID, string method, params object[] list)
@@ -262,11 +273,11 @@ namespace RemediationJobs
         {
             if (considerCurrentSelection)
             {
-                global::Utils.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Remediation);
+                ManagedCoreOP.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_Remediation);
             }
             else
             {
-                global::Utils.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_ActivityMonitor);
+                ManagedCoreOP.HelpLauncher.Launch(this, Properties.InternalStrings.HelpTopic_ActivityMonitor);
             }
             return true;
         }
@@ -1978,11 +1989,11 @@ namespace RemediationJobs
                     // views stay consistent without a reload.
                     if (considerCurrentSelection)
                     {
-                        base.Framework.SendRequest(base.ID, global::Utils.Mod_Action_Activity_Remediations.Path, "DeleteDeployments", false, id);
+                        base.Framework.SendRequest(base.ID, ManagedCoreOP.Utils.Mod_Action_Activity_Remediations.Path, "DeleteDeployments", false, id);
                     }
                     else
                     {
-                        base.Framework.SendRequest(base.ID, global::Utils.Mod_Action_Remediate_RemediationJobs.Path, "DeleteDeployments", false, id);
+                        base.Framework.SendRequest(base.ID, ManagedCoreOP.Utils.Mod_Action_Remediate_RemediationJobs.Path, "DeleteDeployments", false, id);
                     }
                     // Clearing the tree leaves loadedDeploymentsID pointing at the removed job.
                     // The focus handler below then rebuilds the tree for whichever job is now
@@ -2162,7 +2173,7 @@ namespace RemediationJobs
 
         private void autoLinkStatusAgents_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            base.Framework.SendRequest(base.ID, global::Utils.Mod_Analyze_Computers.Path, "GroupByField", true,  DataFieldType.FieldRemediationIDName);
+            base.Framework.SendRequest(base.ID, ManagedCoreOP.Utils.Mod_Analyze_Computers.Path, "GroupByField", true,  DataFieldType.FieldRemediationIDName);
         }
 
         private void autoLinkStatusScans_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -2317,7 +2328,7 @@ namespace RemediationJobs
             this.mniListCancelSelectedDeployment = new System.Windows.Forms.ToolStripMenuItem();
             this.mniListGoToAssociatedScheduledScan = new System.Windows.Forms.ToolStripMenuItem();
             this.backgroundSchedDeploy = new System.ComponentModel.BackgroundWorker();
-            this.autoLinkStatusAgents = new CommonUtils.AutoLinkLabel();
+            this.autoLinkStatusAgents = new ManagedCoreUI.AutoLinkLabel();
             this.lblStatusTitle = new System.Windows.Forms.Label();
             this.lblListNoteTag = new System.Windows.Forms.Label();
             this.lblListNoteText = new System.Windows.Forms.Label();
@@ -2330,7 +2341,7 @@ namespace RemediationJobs
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.mniTreeExpandAll = new System.Windows.Forms.ToolStripMenuItem();
             this.mniTreeCollapseAll = new System.Windows.Forms.ToolStripMenuItem();
-            this.autoLinkStatusScans = new CommonUtils.AutoLinkLabel();
+            this.autoLinkStatusScans = new ManagedCoreUI.AutoLinkLabel();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.dgvItems = new DevExpress.XtraGrid.GridControl();
             this.gridViewItemList = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -2950,14 +2961,14 @@ namespace RemediationJobs
         private System.Windows.Forms.ContextMenuStrip contextMenuList;
         private System.Windows.Forms.ToolStripMenuItem mniListCancelSelectedDeployment;
         private System.Windows.Forms.ToolStripMenuItem mniListGoToAssociatedScheduledScan;
-        private CommonUtils.AutoLinkLabel autoLinkStatusAgents;
+        private ManagedCoreUI.AutoLinkLabel autoLinkStatusAgents;
         private System.Windows.Forms.Label lblStatusTitle;
         private System.Windows.Forms.Label lblListNoteTag;
         private System.Windows.Forms.Label lblListNoteText;
         private System.Windows.Forms.Label lblTreeTitle;
         private System.Windows.Forms.Label lblListTitle;
         private System.Windows.Forms.TreeView treeViewDeploy;
-        private CommonUtils.AutoLinkLabel autoLinkStatusScans;
+        private ManagedCoreUI.AutoLinkLabel autoLinkStatusScans;
         private System.Windows.Forms.ContextMenuStrip contextMenuTree;
         private System.Windows.Forms.ToolStripMenuItem mniTreeExpand;
         private System.Windows.Forms.ToolStripMenuItem mniTreeCollapse;

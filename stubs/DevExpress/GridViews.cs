@@ -182,14 +182,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (list == null || listIndex < 0 || listIndex >= list.Count || column == null) return null;
             string field = sortField && !string.IsNullOrEmpty(column.FieldNameSortGroup) ? column.FieldNameSortGroup : column.FieldName;
-            if (column.UnboundType != UnboundColumnType.Bound)
+            var pd = props?.Find(field, true);
+            // A column whose field the data source has reads it from there, whatever its UnboundType.
+            if (column.UnboundType != UnboundColumnType.Bound && pd == null)
             {
                 var key = Tuple.Create(listIndex, column);
                 var e = new CustomColumnDataEventArgs(column, listIndex) { RowHandle = GetRowHandle(listIndex) };
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value ?? (unbound.TryGetValue(key, out var v) ? v : null);
             }
-            var pd = props?.Find(field, true);
             return pd?.GetValue(list[listIndex]);
         }
 

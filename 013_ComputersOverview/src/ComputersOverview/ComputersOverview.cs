@@ -125,7 +125,9 @@ namespace ComputersOverview
             SysInfo_AuditPol,
             SysInfo_Groups,
             SysInfo_Users,
-            SysInfo_LoggedOn
+            SysInfo_LoggedOn,
+            FieldRemediationIDName,
+            VULNERABLE_PATCHES
         }
 
         // All the possible file formats

@@ -5,11 +5,12 @@ using System.Windows.Forms;
 using NorveRio;
 using RemediationDeployment.Properties;
 using Utils;
+using ManagedCoreOP;
 using Utils.RemediationDeployment;
 
 namespace AutoUninstallValidation
 {
-    public partial class ApplicabaleScheduleScans : Form
+    internal partial class ApplicabaleScheduleScans : Form
     {
         #region Properties
 
@@ -458,7 +459,7 @@ namespace AutoUninstallValidation
     /// One row of the list; state is true only when the scan's "enabled" value is "1", and id is
     /// the scan id used when opening it.
     /// </summary>
-    public class TSchedScans
+    internal class TSchedScans
     {
         public string scanTarget;    //Target of the Scan
         public string profile;   //Profile

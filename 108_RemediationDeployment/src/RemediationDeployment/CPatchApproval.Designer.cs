@@ -62,8 +62,8 @@ namespace RemediationDeployment
             this.cbApproval = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cmbSeverity = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.panelAutoApproveInfo = new System.Windows.Forms.Panel();
-            this.lblLinkAutoApprove = new CommonUtils.AutoLinkLabel();
-            this.linkManualApprove = new CommonUtils.AutoLinkLabel();
+            this.lblLinkAutoApprove = new ManagedCoreUI.AutoLinkLabel();
+            this.linkManualApprove = new ManagedCoreUI.AutoLinkLabel();
             this.lblAutoApproveInfo = new System.Windows.Forms.Label();
             this.btnShowBid = new System.Windows.Forms.Button();
             this.btnFind = new System.Windows.Forms.Button();
@@ -947,8 +947,8 @@ namespace RemediationDeployment
         private System.Windows.Forms.Panel panelAutoApproveInfo;
         private System.Windows.Forms.Label lblAutoApproveInfo;
         private System.Windows.Forms.Panel panel2;
-        private CommonUtils.AutoLinkLabel linkManualApprove;
-        private CommonUtils.AutoLinkLabel lblLinkAutoApprove;
+        private ManagedCoreUI.AutoLinkLabel linkManualApprove;
+        private ManagedCoreUI.AutoLinkLabel lblLinkAutoApprove;
         private System.ComponentModel.BackgroundWorker backgroundWorkerLoadPatches;
         private System.Windows.Forms.Label lblLoading;
         private System.Windows.Forms.ProgressBar progressBarLoading;

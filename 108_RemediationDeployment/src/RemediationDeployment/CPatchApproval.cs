@@ -17,6 +17,8 @@ using NorveRio;
 using CRMIMODULELib;
 
 using Utils;
+using ManagedCoreOP;
+using ManagedCoreOP.Utils;
 using Utils.RemediationDeployment;
 using AutoUninstallValidation;
 

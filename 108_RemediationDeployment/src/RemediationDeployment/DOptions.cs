@@ -84,7 +84,7 @@ namespace RemediationDeployment
                 // is cleared so a second Apply does no rebuild.
                 if (RequiresRefresh)
                 {
-                    parent.RebuildTreeAndList();
+                    parent.RefreshList();
                     RequiresRefresh = false;
                 }
 				IsDirty = false;

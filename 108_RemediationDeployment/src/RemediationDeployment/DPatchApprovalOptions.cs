@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SCM = CRMIMODULELib;
 using NorveRio;
-using LANDETROExchangeModuleUIApp;
 using CommonUtils.PropertyPage;
 
 

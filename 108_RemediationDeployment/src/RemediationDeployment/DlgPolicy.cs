@@ -18,6 +18,11 @@ namespace RemediationDeployment
 		}
 		
 		/// <summary>
+		/// The CheckState values as the fix-type fields hold them.
+		/// </summary>
+		public const int CHECKED = (int)CheckState.Checked, INTERMEDIATE = (int)CheckState.Intermediate, UNCHECKED = (int)CheckState.Unchecked;
+
+		/// <summary>
 		/// Could be a Vendor or a Product
 		/// </summary>
 		public string ID { get; set; }

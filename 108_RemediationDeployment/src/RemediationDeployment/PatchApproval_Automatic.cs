@@ -487,7 +487,7 @@ namespace RemediationDeployment
         /// </summary>
         private void BuildTreeDataset()
         {
-            string patchMgmtMDBPath = Commons.GetPatchManagementMdbPath();
+            string patchMgmtMDBPath = Commons.GetDBName();
             if (string.IsNullOrEmpty(patchMgmtMDBPath) || !File.Exists(patchMgmtMDBPath))
             {
                 return;
@@ -511,7 +511,7 @@ namespace RemediationDeployment
             var connected = false;
             var attemptCounter = 0;
 
-            var patchMgmtMDBPath = Commons.GetPatchManagementMdbPath();
+            var patchMgmtMDBPath = Commons.GetDBName();
             if (string.IsNullOrEmpty(patchMgmtMDBPath) || !File.Exists(patchMgmtMDBPath))
             {
                 return patchMdbTreeItems;

@@ -1,4 +1,4 @@
-using CPatchApproval;
+using static RemediationDeployment.CPatchApproval;
 using System;
 using System.Collections.Generic;
 using Utils.RemediationDeployment;

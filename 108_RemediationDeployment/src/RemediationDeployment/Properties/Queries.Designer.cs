@@ -164,5 +164,23 @@ namespace RemediationDeployment.Properties {
                 return ResourceManager.GetString("GetSPs", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up the vendors and products of the patch management database.
+        /// </summary>
+        internal static string GetPatchMdbTreeItems_AutoApproval {
+            get {
+                return ResourceManager.GetString("GetPatchMdbTreeItems_AutoApproval", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up the vendors and products found by scans (SQL Server).
+        /// </summary>
+        internal static string GetScanresultsTreeItems_AutoApproval_SQL {
+            get {
+                return ResourceManager.GetString("GetScanresultsTreeItems_AutoApproval_SQL", resourceCulture);
+            }
+        }
     }
 }

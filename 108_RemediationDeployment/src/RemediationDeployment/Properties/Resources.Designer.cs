@@ -388,5 +388,46 @@ namespace RemediationDeployment.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        internal static string IDS_AllPatches {
+            get {
+                return ResourceManager.GetString("IDS_AllPatches", resourceCulture);
+            }
+        }
+
+        internal static string IDS_Critical {
+            get {
+                return ResourceManager.GetString("IDS_Critical", resourceCulture);
+            }
+        }
+
+        internal static string IDS_Important {
+            get {
+                return ResourceManager.GetString("IDS_Important", resourceCulture);
+            }
+        }
+
+        internal static string IDS_Moderate {
+            get {
+                return ResourceManager.GetString("IDS_Moderate", resourceCulture);
+            }
+        }
+
+        internal static string IDS_Low {
+            get {
+                return ResourceManager.GetString("IDS_Low", resourceCulture);
+            }
+        }
+
+        internal static string IDS_Undefined {
+            get {
+                return ResourceManager.GetString("IDS_Undefined", resourceCulture);
+            }
+        }
+
+        internal static string IDS_UnknownVendor {
+            get {
+                return ResourceManager.GetString("IDS_UnknownVendor", resourceCulture);
+            }
+        }
     }
 }

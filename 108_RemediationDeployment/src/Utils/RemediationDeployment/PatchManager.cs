@@ -6,7 +6,7 @@ namespace Utils.RemediationDeployment
 	/// Holds one row of the patch grid; the string fields carry display text next to the raw
 	/// values, e.g. severityString beside severity and datePosted beside datePostedDT.
 	/// </summary>
-	internal class TPatchItem
+	public class TPatchItem
     {
 		public int      iind                {get; set;} 
 		public bool     approved            {get; set;}
@@ -28,6 +28,43 @@ namespace Utils.RemediationDeployment
         public int      ImageIndex          { get; set; }	        
 		public string   patchUID            {get; set;}  
         public string   Category            { get; set; }
+        public string   Type                { get; set; }
+        public string   Product             { get; set; }
+        public string   Vendor              { get; set; }
+        /// <summary>
+        /// The vendor as the patch groups tree shows it; the vendor itself unless one is given.
+        /// </summary>
+        public string   DisplayedVendor     { get; set; }
+        public string   DataSource          { get; set; }
+        public bool     AutoApproved        { get; set; }
+
+        public TPatchItem()
+        {
+        }
+
+        /// <summary>
+        /// severity is a Commons.OSVRT_ name; severity becomes its code in the patch groups tree,
+        /// 0 (critical) to 3 (low), or -1 when it names none of them.
+        /// </summary>
+        public TPatchItem(string bid, string title, string severity, string qNumber, string datePosted, string superSedIndex, PatchState state, string patchUID, string category, string type, string product, string vendor, string displayedVendor, string dataSource, bool autoApproved)
+        {
+            this.bid = bid;
+            this.title = title;
+            this.severityString = severity;
+            this.severity = System.Array.IndexOf(new[] { Commons.OSVRT_CRITICAL, Commons.OSVRT_IMPORTANT, Commons.OSVRT_MODERATE, Commons.OSVRT_LOW }, severity == Commons.OSVRT_HIGH ? Commons.OSVRT_CRITICAL : severity);
+            this.qNumber = qNumber;
+            this.datePosted = datePosted;
+            this.superSedIndex = superSedIndex;
+            this.approved = state == PatchState.Approved;
+            this.patchUID = patchUID;
+            this.Category = category;
+            this.Type = type;
+            this.Product = product;
+            this.Vendor = vendor;
+            this.DisplayedVendor = string.IsNullOrEmpty(displayedVendor) ? vendor : displayedVendor;
+            this.DataSource = dataSource;
+            this.AutoApproved = autoApproved;
+        }
     };      
     
 	/// <summary>
