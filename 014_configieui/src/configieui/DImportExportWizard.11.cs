@@ -9,18 +9,16 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using branding;
+using Branding;
 using CommonUtils;
 using computergroupproperties;
-using calvatro;
+using CalvaTro;
 using Logging;
-using mobiledevicesconfigop;
-using OperationProgress;
+using MobileDevicesConfigOP;
 using ReporterOP;
-using softwarecategoriesmanager;
+using SoftwareCategoriesManager;
 using UILibraryWithoutDependencies;
 using UILibraryWithoutDependencies.Wizard;
-using WUSUpdateSettings;
 using Msg = UILibraryWithoutDependencies.MessageForm;
 
 #endregion

@@ -53,23 +53,6 @@ namespace Configieui
 
         #region Members
 
-        // Delegate functions for import export library (impexop.dll)
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        delegate int InitializeImpexDelegate(IntPtr hParentWindow, IntPtr CallBackFunc);
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        delegate int FinalizeImpexDelegate();
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        delegate int ImpexOneDelegate(int nConfigId, IntPtr bstrCudaName, IntPtr bstrPath, int nType, int nAction, int bFinal, int bCanCancel, IntPtr pPercFinish);
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        delegate int ExportAllDelegate(IntPtr bstrSnapShotDir);
-
-
-        // delegate to function for cabber.dll
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        delegate int DoFileDelegate(IntPtr hWnd, IntPtr lpszExe, int iInstallOrder, int iFlag, int iOSMask, IntPtr lpszInFileDir);
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        delegate int DoPathDelegate(IntPtr hWnd, IntPtr lpszPath);
-
         //delegate to functions for impexop.dll
         private InitializeImpexDelegate InitializeImpex;
         private FinalizeImpexDelegate FinalizeImpex;

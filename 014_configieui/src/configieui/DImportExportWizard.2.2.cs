@@ -13,7 +13,6 @@ namespace Configieui
     using System.Text;
     using System.Xml;
     using System.Xml.Serialization;
-    using landetro.AppFramework;
     using Branding;
     using System.Xml.Linq;
     using CrmiModuleLib;

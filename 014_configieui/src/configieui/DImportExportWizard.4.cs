@@ -5,20 +5,15 @@ namespace Configieui
     using System.IO;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using ComputerGroupProperties;
     using CrmiModuleLib;
-    using LANDETRO.BrandingCfgTools;
     using HubBetweenProducts;
     using HubBetweenProducts.Interfaces;
     using Logging;
     using MobileDevicesConfigOP;
-    using NetworkSecurityOP;
     using ReporterOP;
-    using softwarecategoriesmanager;
+    using SoftwareCategoriesManager;
     using UILibraryWithoutDependencies;
     using UnmanagedLibraries;
-    using ManagedCore;
-    using ManagedCore.Common;
 
     public partial class DImportExportWizard : Form
     {
@@ -804,7 +799,7 @@ namespace Configieui
 
         private bool ImportScheduleScanOptions(string strXMLFile)
         {
-            return this.SetScheduledScanOptions(strXMLFile, false);
+            return SetScheduledScanOptions(strXMLFile, false);
         }
 
         private static PatchAutodownloadConfig CreatePatchAutodownloadConfig()

@@ -1,5 +1,3 @@
-using Crmi.Reporter;
-using GFI.LightSpeed.NetChecks;
 using CalvaTro;
 using Logging;
 using ManagedCoreOP.Utils.ModulesCommunication;
@@ -69,7 +67,7 @@ namespace Configieui
 
                 // For SQL Server the server name goes to maintenance with an upgrade flag of 1.
                 // File-based backends go through the path resolution below instead.
-                if (confSource.DataBaseType == (int)DBBackendTypes.MSSQL)
+                if (confSource.DataBaseType == (int)CrmiModuleLib.enumSQLDatabaseTypes.enumSQLServerType)
                 {
                     SendChangeDBBackendToDbMaintanance(confSource.SqlServer, strDBUserName, strDBPassword, confSource.SqlWinAuth, confSource.DataBaseType, 1);
                 }
@@ -511,7 +509,7 @@ namespace Configieui
         {
             // An interval-based schedule is always stored as a daily recurrence, whatever unit the
             // source used.
-            configDb.SetRecurrenceType(tempImportId, (int)ERecurrenceType.ERT_DAILY);
+            configDb.SetRecurrenceType(tempImportId, (int)HubBetweenProducts.Interfaces.RecurrenceType.DAILY);
             if (!int.TryParse(strInterval, out int nIntervalTime))
             {
                 throw new InvalidOperationException("Cannot parse strInterval");
@@ -548,7 +546,7 @@ namespace Configieui
         private static void SetRunOnceForScheduleScan(CrmiModuleLib.IScheduleScanConfig configDb, uint tempImportId, 
             string strNextScan, string strForcedScan, string strLastScan)
         {
-            configDb.SetRecurrenceType(tempImportId, (int)ERecurrenceType.ERT_RECURRENCE_RUN_ONCE);
+            configDb.SetRecurrenceType(tempImportId, (int)HubBetweenProducts.Interfaces.RecurrenceType.RUN_ONCE);
             if (!string.IsNullOrWhiteSpace(strNextScan))
             {
                 configDb.SetRecurrenceRunOnceDateTime(tempImportId, strNextScan);

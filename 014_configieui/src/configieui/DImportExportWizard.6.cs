@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using Configieui.Branding;
 using Configieui.Properties;
 using UnmanagedLibraries;
 using CrmiModuleLib;
@@ -15,15 +14,13 @@ using HubBetweenProducts;
 using ManagedCoreUI;
 using ReporterOP;
 using LanssApiLib;
-using mobiledevicesconfigop;
+using MobileDevicesConfigOP;
 using UILibraryWithoutDependencies;
 using CommonUtils;
 
 namespace Configieui
 {
-    using HubBetweenProducts.EfficientHubCommunication;
 
-    using CommonUtils.Utility;
 
     public partial class DImportExportWizard : Form
     {
@@ -669,7 +666,7 @@ namespace Configieui
                         this.SetImportProgress(silent, 49, Resources.ImportedScheduledReports);
                         // If another report kind was already marked for reload, this escalates to
                         // All so that both get reloaded.
-                        this.ReportsState = this.ReportsState != ReportsReloadState.None ? ReportsReloadState.All : ReportsReloadState.ScheduledReports;
+                        this.ReportsState = this.ReportsState != ReportsReloadState.Disabled ? ReportsReloadState.CustomScheduledReports : ReportsReloadState.ScheduledReports;
                     }
                     else
                     {

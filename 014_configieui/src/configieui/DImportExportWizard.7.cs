@@ -7,18 +7,16 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using CrmiModuleLib;
-using calvatro;
+using CalvaTro;
 using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
-using HubBetweenProducts.Utils;
 using Logging;
 using LanssApiLib;
 using Configieui.Properties;
 using System.ComponentModel;
 using UILibraryWithoutDependencies;
 using ReporterOP;
-using MobileDevicesConfigOp;
-using computergroupproperties;
+using MobileDevicesConfigOP;
 using System.Xml.Resolvers;
 
 namespace Configieui
@@ -286,7 +284,7 @@ namespace Configieui
             bool result;
             try
             {
-                CrmiModuleLib.PatchAutodownloadConfig configSource = this.CreatePatchAutodownloadConfig();
+                CrmiModuleLib.PatchAutodownloadConfig configSource = CreatePatchAutodownloadConfig();
                 PatchAutoDownloadSettings pad = new PatchAutoDownloadSettings
                 {
                     EnablePatchAutodownload = configSource.Option_EnablePatchAutodownload,
@@ -329,10 +327,10 @@ namespace Configieui
             {
                 if (File.Exists(dataDir + "\\toolcfg_schedulescan.xml"))
                 {
-                    CrmiModuleLib.ScheduleScanConfig configSource = this.CreateScheduleScanConfig();
+                    CrmiModuleLib.ScheduleScanConfig configSource = CreateScheduleScanConfig();
                     UserPasswordStorageItem item = new UserPasswordStorageItem();
 
-                    CrmiModuleLib.ScheduleScanConfig configDest = this.CreateScheduleScanConfig();
+                    CrmiModuleLib.ScheduleScanConfig configDest = CreateScheduleScanConfig();
                     // Writing goes to a copy under strFileDest, so the live configuration is not
                     // changed.
                     configDest.UseAlternateStorage(strFileDest + "\\toolcfg_schedulescan.xml");
@@ -418,8 +416,8 @@ namespace Configieui
         {
             try
             {
-                CrmiModuleLib.ScheduleScanConfig configSource = this.CreateScheduleScanConfig();
-                CrmiModuleLib.ScheduleScanConfig configDestination = this.CreateScheduleScanConfig();
+                CrmiModuleLib.ScheduleScanConfig configSource = CreateScheduleScanConfig();
+                CrmiModuleLib.ScheduleScanConfig configDestination = CreateScheduleScanConfig();
                 this.configNodeScheduledScans = new ConfigNode
                 {
                     Name = scheduleScan.Text,
@@ -683,7 +681,7 @@ namespace Configieui
         private bool ExportScheduleScanOptions(string strFileDest)
         {
             // Passes true to SetScheduledScanOptions to select the export direction.
-            return this.SetScheduledScanOptions(strFileDest, true);
+            return SetScheduledScanOptions(strFileDest, true);
         }
     }
 }

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Configieui.Properties;
-using sharedControls;
 
-using Configieui.Misc;
 using System.Security.Principal;
 using Microsoft.Win32;
 using System.Diagnostics;
@@ -17,12 +15,6 @@ namespace Configieui
 {
     public partial class DImportExportWizard : Form
     {
-        private enum IETaskType
-        {
-            Import,
-            Export
-
-        }
         public class TreeNodeData
         {
             public TreeNodeData(object nodeValue,int nodeImageIndex)
@@ -34,65 +26,6 @@ namespace Configieui
             public object Value { get; set; }
 
             public int ImageIndex { get; set; }
-        }
-
-        public class PortExport
-        {
-            public long _portRange;
-            private string _portName;
-            private string _portCategory;
-
-            public long PortRange
-            {
-                get { return _portRange; }
-                set { _portRange = value; }
-            }
-            public string PortName
-            {
-                get { return _portName; }
-                set { _portName = value; }
-            }
-            public string PortCategory
-            {
-                get { return _portCategory; }
-                set { _portCategory = value; }
-            }
-        }
-
-        public class VulnerabilityExport
-        {
-            private string _vulnerabilityCategory;
-            private string _vulnerabilityName;
-            private string _vulnerabilityScript;
-            private List<string> _VulnerabilityReferences;
-            public VulnerabilityExport(string vulnCategory,string vulnName, string vulnScript, List<string> meta_file_variable)
-            {
-                _vulnerabilityCategory = vulnCategory;
-                _vulnerabilityName = vulnName;
-                _vulnerabilityScript = vulnScript;
-                _VulnerabilityReferences = meta_file_variable;
-            }
-            public List<string> VulnerabilityReferences
-            {
-                get { return _VulnerabilityReferences; }
-                set { _VulnerabilityReferences = value; }
-            }
-
-            public string VulnerabilityCategory
-            {
-                get { return _vulnerabilityCategory; }
-                set { _vulnerabilityCategory = value; }
-            }
-            public string VulnerabilityName
-            {
-                get { return _vulnerabilityName; }
-                set { _vulnerabilityName = value; }
-            }
-            public string VulnerabilityScript
-            {
-                get { return _vulnerabilityScript; }
-                set { _vulnerabilityScript = value; }
-            }
         }
 
         public class ReportScheduleExport
@@ -403,21 +336,6 @@ namespace Configieui
                 set{
                     _computerLists = value;
                 }
-            }
-        }
-
-        public class StatusNotification
-        {
-            private string _Status;
-
-            public StatusNotification(string Status)
-            {
-                _Status = Status;
-            }
-            public string Status
-            {
-                get { return _Status; }
-                set { _Status = value; }
             }
         }
 

@@ -1,9 +1,8 @@
 using System.Windows.Forms;
 using CrmiModuleLib;
-using calvatro;
+using CalvaTro;
 using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
-using HubBetweenProducts.Utils;
 using Logging;
 using UILibraryWithoutDependencies;
 
