@@ -13,6 +13,8 @@ using Branding;
 
 using Logging;
 
+using OperationsUpdates;
+
 using WelcomePage.Properties;
 
 namespace WelcomePage

@@ -297,7 +297,7 @@ namespace WelcomePage
                 if (CallAfterSplashClose && !warnDialogVisible)
                 {
                     ManagedCoreOP.LicenseType licenseType = ManagedCoreOP.Licensing.CheckLicense();
-                    if (licenseType == ManagedCoreOP.LicenseType.licenseExpired || licenseType == ManagedCoreOP.LicenseType.licenseEval)
+                    if (licenseType == ManagedCoreOP.LicenseType.PRODUCT_EXPIRED || licenseType == ManagedCoreOP.LicenseType.EVALUATION_KEY)
                     {
                         return;
                     }
@@ -383,7 +383,7 @@ namespace WelcomePage
             // DoEvents keeps the UI painting around the license check and the half-second pause
             // before the dialog and the scan.
             Application.DoEvents();
-            if (licenseType == ManagedCoreOP.LicenseType.licenseExpired || licenseType == ManagedCoreOP.LicenseType.licenseEval)
+            if (licenseType == ManagedCoreOP.LicenseType.PRODUCT_EXPIRED || licenseType == ManagedCoreOP.LicenseType.EVALUATION_KEY)
             {
                 return;
             }
@@ -433,6 +433,7 @@ namespace WelcomePage
             if (method == "Refresh")
             {
                 latestNews1.LoadNews();
+                latestNews1.LoadNewsOnUI();
                 return true;
             }
 
@@ -1205,7 +1206,7 @@ namespace WelcomePage
             ManagedCoreOP.LicenseType licenseType = ManagedCoreOP.Licensing.CheckLicense();
             // With an expired or evaluation license, the settings import, the database
             // recommendation and the automatic first scan are all skipped.
-            if (CallAfterSplashClose && licenseType != ManagedCoreOP.LicenseType.licenseExpired && licenseType != ManagedCoreOP.LicenseType.licenseEval)
+            if (CallAfterSplashClose && licenseType != ManagedCoreOP.LicenseType.PRODUCT_EXPIRED && licenseType != ManagedCoreOP.LicenseType.EVALUATION_KEY)
             {
                 if (!IsBuildUpgraded())
                 {  
@@ -1312,7 +1313,7 @@ namespace WelcomePage
 
             HubBetweenProducts.ReportsReloadState state = DImpExWiz.ReportsState;
             // Scheduled reports are reloaded only when the wizard reports a change.
-            if (state != HubBetweenProducts.ReportsReloadState.NONE)
+            if (state != HubBetweenProducts.ReportsReloadState.Disabled)
             {
                 this.Framework.SendRequest("WelcomePage", ManagedCoreOP.Utils.Mod_Reporting_RealTimeReports.Path, "ReloadScheduledReports", false, false, new object[] { state });
             }

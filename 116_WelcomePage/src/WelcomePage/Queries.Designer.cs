@@ -60,6 +60,24 @@ namespace WelcomePage {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to SELECT [ComputerGroupID] AS computergroupid FROM [ComputerGroup] WHERE [Name] = @paramGroupName.
+        /// </summary>
+        internal static string QRY_GetComputerIDByName {
+            get {
+                return ResourceManager.GetString("QRY_GetComputerIDByName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to SELECT COUNT(*) FROM PROFILE_SCANS.
+        /// </summary>
+        internal static string QRY_GetScansCompletedCount {
+            get {
+                return ResourceManager.GetString("QRY_GetScansCompletedCount", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to SELECT
         ///	count(case when severity_level=0 then severity_level end) AS HIGH,
         ///	count(case when severity_level=1 then severity_level end) AS MEDIUM,
