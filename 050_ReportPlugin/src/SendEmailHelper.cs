@@ -24,31 +24,31 @@ namespace ReportPlugin
             switch (command)
             {
                 case PrintingSystemCommand.SendXls:
-                    targetFormat = FileFormat.Xls;
+                    targetFormat = FileFormat.XLS;
                     break;
 
                 case PrintingSystemCommand.SendXlsx:
-                    targetFormat = FileFormat.Xlsx;
+                    targetFormat = FileFormat.XLSX;
                     break;
 
                 case PrintingSystemCommand.SendRtf:
-                    targetFormat = FileFormat.Rtf;
+                    targetFormat = FileFormat.RTF;
                     break;
 
                 case PrintingSystemCommand.SendMht:
-                    targetFormat = FileFormat.Mht;
+                    targetFormat = FileFormat.MHT;
                     break;
 
                 case PrintingSystemCommand.SendPdf:
-                    targetFormat = FileFormat.Pdf;
+                    targetFormat = FileFormat.PDF;
                     break;
 
                 case PrintingSystemCommand.SendGraphic:
-                    targetFormat = FileFormat.Png;
+                    targetFormat = FileFormat.IMG;
                     break;
 
                 default:
-                    targetFormat = FileFormat.Pdf;
+                    targetFormat = FileFormat.PDF;
                     break;
             }
 
@@ -107,7 +107,7 @@ namespace ReportPlugin
             {
                 // An unlisted format such as Html keeps its enum name, lowercased, as the file
                 // extension.
-                string extension = targetFormat == FileFormat.Png ? "PNG" : targetFormat.ToString();
+                string extension = targetFormat == FileFormat.IMG ? "PNG" : targetFormat.ToString();
 
                 // Example: report "Scan Results" at 14:03:07.42 on 5 Mar 2024 gives
                 // "2024.03.05_140307_42_Scan_Results.pdf". GetTempPath already ends in a
@@ -117,46 +117,46 @@ namespace ReportPlugin
 
                 switch (targetFormat)
                 {
-                    case FileFormat.Html:
+                    case FileFormat.HTML:
                         log.InfoFormat("Exporting resulted report as HTML file: '{0}'", targetFile);
                         control.PrintingSystem.ExportOptions.Html.ExportMode = HtmlExportMode.SingleFilePageByPage;
                         control.PrintingSystem.ExportToHtml(targetFile);
                         break;
 
 
-                    case FileFormat.Png:
+                    case FileFormat.IMG:
                         log.InfoFormat("Exporting resulted report as PNG file: '{0}'", targetFile);
                         control.PrintingSystem.ExportOptions.Image.ExportMode = ImageExportMode.SingleFile;
                         control.PrintingSystem.ExportOptions.Image.Format = ImageFormat.Png;
                         control.PrintingSystem.ExportToImage(targetFile);
                         break;
 
-                    case FileFormat.Mht:
+                    case FileFormat.MHT:
                         log.InfoFormat("Exporting resulted report as MHT file: '{0}'", targetFile);
                         control.PrintingSystem.ExportOptions.Mht.ExportMode = HtmlExportMode.SingleFilePageByPage;
                         control.PrintingSystem.ExportToMht(targetFile);
                         break;
 
 
-                    case FileFormat.Pdf:
+                    case FileFormat.PDF:
                         log.InfoFormat("Exporting resulted report as PDF file: '{0}'", targetFile);
                         control.PrintingSystem.ExportToPdf(targetFile);
                         break;
 
 
-                    case FileFormat.Rtf:
+                    case FileFormat.RTF:
                         log.InfoFormat("Exporting resulted report as RTF file: '{0}'", targetFile);
                         control.PrintingSystem.ExportOptions.Rtf.ExportMode = RtfExportMode.SingleFilePageByPage;
                         control.PrintingSystem.ExportToRtf(targetFile);
                         break;
 
 
-                    case FileFormat.Xls:
+                    case FileFormat.XLS:
                         ProcessXlsFormat(log, control, targetFile);
                         break;
 
 
-                    case FileFormat.Xlsx:
+                    case FileFormat.XLSX:
                         ProcessXlsxFormat(log, control, targetFile);
                         break;
 

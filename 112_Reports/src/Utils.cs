@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using GFIUTILITY.NonDependant;
+using NorveRio;
 using ReporterOP.URLReports;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.Utils;
@@ -112,7 +112,7 @@ namespace Reports
             }
             catch (Exception ex)
             {
-                GFIUTILITY.NonDependant.NorveRio.LANDETROLog.LogError("Exception caught: {0}", ex.Message);
+                LANDETROLog.LogError("Exception caught: {0}", ex.Message);
                 return 0;
             }
         }
@@ -227,7 +227,7 @@ namespace Reports
             }
             catch (Exception ex)
             {
-                GFIUTILITY.NonDependant.NorveRio.LANDETROLog.LogError("Exception caught: {0}", ex.Message);
+                LANDETROLog.LogError("Exception caught: {0}", ex.Message);
             }
         }
 
@@ -255,12 +255,12 @@ namespace Reports
                }
                else
                {
-                   GFIUTILITY.NonDependant.NorveRio.LANDETROLog.LogWarning("failed to parse URI into a valid element data");
+                   LANDETROLog.LogWarning("failed to parse URI into a valid element data");
                }
            }
            catch (Exception ex)
            {
-               GFIUTILITY.NonDependant.NorveRio.LANDETROLog.LogError("Exception caught: {0}", ex.Message);
+               LANDETROLog.LogError("Exception caught: {0}", ex.Message);
                return null;
            }
            return lObjElementDBData;
@@ -324,7 +324,7 @@ namespace Reports
             }
             catch (Exception ex)
             {
-                GFIUTILITY.NonDependant.NorveRio.LANDETROLog.LogError("Exception caught: {0}", ex.Message);
+                LANDETROLog.LogError("Exception caught: {0}", ex.Message);
                 return "";
             }
 

@@ -92,6 +92,7 @@ namespace DevExpress.XtraEditors
     {
         void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
         public StyleController StyleController { get; set; }
+        public new SelectionMode SelectionMode { get; set; }
         public new CheckedListBoxItemCollection Items { get; }
         public CheckedListBoxControl() { Items = new CheckedListBoxItemCollection(base.Items); }
         public new event Controls.ItemCheckEventHandler ItemCheck;

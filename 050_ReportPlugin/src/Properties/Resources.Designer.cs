@@ -91,5 +91,32 @@ namespace ReportPlugin.Properties {
                 return ResourceManager.GetString("IDS_Msg_UnknownError", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Export.
+        /// </summary>
+        internal static string IDS_Export {
+            get {
+                return ResourceManager.GetString("IDS_Export", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Report settings.
+        /// </summary>
+        internal static string IDS_ReportSettings {
+            get {
+                return ResourceManager.GetString("IDS_ReportSettings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Send by mail.
+        /// </summary>
+        internal static string IDS_Send {
+            get {
+                return ResourceManager.GetString("IDS_Send", resourceCulture);
+            }
+        }
     }
 }

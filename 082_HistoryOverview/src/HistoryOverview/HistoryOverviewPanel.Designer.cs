@@ -51,7 +51,7 @@ namespace HistoryOverview
             this.btnUpdate = new System.Windows.Forms.Button();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.lblDescription = new System.Windows.Forms.Label();
-            this.lnklblSettings = new CommonUtils.AutoLinkLabel();
+            this.lnklblSettings = new ManagedCoreUI.AutoLinkLabel();
             this.pnlData = new System.Windows.Forms.Panel();
             this.lblNoResults = new System.Windows.Forms.Label();
             this.pnlTopMargin = new System.Windows.Forms.Panel();
@@ -277,7 +277,7 @@ namespace HistoryOverview
         private System.Windows.Forms.Panel pnlSettings;
         private System.Windows.Forms.Panel pnlData;
         private System.Windows.Forms.Label lblDescription;
-        private CommonUtils.AutoLinkLabel lnklblSettings;
+        private ManagedCoreUI.AutoLinkLabel lnklblSettings;
         private System.Windows.Forms.Label lblNoResults;
         private System.Windows.Forms.Panel pnlTopMargin;
         private System.Windows.Forms.Panel pnlTop;

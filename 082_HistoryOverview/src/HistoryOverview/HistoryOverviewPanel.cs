@@ -262,7 +262,7 @@ namespace HistoryOverview
         {
             try
             {
-                global::Utils.HelpLauncher.Launch(this, "Dashboard_History");
+                ManagedCoreOP.HelpLauncher.Launch(this, "Dashboard_History");
                 return true;
             }
             catch(Exception ex)

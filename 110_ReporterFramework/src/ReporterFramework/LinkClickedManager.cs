@@ -8,8 +8,9 @@ using Utils = global::Utils;
 using AnalyzeCatHardware.Utils;
 using AnalyzeCatPatches.Utils;
 using AnalyzeCatPorts.Utils;
-using AnalyzeCatSoftware.Utils;
-using AnalyzeCatSystemInformation.Utils;
+using SoftwareType = CommonUtils.Enums.SoftwareType;
+using SystemInformationType = CommonUtils.Enums.SystemInformationType;
+using SystemInformationOtherType = CommonUtils.Enums.SystemInformationOtherType;
 using CommonUtils;
 using CalvaTro;
 
@@ -39,7 +40,7 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Vulns.Path, "SelectVuln", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path, "SelectVuln", true,
                                                       dbParameters[0]);
                             }
                             else
@@ -49,7 +50,7 @@ namespace ReporterFramework
                         {
                             //loads vulnerabilities category
                             LANDETROLog.LogInfo("Focusing: Analyze > Vulnerabilities > Vulnerabilities Category");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Vulns.Path, "Show", true, null);
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path, "Show", true, null);
                         }
                         break;
                     case "MISSINGUPDATES":
@@ -74,10 +75,10 @@ namespace ReporterFramework
                                     LANDETROLog.LogInfo("Focusing: Analyze > Patches > Missing Patches Category > Element");
                                 }
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
                                                       dbParameters[2] == "9"
-                                                          ? PatchCategoryType.MissingServicePck
-                                                          : PatchCategoryType.MissingPatch, dbParameters[0],
+                                                          ? PatchCategoryType.MissingServicePacks
+                                                          : PatchCategoryType.MissingPatches, dbParameters[0],
                                                       dbParameters[1]);
                             }
                             else
@@ -99,10 +100,10 @@ namespace ReporterFramework
                                     LANDETROLog.LogInfo("Focusing: Analyze > Patches > Missing Patches category");
                                 }
                                 //send request with category loading parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
                                                       dbParameters[2] == "9"
-                                                          ? PatchCategoryType.MissingServicePck
-                                                          : PatchCategoryType.MissingPatch, "");
+                                                          ? PatchCategoryType.MissingServicePacks
+                                                          : PatchCategoryType.MissingPatches, "");
                             }
                             else
                             {
@@ -111,8 +112,8 @@ namespace ReporterFramework
                                 //loads missing service packs category
                                 LANDETROLog.LogInfo("Focusing: Analyze > Patches > Missing Service Packs category");
                                 //send request with category loading parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
-                                                      PatchCategoryType.MissingServicePck, "");
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
+                                                      PatchCategoryType.MissingServicePacks, "");
                             }
                         }
                         break;
@@ -138,10 +139,10 @@ namespace ReporterFramework
                                     LANDETROLog.LogInfo("Focusing: Analyze > Patches > Installed Patches Category > Element");
                                 }
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
                                                       dbParameters[2] == "9"
-                                                          ? PatchCategoryType.InstalledServicePck
-                                                          : PatchCategoryType.InstalledPatch, dbParameters[0],
+                                                          ? PatchCategoryType.InstalledServicePacks
+                                                          : PatchCategoryType.InstalledPatches, dbParameters[0],
                                                       dbParameters[1]);
                             }
                             else
@@ -163,10 +164,10 @@ namespace ReporterFramework
                                     LANDETROLog.LogInfo("Focusing: Analyze > Patches > Missing Patches category");
                                 }
                                 //send request with category loading parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
                                                       dbParameters[2] == "9"
-                                                          ? PatchCategoryType.InstalledServicePck
-                                                          : PatchCategoryType.InstalledPatch, "");
+                                                          ? PatchCategoryType.InstalledServicePacks
+                                                          : PatchCategoryType.InstalledPatches, "");
                             }
                             else
                             {
@@ -175,8 +176,8 @@ namespace ReporterFramework
                                 // installed service packs category
                                 LANDETROLog.LogInfo("Focusing: Analyze > Patches > Installed Service Packs category");
                                 // send request with category loading parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
-                                                      PatchCategoryType.InstalledServicePck, "");
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true,
+                                                      PatchCategoryType.InstalledServicePacks, "");
                             }
                         }
                         break;
@@ -202,10 +203,10 @@ namespace ReporterFramework
                                     LANDETROLog.LogInfo("Focusing: Analyze > Ports > UDP Ports Category > Element");
                                 }
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Ports.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Ports.Path, "SelectEntry", true,
                                                       dbParameters[1] == "0"
-                                                          ? PortCategoryType.TCP
-                                                          : PortCategoryType.UDP, dbParameters[0]);
+                                                          ? PortCategoryType.TCPPorts
+                                                          : PortCategoryType.UDPPorts, dbParameters[0]);
                             }
                             else
                                 LANDETROLog.LogWarning("Failed to retrieve element related DB fields");
@@ -231,10 +232,10 @@ namespace ReporterFramework
                                     LANDETROLog.LogInfo("Focusing: Analyze > Ports > UDP Ports category");
                                 }
                                 //send request with category loading parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Ports.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Ports.Path, "SelectEntry", true,
                                                       dbParameters[1] == "0"
-                                                          ? PortCategoryType.TCP
-                                                          : PortCategoryType.UDP, "");
+                                                          ? PortCategoryType.TCPPorts
+                                                          : PortCategoryType.UDPPorts, "");
                             }
                             else
                             {
@@ -243,8 +244,8 @@ namespace ReporterFramework
                                 //Loads TCP ports category
                                 LANDETROLog.LogInfo("Focusing: Analyze > Ports > TCP Ports category");
                                 //send request with category loading parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Ports.Path, "SelectEntry", true,
-                                                      PortCategoryType.TCP, "");
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Ports.Path, "SelectEntry", true,
+                                                      PortCategoryType.TCPPorts, "");
                             }
                         }
                         break;
@@ -253,21 +254,21 @@ namespace ReporterFramework
                         {
                             case "SCAN":
                                 LANDETROLog.LogInfo("Computer information - Computer table data");
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                      SystemInformationType.OtherInformation,
-                                                      SystemInformationOtherType.Generic);
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                      SystemInformationType.OtherTypes,
+                                                      SystemInformationOtherType.ComputerInformation);
                                 break;
                             case "NAMES":
                                 LANDETROLog.LogInfo("Computer information - NAMES table data");
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                      SystemInformationType.OtherInformation,
-                                                      SystemInformationOtherType.WindowsNames);
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                      SystemInformationType.OtherTypes,
+                                                      SystemInformationOtherType.NetbiosNames);
                                 break;
                             case "SNMPSYSTEM":
                                 LANDETROLog.LogInfo("Computer information - SNMP SYSTEM table data");
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                      SystemInformationType.OtherInformation,
-                                                      SystemInformationOtherType.LinuxNames);
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                      SystemInformationType.OtherTypes,
+                                                      SystemInformationOtherType.NetbiosNames);
                                 break;
                         }
                         break;
@@ -283,7 +284,7 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                       SystemInformationType.Shares, dbParameters[0]);
                             }
                             else
@@ -293,7 +294,7 @@ namespace ReporterFramework
                         {
                             //loads shares category
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Shares");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                   SystemInformationType.Shares, "");
                         }
                         break;
@@ -309,7 +310,7 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                       SystemInformationType.Users, dbParameters[0]);
                             }
                             else
@@ -318,7 +319,7 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Users");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                   SystemInformationType.Users, "");
                         }
                         break;
@@ -334,8 +335,8 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                      SystemInformationType.Groups, dbParameters[0]);
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                      SystemInformationType.UserGroups, dbParameters[0]);
                             }
                             else
                                 LANDETROLog.LogWarning("Failed to retrieve element related DB fields");
@@ -343,8 +344,8 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Groups");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.Groups, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.UserGroups, "");
                         }
                         break;
                     case "LOGGEDONUSERS":
@@ -359,8 +360,8 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                      SystemInformationType.LoggedOnUsers, dbParameters[0]);
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                      SystemInformationType.LogOnUsers, dbParameters[0]);
                             }
                             else
                                 LANDETROLog.LogWarning("Failed to retrieve element related DB fields");
@@ -368,8 +369,8 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Logged On Users");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.LoggedOnUsers, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.LogOnUsers, "");
                         }
                         break;
                     case "DRIVES":
@@ -384,7 +385,7 @@ namespace ReporterFramework
                                 if (dbParameters != null)
                                 {
                                     //send request with category loading and element selection parameters
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.LocalDrives, dbParameters[0]);
                                 }
                                 else
@@ -393,7 +394,7 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Local Drives");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                   HardwareCategoryType.LocalDrives, "");
                         }
                         break;
@@ -402,30 +403,30 @@ namespace ReporterFramework
                         {
                             LANDETROLog.LogInfo(
                                 "Focusing: Analyze > System Information > Other Information > Remote TOD");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes,
                                                   SystemInformationOtherType.RemoteTOD);
                         }
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Other Information");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes, "");
                         }
                         break;
                     case "REGISTRY":
                         if (selectElement)
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Other Information > Registry");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes,
                                                   SystemInformationOtherType.Registry);
                         }
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Other Information");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes, "");
                         }
                         break;
                     case "SERVICES":
@@ -440,7 +441,7 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                       SystemInformationType.Services, dbParameters[0]);
                             }
                             else
@@ -449,7 +450,7 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Services");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                   SystemInformationType.Services, "");
                         }
                         break;
@@ -465,7 +466,7 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                       SystemInformationType.Sessions, dbParameters[0]);
                             }
                             else
@@ -474,7 +475,7 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Sessions");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                   SystemInformationType.Sessions, "");
                         }
                         break;
@@ -483,15 +484,15 @@ namespace ReporterFramework
                         {
                             LANDETROLog.LogInfo(
                                 "Focusing: Analyze > System Information > Other Information > Password Policy");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation,
-                                                  SystemInformationOtherType.PasswordPolicies);
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes,
+                                                  SystemInformationOtherType.PasswordPolicy);
                         }
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Other Information");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes, "");
                         }
                         break;
                     case "PROCESSES":
@@ -506,7 +507,7 @@ namespace ReporterFramework
                             if (dbParameters != null)
                             {
                                 //send request with category loading and element selection parameters
-                                Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                       SystemInformationType.Processes, dbParameters[0]);
                             }
                             else
@@ -515,7 +516,7 @@ namespace ReporterFramework
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Processes");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
                                                   SystemInformationType.Processes, "");
                         }
                         break;
@@ -524,15 +525,15 @@ namespace ReporterFramework
                         {
                             LANDETROLog.LogInfo(
                                 "Focusing: Analyze > System Information > Other Information > Security Audit Policy");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation,
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes,
                                                   SystemInformationOtherType.SecurityAuditPolicies);
                         }
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Other Information");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes, "");
                         }
                         break;
                     case "VIRTUALIZATIONTECHNOLOGY":
@@ -540,15 +541,15 @@ namespace ReporterFramework
                         {
                             LANDETROLog.LogInfo(
                                 "Focusing: Analyze > System Information > Other Information > Virtual machines");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation,
-                                                  SystemInformationOtherType.Virtualization);
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes,
+                                                  SystemInformationOtherType.VirtualMachines);
                         }
                         else
                         {
                             LANDETROLog.LogInfo("Focusing: Analyze > System Information > Other Information");
-                            Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
-                                                  SystemInformationType.OtherInformation, "");
+                            Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_SysInfo.Path, "SelectEntry", true,
+                                                  SystemInformationType.OtherTypes, "");
                         }
                         break;
                     case "HARDWAREDEVICES":
@@ -560,14 +561,14 @@ namespace ReporterFramework
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Network Devices > Device");
                                     //Send request with parameters
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry",
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry",
                                                           true, HardwareCategoryType.NetworkDevices, null,
                                                           data.ElementData.TableFieldValue);
                                 }
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Network Devices");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.NetworkDevices, "");
                                 }
                                 break;
@@ -577,15 +578,15 @@ namespace ReporterFramework
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > USB Devices > Device");
                                     //Send request with parameters
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry",
-                                                          true, HardwareCategoryType.UsbDevices, null,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry",
+                                                          true, HardwareCategoryType.USBDevices, null,
                                                           data.ElementData.TableFieldValue);
                                 }
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > USB Devices");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
-                                                          HardwareCategoryType.UsbDevices, "");
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                                          HardwareCategoryType.USBDevices, "");
                                 }
                                 break;
                             case "PROCESSORS":
@@ -594,14 +595,14 @@ namespace ReporterFramework
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Processors > Device");
                                     //Send request with parameters
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry",
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry",
                                                           true, HardwareCategoryType.Processors, null,
                                                           data.ElementData.TableFieldValue);
                                 }
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Processors");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.Processors, "");
                                 }
                                 break;
@@ -610,14 +611,14 @@ namespace ReporterFramework
                                 if (selectElement)
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Storage Devices > Device");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.StorageDevices, null,
                                                           data.ElementData.TableFieldValue);
                                 }
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Storage Devices");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.StorageDevices, "");
                                 }
                                 break;
@@ -626,14 +627,14 @@ namespace ReporterFramework
                                 if (selectElement)
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Display Adapters > Device");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.DisplayAdapters, null,
                                                           data.ElementData.TableFieldValue);
                                 }
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Display Adapters");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.DisplayAdapters, "");
                                 }
                                 break;
@@ -642,14 +643,14 @@ namespace ReporterFramework
                                 if (selectElement)
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Motherboards > Device");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.Motherboards, null,
                                                           data.ElementData.TableFieldValue);
                                 }
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Motherboards");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.Motherboards, "");
                                 }
                                 break;
@@ -658,7 +659,7 @@ namespace ReporterFramework
                                 if (selectElement)
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Other Devices > Device");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.OtherDevices, null,
                                                           data.ElementData.TableFieldValue);
                                     LANDETROLog.LogWarning("Failed to retrieve element related DB fields");
@@ -666,7 +667,7 @@ namespace ReporterFramework
                                 else
                                 {
                                     LANDETROLog.LogInfo("Focusing: Analyze > Hardware > Other Devices");
-                                    Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
+                                    Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path, "SelectEntry", true,
                                                           HardwareCategoryType.OtherDevices, "");
                                 }
                                 break;
@@ -677,65 +678,65 @@ namespace ReporterFramework
                                        data.ElementData.TableName, data.ElementData.TableFieldName,
                                        data.ElementData.TableFieldValue);
                         //get software type by table name
-                        SoftwareType swType = SoftwareType.Other;
+                        SoftwareType swType = SoftwareType.AllApplications;
                         switch (data.ElementData.TableName.ToUpper())
                         {
                             case "APSSINSTALLED":
-                                swType = SoftwareType.Other;
+                                swType = SoftwareType.AllApplications;
                                 break;
                             case "ANTIPHISHINGSOFTWARE":
-                                swType = SoftwareType.AntiPhishing;
+                                swType = SoftwareType.AntiphishingApp;
                                 break;
                             case "ANTISPYWARESOFTWARE":
-                                swType = SoftwareType.AntiSpyware;
+                                swType = SoftwareType.AntispywareApp;
                                 break;
                             case "ANTIVIRUSSOFTWARE":
-                                swType = SoftwareType.AntiVirus;
+                                swType = SoftwareType.AntivirusApp;
                                 break;
                             case "BACKUPCLIENTSOFTWARE":
-                                swType = SoftwareType.BackUp;
+                                swType = SoftwareType.BackupApp;
                                 break;
                             case "DATALOSSPREVENTIONSOFTWARE":
-                                swType = SoftwareType.DataLossPrevention;
+                                swType = SoftwareType.DataLossPreventionApp;
                                 break;
                             case "DEVICEACCESSCONTROLSOFTWARE":
-                                swType = SoftwareType.DeviceAccessControl;
+                                swType = SoftwareType.DeviceAccessControlApp;
                                 break;
                             case "DISKENCRYPTIONSOFTWARE":
-                                swType = SoftwareType.DiskEncryption;
+                                swType = SoftwareType.DiskEncryptionApp;
                                 break;
                             case "FIREWALLSOFTWARE":
-                                swType = SoftwareType.Firewall;
+                                swType = SoftwareType.FirewallApp;
                                 break;
                             case "HEALTHAGENTSOFTWARE":
-                                swType = SoftwareType.HealthAgent;
+                                swType = SoftwareType.HealthAgentApp;
                                 break;
                             case "INSTANTMESSENGERSOFTWARE":
-                                swType = SoftwareType.InstantMessenger;
+                                swType = SoftwareType.InstantMessengerApp;
                                 break;
                             case "PATCHMANAGEMENTSOFTWARE":
-                                swType = SoftwareType.PatchManagement;
+                                swType = SoftwareType.PatchManagementApp;
                                 break;
                             case "P2PSOFTWARE":
-                                swType = SoftwareType.PeerToPeer;
+                                swType = SoftwareType.PeerToPeerApp;
                                 break;
                             case "URLFILTERINGSOFTWARE":
-                                swType = SoftwareType.URLFiltering;
+                                swType = SoftwareType.UrlFilteringApp;
                                 break;
                             case "VIRTUALMACHINESOFTWARE":
-                                swType = SoftwareType.Virtualization;
+                                swType = SoftwareType.VirtualMachineApp;
                                 break;
                             case "VPNCLIENTSOFTWARE":
-                                swType = SoftwareType.VPN;
+                                swType = SoftwareType.VPNClient;
                                 break;
                             case "WEBBROWSERSOFTWARE":
-                                swType = SoftwareType.WebBrowser;
+                                swType = SoftwareType.WebBrowserApp;
                                 break;
                             default:
                                 break;
                         }
                         LANDETROLog.LogInfo("sending request using SoftwareType:{0}", swType.ToString());
-                        Framework.SendRequest(FrameworkID, Utils.Mod_Analyze_Software.Path, "SelectEntry", true,
+                        Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Software.Path, "SelectEntry", true,
                                               swType, null, data.ElementData.TableFieldName);
                         break;
                 }

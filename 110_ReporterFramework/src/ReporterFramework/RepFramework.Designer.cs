@@ -412,7 +412,7 @@ namespace ReporterFramework
                         return string.Compare(tx.Text, ty.Text);
                     }
                 }
-                return 1;
+                return 0;
             }
         }
         #endregion

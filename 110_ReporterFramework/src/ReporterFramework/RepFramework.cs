@@ -12,7 +12,8 @@ using FrameworkLib.Communication;
 using ReporterOP;
 using ReporterOP.URLReports;
 using ReporterOP.Scheduling;
-using WizardFramework;
+using ManagedCoreOP;
+using ManagedCoreOP.Utils;
 using LsapiDotnet;
 using Utils;
 using Utils.ModulesCommunication;
@@ -20,6 +21,8 @@ using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
 using ReporterOP.FTSearchXML;
+using UtilsOP = ReporterOP.UtilsOP;
+using ReportType = ReporterOP.UtilsOP.ReportType;
 
 namespace ReporterFramework
 {
@@ -286,8 +289,8 @@ namespace ReporterFramework
                         imgStandardRep.Images.Add(gm_repOP.ReportsConfigs.ReportsList[repIter].IconImage);
                         TreeNode node = new TreeNode(gm_repOP.ReportsDatas.ReportsList[repIter].Name, imgStandardRep.Images.Count - 1, imgStandardRep.Images.Count - 1);
                         node.Tag = gm_repOP.ReportsDatas.ReportsList[repIter];
-                        // The config is attached only to standard reports here. The search report
-                        // gets its Config from elsewhere, and InitSearchReport reads it.
+                        // The config is attached here; the search report gets it in the branch
+                        // below, and InitSearchReport reads it.
                         gm_repOP.ReportsDatas.ReportsList[repIter].Config = gm_repOP.ReportsConfigs.ReportsList[repIter];
                         if (gm_repOP.ReportsDatas.ReportsList[repIter].CustomReports.Count > 0)
                         {   // if the report has custom reports attached - add them to the tree
@@ -328,6 +331,7 @@ namespace ReporterFramework
                         // it should not be added to the tree - it is located on the right hand panel in the UI
                         LANDETROLog.LogInfo("Storring search report data");
                         gm_SearchReportData = gm_repOP.ReportsDatas.ReportsList[repIter];
+                        gm_SearchReportData.Config = gm_repOP.ReportsConfigs.ReportsList[repIter];
                         continue;
                     }
                 }

@@ -471,18 +471,18 @@ namespace ReporterFramework
                 // as they are.
                 switch (rf.Type)
                 {
-                    case ReportFilter.FT_CkBoxType:
+                    case ReportFilter.Types.Check:
                         {
                             _bSettingsValid = true;
                         }break;
 
-                    case ReportFilter.FT_ComboType:
+                    case ReportFilter.Types.ValuesList:
                         {
 
                             _bSettingsValid = true;
                         }break;
 
-                    case ReportFilter.FT_EditChkType:
+                    case ReportFilter.Types.TextValue:
                         {
                             // A value equal to the hint text (ignoring case) or made only of
                             // blanks counts as not entered.
@@ -501,22 +501,17 @@ namespace ReporterFramework
                                 _bSettingsValid = true;
                         }break;
 
-                    case ReportFilter.FT_EditType:
+                    case ReportFilter.Types.NumValue:
                         {
                             _bSettingsValid = true;
                         }break;
 
-                    case ReportFilter.FT_MemoType:
+                    case ReportFilter.Types.TextValuesList:
                         {
                             _bSettingsValid = true;
                         }break;
 
-                    case ReportFilter.FT_MemoPNType:
-                        {
-                            _bSettingsValid = true;
-                        }break;
-
-                    case ReportFilter.FT_ProdFamilyType:
+                    case ReportFilter.Types.AvailableSoftwareTitlesList:
                         {
                             if( string.Compare(rf.Value, ReporterFramework.Properties.Resources.IDS_HintSelectValues, true)==0 ||
                                 string.IsNullOrEmpty(rf.Value.Trim()) )
@@ -533,8 +528,8 @@ namespace ReporterFramework
                                 _bSettingsValid = true;
                         }break;
 
-                    case ReportFilter.FT_SeverityType:
-                    case ReportFilter.FT_MonitoringSeverityType:
+                    case ReportFilter.Types.NumberFromEnumeratedList:
+                    case ReportFilter.Types.CheckedValuesList:
                         {
                             // The value must contain at least one '1' character. A value that is
                             // blank or has no '1' is rejected.
@@ -554,12 +549,7 @@ namespace ReporterFramework
                                 
                         }break;
 
-                    case ReportFilter.FT_PNType:
-                        {
-                            _bSettingsValid = true;
-                        }break;
-
-                    case ReportFilter.FT_ScanType:
+                    case ReportFilter.Types.ScansSelectionList:
                         {
                             bool bValidScanSelection = true;
 

@@ -7,7 +7,6 @@ using NorveRio;
 using CalvaTro;
 using ReporterOP;
 using FrameworkLib;
-using FrameworkLib.Security;
 using FrameworkLib.Utils.Enums;
 using ReporterOP.Scheduling;
 
@@ -36,19 +35,19 @@ namespace ReporterFramework
                         SingleTarget objTarget = new SingleTarget(oTargetEntityR1[i].Name, 1, oTargetEntityR1[i].Type);
                         switch (oTargetEntityR1[i].Type)
                         {
-                            case EntityType.COMPUTER:
+                            case EntityType.Computer:
                                 objTarget.CompID = oTargetEntityR1[i].ComputerID;
 
                                 break;
-                            case EntityType.ROOT:
+                            case EntityType.EntireNetwork:
                                 // Selecting the root stands for everything, so any targets added
                                 // before it are dropped and only the root is returned.
                                 oTargetEntityList.Clear();
                                 oTargetEntityList.Add(objTarget);
                                 return oTargetEntityList;
-                            case EntityType.GROUP:
+                            case EntityType.Group:
                                 break;
-                            case EntityType.DOMAIN:
+                            case EntityType.LocalDomain:
                             break;
                         }
                         oTargetEntityList.Add(objTarget);

@@ -42,7 +42,7 @@ namespace Reports.Subreports
                 xrlCategory.Text = name;
                 xrlCategory.Bookmark = xrlCategory.Text;
                 ElementDBData el = Utils.GetElementDataFromUri(GetCurrentColumnValue("Uri").ToString());
-                LinkClickedData li = new LinkClickedData(ReportLinkNotificationType.OpenCategory, "", GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), el);
+                LinkClickedData li = new LinkClickedData(ReportLinkNotificationType.Category, "", GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), el);
                 xrlCategory.Tag = li;
             }
             catch (Exception er)
@@ -87,7 +87,7 @@ namespace Reports.Subreports
                 // Nests each computer bookmark under its category bookmark in the document map.
                 xrlComputer.Bookmark = xrlComputer.Text;
                 ElementDBData el = Utils.GetElementDataFromUri(GetCurrentColumnValue("Uri").ToString());
-                LinkClickedData li = new LinkClickedData(ReportLinkNotificationType.OpenComputer, "", GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), el);
+                LinkClickedData li = new LinkClickedData(ReportLinkNotificationType.Computer, "", GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), el);
                 xrlComputer.Tag = li;
             }
             catch (Exception er)
@@ -119,7 +119,7 @@ namespace Reports.Subreports
             try
             {
                 var el = Utils.GetElementDataFromUri(GetCurrentColumnValue("Uri").ToString());
-                ReportLinkNotificationType nftype = ReportLinkNotificationType.OpenItem;
+                ReportLinkNotificationType nftype = ReportLinkNotificationType.Element;
                 LinkClickedData li = new LinkClickedData(nftype, "", GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), el);
                 xrtfTitleNonHistory.Tag = li;
                 xrtfTitleNonHistory.Rtf = Utils.ApplyRTFToTitleText(GetCurrentColumnValue("Title").ToString(), PAR_SearchText.Value.ToString());

@@ -156,7 +156,7 @@ namespace Reports.Subreports
                 ElementDBData ItemData = Utils.GetElementDataFromUri(GetCurrentColumnValue("Uri").ToString());
                 // The Tag becomes the printed brick's Value. item_PreviewClick reads it back to
                 // raise OnLinkClicked with the computer ID, category and element data.
-                LinkClickedData Info = new LinkClickedData(ReportLinkNotificationType.ComputerRecord, String.Empty, GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), ItemData);
+                LinkClickedData Info = new LinkClickedData(ReportLinkNotificationType.Computer, String.Empty, GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), ItemData);
                 xrlComputer.Tag = Info;
             }
             catch (Exception ex) { LANDETROLog.LogError("Exception caught: {0}", new object[] { ex.Message }); }
@@ -173,7 +173,7 @@ namespace Reports.Subreports
                 // bookmark gets the category caption rather than the designer text.
                 xrlCategory.Bookmark = xrlCategory.Text;
                 ElementDBData ItemData = Utils.GetElementDataFromUri(GetCurrentColumnValue("Uri").ToString());
-                LinkClickedData Info = new LinkClickedData(ReportLinkNotificationType.CategoryRecord, String.Empty, GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), ItemData);
+                LinkClickedData Info = new LinkClickedData(ReportLinkNotificationType.Category, String.Empty, GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), ItemData);
                 xrlCategory.Tag = Info;
             }
             catch (Exception ex) { LANDETROLog.LogError("Exception caught: {0}", new object[] { ex.Message }); }
@@ -198,7 +198,7 @@ namespace Reports.Subreports
             try
             {
                 ElementDBData ItemData = Utils.GetElementDataFromUri(GetCurrentColumnValue("Uri").ToString());
-                LinkClickedData Info = new LinkClickedData(ReportLinkNotificationType.ElementRecord, String.Empty, GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), ItemData);
+                LinkClickedData Info = new LinkClickedData(ReportLinkNotificationType.Element, String.Empty, GetCurrentColumnValue("ComputerID").ToString(), GetCurrentColumnValue("Category").ToString(), ItemData);
                 xrtfTitleNonHistory.Tag = Info;
                 // The title is turned into RTF with PAR_SearchText highlighted. It is set after
                 // the Tag, so a failure here still leaves the link data in place.

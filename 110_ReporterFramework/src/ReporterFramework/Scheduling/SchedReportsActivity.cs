@@ -52,21 +52,21 @@ namespace ReporterFramework.Scheduling
                 // type text.
                 if (int.TryParse(log.SAType, out type) == true)
                 {
-                    switch ((ActivityType)type)
+                    switch ((ScheduledActivityType)type)
                     {
-                        case ActivityType.ACTIVITY_INFO:
+                        case ScheduledActivityType.Info:
                             item.ImageIndex = IMGINDEX_INFO;
                             sType = ReporterFramework.Properties.Resources.IDS_Type_Info;
                             break;
-                        case ActivityType.ACTIVITY_WARNING:
+                        case ScheduledActivityType.Warning:
                             item.ImageIndex = IMGINDEX_WARNING;
                             sType = ReporterFramework.Properties.Resources.IDS_Type_Warning;
                             break;
-                        case ActivityType.ACTIVITY_ERROR:
+                        case ScheduledActivityType.Error:
                             item.ImageIndex = IMGINDEX_ERROR;
                             sType = ReporterFramework.Properties.Resources.IDS_Type_Error;
                             break;
-                        case ActivityType.ACTIVITY_SUCCESS:
+                        case ScheduledActivityType.Success:
                             item.ImageIndex = IMGINDEX_SUCCESS;
                             sType = ReporterFramework.Properties.Resources.IDS_Type_Success;
                             break;

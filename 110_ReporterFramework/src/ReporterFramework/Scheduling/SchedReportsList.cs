@@ -710,23 +710,23 @@ namespace ReporterFramework.Scheduling
                         string temp = "";
                         switch (targets[i].Type)
                         {
-                            case FrameworkLib.Utils.Enums.EntityType.computer:
+                            case FrameworkLib.Utils.Enums.EntityType.Computer:
 
                                 temp = targets[i].Name;
                                 break;
-                            case FrameworkLib.Utils.Enums.EntityType.network:
+                            case FrameworkLib.Utils.Enums.EntityType.EntireNetwork:
 
                                 temp = Properties.Resources.IDS_EntireNetwork;
                                 break;
-                            case FrameworkLib.Utils.Enums.EntityType.domain:
+                            case FrameworkLib.Utils.Enums.EntityType.Group:
 
                                 temp = string.Format(Properties.Resources.IDS_DomainFormat, targets[i].Name);
                                 break;
-                            case FrameworkLib.Utils.Enums.EntityType.localdomain:
+                            case FrameworkLib.Utils.Enums.EntityType.LocalDomain:
 
                                 temp = Properties.Resources.IDS_LocalDomain;
                                 break;
-                            case FrameworkLib.Utils.Enums.EntityType.ipvxcomputer:
+                            case FrameworkLib.Utils.Enums.EntityType.OtherComputersGroup:
 
                                 temp = targets[i].Name;
                                 break;
