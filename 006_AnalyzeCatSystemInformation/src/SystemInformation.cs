@@ -226,7 +226,7 @@ namespace AnalyzeCatSystemInformation
 
         public override bool OnContextHelp()
         {
-            global::Utils.HelpLauncher.Launch(this, "Dashboard_SystemInformation");
+            ManagedCoreOP.HelpLauncher.Launch(this, "Dashboard_SystemInformation");
             return true;
         }
 

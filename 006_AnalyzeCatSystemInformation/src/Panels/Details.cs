@@ -6,14 +6,13 @@ using System.Windows.Forms;
 using System.Linq;
 
 using CommonUtils;
-using LandetroLogging;
+using NorveRio;
 
 using AnalyzeCatSystemInformation.Utils;
 using FrameworkLib.Communication;
 using CalvaTro;
 using CalvaTro.UI;
 using AnalyzeCatSystemInformation.Panels.DetailViews;
-using AnalyzeCatSystemInformation.UI.Prompts;
 
 using DevExpress.XtraGrid.Columns;
 
@@ -1379,7 +1378,7 @@ namespace AnalyzeCatSystemInformation.Panels
 
                     LANDETROLog.LogInfo("Selecting one node with ID {0}", selectedComp);
 
-                    List<NodeToSelect> nodeList = new List<NodeToSelect> { new NodeToSelect(FrameworkLib.Utils.Enums.EntityType.ComputerType, selectedComp) };
+                    List<NodeToSelect> nodeList = new List<NodeToSelect> { new NodeToSelect(FrameworkLib.Utils.Enums.EntityType.Computer, selectedComp) };
                     TopParent.Framework.ComputersTree.ApplySelection(new SelectNodesEventArgs(nodeList));
                 }
             }

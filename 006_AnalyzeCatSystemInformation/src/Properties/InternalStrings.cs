@@ -577,5 +577,23 @@ namespace AnalyzeCatSystemInformation.Properties {
                 return ResourceManager.GetString("QRY_GetVirtualMachinesSingleData", resourceCulture);
             }
         }
+        
+        internal static string QRY_GetMobileDevicePolicyDetails {
+            get {
+                return ResourceManager.GetString("QRY_GetMobileDevicePolicyDetails", resourceCulture);
+            }
+        }
+        
+        internal static string QRY_GetMobileDevicesData {
+            get {
+                return ResourceManager.GetString("QRY_GetMobileDevicesData", resourceCulture);
+            }
+        }
+        
+        internal static string QRY_GetSharePermissions {
+            get {
+                return ResourceManager.GetString("QRY_GetSharePermissions", resourceCulture);
+            }
+        }
     }
 }

@@ -1021,5 +1021,317 @@ namespace AnalyzeCatSystemInformation.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string IDSWarrantyExpiration {
+            get {
+                return ResourceManager.GetString("IDSWarrantyExpiration", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_AccountDepartment {
+            get {
+                return ResourceManager.GetString("IDS_AccountDepartment", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_AccountEmail {
+            get {
+                return ResourceManager.GetString("IDS_AccountEmail", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_AccountFullName {
+            get {
+                return ResourceManager.GetString("IDS_AccountFullName", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_AccountJobTitle {
+            get {
+                return ResourceManager.GetString("IDS_AccountJobTitle", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_DisplayName {
+            get {
+                return ResourceManager.GetString("IDS_DisplayName", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_ForceLogoff {
+            get {
+                return ResourceManager.GetString("IDS_ForceLogoff", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_FormFactor {
+            get {
+                return ResourceManager.GetString("IDS_FormFactor", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_IMEI {
+            get {
+                return ResourceManager.GetString("IDS_IMEI", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_LastSync {
+            get {
+                return ResourceManager.GetString("IDS_LastSync", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_LocalUser {
+            get {
+                return ResourceManager.GetString("IDS_LocalUser", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Manufacturer {
+            get {
+                return ResourceManager.GetString("IDS_Manufacturer", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MaxPassAge {
+            get {
+                return ResourceManager.GetString("IDS_MaxPassAge", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Members {
+            get {
+                return ResourceManager.GetString("IDS_Members", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MinPassAge {
+            get {
+                return ResourceManager.GetString("IDS_MinPassAge", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MinPassLng {
+            get {
+                return ResourceManager.GetString("IDS_MinPassLng", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MobileDevice {
+            get {
+                return ResourceManager.GetString("IDS_MobileDevice", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MobileDevicePolicies {
+            get {
+                return ResourceManager.GetString("IDS_MobileDevicePolicies", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MobileOperator {
+            get {
+                return ResourceManager.GetString("IDS_MobileOperator", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_MobilePhone {
+            get {
+                return ResourceManager.GetString("IDS_MobilePhone", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Model {
+            get {
+                return ResourceManager.GetString("IDS_Model", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_ModelNo {
+            get {
+                return ResourceManager.GetString("IDS_ModelNo", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Never {
+            get {
+                return ResourceManager.GetString("IDS_Never", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_OsInstallDate {
+            get {
+                return ResourceManager.GetString("IDS_OsInstallDate", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_PassHis {
+            get {
+                return ResourceManager.GetString("IDS_PassHis", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_PasswordChangedField {
+            get {
+                return ResourceManager.GetString("IDS_PasswordChangedField", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_PhoneNumber {
+            get {
+                return ResourceManager.GetString("IDS_PhoneNumber", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_RemoteUser {
+            get {
+                return ResourceManager.GetString("IDS_RemoteUser", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_SerialNo {
+            get {
+                return ResourceManager.GetString("IDS_SerialNo", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Server {
+            get {
+                return ResourceManager.GetString("IDS_Server", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_ServiceTag {
+            get {
+                return ResourceManager.GetString("IDS_ServiceTag", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_SharePath {
+            get {
+                return ResourceManager.GetString("IDS_SharePath", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_SharePathNTFSPermissions {
+            get {
+                return ResourceManager.GetString("IDS_SharePathNTFSPermissions", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_SharePermissions {
+            get {
+                return ResourceManager.GetString("IDS_SharePermissions", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_ShareRemark {
+            get {
+                return ResourceManager.GetString("IDS_ShareRemark", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_SourceType {
+            get {
+                return ResourceManager.GetString("IDS_SourceType", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_StartupTime {
+            get {
+                return ResourceManager.GetString("IDS_StartupTime", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_TabName {
+            get {
+                return ResourceManager.GetString("IDS_TabName", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_Tablet {
+            get {
+                return ResourceManager.GetString("IDS_Tablet", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_UserType {
+            get {
+                return ResourceManager.GetString("IDS_UserType", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Computer {
+            get {
+                return ResourceManager.GetString("PNG_Computer", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_LoggedOnUser {
+            get {
+                return ResourceManager.GetString("PNG_LoggedOnUser", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_PasswordSecurityAuditPolicy {
+            get {
+                return ResourceManager.GetString("PNG_PasswordSecurityAuditPolicy", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Processes {
+            get {
+                return ResourceManager.GetString("PNG_Processes", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Registry {
+            get {
+                return ResourceManager.GetString("PNG_Registry", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_RemoteTOD {
+            get {
+                return ResourceManager.GetString("PNG_RemoteTOD", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Services {
+            get {
+                return ResourceManager.GetString("PNG_Services", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Sessions {
+            get {
+                return ResourceManager.GetString("PNG_Sessions", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Shares {
+            get {
+                return ResourceManager.GetString("PNG_Shares", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_TrustedDomain {
+            get {
+                return ResourceManager.GetString("PNG_TrustedDomain", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_UserGroups {
+            get {
+                return ResourceManager.GetString("PNG_UserGroups", resourceCulture);
+            }
+        }
+        
+        internal static string PNG_Users {
+            get {
+                return ResourceManager.GetString("PNG_Users", resourceCulture);
+            }
+        }
     }
 }

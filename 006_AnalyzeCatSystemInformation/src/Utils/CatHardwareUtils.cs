@@ -35,7 +35,7 @@ namespace AnalyzeCatSystemInformation.Utils
         #region apptherpview Component Search & Navigation Utils
 
         #region Software Inventory
-        public static string SecToStandard(int secNo, bool useDelay)
+        public static string SecToStandard(int secNo, bool useDelay = false)
         {
             decimal day, hour, minute, second;
             string strTemp = "";
@@ -284,8 +284,8 @@ namespace AnalyzeCatSystemInformation.Utils
                     // Images are appended to the link on every export without being cleared. The
                     // "[Image 0]" and "[Image 1]" placeholders refer to the first two entries in
                     // Images.
-                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataHeaderLogoFilePath()));
-                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataFooterLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(global::Utils.ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
                     printableComponentLink1.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(
                         new string[] { "", "", "[Image 0]" }, pngFont, BrickAlignment.Near),
                         new PageFooterArea(new string[] { "", "[Image 1]", "" }, pngFont, BrickAlignment.Near));

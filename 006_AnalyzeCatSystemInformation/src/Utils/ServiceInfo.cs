@@ -9,6 +9,11 @@ namespace AnalyzeCatSystemInformation.Utils
             get;
             set;
         }
+        public String DisplayName
+        {
+            get;
+            set;
+        }
         public String Description
         {
             get;

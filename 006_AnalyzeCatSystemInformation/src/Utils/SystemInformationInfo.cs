@@ -47,6 +47,14 @@ namespace AnalyzeCatSystemInformation.Utils
             }
         }
 
+        /// <summary>
+        /// The name the detail views show; the lists set it as SystemInformationDisplayName.
+        /// </summary>
+        public String DisplayName
+        {
+            get { return m_SystemInformationDisplayName; }
+        }
+
         private SystemInformationType m_SystemInformationType;
 
         private String m_SystemInformationName;

@@ -17,6 +17,7 @@ namespace AnalyzeCatSystemInformation.Utils
         Domains = 6,
         Sessions = 7,
         OtherTypes = 8,
-        Memory = 9
+        Memory = 9,
+        MobileDevicePolicies = 10
     }
 }

@@ -54,6 +54,11 @@ namespace AnalyzeCatSystemInformation.Utils
             get;
             set;
         }
+        public DateTime? PasswordChangedTimestamp
+        {
+            get;
+            set;
+        }
         public int NoLogons
         {
             get;
