@@ -298,7 +298,7 @@ namespace AnalyzeCatSoftware
         /// <returns></returns>
         public override bool OnContextHelp()
         {
-            global::Utils.HelpLauncher.Launch(this, "Dashboard_Software");
+            ManagedCoreOP.HelpLauncher.Launch(this, "Dashboard_Software");
             return true;
         }
         #endregion

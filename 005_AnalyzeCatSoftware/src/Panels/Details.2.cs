@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CalvaTro;
 using CalvaTro.UI;
-using AnalyzeCatSoftware.LsApiAccess;
-using AnalyzeCatSoftware.DataAccess;
 using AnalyzeCatSoftware.Utils;
 using AnalyzeCatSoftware.Panels.DetailViews;
 using CommonUtils;
@@ -244,6 +242,9 @@ namespace AnalyzeCatSoftware.Panels
         #endregion
 
         #region Events
+        // Handlers of the three events below, raised by the On*Changed methods.
+        private EventHandler ab, ac, ad;
+
         /// <summary>
         /// Fired when the minimum height has changed.
         /// </summary>

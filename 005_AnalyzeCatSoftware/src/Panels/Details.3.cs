@@ -4,7 +4,6 @@ using Microsoft.Win32;
 
 using AnalyzeCatSoftware.Utils;
 using AnalyzeCatSoftware.Panels.DetailViews;
-using AnalyzeCatSoftware.Panels.Tabs;
 
 using CalvaTro.UI;
 
@@ -404,8 +403,8 @@ namespace AnalyzeCatSoftware.Panels
         /// </summary>
         private void OnMinimumHeightChanged()
         {
-            if(MinimumHeightChanged != null)
-                MinimumHeightChanged(this, new EventArgs());
+            if(ab != null)
+                ab(this, new EventArgs());
         }
 
         /// <summary>
@@ -413,8 +412,8 @@ namespace AnalyzeCatSoftware.Panels
         /// </summary>
         private void OnHeightChanged()
         {
-            if(HeightChanged != null)
-                HeightChanged(this, new EventArgs());
+            if(ac != null)
+                ac(this, new EventArgs());
         }
 
         /// <summary>
@@ -422,8 +421,8 @@ namespace AnalyzeCatSoftware.Panels
         /// </summary>
         private void OnCompListVisibleChanged()
         {
-            if(CompListVisibleChanged != null)
-                CompListVisibleChanged(this, new EventArgs());
+            if(ad != null)
+                ad(this, new EventArgs());
         }
         #endregion
 

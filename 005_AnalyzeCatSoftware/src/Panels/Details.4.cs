@@ -14,7 +14,6 @@ using AnalyzeCatSoftware.Utils;
 using DevExpress.XtraPrinting;
 using AnalyzeCatSoftware.Properties;
 
-using CRMIMODULELib = AU.Interop.CRMIMODULELib;
 
 using LsapiDotnet;
 

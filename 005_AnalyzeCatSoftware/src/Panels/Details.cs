@@ -16,13 +16,10 @@ namespace AnalyzeCatSoftware.Panels
     using DevExpress.XtraPrinting.Export.Text;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors;
-    using LANDETRO.ComputerGroupProperties;
+    using computergroupproperties;
     using AnalyzeCatSoftware.Properties;
-    using CalvaTro.CommonFunctions;
-    using CalvaTro.Common;
     using Utils;
     using Properties;
-    using Common;
     using CalvaTro.UI;
 
     /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using GFIAFConstants;
 using NorveRio;
-using MDAccessLib;
 using System.Drawing;
 using AnalyzeCatSoftware.Properties;
 using System.Diagnostics;

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using NorveRio;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
-using LSAMessageWindow;
 using DevExpress.XtraGrid.Columns;
-using AnalyzeCatSoftware.Data;
-using AnalyzeCatSoftware.Panels.DataManagementControls;
 using CommonUtils;
 using Resources = AnalyzeCatSoftware.Properties.Resources;
 using InternalStrings = AnalyzeCatSoftware.Properties.InternalStrings;
 using AnalyzeCatSoftware.Utils;
-using AnalyzeCatSoftware.Data.Sorting;
 
 namespace AnalyzeCatSoftware.Panels.DetailViews
 {

@@ -30,8 +30,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private TableLayoutPanel tableLayoutPanel1;
         private PictureBox pictureBoxDetail;
         private Label lblParentCatName;
-        private AutoLinkLabel lblLinkViewAffected;
-        private AutoLinkLabel lblLinkViewNotAffected;
+        private ManagedCoreUI.AutoLinkLabel lblLinkViewAffected;
+        private ManagedCoreUI.AutoLinkLabel lblLinkViewNotAffected;
         private TableLayoutPanel tableLayoutPanel2;
         private Label lblSoftwareName;
         private TableLayoutPanel tableLayoutPanelNetworkDevices;
@@ -180,8 +180,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             this.lblVersionField = new Label();
             this.lblVersionValue = new Label();
             this.lblPublisherField = new Label();
-            this.lblLinkViewNotAffected = new AutoLinkLabel();
-            this.lblLinkViewAffected = new AutoLinkLabel();
+            this.lblLinkViewNotAffected = new ManagedCoreUI.AutoLinkLabel();
+            this.lblLinkViewAffected = new ManagedCoreUI.AutoLinkLabel();
             this.pictureBoxDetail = new PictureBox();
             this.tableLayoutPanel2 = new TableLayoutPanel();
             this.lblParentCatName = new Label();

@@ -35,8 +35,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             this.lblVersionField = new System.Windows.Forms.Label();
             this.lblVersionValue = new System.Windows.Forms.Label();
             this.lblPublisherField = new System.Windows.Forms.Label();
-            this.lblLinkViewNotAffected = new CommonUtils.AutoLinkLabel();
-            this.lblLinkViewAffected = new CommonUtils.AutoLinkLabel();
+            this.lblLinkViewNotAffected = new ManagedCoreUI.AutoLinkLabel();
+            this.lblLinkViewAffected = new ManagedCoreUI.AutoLinkLabel();
             this.pictureBoxDetail = new System.Windows.Forms.PictureBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.lblParentCatName = new System.Windows.Forms.Label();
@@ -150,8 +150,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.PictureBox pictureBoxDetail;
         private System.Windows.Forms.Label lblParentCatName;
-        private CommonUtils.AutoLinkLabel lblLinkViewAffected;
-        private CommonUtils.AutoLinkLabel lblLinkViewNotAffected;
+        private ManagedCoreUI.AutoLinkLabel lblLinkViewAffected;
+        private ManagedCoreUI.AutoLinkLabel lblLinkViewNotAffected;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.Label lblSoftwareName;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelNetworkDevices;

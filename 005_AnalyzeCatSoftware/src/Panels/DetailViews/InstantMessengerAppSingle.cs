@@ -5,7 +5,6 @@ using AnalyzeCatSoftware.Properties;
 using System.Drawing;
 using AnalyzeCatSoftware.Utils;
 using System.Data;
-using CyviviaDBLibUtils;
 
 namespace AnalyzeCatSoftware.Panels.DetailViews
 {
