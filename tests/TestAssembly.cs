@@ -10,3 +10,27 @@ namespace System.Runtime.CompilerServices
     {
     }
 }
+
+namespace Tests
+{
+    /// <summary>
+    /// Hands the posts of background workers to the thread of the running test, whose message
+    /// loop (Application.DoEvents) runs them. Mono's WinForms context, which each new control
+    /// installs, posts to the first thread that made a control in the process, and the runner
+    /// may move tests to another thread; so it is not installed here.
+    /// </summary>
+    internal sealed class TestThreadContext : System.Threading.SynchronizationContext
+    {
+        readonly System.Windows.Forms.Control target = new System.Windows.Forms.Control();
+
+        TestThreadContext() { target.CreateControl(); }
+
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void KeepWinFormsContextOut() => System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+
+        /// <summary>Installs it on this thread until the test ends (the runner restores its own).</summary>
+        public static void Install() => SetSynchronizationContext(new TestThreadContext());
+
+        public override void Post(System.Threading.SendOrPostCallback callback, object state) => target.BeginInvoke(callback, state);
+    }
+}

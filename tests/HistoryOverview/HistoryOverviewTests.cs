@@ -56,6 +56,7 @@ namespace Tests.HistoryOverview
         /// <summary>The page, loaded: its settings panel filled and the history report asked for.</summary>
         static HistoryOverviewPanel Loaded()
         {
+            TestThreadContext.Install();
             var page = new HistoryOverviewPanel { Framework = new Tests.Operations.RecordingFramework() };
             page.CreateControl();
             // Loaded when the report display is shown.

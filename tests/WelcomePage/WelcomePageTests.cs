@@ -28,6 +28,7 @@ namespace Tests.WelcomePage
         // (so a page past the licence gate would ask MaintenanceUI for it).
         static MainPage Initialized(RecordingFramework framework)
         {
+            TestThreadContext.Install();
             ConfigStore.DataFolder = Path.Combine(Path.GetTempPath(), "welcomepage-tests-" + Path.GetRandomFileName());
             Directory.CreateDirectory(ConfigStore.DataFolder);
             File.WriteAllText(Path.Combine(ConfigStore.DataFolder, "database.xml"), "<engineconfig><item><k>DataBaseType</k><v>2</v></item></engineconfig>");
