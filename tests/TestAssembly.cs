@@ -15,22 +15,37 @@ namespace Tests
 {
     /// <summary>
     /// Hands the posts of background workers to the thread of the running test, whose message
-    /// loop (Application.DoEvents) runs them. Mono's WinForms context, which each new control
-    /// installs, posts to the first thread that made a control in the process, and the runner
-    /// may move tests to another thread; so it is not installed here.
+    /// loop (Application.DoEvents) runs them, as a console's UI thread does. Mono's WinForms
+    /// context, which each new control installs, posts to the first thread that made a control
+    /// in the process, and the runner may move tests to another thread. A test method ends the
+    /// scope itself (using), so that the runner finds its own context again.
     /// </summary>
-    internal sealed class TestThreadContext : System.Threading.SynchronizationContext
+    internal sealed class TestThreadContext : System.Threading.SynchronizationContext, System.IDisposable
     {
-        readonly System.Windows.Forms.Control target = new System.Windows.Forms.Control();
+        readonly System.Threading.SynchronizationContext saved = Current;
+        readonly bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+        readonly System.Windows.Forms.Control target;
 
-        TestThreadContext() { target.CreateControl(); }
+        TestThreadContext()
+        {
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            target = new System.Windows.Forms.Control();
+            target.CreateControl();
+        }
 
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void KeepWinFormsContextOut() => System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-
-        /// <summary>Installs it on this thread until the test ends (the runner restores its own).</summary>
-        public static void Install() => SetSynchronizationContext(new TestThreadContext());
+        public static TestThreadContext Install()
+        {
+            var context = new TestThreadContext();
+            SetSynchronizationContext(context);
+            return context;
+        }
 
         public override void Post(System.Threading.SendOrPostCallback callback, object state) => target.BeginInvoke(callback, state);
+
+        public void Dispose()
+        {
+            SetSynchronizationContext(saved);
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+        }
     }
 }

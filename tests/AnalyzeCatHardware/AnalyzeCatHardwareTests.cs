@@ -25,7 +25,7 @@ namespace Tests.AnalyzeCatHardware
         // The nine category workers have counted (in any order); the last one to finish builds the types panel.
         static Hardware PageWithCounts(params object[] typeAndCount)
         {
-            TestThreadContext.Install();
+            using TestThreadContext context = TestThreadContext.Install();
             var page = new Hardware { Dock = DockStyle.Fill };
             new Form { Controls = { page } }.Show();
             for (int i = 0; i < typeAndCount.Length; i += 2)

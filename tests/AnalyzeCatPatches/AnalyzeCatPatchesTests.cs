@@ -27,7 +27,7 @@ namespace Tests.AnalyzeCatPatches
 
         static Patches PageWithCounts(params object[] typeAndCount)
         {
-            TestThreadContext.Install();
+            using TestThreadContext context = TestThreadContext.Install();
             var page = new Patches { Dock = DockStyle.Fill };
             new Form { Controls = { page } }.Show();
             for (int i = 0; i < typeAndCount.Length; i += 2)

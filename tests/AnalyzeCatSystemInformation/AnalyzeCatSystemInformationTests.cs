@@ -31,7 +31,6 @@ namespace Tests.AnalyzeCatSystemInformation
         [Fact]
         public void Counts_ListCategoriesInFixedOrder_AndTheLoadedEntriesAreListed()
         {
-            TestThreadContext.Install();
             var page = new global::AnalyzeCatSystemInformation.SystemInformation { Dock = DockStyle.Fill };
             new Form { Controls = { page } }.Show();
             Call(page, "AddTypeClassMember", SystemInformationType.Services, 4);

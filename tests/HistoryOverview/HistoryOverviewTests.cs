@@ -56,7 +56,6 @@ namespace Tests.HistoryOverview
         /// <summary>The page, loaded: its settings panel filled and the history report asked for.</summary>
         static HistoryOverviewPanel Loaded()
         {
-            TestThreadContext.Install();
             var page = new HistoryOverviewPanel { Framework = new Tests.Operations.RecordingFramework() };
             page.CreateControl();
             // Loaded when the report display is shown.
@@ -67,6 +66,7 @@ namespace Tests.HistoryOverview
         [Fact]
         public void TheHistoryOfTheSavedPeriodIsShownAndAnUpdatedPeriodIsSavedAndShown()
         {
+            using TestThreadContext context = TestThreadContext.Install();
             HistoryOverviewPanel page = Loaded();
             Label description = Find<Label>(page, "lblDescription");
 
@@ -89,6 +89,7 @@ namespace Tests.HistoryOverview
         [Fact]
         public void SettingsWithNoCategoryCheckedAreRefusedAndNotSaved()
         {
+            using TestThreadContext context = TestThreadContext.Install();
             HistoryOverviewPanel page = Loaded();
             var categories = Find<global::DevExpress.XtraEditors.CheckedListBoxControl>(page, "chklbCategories");
             categories.Items[0].CheckState = CheckState.Unchecked;

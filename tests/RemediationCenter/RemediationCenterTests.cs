@@ -26,7 +26,6 @@ namespace Tests.Remediation
         /// </summary>
         static string Run(Form host, Action action, Func<bool> done)
         {
-            TestThreadContext.Install();
             string shown = "";
             DateTime end = DateTime.Now.AddSeconds(20);
             using (Timer closer = new Timer { Interval = 100 })

@@ -111,7 +111,7 @@ namespace Tests.ReportPlugin
         [Fact]
         public void AReportWhoseRowsCannotBeReadIsShownEmptyAndEndsItsGeneration()
         {
-            TestThreadContext.Install();
+            using TestThreadContext context = TestThreadContext.Install();
             var display = new ReportDisplayControl();
             string completed = null;
             display.Completed += (id, shown, found) => completed = id + ":" + shown + "/" + found;

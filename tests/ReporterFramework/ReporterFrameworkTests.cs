@@ -143,7 +143,7 @@ namespace Tests.ReporterFramework
         [Fact]
         public void ASearchFromTheSearchBarRunsOnTheSharedSearchDisplayAndShowsHowManyResultsItFound()
         {
-            TestThreadContext.Install();
+            using TestThreadContext context = TestThreadContext.Install();
             var page = new RepFramework { Framework = Console(Computer(7, "PC7")) };
             Label results = Find<Label>(page, "lblResults");
             page.OnRequest("idDashboard", page.ID, "ReloadSearchOptions");
