@@ -189,6 +189,8 @@ namespace OperationsUpdates {
         
         private string statusField;
         
+        private UpdatesHistoryLogSessionUpdateUpdateNewsNews[] updateNewsField;
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string StatusDetails {
@@ -263,6 +265,53 @@ namespace OperationsUpdates {
             }
             set {
                 this.statusField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("News", typeof(UpdatesHistoryLogSessionUpdateUpdateNewsNews), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public UpdatesHistoryLogSessionUpdateUpdateNewsNews[] UpdateNews {
+            get {
+                return this.updateNewsField;
+            }
+            set {
+                this.updateNewsField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class UpdatesHistoryLogSessionUpdateUpdateNewsNews {
+        
+        private string descriptionField;
+        
+        private string urlField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Url {
+            get {
+                return this.urlField;
+            }
+            set {
+                this.urlField = value;
             }
         }
     }
