@@ -24,7 +24,11 @@ namespace SearchFilterGroupOP
         High,
         Medium,
         Low,
-        Potential
+        Potential,
+        // The same levels under the names 079's AddRuleDialog uses.
+        vlHigh = High,
+        vlMedium = Medium,
+        vlLow = Low
     }
 
     /// <summary>

@@ -147,7 +147,20 @@ namespace HubBetweenProducts
     UnmanagedMobileDevices = 9,
     Site = 10,
     WanAgentGroup = 11,
-    WanAgent = 12
+    WanAgent = 12,
+
+    // The kinds under the names 079's override-rule dialogs use: the tree's device, group,
+    // entire network and domain, plus kinds the tree does not make.
+    VistaQueryType_Device = Computer,
+    VistaQueryType_Group = Group,
+    Groups = Group,
+    Root_Entire_Network = EntireNetwork,
+    VistaQueryType_Domain = LocalDomain,
+    VistaQueryType_Filter = 13,
+    VistaQueryType_InventoryDevice = 14,
+    VistaQueryType_InventoryGroup = 15,
+    Dynamic = 16,
+    Custom = 17
   }
   #endregion
 

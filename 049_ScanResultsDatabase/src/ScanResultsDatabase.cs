@@ -82,6 +82,15 @@ namespace ScanResultsDatabase
         Attribute = 9,
         MDAutomaticAttribute = 11,
         MDAttribute = 12,
+        /// <summary>
+        /// A relay group: an automatic attribute group whose Data is "RelayToUseAttribute" and whose
+        /// name is the relay's computer ID (079's RulesManager shows the relay's name).
+        /// </summary>
+        FirstOrNextLevelRelay = AutomaticAttribute,
+        /// <summary>
+        /// A group whose Data holds the text that 079's RulesManager shows before the group name.
+        /// </summary>
+        ARMInfo = 13,
     }
 
     /// <summary>
@@ -95,7 +104,36 @@ namespace ScanResultsDatabase
         Ignore_Vulnerability = 3,
         Acknowledge_Vulnerability = 4,
         ChangeSeverity_Vulnerability = 5,
-        Reset_ThreatLog = 6
+        Reset_ThreatLog = 6,
+
+        // The same categories under the names the database holds, as 079's RulesManager reads
+        // them back (only parsed and compared, never written).
+        Patch_Override = Ignore_MissingPatch,
+        Patch_OverrideAcknowledge = Acknowledge_MissingPatch,
+        Ports_Override = Ignore_Backdoor,
+        Potential_Vulnerability_Override = Ignore_Vulnerability,
+        High_Vulnerability_OverrideAcknowledge = Acknowledge_Vulnerability,
+        All_Vulnerability_Override = ChangeSeverity_Vulnerability,
+        Phase2_ThreatExceptions = Reset_ThreatLog,
+
+        // Category names that 079's ScanProfileOverrideComputerSetting writes (by ToString), so
+        // each keeps a value of its own.
+        IgnorePatch = 7,
+        AcknowledgePatch = 8,
+        IgnorePort = 9,
+        IgnoreVuln = 10,
+        AcknowledgeVuln = 11,
+        ChangeSeverity = 12,
+        AcknowledgeThreats = 13,
+
+        // Category names that 079's AddRuleDialog writes and looks rules up by (by ToString).
+        ScanProfileOverrideComputerSetting_CategoryName_IgnorePatches = 14,
+        ScanProfileOverrideComputerSetting_CategoryName_AcknowledgePatches = 15,
+        ScanProfileOverrideComputerSetting_CategoryName_ChangePatchesSeverity = 16,
+        ScanProfileOverrideComputerSetting_CategoryName_IgnoreVulnerabilities = 17,
+        ScanProfileOverrideComputerSetting_CategoryName_AcknowledgeVulnerabilities = 18,
+        ScanProfileOverrideComputerSetting_CategoryName_ChangeVulnerabilitiesSeverity = 19,
+        ScanProfileOverrideComputerSetting_CategoryName_AcknowledgeThreats = 20
     }
 
     /// <summary>

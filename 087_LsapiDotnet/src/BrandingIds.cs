@@ -32,6 +32,11 @@ namespace LsapiDotnet
         public const int BrandingProductName = BrandingLsapi.PRODUCTNAME_LONG;
     }
 
+    public static class LSAPI_BrandRes
+    {
+        public const int BrandRes_CorporateName = BrandingLsapi.COMPANYNAME_LONG;
+    }
+
     public partial class BrandingLsapi
     {
         public enum BrandingOptions

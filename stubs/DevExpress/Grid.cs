@@ -78,6 +78,7 @@ namespace DevExpress.XtraGrid
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); mainView?.RaiseDoubleClick(); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); mainView?.RaiseClick(); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); mainView?.OnKey(e); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); mainView?.RaiseKeyUp(e); }
         protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); (mainView as GridView)?.Scroll(e.Delta > 0 ? -3 : 3); }
     }
 

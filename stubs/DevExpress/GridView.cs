@@ -133,6 +133,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollStyleFlags ScrollStyle { get; set; }
         public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
         public string PreviewFieldName { get; set; }
+        /// <summary>The editor of the preview row (the PreviewFieldName text under each row).</summary>
+        public RepositoryItem PreviewRowEdit { get; set; }
+        /// <summary>The stand-in edits no cell in place (see PostEditor), so there is no preview editor to open.</summary>
+        public void ActivatePreviewEditor() { }
         public string ChildGridLevelName { get; set; }
         int TopRowIndex { get => topIndex; set { topIndex = Math.Max(0, Math.Min(value, ShownHandles().Count - 1)); Invalidate(); } }
         internal override bool MultiSelectOn => OptionsSelection.MultiSelect;

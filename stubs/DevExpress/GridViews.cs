@@ -45,7 +45,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual BaseViewInfo GetViewInfo() => new BaseViewInfo();
 
         public event EventHandler Click, DoubleClick;
-        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyDown, KeyUp;
         public event MouseEventHandler MouseDown, MouseUp, MouseMove;
         internal void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
         internal void RaiseDoubleClick() => DoubleClick?.Invoke(this, EventArgs.Empty);
@@ -53,6 +53,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
         internal virtual void OnMouse(MouseEventArgs e) => MouseDown?.Invoke(this, e);
         internal virtual void OnKey(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
         /// <summary>The shown columns' captions and the rows' display texts, as exported or printed.</summary>
         internal virtual List<string[]> GetTable() => new List<string[]>();
     }

@@ -28,7 +28,7 @@ namespace Tests.WelcomePage
         // (so a page past the licence gate would ask MaintenanceUI for it).
         static MainPage Initialized(RecordingFramework framework)
         {
-            TestThreadContext.Install();
+            using TestThreadContext context = TestThreadContext.Install();
             ConfigStore.DataFolder = Path.Combine(Path.GetTempPath(), "welcomepage-tests-" + Path.GetRandomFileName());
             Directory.CreateDirectory(ConfigStore.DataFolder);
             File.WriteAllText(Path.Combine(ConfigStore.DataFolder, "database.xml"), "<engineconfig><item><k>DataBaseType</k><v>2</v></item></engineconfig>");
@@ -77,12 +77,12 @@ namespace Tests.WelcomePage
             File.WriteAllText(history,
                 "<UpdatesHistoryLog>" +
                 "<Session performed=\"" + tomorrow + "\" status=\"1\">" +
-                "<Update name=\"vuln\" status=\"1\"><UpdateNews><Description>New checks</Description><Url>http://127.0.0.1/a</Url></UpdateNews>" +
-                "<UpdateNews><Description>New checks</Description><Url>http://127.0.0.1/a</Url></UpdateNews>" +
-                "<UpdateNews><Description> </Description><Url /></UpdateNews></Update>" +
-                "<Update name=\"patch\" status=\"2\"><UpdateNews><Description>Failed download</Description><Url /></UpdateNews></Update>" +
+                "<Update name=\"vuln\" status=\"1\"><UpdateNews><News><Description>New checks</Description><Url>http://127.0.0.1/a</Url></News>" +
+                "<News><Description>New checks</Description><Url>http://127.0.0.1/a</Url></News>" +
+                "<News><Description> </Description><Url /></News></UpdateNews></Update>" +
+                "<Update name=\"patch\" status=\"2\"><UpdateNews><News><Description>Failed download</Description><Url /></News></UpdateNews></Update>" +
                 "</Session>" +
-                "<Session performed=\"01/01/2000 10:00\" status=\"1\"><Update name=\"old\" status=\"1\"><UpdateNews><Description>Old news</Description><Url /></UpdateNews></Update></Session>" +
+                "<Session performed=\"01/01/2000 10:00\" status=\"1\"><Update name=\"old\" status=\"1\"><UpdateNews><News><Description>Old news</Description><Url /></News></UpdateNews></Update></Session>" +
                 "</UpdatesHistoryLog>");
             try
             {

@@ -47,9 +47,9 @@ namespace AnalyzeCatSoftware.Panels
                                       CompName = item[ "compName" ].DBNullCheck<string>( ),
                                       CompPath = item[ "row_path" ].DBNullCheck<string>( ),
                                       ScanTime = item[ "scanTime" ].DBNullCheck<DateTime>( ),
-                                      IsCertCompliant = Properties.Resources.IDS_UNKNOWN,
-                                      UpToDate = Properties.Resources.IDS_UNKNOWN,
-                                      ExpirationDate = item[ "ExpirationDate" ].DBNullCheck<double>( )
+                                      IsCertCompliantText = Properties.Resources.IDS_Unknown,
+                                      UpToDate = Properties.Resources.IDS_Unknown,
+                                      ExpirationDate = DateTime.FromOADate( item[ "ExpirationDate" ].DBNullCheck<double>( ) )
                                   } ).ToList( );
                 }
                 dgvCompList.DataSource = null;
@@ -86,7 +86,7 @@ namespace AnalyzeCatSoftware.Panels
                                       CompName = item[ "compName" ].DBNullCheck<string>( ),
                                       CompPath = item[ "row_path" ].DBNullCheck<string>( ),
                                       ScanTime = item[ "scanTime" ].DBNullCheck<DateTime>( ),
-                                      IsRunning =  item[ "isRunning" ].DBNullCheck<int>( ).ToString( ),
+                                      IsRunningText =  item[ "isRunning" ].DBNullCheck<int>( ).ToString( ),
                                   } ).ToList( );
                 }
                 dgvCompList.DataSource = null;
@@ -149,8 +149,8 @@ namespace AnalyzeCatSoftware.Panels
                                       CompName = item[ "compName" ].DBNullCheck<string>( ),
                                       CompPath = item[ "row_path" ].DBNullCheck<string>( ),
                                       ScanTime = item[ "scanTime" ].DBNullCheck<DateTime>( ),
-                                      IsRunning = GetYesNoFieldValue( item[ "isRunning" ].DBNullCheck<int>( ) ),
-                                      IsConnected = GetYesNoFieldValue( item[ "isConnected" ].DBNullCheck<int>( ) ),
+                                      IsRunningText = GetYesNoFieldValue( item[ "isRunning" ].DBNullCheck<int>( ) ),
+                                      IsConnectedText = GetYesNoFieldValue( item[ "isConnected" ].DBNullCheck<int>( ) ),
                                   } ).ToList( );
                 }
 

@@ -338,16 +338,16 @@ namespace AnalyzeCatSoftware.Panels
 					int selected = this.gridViewItemList.FocusedRowHandle;
 					// The index is read from the hidden index column rather than taken from the
 					// row handle, because sorting or filtering the grid reorders row handles while
-					// each CompEntry keeps the position it had in compCache.
+					// each CompEntry keeps its number; the category lists number from 1.
 					int index = Convert.ToInt32(this.gridViewItemList.GetRowCellDisplayText(selected, colComputerIndex.FieldName));
-					int computerID = compCache[index].ComputerID;
+					int computerID = compCache.Find(c => c.ItemIndex == index).ComputerID;
 					// The list is hidden before the tree selection changes, and that raises
 					// compListPanel_VisibleChanged.
 					this.compListPanel.Visible = false;
 					LANDETROLog.LogInfo("Selecting one node with ID {0}", computerID);
 					List<NodeToSelect> nodes = new List<NodeToSelect>
                     {
-                        new NodeToSelect(EntityType.etComputer, computerID)
+                        new NodeToSelect(EntityType.Computer, computerID)
                     };
 					this.TopParent.Framework.ComputersTree.ApplySelection(new SelectNodesEventArgs(nodes));
 				}
@@ -364,7 +364,7 @@ namespace AnalyzeCatSoftware.Panels
 			{
 				int selected = this.gridViewItemList.FocusedRowHandle;
 				int index = Convert.ToInt32(this.gridViewItemList.GetRowCellDisplayText(selected, colComputerIndex.FieldName));
-				int computerID = compCache[index].ComputerID;
+				int computerID = compCache.Find(c => c.ItemIndex == index).ComputerID;
 				// Only a positive ID is passed on, because the dialog takes the ID as an unsigned
 				// value.
 				if (computerID > 0)

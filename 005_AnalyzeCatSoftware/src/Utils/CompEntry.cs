@@ -8,17 +8,39 @@ namespace AnalyzeCatSoftware.Utils
     /// </summary>
     internal class CompEntry
     {
+        public CompEntry()
+        {
+        }
+
+        public CompEntry(int itemIndex)
+        {
+            ItemIndex = itemIndex;
+        }
+
         public String Name { get; set; }
+        public String ComputerName { get { return Name; } set { Name = value; } }
+        public String CompName { get { return Name; } set { Name = value; } }
+        public String DomainName { get; set; }
+        public String SiteName { get; set; }
+        public String CompPath { get; set; }
+        public int ServerID { get; set; }
+        public int ProductID { get; set; }
+        public String Publisher { get; set; }
         public String IPAddress { get; set; }
         public String OS { get; set; }
         public DateTime LastScanned { get; set; }
+        public DateTime ScanTime { get { return LastScanned; } set { LastScanned = value; } }
 
+        private String displayName;
         public String DisplayName
         {
             get
             {
+                if (displayName != null)
+                    return displayName;
                 return !String.IsNullOrEmpty(Name) ? String.Format("{0} ({1})", Name, IPAddress) : IPAddress;
             }
+            set { displayName = value; }
         }
 
         #region Antivirus Application Status
@@ -27,13 +49,14 @@ namespace AnalyzeCatSoftware.Utils
         public Boolean SecurityIssues { get; set; }
         public String EngineVersion { get; set; }
         public String DatabaseVersion { get; set; }
-        public DateTime DatabaseTime { get; set; }
-        public String SignaturesCount { get; set; }
+        public String DatabaseTime { get; set; }
+        public int SignaturesCount { get; set; }
         /// <summary>
         /// LastScan is part of the antivirus status. LastScanned and LastScanTime are separate
         /// fields.
         /// </summary>
-        public DateTime LastScan { get; set; }
+        public String LastScan { get; set; }
+        public String ThreadLog { get; set; }
         public DateTime ExpirationDate { get; set; }
         public SoftwareType ApplicationType { get; set; }
         public int IsUpdateLatest { get; set; }
@@ -50,6 +73,8 @@ namespace AnalyzeCatSoftware.Utils
         #region VPN Application Status
         public int VpnType { get; set; }
         public String VpnTypeText { get; set; }
+        public int VPNType { get { return VpnType; } set { VpnType = value; } }
+        public String VPNTypeText { get { return VpnTypeText; } set { VpnTypeText = value; } }
         #endregion
 
         #region Proxy settings
@@ -93,6 +118,8 @@ namespace AnalyzeCatSoftware.Utils
 
         public int IsSystemInCompliance { get; set; }
         public String IsSystemInComplianceText { get; set; }
+        public int IsSystemCompliant { get { return IsSystemInCompliance; } set { IsSystemInCompliance = value; } }
+        public String HLAgentStatus { get; set; }
         #endregion
 
         #region Automated update client
@@ -108,7 +135,9 @@ namespace AnalyzeCatSoftware.Utils
         /// members of SoftwareInfo.
         /// </summary>
         public int ItemIndex { get; set; }
+        public int Index { get { return ItemIndex; } set { ItemIndex = value; } }
         public int ImageIndex { get; set; }
         public int ComputerID { get; set; }
+        public int CompID { get { return ComputerID; } set { ComputerID = value; } }
     }
 }

@@ -153,9 +153,17 @@ namespace AnalyzeCatSoftware.Utils
         /// <summary>
         /// Each single quote is doubled, so "O'Neil" becomes "O''Neil". A null value throws.
         /// </summary>
-        public static string Deque(string value)
+        public static string Deque(this string value)
         {
             return value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A database value as T; DBNull gives T's default.
+        /// </summary>
+        public static T DBNullCheck<T>(this object value)
+        {
+            return value == DBNull.Value ? default(T) : (T)value;
         }
 
         #region export to PDF,XLS
@@ -208,8 +216,8 @@ namespace AnalyzeCatSoftware.Utils
                     // The header logo is added first and the footer logo second because "[Image
                     // 0]" and "[Image 1]" below refer to the link's Images by position. Swapping
                     // these two lines swaps the logos.
-                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataHeaderLogoFilePath()));
-                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataFooterLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsHeaderLogoFilePath()));
+                    printableComponentLink1.Images.Add(Image.FromFile(ProductDirectories.GetDataGraphicsFooterLogoFilePath()));
                     // The three strings fill the left, centre and right slots. The header logo
                     // goes on the right and the footer logo in the centre.
                     printableComponentLink1.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { "", "", @"[Image 0]" }, font, BrickAlignment.Center), new PageFooterArea(new string[] { @"", @"[Image 1]", "" }, font, BrickAlignment.Center));

@@ -205,6 +205,16 @@ namespace FrameworkLib.Data {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to SELECT [ScanProfileOverride].[ScanProfileOverrideID], ... : the override
+        ///   rules with their setting, computer, group and group detail.
+        /// </summary>
+        internal static string RulesManager_GetExceptions {
+            get {
+                return ResourceManager.GetString("RulesManager_GetExceptions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to /*7*/
         ///    Insert ignore into gfi_lnguardasp_currentselectioncomputerids(UserName , ComputerID) value(?user_name, ?id).
         /// </summary>

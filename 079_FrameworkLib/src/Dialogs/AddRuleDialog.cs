@@ -339,7 +339,7 @@ namespace FrameworkLib.Dialogs
             }
 
             var targetEntity = _targets[0];
-            switch (targetEntity.Type)
+            switch ((HubBetweenProducts.EntityType)targetEntity.Type)
             {
                 case HubBetweenProducts.EntityType.VistaQueryType_Device://device
                 case HubBetweenProducts.EntityType.VistaQueryType_InventoryDevice://inventorydevice
@@ -844,7 +844,7 @@ namespace FrameworkLib.Dialogs
                 if (_addComData.IsEntireNetworkScopeSelected)
                 {
                     _targets.Clear();
-                    var targetEntity = new TargetEntity { Type = HubBetweenProducts.EntityType.VistaQueryType_Domain };
+                    var targetEntity = new TargetEntity { Type = (Utils.Enums.EntityType)HubBetweenProducts.EntityType.VistaQueryType_Domain };
                     _targets.Add(targetEntity);
                 }
 
@@ -878,7 +878,7 @@ namespace FrameworkLib.Dialogs
         /// </summary>
         internal void ProcessTargetEntity(ComputerSettingsConfig computerSettingsConfig, TargetEntity targetEntity)
         {
-            switch (targetEntity.Type)
+            switch ((HubBetweenProducts.EntityType)targetEntity.Type)
             {
                 case HubBetweenProducts.EntityType.VistaQueryType_Device://device
                 case HubBetweenProducts.EntityType.VistaQueryType_InventoryDevice://inventorydevice

@@ -79,7 +79,7 @@ namespace FrameworkLib.Dialogs
             {
                 foreach (var targetEntity in targetEntities)
                 {
-                    var entityType = targetEntity.Type;
+                    var entityType = (EntityType)targetEntity.Type;
                     if (entityType == EntityType.EntireNetwork || entityType == EntityType.Custom)
                     {
                         isEntireNetworkPresentInTargetEntities = true;
@@ -119,7 +119,7 @@ namespace FrameworkLib.Dialogs
             {
                 foreach (var targetEntity in targetEntities)
                 {
-                    switch (targetEntity.Type)
+                    switch ((EntityType)targetEntity.Type)
                     {
                         case EntityType.EntireNetwork:
                         case EntityType.Groups:

@@ -59,10 +59,20 @@ namespace FrameworkLib.Dialogs
         UnknownError
     }
 
-    internal enum TargetType
+    internal enum ScanProfileOverrideTarget
     {
         EntireNetwork,
         Group,
         Computer
+    }
+
+    /// <summary>
+    /// Target icons in RulesManager's grid image collection, after the level icons (8 to 16).
+    /// </summary>
+    internal enum Images
+    {
+        ScanAction_Icon = 17,
+        CommsConfiguration_50 = 18,
+        Group_Icon = 19
     }
 }

@@ -73,7 +73,14 @@ namespace CrmiModuleLib
             Set(value, entity, category, item);
             Set(DateTime.Now, entity, "edited", category, item);
         }
-        public void DeleteItem(string category, string item) => Remove(entity, category, item);
+        /// <summary>An item that holds a scan profile override takes the override with it.</summary>
+        public void DeleteItem(string category, string item)
+        {
+            string id = Get(entity, category, item);
+            if (id != "" && Get(entity, "Override", id, "Category") == category && Get(entity, "Override", id, "Item") == item)
+                Remove(entity, "Override", id);
+            Remove(entity, category, item);
+        }
         public void GetItemDetails(string category, string item, ref string value, ref bool inherited, ref DateTime lastEdit)
         {
             value = Get(entity, category, item);
@@ -112,13 +119,33 @@ namespace CrmiModuleLib
             Set(day, entity, record, "OrdinalDay");
             Set(months, entity, record, "OrdinalMonths");
         }
-        public void OpenScanProfileOverride(uint id, string category, string item) => record = "Override/" + id + "/" + category + "/" + item;
-        public string ScanProfileOverride_DisplayName { get => Get(entity, record, "DisplayName"); set => Set(value, entity, record, "DisplayName"); }
-        public string ScanProfileOverride_Reason { get => Get(entity, record, "Reason"); set => Set(value, entity, record, "Reason"); }
-        public int ScanProfileOverride_OriginalAlertLevel { get => GetInt(entity, record, "OriginalAlertLevel"); set => Set(value, entity, record, "OriginalAlertLevel"); }
-        public int ScanProfileOverride_NewAlertLevel { get => GetInt(entity, record, "NewAlertLevel"); set => Set(value, entity, record, "NewAlertLevel"); }
-        public DateTime ScanProfileOverride_StartTimestamp { get => GetDate(entity, record, "Start"); set => Set(value, entity, record, "Start"); }
-        public DateTime ScanProfileOverride_EndTimestamp { get => GetDate(entity, record, "End"); set => Set(value, entity, record, "End"); }
+        /// <summary>
+        /// Opens override id; id 0 makes a new override and sets the item (category, item) to its
+        /// number, which GetItem then returns (an item kept by ShouldOverwriteWhenSettingItem keeps
+        /// its override).
+        /// </summary>
+        public void OpenScanProfileOverride(uint id, string category, string item)
+        {
+            if (id == 0)
+            {
+                string created = NewId(entity, "Override").ToString();
+                SetItem(category, item, created);
+                if (Get(entity, category, item) == created)
+                {
+                    Set(category, entity, "Override", created, "Category");
+                    Set(item, entity, "Override", created, "Item");
+                }
+                uint.TryParse(Get(entity, category, item), out id);
+            }
+            overrideId = id.ToString();
+        }
+        string overrideId = "0";
+        public string ScanProfileOverride_DisplayName { get => Get(entity, "Override", overrideId, "DisplayName"); set => Set(value, entity, "Override", overrideId, "DisplayName"); }
+        public string ScanProfileOverride_Reason { get => Get(entity, "Override", overrideId, "Reason"); set => Set(value, entity, "Override", overrideId, "Reason"); }
+        public int ScanProfileOverride_OriginalAlertLevel { get => GetInt(entity, "Override", overrideId, "OriginalAlertLevel"); set => Set(value, entity, "Override", overrideId, "OriginalAlertLevel"); }
+        public int ScanProfileOverride_NewAlertLevel { get => GetInt(entity, "Override", overrideId, "NewAlertLevel"); set => Set(value, entity, "Override", overrideId, "NewAlertLevel"); }
+        public DateTime ScanProfileOverride_StartTimestamp { get => GetDate(entity, "Override", overrideId, "Start"); set => Set(value, entity, "Override", overrideId, "Start"); }
+        public DateTime ScanProfileOverride_EndTimestamp { get => GetDate(entity, "Override", overrideId, "End"); set => Set(value, entity, "Override", overrideId, "End"); }
     }
 
     /// <summary>Named attributes of the computer or group that was opened.</summary>
