@@ -31,6 +31,7 @@ namespace Tests.AnalyzeCatSystemInformation
         [Fact]
         public void Counts_ListCategoriesInFixedOrder_AndTheLoadedEntriesAreListed()
         {
+            using TestThreadContext context = TestThreadContext.Install();
             var page = new global::AnalyzeCatSystemInformation.SystemInformation { Dock = DockStyle.Fill };
             new Form { Controls = { page } }.Show();
             Call(page, "AddTypeClassMember", SystemInformationType.Services, 4);

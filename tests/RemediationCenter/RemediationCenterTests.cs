@@ -26,6 +26,7 @@ namespace Tests.Remediation
         /// </summary>
         static string Run(Form host, Action action, Func<bool> done)
         {
+            using TestThreadContext context = TestThreadContext.Install();
             string shown = "";
             DateTime end = DateTime.Now.AddSeconds(20);
             using (Timer closer = new Timer { Interval = 100 })
