@@ -64,14 +64,14 @@ namespace Tests.Remediation
         {
             Form host;
             var page = Host(new RecordingFramework(), out host);
-            page.OnRequest("idAnalyzeCat_Vulns", "idRemediate", "@PrepareRemediation", Rc.DeploymentContents.dcServicePacks, "SP2", "Service Pack 2");
+            // No database answers here: the list comes back empty and the page says why.
+            Run(host, () => page.OnRequest("idAnalyzeCat_Vulns", "idRemediate", "@PrepareRemediation", Rc.DeploymentContents.dcServicePacks, "SP2", "Service Pack 2"),
+                () => page.ActivePage is DeployMicrosoftPatches shown && Field<Label>(shown, "lblNoItemsTitle").Text == RemediationStrings.IDS_NoItemsMissingSecurityServicePaks);
 
             var deploy = Assert.IsType<DeployMicrosoftPatches>(page.ActivePage);
             Assert.Equal(RemediationStrings.IDS_DeployServicePacksOption, Field<Label>(deploy, "lblSBPOption1").Text);
             Assert.False(Field<DevExpress.XtraGrid.Columns.GridColumn>(deploy, "colBulletin").Visible);
-            // No database answers here: the list comes back empty and the page says why.
             Label title = Field<Label>(deploy, "lblNoItemsTitle");
-            Run(host, () => { }, () => title.Text == RemediationStrings.IDS_NoItemsMissingSecurityServicePaks);
             Assert.Equal(RemediationStrings.IDS_NoItemsMissingSecurityServicePaks, title.Text);
             Assert.True(Field<Panel>(deploy, "pnlNoItems").Visible);
             // The same contents asked for again reuse the page.

@@ -240,6 +240,7 @@ namespace Tests.RemediationDeployment
             config.SaveConfig();
             var tree = new PatchApproval_Automatic();
             // a patch of a Linux distribution (it has a bulletin id) adds its vendor and product
+            using (TestThreadContext.Install())
             tree.LoadData(new List<TPatchItem> { new TPatchItem("USN-1", "openssl", Commons.OSVRT_IMPORTANT, "", "", "", PatchState.Undefined, "", "", "5", "Ubuntu 20.04", "Canonical", "", "", false) });
 
             Assert.Equal(new[] { "Canonical|0", "CanonicalUbuntu 20.04|Canonical", "Acme|0", "AcmeTool|Acme" },
