@@ -28,7 +28,11 @@ namespace SearchFilterGroupOP
         // The same levels under the names 079's AddRuleDialog uses.
         vlHigh = High,
         vlMedium = Medium,
-        vlLow = Low
+        vlLow = Low,
+        // The same levels under the names 010's AnalyzeCatUtils uses.
+        VULN_LEVEL_HIGHRISK = High,
+        VULN_LEVEL_MEDIUMRISK = Medium,
+        VULN_LEVEL_LOWRISK = Low
     }
 
     /// <summary>

@@ -220,6 +220,9 @@ namespace RemediationCenter
             dcCustomDeployApp = 7,
             dcDeployMalware = 8,
             dcRemoteDesktop = 9,
+            // The same contents under the names 007's PatchView uses.
+            Patch = dcPatches,
+            ServicePack = dcServicePacks,
         };
 
         public class PatchInfo : ICloneable

@@ -12,7 +12,9 @@ using CommonUtils;
 using NorveRio;
 using CalvaTro;
 using global::Utils;
-using RemediationCenter.Utils;
+using DeploymentContents = RemediationCenter.Utils.DeploymentContents;
+using AutoLinkLabel = ManagedCoreUI.AutoLinkLabel;
+using Mod_Action_Remediate = ManagedCoreOP.Utils.Mod_Action_Remediate;
 
 namespace AnalyzeCatVulns.Panels.DetailViews
 {

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Data;
 using CRMIMODULELib;
 using Microsoft.Win32;
+using AutoLinkLabel = ManagedCoreUI.AutoLinkLabel;
 
 namespace AnalyzeCatVulns.Panels.DetailViews
 {
@@ -297,8 +298,8 @@ namespace AnalyzeCatVulns.Panels.DetailViews
          this.lblProcessNameField = new System.Windows.Forms.Label();
          this.lblPortNumberValue = new System.Windows.Forms.Label();
          this.lblPortNumberField = new System.Windows.Forms.Label();
-         this.lblLinkViewNotAffected = new CommonUtils.AutoLinkLabel();
-         this.lblLinkViewAffected = new CommonUtils.AutoLinkLabel();
+         this.lblLinkViewNotAffected = new AutoLinkLabel();
+         this.lblLinkViewAffected = new AutoLinkLabel();
          this.pictureBoxDetail = new System.Windows.Forms.PictureBox();
          this.lblPortTypeField = new System.Windows.Forms.Label();
          this.lblPortTypeValue = new System.Windows.Forms.Label();
