@@ -21,6 +21,8 @@ namespace Tests.HistoryOverview
         static readonly string DataDir = Path.GetDirectoryName(typeof(global::Branding.BrandingFactory).Assembly.Location) + Path.DirectorySeparatorChar;
         static readonly string Catalogue = DataDir + global::ReporterOP.Consts.ReportsDataXML;
         readonly object savedPath;
+        // The catalogue shipped in the data folder is put back afterwards.
+        readonly byte[] shipped = File.Exists(Catalogue) ? File.ReadAllBytes(Catalogue) : null;
 
         public HistoryOverviewTests()
         {
@@ -42,7 +44,7 @@ namespace Tests.HistoryOverview
 
         public void Dispose()
         {
-            File.Delete(Catalogue);
+            if (shipped != null) File.WriteAllBytes(Catalogue, shipped); else File.Delete(Catalogue);
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Security")) { if (savedPath == null) key.DeleteValue("Path", false); else key.SetValue("Path", savedPath); }
         }
 

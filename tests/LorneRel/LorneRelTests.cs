@@ -102,6 +102,21 @@ namespace Tests.LorneRel
         }
     }
 
+    [Collection("IocContainer")]
+    public class LorneRelShippedCatalogueTests
+    {
+        [Fact]
+        public void TheWorkerFindsAShippedReportInTheDataFolderAndReadsItsQuery()
+        {
+            IocContainer.Register<IGenericDbConnection, TwoComputersDb>();
+
+            new ReporterService(new ReporterServiceConfigData("R01_NetworkSecurityOverview", "", 7, "", "")).GenerateReport(out bool full);
+
+            Assert.StartsWith("SELECT  [Computer].[ComputerID], [Computer].[Name], [ComputerLatestData].[MissingPatchesSensor]",
+                ((TwoComputersDb)IocContainer.Resolve<IGenericDbConnection>()).Queries.Single());
+        }
+    }
+
     [Collection("EngineData")]
     public class LorneRelScheduledTests
     {

@@ -40,6 +40,8 @@ namespace Tests.ReporterFramework
         readonly string savedEngineData = CRMIMODULELib.ConfigStore.DataFolder;
         readonly object savedPath;
         readonly List<string> requests = new List<string>();
+        // The catalogue shipped in the data folder is put back afterwards.
+        readonly Dictionary<string, byte[]> shipped = Catalogue.Where(f => File.Exists(DataDir + f)).ToDictionary(f => f, f => File.ReadAllBytes(DataDir + f));
 
         public ReporterFrameworkTests()
         {
@@ -70,7 +72,8 @@ namespace Tests.ReporterFramework
 
         public void Dispose()
         {
-            foreach (string file in Catalogue) File.Delete(DataDir + file);
+            foreach (string file in Catalogue)
+                if (shipped.ContainsKey(file)) File.WriteAllBytes(DataDir + file, shipped[file]); else File.Delete(DataDir + file);
             File.Delete(DataDir + "Graphics/rep.ico");
             if (!Directory.EnumerateFileSystemEntries(DataDir + "Graphics").Any()) Directory.Delete(DataDir + "Graphics");
             unlink(DataDir + "Graphics\\rep.png");
@@ -138,6 +141,21 @@ namespace Tests.ReporterFramework
             Assert.Equal("SELECT TOP 10 [Name] FROM [CurrentSelection] WHERE (([Severity]=3))", request.ReportQuery);
             TabPage tab = ((TabControl)Find<XtraTabControl>(page, "xtcTabs")).TabPages.Cast<TabPage>().Single(t => t.Text == "FullReport");
             Assert.IsType<global::ReportPlugin.ReportDisplayControl>(tab.Controls.Cast<Control>().Single());
+        }
+
+        [Fact]
+        public void TheShippedReportsAreListedAndTheNetworkOverviewIsPreparedForTheSelection()
+        {
+            foreach (var file in shipped) File.WriteAllBytes(DataDir + file.Key, file.Value);
+            var page = new RepFramework { Framework = Console(Computer(7, "PC7"), Computer(8, "PC8")) };
+
+            page.OnRequest("idDashboard", page.ID, "SelectReport", "1", "1");
+
+            // With more than one computer selected the network overview stands for the computer one.
+            Assert.Equal(new[] { "Baseline Comparison", "Mobile Device Audit", "Network Security Overview", "Sites Overview", "Vulnerability Status" },
+                Find<TreeView>(page, "tvStandardRep").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(n => n));
+            Assert.Contains("FROM ([Computer] INNER JOIN [CurrentSelection] ON [CurrentSelection].[ComputerID] = [Computer].[ComputerID] )",
+                Report(page, "R01_NetworkSecurityOverview").CommunicationObject.ReportQuery);
         }
 
         [Fact]
