@@ -31,13 +31,43 @@ namespace Tests.WuaChecker
         }
 
         [Fact]
-        public void MainWritesTheSearchLogAndAnEmptyPathIsReported()
+        public void MainWritesTheUpdatesTheAgentKnowsInstalledOrNot()
         {
+            string saved = UpdateSessionClass.DataFolder;
+            UpdateSessionClass.DataFolder = Path.Combine(Path.GetTempPath(), "wua-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(UpdateSessionClass.DataFolder);
+                File.WriteAllText(Path.Combine(UpdateSessionClass.DataFolder, "updates.xml"), "<updates><update UpdateID='u1' RevisionNumber='201' IsInstalled='1' Type='Software' />"
+                    + "<update UpdateID='u2' RevisionNumber='105' IsInstalled='0' Type='Driver'><update UpdateID='b2' RevisionNumber='1' /><superseded>old2</superseded></update></updates>");
+                Call("Main", (object)new[] { "--OutFilePath=" + file });
+
+                XElement root = XElement.Load(file);
+                Assert.Contains("Search result code: orcSucceeded", root.Element("WuaLogEntries").Elements("LogEntry").Select(e => e.Value));
+                Assert.Equal(new[] { "<Update IsInstalled=\"1\" UpdateID=\"u1\" RevisionNumber=\"201\" />",
+                    "<Update IsInstalled=\"0\" UpdateID=\"u2\" RevisionNumber=\"105\"><BundledUpdates><BundledUpdate UpdateID=\"b2\" RevisionNumber=\"1\" /></BundledUpdates>"
+                    + "<SupersededUpdates><SupersededUpdate UpdateID=\"old2\" /></SupersededUpdates></Update>" },
+                    root.Element("lansswuaclientresponse").Element("Updates").Elements("Update").Select(e => e.ToString(SaveOptions.DisableFormatting)));
+            }
+            finally
+            {
+                Directory.Delete(UpdateSessionClass.DataFolder, true);
+                UpdateSessionClass.DataFolder = saved;
+            }
+        }
+
+        [Fact]
+        public void AnEmptyUpdateStoreIsAFinishedSearchWithNoneAndAnEmptyPathIsReported()
+        {
+            string saved = UpdateSessionClass.DataFolder;
+            UpdateSessionClass.DataFolder = Path.Combine(Path.GetTempPath(), "wua-" + Guid.NewGuid().ToString("N"));
             File.Delete(file);
             Call("Main", (object)new[] { "--OutFilePath=" + file });
+            UpdateSessionClass.DataFolder = saved;
             XElement root = XElement.Load(file);
-            Assert.Contains("Search result code: orcNotStarted", root.Element("WuaLogEntries").Elements("LogEntry").Select(e => e.Value));
-            Assert.Null(root.Element("WuaResponseResult"));
+            Assert.Equal(new[] { "Search result code: orcSucceeded", "Updates found: 0" }, root.Element("WuaLogEntries").Elements("LogEntry").Select(e => e.Value).Skip(4));
+            Assert.Equal("true", (string)root.Element("WuaResponseResult").Attribute("value"));
+            Assert.Empty(root.Element("lansswuaclientresponse").Element("Updates").Elements());
 
             File.Delete(file);
             string console = Call("Main", (object)new[] { "--OutFilePath=" });
