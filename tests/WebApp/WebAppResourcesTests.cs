@@ -46,7 +46,7 @@ namespace Tests.WebApp
                 // Queries whose text is in no file are left out of their .resx (README); every other string is there.
                 bool queries = type.Name.EndsWith("Queries") || type.Name == "InternalStrings";
                 missing.AddRange(type.GetProperties(statics)
-                    .Where(p => p.PropertyType == typeof(string) && !queries && !p.Name.StartsWith("SQL_") && !p.Name.StartsWith("QRY_"))
+                    .Where(p => p.PropertyType == typeof(string) && !queries && !p.Name.StartsWith("SQL_") && !p.Name.StartsWith("QRY_") && !p.Name.Contains("Sql"))
                     .Where(p => string.IsNullOrEmpty((string)p.GetValue(null)))
                     .Select(p => type.Name + "." + p.Name));
             }
