@@ -39,7 +39,8 @@ namespace Tests.WebApp
             var parameters = new CompilerParameters { GenerateInMemory = true };
             var webApp = typeof(global::WebApp.MvcApplication).Assembly;
             parameters.ReferencedAssemblies.AddRange(new[] { webApp }.Concat(webApp.GetReferencedAssemblies().Select(System.Reflection.Assembly.Load))
-                .Concat(new[] { typeof(System.Web.WebPages.WebPageBase).Assembly, typeof(Microsoft.CSharp.RuntimeBinder.Binder).Assembly, typeof(System.Web.Script.Serialization.JavaScriptSerializer).Assembly })
+                .Concat(new[] { typeof(System.Web.WebPages.WebPageBase).Assembly, typeof(Microsoft.CSharp.RuntimeBinder.Binder).Assembly, typeof(System.Web.Script.Serialization.JavaScriptSerializer).Assembly,
+                    typeof(global::SearchFilterGroupOP.Filters.DashFiltersValue).Assembly, typeof(global::ReporterOP.ReportData).Assembly })
                 .Select(a => a.Location).Distinct().ToArray());
             var compiled = new CSharpCodeProvider().CompileAssemblyFromDom(parameters, units);
 
