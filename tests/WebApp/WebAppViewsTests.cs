@@ -47,5 +47,18 @@ namespace Tests.WebApp
             var errors = compiled.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).Select(e => (e.FileName ?? "").Replace(SourceRoot, "") + "(" + e.Line + "): " + e.ErrorText).ToList();
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
-    }
+    
+        [Fact]
+        public void TheMainMenuMarksTheAreaAndControllerOfTheRequest()
+        {
+            var html = WebAppSite.Run(() =>
+            {
+                var menu = WebAppSite.Controller(new global::WebApp.Controllers.MenuController(), "Settings/Settings/Index", childUrl: "Menu/MainMenu");
+                return WebAppSite.Render(menu, menu.MainMenu());
+            });
+
+            Assert.Contains("<li class=\"selected\"><a href=\"/Settings\">Settings</a></li>", html);
+            Assert.Contains("<li><a href=\"/Home/Home\">Home</a></li>", html);
+        }
+}
 }

@@ -20,7 +20,7 @@ namespace WebApp.Controllers
         public ActionResult MainMenu()
         {
             var selectedMenu = GetSeletedMenuItems(Request.RequestContext);
-            return PartialView(selectedMenu);
+            return PartialView("MainMenu", selectedMenu);
         }
 
         public PartialViewResult SubMenu()
