@@ -56,7 +56,7 @@ namespace WebApp.Areas.Dashboard.Controllers
                                 Exception = this.resultOfCanConnectToDB.Exception
                             };
                 this.TempData["ErrorModel"] = model;
-                filterContext.Result = this.RedirectToAction("Index", "Error");
+                filterContext.Result = this.RedirectToAction("Index", "Error", new { area = string.Empty });
             }
 
             if (session != null && session.IsNewSession)
@@ -83,13 +83,13 @@ namespace WebApp.Areas.Dashboard.Controllers
                             // Sending script that sets window.location moves the whole browser to
                             // the timeout page, and the 400 status marks the response as not being
                             // the requested data.
-                            filterContext.Result = this.JavaScript("window.location = '" + Url.Action("Index", "Timeout", new { redirectURL = "Home" }) + "'");
+                            filterContext.Result = this.JavaScript("window.location = '" + Url.Action("Index", "Timeout", new { area = "Home", redirectURL = "Home" }) + "'");
                             filterContext.HttpContext.Response.StatusCode = 400;
                         }
                     }
                     else if (actionName.Contains("Partial"))
                     {
-                        filterContext.Result = this.RedirectToAction("Index", "Timeout", new { redirectURL = "Home" });
+                        filterContext.Result = this.RedirectToAction("Index", "Timeout", new { area = "Home", redirectURL = "Home" });
                     }
                 }
                 else
