@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Web;
 using System.Web.Hosting;
@@ -44,7 +43,8 @@ namespace Tests.WebApp
                     Directory.CreateDirectory(Path.Combine(copy, "bin", "Tests"));
                     File.Copy(tests, Path.Combine(copy, "bin", "Tests", Path.GetFileName(tests)), true);
                     site = (WebAppSite)ApplicationHost.CreateApplicationHost(typeof(WebAppSite), "/", copy);
-                    site.Invoke(() => { typeof(global::WebApp.MvcApplication).GetMethod("Application_Start", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new global::WebApp.MvcApplication(), null); return 0; });
+                    // A first request starts the application as IIS does (Global.asax, Application_Start).
+                    site.Invoke(() => { var start = new Request("Home/Timeout", null, new StringWriter()); HttpRuntime.ProcessRequest(start); return start.Done.WaitOne(60000); });
                 }
             }
             return site.Invoke(job);
@@ -62,12 +62,7 @@ namespace Tests.WebApp
         /// </summary>
         public static TController Controller<TController>(TController controller, string url, string body = null, string childUrl = null) where TController : Controller
         {
-            var output = new StringWriter();
-            var http = new HttpContext(new Request(url, body, output));
-            SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = http;
-            http.Items[typeof(StringWriter)] = output;
+            var http = NewRequest(url, body);
             var wrapper = new HttpContextWrapper(http);
             var requestContext = new RequestContext(wrapper, RouteTable.Routes.GetRouteData(wrapper));
             wrapper.Request.RequestContext = requestContext;
@@ -76,6 +71,17 @@ namespace Tests.WebApp
             controller.ControllerContext = new ControllerContext(requestContext, controller);
             controller.Url = new UrlHelper(requestContext);
             return controller;
+        }
+
+        /// <summary>Inside the site: the current request, for <paramref name="url"/>, with a new in-process session.</summary>
+        public static HttpContext NewRequest(string url, string body = null)
+        {
+            var output = new StringWriter();
+            var http = new HttpContext(new Request(url, body, output));
+            SessionStateUtility.AddHttpSessionStateToContext(http, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            http.Items[typeof(StringWriter)] = output;
+            return HttpContext.Current = http;
         }
 
         /// <summary>Inside the site: executes an action's result as MVC does and returns the response body.</summary>
@@ -89,6 +95,7 @@ namespace Tests.WebApp
         class Request : SimpleWorkerRequest
         {
             readonly byte[] body;
+            public readonly System.Threading.ManualResetEvent Done = new System.Threading.ManualResetEvent(false);
 
             public Request(string url, string body, TextWriter output) : base(url.Split('?')[0], url.Contains('?') ? url.Split('?')[1] : "", output)
             {
@@ -96,6 +103,7 @@ namespace Tests.WebApp
             }
 
             public override string GetHttpVerbName() => body == null ? "GET" : "POST";
+            public override void EndOfRequest() => Done.Set();
             public override byte[] GetPreloadedEntityBody() => body;
             public override bool IsEntireEntityBodyIsPreloaded() => true;
 

@@ -1,53 +1,39 @@
 using System;
-using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc.Razor;
-using System.Web.Razor;
-using Microsoft.CSharp;
 using Xunit;
 
 namespace Tests.WebApp
 {
     public class WebAppViewsTests
     {
-        /// <summary>The web app's view sources, beside its code (042_WebApp/src mirrors the site's folders).</summary>
-        internal static string SourceRoot => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(global::WebApp.MvcApplication).Assembly.Location), "..", "042_WebApp", "src"));
-
         [Fact]
-        public void EveryViewCompilesAgainstTheWebApp()
+        public void EveryViewCompilesInTheSite()
         {
-            var views = Directory.GetFiles(SourceRoot, "*.cshtml", SearchOption.AllDirectories);
-            Assert.NotEmpty(views);
-
-            // The code the site's Razor build provider generates for each view: MVC's Razor host (@model,
-            // WebViewPage base) with the namespaces the site's Views/Web.config imports.
-            var units = views.Select(file =>
+            // Each view of the site folder, compiled by the site's own Razor build provider (Views/Web.config).
+            var errors = WebAppSite.Run(() =>
             {
-                var virtualPath = "~/" + file.Substring(SourceRoot.Length + 1).Replace('\\', '/');
-                var host = new MvcWebPageRazorHost(virtualPath, file);
-                foreach (var ns in new[] { "System.Web.Mvc", "System.Web.Mvc.Ajax", "System.Web.Mvc.Html", "System.Web.Routing", "WebApp" })
-                    host.NamespaceImports.Add(ns);
-                using (var reader = new StreamReader(file))
+                WebAppSite.NewRequest("Home/Home");
+                var root = System.Web.HttpRuntime.AppDomainAppPath;
+                var failed = new System.Collections.Generic.List<string>();
+                foreach (var file in Directory.GetFiles(root, "*.cshtml", SearchOption.AllDirectories))
                 {
-                    var result = new RazorTemplateEngine(host).GenerateCode(reader, null, null, file);
-                    Assert.True(result.Success, virtualPath + ": " + string.Join("; ", result.ParserErrors.Select(e => e.ToString())));
-                    return result.GeneratedCode;
+                    var virtualPath = "~/" + file.Substring(root.Length).TrimStart('/').Replace('\\', '/');
+                    try
+                    {
+                        System.Web.Compilation.BuildManager.GetCompiledType(virtualPath);
+                    }
+                    catch (System.Web.HttpException e)
+                    {
+                        failed.Add(virtualPath + ": " + e.GetBaseException().Message);
+                    }
                 }
-            }).ToArray();
+                return string.Join("\n", failed);
+            });
 
-            var parameters = new CompilerParameters { GenerateInMemory = true };
-            var webApp = typeof(global::WebApp.MvcApplication).Assembly;
-            parameters.ReferencedAssemblies.AddRange(new[] { webApp }.Concat(webApp.GetReferencedAssemblies().Select(System.Reflection.Assembly.Load))
-                .Concat(new[] { typeof(System.Web.WebPages.WebPageBase).Assembly, typeof(Microsoft.CSharp.RuntimeBinder.Binder).Assembly, typeof(System.Web.Script.Serialization.JavaScriptSerializer).Assembly,
-                    typeof(global::SearchFilterGroupOP.Filters.DashFiltersValue).Assembly, typeof(global::ReporterOP.ReportData).Assembly })
-                .Select(a => a.Location).Distinct().ToArray());
-            var compiled = new CSharpCodeProvider().CompileAssemblyFromDom(parameters, units);
-
-            var errors = compiled.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).Select(e => (e.FileName ?? "").Replace(SourceRoot, "") + "(" + e.Line + "): " + e.ErrorText).ToList();
-            Assert.True(errors.Count == 0, string.Join("\n", errors));
+            Assert.True(errors.Length == 0, errors);
         }
-    
+
         [Fact]
         public void TheMainMenuMarksTheAreaAndControllerOfTheRequest()
         {
