@@ -46,5 +46,51 @@ namespace Tests.WebApp
             Assert.Contains("<li class=\"selected\"><a href=\"/Settings\">Settings</a></li>", html);
             Assert.Contains("<li><a href=\"/Home/Home\">Home</a></li>", html);
         }
+
+        [Fact]
+        public void TheRecurrenceEditorRendersEachPatternOfThePostedRecurrence()
+        {
+            var answers = WebAppSite.Run(() =>
+            {
+                var recurrence = "{\"Type\":2,\"Daily\":{\"period\":3},\"Weekly\":{\"period\":2,\"days\":\"0100100\"},\"MonthlyExactDay\":{\"day\":15,\"period\":1}}";
+                var controller = WebAppSite.Controller(new global::WebApp.Controllers.RecurrenceController(), "Recurrence/GetWeeklyRecurrencePattern");
+                return new[] { controller.GetDailyRecurrencePattern(recurrence), controller.GetWeeklyRecurrencePattern(recurrence), controller.GetMonthlyRecurrencePattern(recurrence) }
+                    .Select(r => Newtonsoft.Json.JsonConvert.SerializeObject(((System.Web.Mvc.JsonResult)r).Data)).ToArray();
+            });
+
+            Assert.Contains("name=\\\"dailyPeriod\\\" min=\\\"1\\\" value=\\\"3\\\"", answers[0]);
+            Assert.Contains("name=\\\"weeklyPeriod\\\" min=\\\"1\\\" value=\\\"2\\\"", answers[1]);
+            Assert.Contains("name=\\\"weeklyDays\\\" value=\\\"0100100\\\"", answers[1]);
+            Assert.Contains("name=\\\"monthlyExactDay\\\" min=\\\"1\\\" max=\\\"31\\\" value=\\\"15\\\"", answers[2]);
+        }
+
+        [Fact]
+        public void TheUpdatesPanelShowsItsStoresAndSavesAPostedChange()
+        {
+            var answers = WebAppSite.Run(() =>
+            {
+                global::Configuration.ConfigurationXmlStore<global::Configuration.Proxy>.Make().Save(new global::Configuration.Proxy { Enabled = true, Address = "proxy.example", Port = 3128 });
+                var settings = new global::Configuration.UpdateSettings { UseAlternativeLocation = true, AlternativeLocation = "http://127.0.0.1/updates", UpdateRecurrence = new global::HubBetweenProducts.Interfaces.RecurrenceData(),
+                    Packages = new System.Collections.Generic.List<global::Configuration.UpdatePackage> { new global::Configuration.UpdatePackage { LongName = "Vulnerability definitions", Version = "7.1" } } };
+                global::Configuration.ConfigurationXmlStore<global::Configuration.UpdateSettings>.Make().Save(settings);
+
+                var updates = WebAppSite.Controller(new global::WebApp.Areas.Settings.Controllers.UpdatesController(), "Settings/Updates/Index");
+                var page = WebAppSite.Render(updates, updates.Index());
+
+                var save = WebAppSite.Controller(new global::WebApp.Areas.Settings.Controllers.UpdatesController(), "Settings/Updates/Save",
+                    "{\"UseAlternativeUrl\":0,\"AlternativeUrl\":\"\",\"IsRecurrenceEnabled\":1,\"UseProxy\":\"true\",\"ProxyServer\":\"proxy2.example\",\"ProxyPort\":\"8080\",\"UseAuthenticateProxy\":\"false\",\"ProxyUser\":\"\",\"ProxyPass\":\"\"}");
+                var saved = Newtonsoft.Json.JsonConvert.SerializeObject(((System.Web.Mvc.JsonResult)save.Save()).Data);
+                var proxy = global::Configuration.ConfigurationXmlStore<global::Configuration.Proxy>.Make().Load();
+                var stored = global::Configuration.ConfigurationXmlStore<global::Configuration.UpdateSettings>.Make().Load();
+                return new[] { page, saved, proxy.Address + ":" + proxy.Port, stored.UseAlternativeLocation + " " + stored.UpdateRecurrence.Enabled };
+            });
+
+            Assert.Contains("<input type=\"text\" name=\"AlternativeUrl\" value=\"http://127.0.0.1/updates\" />", answers[0]);
+            Assert.Contains("<input type=\"text\" name=\"ProxyServer\" value=\"proxy.example\" />", answers[0]);
+            Assert.Contains("<td>Vulnerability definitions</td><td>7.1</td>", answers[0]);
+            Assert.Equal("proxy2.example:8080", answers[2]);
+            Assert.Equal("False True", answers[3]);
+            Assert.Contains("name=\\\"ProxyServer\\\" value=\\\"proxy2.example\\\"", answers[1]);
+        }
 }
 }
