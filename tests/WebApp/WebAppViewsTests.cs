@@ -92,5 +92,52 @@ namespace Tests.WebApp
             Assert.Equal("False True", answers[3]);
             Assert.Contains("name=\\\"ProxyServer\\\" value=\\\"proxy2.example\\\"", answers[1]);
         }
+
+        [Fact]
+        public void TheDatabasePanelShowsTheDatabaseBackendStore()
+        {
+            var page = WebAppSite.Run(() =>
+            {
+                global::Configuration.ConfigurationXmlStore<global::Configuration.DatabaseBackend>.Make().Save(new global::Configuration.DatabaseBackend(false, "127.0.0.1", "scans", "sa", "s3cret", false, 18));
+                var database = WebAppSite.Controller(new global::WebApp.Areas.Settings.Controllers.DatabaseController(), "Settings/Database/Index");
+                return WebAppSite.Render(database, database.Index());
+            });
+
+            Assert.Contains("<input type=\"text\" name=\"SQLServerAddress\" value=\"127.0.0.1\" />", page);
+            Assert.Contains("<input type=\"text\" name=\"DatabaseName\" value=\"scans\" />", page);
+            Assert.Contains("<input type=\"radio\" name=\"AuthentificationType\" value=\"1\" checked=\"checked\" />", page);
+            Assert.Contains("<input type=\"text\" name=\"RetentionPolicy_HistoryAgeInMonths\" value=\"18\" />", page);
+        }
+
+        [Fact]
+        public void TheUsersPanelShowsTheAuthorizationStoreAndSavesADeletion()
+        {
+            var answers = WebAppSite.Run(() =>
+            {
+                var data = new global::Configuration.AuthorizationData();
+                data.AuthorizationPrincipals.Add(new global::Configuration.AuthorizationPrincipal { Name = @"CORP\alice", AuthType = "User", IsITManager = true });
+                var auditors = new global::Configuration.AuthorizationPrincipal { Name = @"CORP\auditors", AuthType = "Group" };
+                auditors.Sites.Add(new global::Configuration.Site { CentralManagementAgentID = 3, Role = "Auditor" });
+                data.AuthorizationPrincipals.Add(auditors);
+                global::Configuration.ConfigurationXmlStore<global::Configuration.AuthorizationData>.Make().Save(data);
+                // The product always has its database settings; the users page builds its entity context from them.
+                global::Configuration.ConfigurationXmlStore<global::Configuration.DatabaseBackend>.Make().Save(new global::Configuration.DatabaseBackend(true, "127.0.0.1", "scans", "", "", false, 0));
+
+                var users = WebAppSite.Controller(new global::WebApp.Areas.Settings.Controllers.UserManagementController(), "Settings/UserManagement/EditUsersPartial");
+                var before = WebAppSite.Render(users, users.EditUsersPartial());
+                var delete = WebAppSite.Controller(new global::WebApp.Areas.Settings.Controllers.UserManagementController(), "Settings/UserManagement/EditUsersDeletePartial", "{}");
+                var after = WebAppSite.Render(delete, delete.EditUsersDeletePartial(@"CORP\auditors"));
+                var stored = global::Configuration.ConfigurationXmlStore<global::Configuration.AuthorizationData>.Make().Load().AuthorizationPrincipals;
+                return new[] { before, after, string.Join(",", stored.Select(p => p.Name)),
+                    global::WebApp.Areas.Settings.SettingsResources.SettingsResource.ITManager, global::WebApp.Areas.Settings.SettingsResources.SettingsResource.Auditor };
+            });
+
+            Assert.Contains("<td>CORP\\alice</td><td>", answers[0]);
+            Assert.Contains("</td><td>" + answers[3] + "</td>", answers[0]);
+            Assert.Contains("<td>CORP\\auditors</td><td>", answers[0]);
+            Assert.Contains("</td><td>" + answers[4] + "</td>", answers[0]);
+            Assert.DoesNotContain("CORP\\auditors", answers[1]);
+            Assert.Equal("CORP\\alice", answers[2]);
+        }
 }
 }
