@@ -92,6 +92,12 @@ namespace Tests.WebApp
             return HttpContext.Current.Items[typeof(StringWriter)].ToString();
         }
 
+        /// <summary>Inside the site: renders a view as an action's PartialView(name, model) does, in the controller's request.</summary>
+        public static string RenderView(Controller controller, string viewName, object model)
+        {
+            return Render(controller, new PartialViewResult { ViewName = viewName, ViewData = new ViewDataDictionary(model) });
+        }
+
         class Request : SimpleWorkerRequest
         {
             readonly byte[] body;

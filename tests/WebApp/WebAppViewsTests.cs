@@ -8,33 +8,6 @@ namespace Tests.WebApp
     public class WebAppViewsTests
     {
         [Fact]
-        public void EveryViewCompilesInTheSite()
-        {
-            // Each view of the site folder, compiled by the site's own Razor build provider (Views/Web.config).
-            var errors = WebAppSite.Run(() =>
-            {
-                WebAppSite.NewRequest("Home/Home");
-                var root = System.Web.HttpRuntime.AppDomainAppPath;
-                var failed = new System.Collections.Generic.List<string>();
-                foreach (var file in Directory.GetFiles(root, "*.cshtml", SearchOption.AllDirectories))
-                {
-                    var virtualPath = "~/" + file.Substring(root.Length).TrimStart('/').Replace('\\', '/');
-                    try
-                    {
-                        System.Web.Compilation.BuildManager.GetCompiledType(virtualPath);
-                    }
-                    catch (System.Web.HttpException e)
-                    {
-                        failed.Add(virtualPath + ": " + e.GetBaseException().Message);
-                    }
-                }
-                return string.Join("\n", failed);
-            });
-
-            Assert.True(errors.Length == 0, errors);
-        }
-
-        [Fact]
         public void TheMainMenuMarksTheAreaAndControllerOfTheRequest()
         {
             var html = WebAppSite.Run(() =>
@@ -139,5 +112,47 @@ namespace Tests.WebApp
             Assert.DoesNotContain("CORP\\auditors", answers[1]);
             Assert.Equal("CORP\\alice", answers[2]);
         }
+
+        [Fact]
+        public void EveryViewCompilesAndRendersInTheSite()
+        {
+            // Each view of the site folder, compiled by the site's Razor build provider and rendered as its
+            // action's PartialView does, with the model its action hands it (empty where it reads the database).
+            var errors = WebAppSite.Run(() =>
+            {
+                WebAppSite.NewRequest("Home/Home");
+                global::Configuration.ConfigurationXmlStore<global::Configuration.DatabaseBackend>.Make().Save(new global::Configuration.DatabaseBackend(true, "127.0.0.1", "scans", "", "", false, 0));
+                var root = System.Web.HttpRuntime.AppDomainAppPath;
+                var failed = new System.Collections.Generic.List<string>();
+                foreach (var file in Directory.GetFiles(root, "*.cshtml", SearchOption.AllDirectories).Where(f => !Path.GetFileName(f).StartsWith("_")))
+                {
+                    var virtualPath = "~/" + file.Substring(root.Length).TrimStart('/');
+                    var parts = virtualPath.Split('/');
+                    var url = parts[1] == "Areas" ? parts[2] + "/" + parts[4] + "/Index" : parts[2] + "/Index";
+                    try
+                    {
+                        var type = System.Web.Compilation.BuildManager.GetCompiledType(virtualPath);
+                        var modelType = type.BaseType.IsGenericType ? type.BaseType.GetGenericArguments()[0] : null;
+                        // The models the actions always hand these views, made here without a database.
+                        object model = modelType == null || modelType == typeof(object) ? null : modelType == typeof(string) ? "[]"
+                            : modelType == typeof(global::WebApp.Areas.Home.Helpers.HomeOverviewHelper.OtherInfoModel) ? new global::WebApp.Areas.Home.Helpers.HomeOverviewHelper.OtherInfoModel { Items = new System.Collections.Generic.List<global::WebApp.Areas.Home.Helpers.HomeOverviewHelper.OtherInformationItem>() }
+                            : modelType == typeof(global::WebApp.Areas.Dashboard.Models.AdvancedFilter.ConditionValue) ? new global::WebApp.Areas.Dashboard.Models.AdvancedFilter.ConditionValue("guid", "1")
+                            : modelType == typeof(global::WebApp.Areas.Dashboard.Models.DashboardDetailsModel) ? new global::WebApp.Areas.Dashboard.Models.DashboardDetailsModel(global::WebApp.Models.GlobalEnums.DashboardModule.Overview, 0, new System.Collections.Generic.List<string> { "", "item" }, true, 0)
+                            : modelType == typeof(Tuple<string, string>) ? Tuple.Create("~/Content/Images/Reports/reports.png", "Reports")
+                            : Activator.CreateInstance(modelType);
+                        WebAppSite.RenderView(WebAppSite.Controller(new EmptyController(), url), virtualPath, model);
+                    }
+                    catch (Exception e)
+                    {
+                        failed.Add(virtualPath + ": " + e.GetBaseException().GetType().Name + ": " + e.GetBaseException().Message);
+                    }
+                }
+                return string.Join("\n", failed);
+            });
+
+            Assert.True(errors.Length == 0, errors);
+        }
+
+        public class EmptyController : System.Web.Mvc.Controller { }
 }
 }
