@@ -57,7 +57,16 @@ namespace SearchFilterGroupOP
         Site,
         AdvancedFiltering,
         MainFilter,
-        NA
+        NA,
+        // The same categories under the names the web console's computer tree uses.
+        VulnerabilityLevel = VulnLevel,
+        OperatingSystem = OS,
+        FC_VulnLevel = VulnLevel,
+        FC_OperatingSystem = OS,
+        FC_LastScanTime = LastScanTime,
+        FC_AgentStatus = AgentStatus,
+        FC_NetworkRole = NetworkRole,
+        FC_Site = Site
     }
 
     public enum PanelState

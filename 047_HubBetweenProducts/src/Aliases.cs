@@ -17,7 +17,9 @@ namespace HubBetweenProducts
     NotInstalled = 1,
     PendingInstallation = 2,
     Installed = 3,
-    PendingRemoval = 4
+    PendingRemoval = 4,
+    // The name the web console's computer tree uses.
+    AllAgentStatuses = All
   }
 
   public enum CompareTypes

@@ -15,7 +15,10 @@ namespace HubBetweenProducts
         Last24Hours = 1,
         LastWeek = 2,
         LastMonth = 3,
-        Older = 4
+        Older = 4,
+        // The names the web console's computer tree uses.
+        AllScanTimes = All,
+        LastDay = Last24Hours
     }
 
     public enum OSCriteria
@@ -31,7 +34,10 @@ namespace HubBetweenProducts
         Workstation = 1,
         Server = 2,
         Device = 3,
-        NA = 4
+        NA = 4,
+        // The names the web console's computer tree uses.
+        AllNetworkRoles = All,
+        NetworkRoleNotApplicable = NA
     }
 
     /// <summary>
@@ -43,7 +49,10 @@ namespace HubBetweenProducts
         High = 1,
         Medium = 2,
         Low = 3,
-        NA = 4
+        NA = 4,
+        // The names the web console's computer tree uses.
+        AllVulnLevels = All,
+        NoVulnLevel = NA
     }
 
     public enum ReportsReloadState

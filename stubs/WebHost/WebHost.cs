@@ -237,5 +237,8 @@ namespace WebHost
             Response.Body = body.ToArray();
             Done.Set();
         }
+
+        // System.Web ends a request it could not hand to the application here instead.
+        public override void CloseConnection() => EndOfRequest();
     }
 }

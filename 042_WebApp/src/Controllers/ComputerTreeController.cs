@@ -49,21 +49,21 @@ namespace WebApp.Controllers
             else
             {
                 var authorizationPrincipal = (AuthorizationPrincipal)Session["CurrentUserAuthorizationPrincipal"];
-                var sites = new AuthorizationPrincipalService().GetSitesWithRoleGreaterOrEqual(authorizationPrincipal, AuthorizationRole.Administrator);
+                var sites = new AuthorizationPrincipalService().GetSitesWithRoleGreaterOrEqual(authorizationPrincipal, AuthorizationRole.SiteAdmin);
                 var authorizedSitesCondition = string.Empty;
                 const int entireNetwork = 1000001;
                 const int mobileDevices = 1000003;
 
                 if (sites.Count > 0)
                 {
-                    authorizedSitesCondition = InternalSettings.SQL_AuthorizedSitesCondition + "(";
+                    authorizedSitesCondition = Resources.InternalSettings.SQL_AuthorizedSitesCondition + "(";
                     sites.ForEach(s => authorizedSitesCondition += s.CentralManagementAgentID + " ,");
                     authorizedSitesCondition = authorizedSitesCondition.Substring(0, authorizedSitesCondition.Length - 2);
                     authorizedSitesCondition += ")";
                 }
                 else if (!authorizationPrincipal.IsITManager)
                 {
-                    authorizedSitesCondition = InternalSettings.FalseCondition;
+                    authorizedSitesCondition = Resources.InternalSettings.FalseCondition;
                 }
 
                 if (id == entireNetwork.ToString())

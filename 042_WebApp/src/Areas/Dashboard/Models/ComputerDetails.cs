@@ -44,7 +44,7 @@ namespace WebApp.Areas.Dashboard.Models
             {
                 // The second argument 0 is passed as-is. The file name comes from
                 // Utils.GetImageIndex on the OS string.
-                return string.Format("~/Content/Images/OperatingSystems/{0}", Utils.GetImageIndex(OS, 0));
+                return string.Format("~/Content/Images/OperatingSystems/{0}", WebApp.Models.Utils.GetImageIndex(OS, 0));
             }
         }
 
@@ -57,7 +57,7 @@ namespace WebApp.Areas.Dashboard.Models
             {
                 // Same OS-and-size pair as ImageUrl. Virtual so subclasses can supply a different
                 // size class.
-                return Utils.GetImageCssClass(OS, 0);
+                return WebApp.Models.Utils.GetImageCssClass(OS, 0);
             }
         }
       

@@ -245,7 +245,7 @@ namespace WebApp.Areas.Dashboard.Models.Computers
         {
             get
             {
-                return string.Format("~/Content/Images/OperatingSystems/{0}", Utils.GetImageIndex(this.OperatingSystem, 0));
+                return string.Format("~/Content/Images/OperatingSystems/{0}", WebApp.Models.Utils.GetImageIndex(this.OperatingSystem, 0));
             }
         }
         /// <summary>

@@ -40,12 +40,12 @@ namespace WebApp.Areas.Dashboard.Models.Overview.Group
 
         public string OsCssClass
         {
-            get { return Utils.GetImageCssClass(OperatingSystem); }
+            get { return WebApp.Models.Utils.GetImageCssClass(OperatingSystem); }
         }
 
         public string VulnerabilityLevelCssClass
         {
-            get { return Utils.GelVulnerabilityLevelCssClass(OverviewVulnerabilityLevel); }
+            get { return WebApp.Models.Utils.GelVulnerabilityLevelCssClass(OverviewVulnerabilityLevel); }
         }
     }
 }
