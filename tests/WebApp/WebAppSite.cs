@@ -31,7 +31,12 @@ namespace Tests.WebApp
                 if (site == null)
                 {
                     // The site runs on a copy that also holds this test assembly, which the domain loads the jobs from.
-                    var copy = Path.Combine(Path.GetTempPath(), "webapp-site-" + Guid.NewGuid().ToString("N"));
+                    // One copy per test process; copies of processes that have ended are removed.
+                    foreach (var old in Directory.GetDirectories(Path.GetTempPath(), "webapp-site-*"))
+                        if (int.TryParse(Path.GetFileName(old).Substring(12), out int pid) && !System.Diagnostics.Process.GetProcesses().Any(p => p.Id == pid))
+                            Directory.Delete(old, true);
+                    var copy = Path.Combine(Path.GetTempPath(), "webapp-site-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+                    if (Directory.Exists(copy)) Directory.Delete(copy, true);
                     foreach (var file in Directory.GetFiles(SiteFolder, "*", SearchOption.AllDirectories))
                     {
                         var target = copy + file.Substring(SiteFolder.Length);
