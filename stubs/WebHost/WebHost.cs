@@ -6,25 +6,34 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
+using Microsoft.Web.Administration;
 using Microsoft.Win32.SafeHandles;
+using Mono.Security.Authenticode;
 
 namespace WebHost
 {
     public static class Program
     {
-        /// <summary>WebHost.exe &lt;site folder&gt; [port]: serves the site at http://127.0.0.1:port/ until killed.</summary>
+        /// <summary>
+        /// WebHost.exe &lt;site folder&gt; [port [site name https-port certificate.pfx]]: serves the
+        /// site at http://127.0.0.1:port/ (and https://127.0.0.1:https-port/ with the certificate)
+        /// until killed, under the site name IIS's configuration would give it.
+        /// </summary>
         public static int Main(string[] args)
         {
-            if (args.Length < 1)
+            if (args.Length != 1 && args.Length != 2 && args.Length != 5)
             {
-                Console.Error.WriteLine("usage: WebHost.exe <site folder> [port]");
+                Console.Error.WriteLine("usage: WebHost.exe <site folder> [port [site name https-port certificate.pfx]]");
                 return 1;
             }
             string site = Path.GetFullPath(args[0]);
-            string prefix = "http://127.0.0.1:" + (args.Length > 1 ? args[1] : "8080") + "/";
+            string port = args.Length > 1 ? args[1] : "8080";
+            string prefix = "http://127.0.0.1:" + port + "/";
 
             // ApplicationHost creates the application's domain with the site's bin as its private
             // path, so the class it creates there must be found in that bin.
@@ -33,13 +42,29 @@ namespace WebHost
 
             var listener = new HttpListener();
             listener.Prefixes.Add(prefix);
+            if (args.Length == 5)
+            {
+                var certificate = new X509Certificate2(args[4], string.Empty, X509KeyStorageFlags.Exportable);
+                UseCertificate(args[3], certificate);
+                listener.Prefixes.Add("https://127.0.0.1:" + args[3] + "/");
+                application.AddSite(args[2], "127.0.0.1:" + port + ":", "127.0.0.1:" + args[3] + ":", certificate.GetCertHash());
+            }
             listener.Start();
-            Console.WriteLine("Serving {0} at {1}", site, prefix);
+            Console.WriteLine("Serving {0} at {1}", site, string.Join(" ", listener.Prefixes));
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
                 ThreadPool.QueueUserWorkItem(_ => Serve(application, context));
             }
+        }
+
+        /// <summary>Mono's HttpListener takes an https port's certificate and key from these two files.</summary>
+        private static void UseCertificate(string port, X509Certificate2 certificate)
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, port + ".cer"), certificate.RawData);
+            new PrivateKey { RSA = (RSA)certificate.PrivateKey }.Save(Path.Combine(folder, port + ".pvk"));
         }
 
         private static void Serve(Application application, HttpListenerContext context)
@@ -120,6 +145,15 @@ namespace WebHost
     public class Application : MarshalByRefObject
     {
         public override object InitializeLifetimeService() => null;
+
+        /// <summary>Records the site and its bindings where the IIS management API reads them.</summary>
+        public void AddSite(string name, string http, string https, byte[] certificateHash)
+        {
+            var site = new Site { Name = name };
+            site.Bindings.Add(new Binding { Protocol = "http", BindingInformation = http });
+            site.Bindings.Add(new Binding { Protocol = "https", BindingInformation = https, CertificateHash = certificateHash });
+            new ServerManager().Sites.Add(site);
+        }
 
         public ResponseData Process(RequestData request)
         {
