@@ -1,7 +1,8 @@
 // Stand-in for IIS: one small host that does IIS's part for the web console and no more. An
 // HttpListener on 127.0.0.1 hands each request (method, path, query, headers, body) to System.Web
-// through ApplicationHost and a HttpWorkerRequest, and writes back status, headers and body.
-// No Windows authentication, HTTPS, application pools or static-file handler of its own.
+// through ApplicationHost and a HttpWorkerRequest, and writes back status, headers and body;
+// optionally on https with the site's certificate, recording the site and its bindings where the
+// IIS management API stand-in reads them. No Windows authentication or application pools.
 using System;
 using System.Collections.Generic;
 using System.IO;
