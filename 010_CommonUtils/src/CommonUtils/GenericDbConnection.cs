@@ -546,7 +546,7 @@ namespace CommonUtils
 		//
 		//Run Queries return a DataSet (UPDATE/INSERT/DELETE) - OVERLOAD - use this function if you want to use
 		//OleDB parameters
-		public System.Data.DataSet GetDataSet(string msAccessQuery, string sqlServerQuery, params	System.Data.OleDb.OleDbParameter[] parameters)
+		public virtual System.Data.DataSet GetDataSet(string msAccessQuery, string sqlServerQuery, params	System.Data.OleDb.OleDbParameter[] parameters)
 		{
 			//Start logging:
 			NorveRio.LANDETROLog.LogInfo(">>");

@@ -16,7 +16,7 @@ namespace Utils
         /// <param name="valueToConvert">the object to be converted</param>
         /// <param name="defValue">the default value of the object if it cannot be converted</param>
         /// <returns>the converted object to the specified default type</returns>
-        public static int ToInt(object valueToConvert, int defValue)
+        public static int ToInt(object valueToConvert, int defValue = 0)
         {
             int retVal = defValue;
             try
@@ -66,7 +66,7 @@ namespace Utils
         /// <param name="valueToConvert">the object to be converted</param>
         /// <param name="defValue">the default value of the object if it cannot be converted</param>
         /// <returns>the converted object to the specified default type</returns>
-        public static string ToString(object valueToConvert, string defValue)
+        public static string ToString(object valueToConvert, string defValue = "")
         {
             string retVal = defValue;
 

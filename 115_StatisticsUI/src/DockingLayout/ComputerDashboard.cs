@@ -5,8 +5,6 @@ using DevExpress.XtraBars.Docking;
 using System.IO;
 using StatisticsUI;
 using StatisticsUI.Controls;
-using StatisticsUI.DashboardViews;
-using StatisticsUI.DashboardModels;
 using CommonUtils;
 using Logging;
 using System.Reflection;

@@ -1,6 +1,5 @@
 using CalvaTro.UI;
 using CalvaTro.UI.ToolStrips;
-using CalvaTro.UI.UserControls;
 using Logging;
 using StatisticsUI.Controls;
 using System;

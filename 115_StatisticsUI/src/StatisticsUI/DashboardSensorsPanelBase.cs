@@ -1,6 +1,5 @@
 using CalvaTro.UI;
 using CalvaTro.UI.ToolStrips;
-using CalvaTro.UI.UserControls;
 using HubBetweenProducts;
 using Logging;
 using ManagedCoreOP;
@@ -209,7 +208,7 @@ namespace StatisticsUI
         /// </summary>
         protected void lblMissPatches_Click(object sender, EventArgs eventArgs)
         {
-            ClickPatchLabel(_sStateMissPatch, "Patches", AnalyzeCatPatches.Utils.PatchCategoryType.MissingSecurityUpdates, AnalyzeCatPatches.Utils.PatchCategoryType.InstalledSecurityUpdates);
+            ClickPatchLabel(_sStateMissPatch, "Patches", AnalyzeCatPatches.Utils.PatchCategoryType.MissingPatches, AnalyzeCatPatches.Utils.PatchCategoryType.InstalledPatches);
         }
 
         /// <summary>
@@ -232,11 +231,11 @@ namespace StatisticsUI
                     case TriStateSensor.Disabled:
                         ClickTriStateSensorDisabledAction();
                         break;
-                    case TriStateSensor.Clean:
+                    case TriStateSensor.Green:
                         Log.Info(string.Format("Focusing: Analyze > Installed {0}", entity));
                         _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true, greenCategory, string.Empty);
                         break;
-                    case TriStateSensor.Missing:
+                    case TriStateSensor.Red:
                         Log.Info(string.Format("Focusing: Analyze > Missing {0}", entity));
                         _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, "SelectEntry", true, redCategory, string.Empty);
                         break;
@@ -264,7 +263,7 @@ namespace StatisticsUI
 
         protected void lblMissSP_Click(object sender, EventArgs eventArgs)
         {
-            ClickPatchLabel(_sStateMissSP, "Service Packs", AnalyzeCatPatches.Utils.PatchCategoryType.MissingServicePacks, AnalyzeCatPatches.Utils.PatchCategoryType.InstalledServicesPacks);
+            ClickPatchLabel(_sStateMissSP, "Service Packs", AnalyzeCatPatches.Utils.PatchCategoryType.MissingServicePacks, AnalyzeCatPatches.Utils.PatchCategoryType.InstalledServicePacks);
         }
 
         /// <summary>
@@ -284,11 +283,11 @@ namespace StatisticsUI
                     case TriStateSensor.Disabled:
                         ClickTriStateSensorDisabledAction();
                         break;
-                    case TriStateSensor.Clean:
+                    case TriStateSensor.Green:
                         Log.Info("Focusing: Analyze > Vulnerabilities");
                         _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path, "Show", true, null);
                         break;
-                    case TriStateSensor.Missing:
+                    case TriStateSensor.Red:
                         Log.Info("Focusing: Analyze > Vulnerabilities > Vulnerabilities");
                         _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path, "SelectEntry", true, AnalyzeCatVulns.Utils.VulnCategoryType.Vulnerabilities, string.Empty);
                         break;
@@ -305,7 +304,7 @@ namespace StatisticsUI
 
         protected void lblMalware_Click(object sender, EventArgs eventArgs)
         {
-            ClickVulnerabilityLabel(_sStateMalware, "Antivirus", AnalyzeCatSoftware.Utils.SoftwareType.Malware, "Malware", AnalyzeCatVulns.Utils.VulnCategoryType.Malware);
+            ClickVulnerabilityLabel(_sStateMalware, "Antivirus", AnalyzeCatSoftware.Utils.SoftwareType.AntivirusApp, "Malware", AnalyzeCatVulns.Utils.VulnCategoryType.Malware);
         }
 
         /// <summary>
@@ -326,11 +325,11 @@ namespace StatisticsUI
                     case TriStateSensor.Disabled:
                         ClickTriStateSensorDisabledAction();
                         break;
-                    case TriStateSensor.Clean:
+                    case TriStateSensor.Green:
                         Log.Info(string.Format("Focusing: Analyze > Software > {0}", software));
                         _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Software.Path, "SelectEntry", true, softwareType);
                         break;
-                    case TriStateSensor.Missing:
+                    case TriStateSensor.Red:
                         Log.Info(string.Format("Focusing: Analyze > Vulnerabilities > {0}", vulnerability));
                         _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path, "SelectEntry", true, vulnerabilityCategory, string.Empty);
                         break;
@@ -347,7 +346,7 @@ namespace StatisticsUI
 
         protected void lblFirewall_Click(object sender, EventArgs eventArgs)
         {
-            ClickVulnerabilityLabel(_sStateFirewall, "Firewall", AnalyzeCatSoftware.Utils.SoftwareType.Firewall, "Firewall", AnalyzeCatVulns.Utils.VulnCategoryType.Firewall);
+            ClickVulnerabilityLabel(_sStateFirewall, "Firewall", AnalyzeCatSoftware.Utils.SoftwareType.FirewallApp, "Firewall", AnalyzeCatVulns.Utils.VulnCategoryType.Firewall);
         }
     }
 }

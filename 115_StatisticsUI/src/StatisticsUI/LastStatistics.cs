@@ -138,7 +138,7 @@ namespace StatisticsUI
         {
             try
             {
-                string file = Utils.ProductDirectories.GetDataDir();
+                string file = global::Utils.ProductDirectories.GetDataDir();
                 file += LAST_STATISTICS_FILE;
                 LANDETROLog.LogInfo("loading statistics from :" + file);
                 XmlSerializer x = new XmlSerializer(typeof(LastStatistics));
@@ -173,7 +173,7 @@ namespace StatisticsUI
         {
             try
             {
-                string file = Utils.ProductDirectories.GetDataDir();
+                string file = global::Utils.ProductDirectories.GetDataDir();
                 file += LAST_STATISTICS_FILE;
                 LANDETROLog.LogInfo("saving statistics to :" + file);
                 StreamWriter sw = new StreamWriter(file);

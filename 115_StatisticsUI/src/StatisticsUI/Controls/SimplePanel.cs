@@ -1,4 +1,3 @@
-using CalvaTro.Exceptions;
 using CalvaTro.UI.ToolStrips;
 using Logging;
 using System;

@@ -6,14 +6,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonUtils;
 using CRMIMODULELib;
-using FrameworkLib.ModuleLogic;
-using FrameworkLib.UIClasses;
 using FrameworkLib.Utils;
 using NorveRio;
 using CalvaTro.UI;
 using StatisticsUI.Properties;
 using Utils;
-using Utils._ScanMgmt;
 
 namespace StatisticsUI.DashboardPanels
 {
@@ -486,7 +483,7 @@ namespace StatisticsUI.DashboardPanels
                         break;
                     case (int)CComputer.AgentLastErrorCode.OutOfLicenses:
                         GFILog.LogInfo("Agent error code: computer not licensed - Focusing: Configuration > General > Licensing");
-                        m_epcParent.Framework.SendRequest(m_epcParent.ID, global::Utils.Mod_Config_General_Licensing.Path, "Show", true, null);
+                        m_epcParent.Framework.SendRequest(m_epcParent.ID, ManagedCoreOP.Utils.Mod_Config_General_Licensing.Path, "Show", true, null);
                         break;
                     case (int)CComputer.AgentLastErrorCode.Default:
                         GFILog.LogInfo("Agent error code: default - no reaction");
@@ -494,12 +491,12 @@ namespace StatisticsUI.DashboardPanels
                     case (int)CComputer.AgentLastErrorCode.FailedToInstallAgent:
                         GFILog.LogInfo("Agent error code: failed to install - Focusing: Remediation > RDP");
                         // EN-6757: send request to RDP remediation module instead of ScanManagement
-                        m_epcParent.Framework.SendRequest(m_epcParent.ID, global::Utils.Mod_Action_Remediate_RDP.Path, "Show", true, null);
+                        m_epcParent.Framework.SendRequest(m_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Remediate_RDP.Path, "Show", true, null);
                         break;
                     case (int)CComputer.AgentLastErrorCode.FailedToUpgradeAgent:
                         GFILog.LogInfo("Agent error code: failed to upgrade - Focusing: Remediation > RDP");
                         // EN-6757: send request to RDP remediation module instead of ScanManagement
-                        m_epcParent.Framework.SendRequest(m_epcParent.ID, global::Utils.Mod_Action_Remediate_RDP.Path, "Show", true, null);
+                        m_epcParent.Framework.SendRequest(m_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Remediate_RDP.Path, "Show", true, null);
                         break;
                     case (int)CComputer.AgentLastErrorCode.OtherError:
                         GFILog.LogInfo("Agent error code: other error - no reaction");
@@ -509,7 +506,7 @@ namespace StatisticsUI.DashboardPanels
                 // additional reaction for the suggested agent install link case
                 if (String.Compare(lnklblStatus.TaggedText, Resources.IDS_Agent_SuggestInstall, true) == 0)
                 {
-                    global::Utils.HelpLauncher.Launch(this, "AgentsManagement_TopicID");
+                    ManagedCoreOP.HelpLauncher.Launch(this, "AgentsManagement_TopicID");
                     return;
                 }
             }
@@ -533,7 +530,7 @@ namespace StatisticsUI.DashboardPanels
                 {
                     case CComputer.AgentStatus.NotInstalled:
                         // get the current computer name
-                        ListViewItem lviCompName = m_epcParent.Framework.ComputersTree.GetOneSelected();
+                        TargetEntity lviCompName = m_epcParent.Framework.ComputersTree.GetOneSelected();
 						var command = new Commands();//Agent 160
                         command.DeployAgent(lviCompName, m_epcParent.Framework);
                         command.InterpretLastCommandResult(m_epcParent.Framework.ComputersTree);
@@ -603,11 +600,11 @@ namespace StatisticsUI.DashboardPanels
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.middlePanel = new System.Windows.Forms.Panel();
             this.pbHelp = new System.Windows.Forms.PictureBox();
-            this.lnklblStatus = new CommonUtils.AutoLinkLabel();
+            this.lnklblStatus = new ManagedCoreUI.AutoLinkLabel();
             this.lblAgentState = new System.Windows.Forms.Label();
             this.imgState = new System.Windows.Forms.PictureBox();
             this.lblInactiveErrorMsg = new System.Windows.Forms.Label();
-            this.lnkDeployAgentNow = new CommonUtils.AutoLinkLabel();
+            this.lnkDeployAgentNow = new ManagedCoreUI.AutoLinkLabel();
             this.lblLastDeplAttemtDate = new System.Windows.Forms.Label();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.pnlClient.SuspendLayout();
@@ -723,10 +720,10 @@ namespace StatisticsUI.DashboardPanels
 		private System.Windows.Forms.PictureBox imgState;
 		private System.Windows.Forms.Label lblAgentState;
 		private System.Windows.Forms.ImageList imageList1;
-    private AutoLinkLabel lnklblStatus;
+    private ManagedCoreUI.AutoLinkLabel lnklblStatus;
     private System.Windows.Forms.Label lblInactiveErrorMsg;
     private System.Windows.Forms.Label lblLastDeplAttemtDate;
-    private AutoLinkLabel lnkDeployAgentNow;
+    private ManagedCoreUI.AutoLinkLabel lnkDeployAgentNow;
 		#endregion
 
         private System.Windows.Forms.PictureBox pbHelp;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using NorveRio;
-using frameworklib;
 using CalvaTro.UI;
 
 #endregion
@@ -356,7 +355,7 @@ namespace StatisticsUI.DashboardPanels
             {
                 LANDETROLog.LogInfo("Focusing: Configuration > General > Licensing");
 
-                _epcParent.Framework.SendRequest(_epcParent.ID, global::Utils.Mod_Config_General_Licensing.Path, "Show", true, null);
+                _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Config_General_Licensing.Path, "Show", true, null);
             }
             catch (Exception ex)
             {
@@ -370,7 +369,7 @@ namespace StatisticsUI.DashboardPanels
             {
                 LANDETROLog.LogInfo("Focusing Action Center > Activity Monitor > Remediation Operations");
 
-                _epcParent.Framework.SendRequest(_epcParent.ID, global::Utils.Mod_Action_Activity_Remediations.Path, "Show", true, null);
+                _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Activity_Remediations.Path, "Show", true, null);
             }
             catch (Exception ex)
             {
@@ -383,7 +382,7 @@ namespace StatisticsUI.DashboardPanels
             {
                 LANDETROLog.LogInfo("Focusing Action Center > Activity Monitor > Remediation Operations");
 
-                _epcParent.Framework.SendRequest(_epcParent.ID, global::Utils.Mod_Action_Activity_Remediations.Path, "Show", true, null);
+                _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Activity_Remediations.Path, "Show", true, null);
             }
             catch (Exception ex)
             {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using NorveRio;
 using Utils;
-using DBDataManager;
+using ManagedCoreOP.Utils;
 
 using AnalyzeCatPatches.Utils;
 using AnalyzeCatSoftware.Utils;
@@ -445,7 +445,7 @@ namespace StatisticsUI.DashboardPanels
                         GFILog.LogInfo("Focusing Analyze > Patches");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysPatches.Path,
                             "SelectEntry", true,
-                            new object[] { PatchCategoryType.MISSING_UPDATE, "" });
+                            new object[] { PatchCategoryType.MissingPatches, "" });
                         break;
                     //other vulns
                     case (int)ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
@@ -465,7 +465,7 @@ namespace StatisticsUI.DashboardPanels
                         GFILog.LogInfo("Focusing Analyze > Software > Installed Apps");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Software.Path,
                             "SelectEntry", true,
-                            new object[] { SoftwareType.INSTALLED_APPLICATIONS, "" });
+                            new object[] { SoftwareType.AllApplications, "" });
                         break;
                     //ports
                     case (int)ScanReportItem.ReportItemCategories.OPEN_PORTS:
@@ -478,14 +478,14 @@ namespace StatisticsUI.DashboardPanels
                         GFILog.LogInfo("Focusing Analyze > System Information > Shares");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
-                            new object[] { SystemInformationType.SHARES, "" });
+                            new object[] { SystemInformationType.Shares, "" });
                         break;
                     //usb
                     case (int)ScanReportItem.ReportItemCategories.USB_DEVICES:
                         GFILog.LogInfo("Focusing Analyze > Hardware > USB Devices");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Hardware.Path,
                             "SelectEntry", true,
-                            new object[] { HardwareCategoryType.USB_DEVICES, "" });
+                            new object[] { HardwareCategoryType.USBDevices, "" });
                         break;
                     //network
                     case (int)ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
@@ -494,42 +494,42 @@ namespace StatisticsUI.DashboardPanels
                         GFILog.LogInfo("Focusing Analyze > Hardware > USB Devices");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Hardware.Path,
                             "SelectEntry", true,
-                            new object[] { HardwareCategoryType.NETWORK_ADAPTORS, "" });
+                            new object[] { HardwareCategoryType.NetworkDevices, "" });
                         break;
                     //services
                     case (int)ScanReportItem.ReportItemCategories.SERVICES:
                         GFILog.LogInfo("Focusing Analyze > System Information > Services");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
-                            new object[] { SystemInformationType.SERVICES, "" });
+                            new object[] { SystemInformationType.Services, "" });
                         break;
                     //processes
                     case (int)ScanReportItem.ReportItemCategories.PROCESSES:
                         GFILog.LogInfo("Focusing Analyze > System Information > Processes");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
-                            new object[] { SystemInformationType.PROCESSES, "" });
+                            new object[] { SystemInformationType.Processes, "" });
                         break;
                     //users
                     case (int)ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
                         GFILog.LogInfo("Focusing Analyze > System Information > LoggedOnUsers");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
-                            new object[] { SystemInformationType.LOGGED_ON_USERS, "" });
+                            new object[] { SystemInformationType.LogOnUsers, "" });
                         break;
                     //service packs
                     case (int)ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
                         GFILog.LogInfo("Focusing Analyze > Patches > Installed Service Packs");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysPatches.Path,
                             "SelectEntry", true,
-                            new object[] { PatchCategoryType.SERVICE_PACK, "" });
+                            new object[] { PatchCategoryType.InstalledServicePacks, "" });
                         break;
                     //installed patches
                     case (int)ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
                         GFILog.LogInfo("Focusing Analyze > Patches > Installed Patches");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysPatches.Path,
                             "SelectEntry", true,
-                            new object[] { PatchCategoryType.INSTALLED_PATCH, "" });
+                            new object[] { PatchCategoryType.InstalledPatches, "" });
                         break;
                 }
 

@@ -9,14 +9,10 @@ using Dundas.Charting.WinControl;
 using NorveRio;
 
 using Utils;
-using BarUtils;
-using LANDETROControlsLibrary;
+using ManagedCoreOP.Utils;
 using FrameworkLib.Utils;
 using CalvaTro;
-using CalvaTro.Data;
 using CalvaTro.UI;
-using CalvaTro.UI.DashBoard;
-using LSAPIDOTNETLib;
 using StatisticsUI.Properties;
 
 namespace StatisticsUI.DashboardPanels
@@ -118,7 +114,7 @@ namespace StatisticsUI.DashboardPanels
                 // refreshing nodes. A null list means nothing is refreshing.
                 if (_epcParent.Framework.ComputersTree.RefreshingNodes != null
                     && _epcParent.Framework.ComputersTree.RefreshingNodes.Exists(
-                    te => te.Type == FrameworkLib.Utils.Enums.EntityType.ComputerType && te.ComputerID == _compID))
+                    te => te.Type == FrameworkLib.Utils.Enums.EntityType.Computer && te.ComputerID == _compID))
                 {
                     // The in-progress text shows the latest start time taken from the data, not
                     // the time the running scan began.

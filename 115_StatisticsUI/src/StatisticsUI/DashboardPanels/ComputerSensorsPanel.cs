@@ -8,7 +8,7 @@ using NorveRio;
 using AnalyzeCatPatches.Utils;
 using AnalyzeCatVulns.Utils;
 using AnalyzeCatSoftware.Utils;
-using ComputersOverview.Utils;
+using static ComputersOverview.Utils;
 
 
 
@@ -410,18 +410,18 @@ namespace StatisticsUI.DashboardPanels
             // is no data to analyse.
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Installed Patches");
               // Green and red open the same patches view and differ only in the category selected.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_SysPatches.Path, 
-                "SelectEntry", true, PatchCategoryType.PatchInstalled, "");
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, 
+                "SelectEntry", true, PatchCategoryType.InstalledPatches, "");
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Missing Patches");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_SysPatches.Path,
-                "SelectEntry", true, PatchCategoryType.PatchMissing, "");
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path,
+                "SelectEntry", true, PatchCategoryType.MissingPatches, "");
               break;
           }          
          }
@@ -446,18 +446,18 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Installed Service Packs");
               // This mirrors the missing patches handler, but with the service pack categories.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_SysPatches.Path, 
-                "SelectEntry", true, PatchCategoryType.ServicePackInstalled, "");
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path, 
+                "SelectEntry", true, PatchCategoryType.InstalledServicePacks, "");
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Missing Service Packs");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_SysPatches.Path,
-                "SelectEntry", true, PatchCategoryType.ServicePackMissing, "");
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path,
+                "SelectEntry", true, PatchCategoryType.MissingServicePacks, "");
               break;
           }
         }
@@ -482,17 +482,17 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Vulnerabilities");
               // A green sensor shows the vulnerabilities view with no entry selected; only red
               // preselects a category.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Vulns.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Vulnerabilities > Vulnerabilities");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Vulns.Path,
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path,
                 "SelectEntry", true, VulnCategoryType.Vulnerabilities, "");
               break;
           }
@@ -518,17 +518,17 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Software > Antivirus");
               // Green leads to the installed antivirus software, while red leads to the malware
               // category of the vulnerabilities view instead.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Software.Path, "SelectEntry", true, SoftwareType.ANTIVIRUS);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Software.Path, "SelectEntry", true, SoftwareType.AntivirusApp);
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Vulnerabilities > Malware");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Vulns.Path,
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path,
                 "SelectEntry", true, VulnCategoryType.Malware, "");
               break;
           }
@@ -554,17 +554,17 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Software > Firewall");
               // As with malware, green shows the firewall software and red shows the firewall
               // vulnerability category.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Software.Path, "SelectEntry", true, SoftwareType.FIREWALL);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Software.Path, "SelectEntry", true, SoftwareType.FirewallApp);
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Vulnerabilities > Firewall");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Vulns.Path,
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path,
                 "SelectEntry", true, VulnCategoryType.Firewall, "");
               break;
           }
@@ -590,17 +590,17 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Software > General Applications");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Software.Path, "SelectEntry", true, SoftwareType.APPLICATIONS);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Software.Path, "SelectEntry", true, SoftwareType.AllApplications);
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Vulnerabilities > Unauthorized Apps");
               // Red opens the general vulnerabilities category, the same entry as the
               // vulnerabilities sensor uses.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Vulns.Path,
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path,
                 "SelectEntry", true, VulnCategoryType.Vulnerabilities, "");
               break;
           }
@@ -626,19 +626,19 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Computers > General information");
               // Green and red send an identical request, so the state only matters when it is
               // grey.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Computers.Path, "GroupByField", true,
-                DataFieldType.scan_time, 1 /* always date-based grouping, date filter*/);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Computers.Path, "GroupByField", true,
+                DataFieldType.GenInfo_LastScan, 1 /* always date-based grouping, date filter*/);
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Analyze > Computers > General information");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Computers.Path, "GroupByField", true,
-                DataFieldType.scan_time, 1 /* always date-based grouping, date filter*/);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Computers.Path, "GroupByField", true,
+                DataFieldType.GenInfo_LastScan, 1 /* always date-based grouping, date filter*/);
               break;
           }
         }
@@ -663,13 +663,13 @@ namespace StatisticsUI.DashboardPanels
           {
             case Reports.TriStateSensor.Disabled:
               LANDETROLog.LogInfo("Focusing: Action Center > Scan");
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Action_Scan.Path, "Show", true, null);
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Action_Scan.Path, "Show", true, null);
               break;
             case Reports.TriStateSensor.Green:
               LANDETROLog.LogInfo("Focusing: Analyze > Computers Overview ");
               // The trailing 1 passes the same grouping mode that the audit status handler uses.
-              _epcParent.Framework.SendRequest(_epcParent.ID, Utils.Mod_Analyze_Computers.Path, "GroupByField", true,
-                DataFieldType.credentials_check_health, 1 /* always date-based grouping, date filter*/);              
+              _epcParent.Framework.SendRequest(_epcParent.ID, ManagedCoreOP.Utils.Mod_Analyze_Computers.Path, "GroupByField", true,
+                DataFieldType.GenInfo_Credentials, 1 /* always date-based grouping, date filter*/);              
               break;
             case Reports.TriStateSensor.Red:
               LANDETROLog.LogInfo("Focusing: Left Tree > Computer Properties");

@@ -240,10 +240,10 @@ namespace StatisticsUI.DashboardPanels
                         NorveRio.LANDETROLog.LogInfo("Focusing Analyze > Missing Service Packs: called for params: {0}. {1}.", itaO.IssueDetail1, itaO.IssueName);
                         _epcParent.Framework.SendRequest(
                             _epcParent.ID,
-                            global::Utils.Mod_Analyze_SysPatches.Path,
+                            ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path,
                             "SelectEntry",
                             true,
-                            AnalyzeCatPatches.Utils.PatchCategoryType.ServicePack,
+                            AnalyzeCatPatches.Utils.PatchCategoryType.MissingServicePacks,
                             itaO.IssueDetail1,
                             itaO.IssueName);
                         break;
@@ -251,10 +251,10 @@ namespace StatisticsUI.DashboardPanels
                         NorveRio.LANDETROLog.LogInfo("Focusing Analyze > Missing Patches: called for params: {0}. {1}.", itaO.IssueDetail1, itaO.IssueName);
                         _epcParent.Framework.SendRequest(
                             _epcParent.ID,
-                            global::Utils.Mod_Analyze_SysPatches.Path,
+                            ManagedCoreOP.Utils.Mod_Analyze_SysPatches.Path,
                             "SelectEntry",
                             true,
-                            AnalyzeCatPatches.Utils.PatchCategoryType.Patch,
+                            AnalyzeCatPatches.Utils.PatchCategoryType.MissingPatches,
                             itaO.IssueDetail1,
                             itaO.IssueName);
                         break;
@@ -263,7 +263,7 @@ namespace StatisticsUI.DashboardPanels
                         NorveRio.LANDETROLog.LogInfo("Focusing Analyze > Vulnerabilities");
                         _epcParent.Framework.SendRequest(
                             _epcParent.ID,
-                            global::Utils.Mod_Analyze_Vulns.Path,
+                            ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path,
                             "SelectVuln",
                             true,
                             itaO.IssueName);
@@ -272,10 +272,10 @@ namespace StatisticsUI.DashboardPanels
                         NorveRio.LANDETROLog.LogInfo("Focusing Analyze > Ports > TCP Backdoors - item:'{0}'", itaO.IssueName);
                         _epcParent.Framework.SendRequest(
                             _epcParent.ID,
-                            global::Utils.Mod_Analyze_Ports.Path,
+                            ManagedCoreOP.Utils.Mod_Analyze_Ports.Path,
                             "SelectEntry",
                             true,
-                            AnalyzeCatPorts.Utils.PortCategoryType.BackDoorTCP,
+                            AnalyzeCatPorts.Utils.PortCategoryType.TCPPorts,
                             itaO.IssueName);
                         break;
 
@@ -283,10 +283,10 @@ namespace StatisticsUI.DashboardPanels
                         NorveRio.LANDETROLog.LogInfo("Focusing Analyze > Ports > UDP Backdoors - item:'{0}'", itaO.IssueName);
                         _epcParent.Framework.SendRequest(
                         _epcParent.ID,
-                        global::Utils.Mod_Analyze_Ports.Path,
+                        ManagedCoreOP.Utils.Mod_Analyze_Ports.Path,
                         "SelectEntry",
                         true,
-                        AnalyzeCatPorts.Utils.PortCategoryType.BackDoorUDP,
+                        AnalyzeCatPorts.Utils.PortCategoryType.UDPPorts,
                         itaO.IssueName);
                         break;
                 }
