@@ -15,8 +15,8 @@ namespace StatisticsUI
     /// The statistics page (module idStatusStatistics): for one computer selected in the console
     /// tree, the computer dashboard with its sensors, agent status, details, results statistics,
     /// top issues and activity panels; for several, the selection dashboard with its security
-    /// sensors. The last statistics are read from their cache when the page loads and written
-    /// back when it closes.
+    /// sensors. The last statistics are read from their cache when the page is created and
+    /// written back when it is disposed with the console's window.
     /// </summary>
     [Page(UsesComputersTree = true)]
     public class Statistics : EmptyPageControl
@@ -48,6 +48,7 @@ namespace StatisticsUI
         public Statistics()
         {
             LANDETROLog.InitializeLogging("StatisticsUI", "dashboard");
+            LastStatistics.GetInstance.Load();
         }
 
         public override DateTime LastRefreshTimestamp
@@ -55,14 +56,13 @@ namespace StatisticsUI
             get { return lastRefreshTimestamp; }
         }
 
-        public override void OnLoad()
+        protected override void Dispose(bool disposing)
         {
-            LastStatistics.GetInstance.Load();
-        }
-
-        public override void OnClose()
-        {
-            LastStatistics.GetInstance.Save();
+            if (disposing)
+            {
+                LastStatistics.GetInstance.Save();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace StatisticsUI
             {
                 if (computerDashboard == null)
                 {
-                    computerDashboard = new ComputerDashboard { Dock = DockStyle.Fill };
+                    computerDashboard = new ComputerDashboard { Size = ClientSize, Dock = DockStyle.Fill };
                     Bind(computerDashboard.Bind_SecSensorsPanel, sensors = new ComputerSensorsPanel(this));
                     Bind(computerDashboard.Bind_AgentStatusPanel, agentStatus = new ComputerAgentStatusPanel(this));
                     Bind(computerDashboard.Bind_CompDetailsPanel, details = new ComputerDetailsPanel(this));
@@ -125,7 +125,7 @@ namespace StatisticsUI
             {
                 if (selectionDashboard == null)
                 {
-                    selectionDashboard = new SelectionDashboard { Dock = DockStyle.Fill };
+                    selectionDashboard = new SelectionDashboard { Size = ClientSize, Dock = DockStyle.Fill };
                     Bind(selectionDashboard.Bind_SecSensorsPanel, selectionSensors = new ComputerSensorsPanel(this));
                 }
                 ShowDashboard(selectionDashboard);
