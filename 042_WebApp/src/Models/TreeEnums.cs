@@ -18,7 +18,10 @@ namespace WebApp.Models
         Domaincontroller,
         Container,
         Model,
-        Install_group
+        Install_group,
+        // The names the scheduled reports' target selection uses.
+        ComputerGroup = OrganizationalUnit, UnitaryComputer = Computer, Device = MobileDevice,
+        AllMobileDevices = MobileDevicesGroup, SecurityGroups = 16, CustomGroup, Custom
     }
 
     /// <summary>Form factors of machines that are not mobile devices (a desktop is 0, as in FormFactorType).</summary>

@@ -13,7 +13,9 @@ namespace HubBetweenProducts.Interfaces
         Error = 2,
         Success = 3,
         SuccessWithExport = 4,
-        ErrorWithExport = 5
+        ErrorWithExport = 5,
+        // The web console's names: a generation's result, and a published (exported) one.
+        Information = Info, GenerateError = Error, GenerateSuccess = Success, PublishSuccess = SuccessWithExport, PublishError = ErrorWithExport
     }
 
     /// <summary>

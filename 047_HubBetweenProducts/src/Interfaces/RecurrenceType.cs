@@ -10,6 +10,8 @@ namespace HubBetweenProducts.Interfaces
         WEEKDAY = 1,
         WEEKLY = 2,
         MONTHLY_EXACT_DAY = 3,
-        MONTHLY_ORDINAL_DAY = 4
+        MONTHLY_ORDINAL_DAY = 4,
+        // The web console's name for a schedule that runs once.
+        NoRecurrence = RUN_ONCE
     }
 }

@@ -18,6 +18,9 @@ namespace HubBetweenProducts.Interfaces
         UnmanagedMobileDevices,
         Site,
         IPRange,
-        IPCIDRSubnet
+        IPCIDRSubnet,
+        // The web console's names for the kinds above, and the kinds of its target tree.
+        CidrIpRange = IPCIDRSubnet, Device = MobileDevice, AllMobileDevices = MobileDevices, Domain = LocalDomain,
+        AndroidDevices = 13, IosDevices, OrganizationalUnit, Computers, GroupOfGroups, DistributionCenter, DistributionCenters
     }
 }

@@ -545,6 +545,10 @@ namespace ReporterOP
             }
         }
 
+        /// <summary>The product the item belongs to (an OnlyInProduct name); empty for every product.</summary>
+        [XmlAttribute("OnlyInProduct")]
+        public string OnlyInProduct { get; set; }
+
         [XmlIgnore()]
         private bool riChecked;
 

@@ -96,6 +96,23 @@ namespace ReporterOP
         }
 
         /// <summary>
+        /// The choices of a selection filter of the given kind (UtilsOP.ReportIFType). Only the
+        /// products list has its query here (the selection products query); the other kinds' queries
+        /// are not in these files, so they have no choices.
+        /// </summary>
+        public static IEnumerable<string> GetSelectionFilterValueList(HubBetweenProducts.Interfaces.IGenericDbConnection dbConn, int filterType, int applicationUserSessionID)
+        {
+            if (filterType != (int)UtilsOP.ReportIFType.ProductsList)
+            {
+                return new string[0];
+            }
+            string query = InsertInstallIDInQuery(UtilsOP.GetDBType() == 0 ? QueriesStrings.QRY_AccessSelectionProducts : QueriesStrings.QRY_SQLSelectionProducts);
+            DataSet ds = dbConn.GetDataSet(query);
+            return ds.Tables.Count == 0 ? new string[0]
+                : ds.Tables[0].Rows.Cast<DataRow>().Select(dr => Converter.ToString(dr.Field<object>(0), "")).Where(s => s.Length > 0).ToArray();
+        }
+
+        /// <summary>
         /// Rows whose ComputerID is 0 or missing are skipped and logged. On an exception it returns
         /// null rather than an empty list.
         /// </summary>

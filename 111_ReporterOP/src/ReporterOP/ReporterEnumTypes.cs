@@ -16,7 +16,12 @@ namespace ReporterOP
 	{
 		LANSS = 0,
 
-		SELLALIA = 1
+		SELLALIA = 1,
+
+		// The web console's reports, and the items it leaves unchecked.
+		ReportBE = 2,
+
+		None = 3
 	}
 
 	public enum ReportID
@@ -35,7 +40,11 @@ namespace ReporterOP
 		R11_MobileDeviceAudit,
 		R12_SitesOverview,
 		R13_SitesSummary,
-		S01_SearchResults
+		S01_SearchResults,
+		// Reports the web console names (tree icons, baseline computer).
+		Executive_Report, Executive_Report_By_Endpoint, Matrix_Report, Top_N_Report, Malware_Infected_PCs_Report,
+		Statistical_Report, Vulnerability_Matrix_Report, Vulnerability_Detail_Report, Module_Executive_Report,
+		Anomaly_Top_N_Report, Agent_deployment_status_report, Compliance_Report_Detail, CompExecAdvSum
 	}
 
 }

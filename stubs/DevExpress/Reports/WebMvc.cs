@@ -29,8 +29,13 @@ namespace DevExpress.Web
         public static void SetIECompatibilityModeEdge() { IECompatibilityModeEdge = true; }
     }
 
+    public class BorderBase { public BorderStyle BorderStyle { get; set; } public System.Drawing.Color BorderColor { get; set; } public Unit BorderWidth { get; set; } }
+
     public class AppearanceStyle : Style
     {
+        public BorderBase Border { get; } = new BorderBase();
+        public BorderBase BorderTop { get; } = new BorderBase();
+        public BorderBase BorderBottom { get; } = new BorderBase();
         public DefaultBoolean Wrap { get; set; }
         public HorizontalAlign HorizontalAlign { get; set; }
     }
@@ -143,7 +148,77 @@ namespace DevExpress.Web
         public ErrorTextPosition ErrorTextPosition { get; set; }
         public RequiredFieldValidationPattern RequiredField { get; private set; } = new RequiredFieldValidationPattern();
         public AppearanceStyle ErrorFrameStyle { get; private set; } = new AppearanceStyle();
+
+        /// <summary>Copies the other settings' values into these.</summary>
+        public void Assign(ValidationSettings source)
+        {
+            if (source == null) return;
+            ValidateOnLeave = source.ValidateOnLeave; CausesValidation = source.CausesValidation; SetFocusOnError = source.SetFocusOnError;
+            ErrorDisplayMode = source.ErrorDisplayMode; Display = source.Display; ErrorTextPosition = source.ErrorTextPosition;
+            RequiredField.IsRequired = source.RequiredField.IsRequired; RequiredField.ErrorText = source.RequiredField.ErrorText;
+        }
     }
+
+    // Editors: their settings keep what is set; rendering them is the browser control's work.
+    public enum DropDownStyle { DropDown, DropDownList }
+    public enum SpinEditNumberType { Float, Integer }
+    public enum EditFormat { Date, DateTime, Time, Custom }
+    public enum ListEditSelectionMode { Single, Multiple, CheckColumn }
+
+    public class EditClientSideEvents
+    {
+        public string TextChanged { get; set; }
+        public string Validation { get; set; }
+        public string SelectedIndexChanged { get; set; }
+        public string KeyPress { get; set; }
+        public string KeyDown { get; set; }
+        public string ValueChanged { get; set; }
+        public string DropDown { get; set; }
+    }
+
+    public class ListEditItem
+    {
+        public string Text { get; set; }
+        public object Value { get; set; }
+        public bool Selected { get; set; }
+    }
+
+    public class ListEditItemCollection : Collection<ListEditItem>
+    {
+        public ListEditItem Add(string text) => Add(text, text);
+        public ListEditItem Add(string text, object value) { var item = new ListEditItem { Text = text, Value = value }; Add(item); return item; }
+    }
+
+    public class EditProperties
+    {
+        public ValidationSettings ValidationSettings { get; } = new ValidationSettings();
+        public EditClientSideEvents ClientSideEvents { get; } = new EditClientSideEvents();
+        public string ClientInstanceName { get; set; }
+        public bool EnableClientSideAPI { get; set; }
+        public string DisplayFormatString { get; set; }
+    }
+
+    public class ListEditProperties : EditProperties
+    {
+        public ListEditItemCollection Items { get; } = new ListEditItemCollection();
+        public DropDownStyle DropDownStyle { get; set; }
+        public ListEditSelectionMode SelectionMode { get; set; }
+    }
+
+    public class SpinEditProperties : EditProperties
+    {
+        public decimal MaxValue { get; set; }
+        public decimal MinValue { get; set; }
+        public SpinEditNumberType NumberType { get; set; }
+    }
+
+    public class DateEditProperties : EditProperties { public EditFormat EditFormat { get; set; } }
+
+    public class TemplateContainerBase { }
+
+    public class Paddings { public Unit PaddingTop { get; set; } public Unit PaddingBottom { get; set; } }
+
+    public class RoundPanelStyles { public AppearanceStyle Header { get; } = new AppearanceStyle(); }
 }
 
 namespace DevExpress.XtraPrinting
@@ -266,8 +341,74 @@ namespace DevExpress.Web.Mvc
         static string Quote(string value) => "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
     }
 
-    /// <summary>An editor rendered by the MVC helpers (combo box, date edit ...).</summary>
-    public class EditorExtension { }
+    /// <summary>An editor rendered by the MVC helpers (combo box, date edit ...); it keeps its settings.</summary>
+    public class EditorExtension
+    {
+        protected EditorExtension(EditorSettings settings) { Settings = settings; }
+        public EditorSettings Settings { get; }
+        /// <summary>Writing the editor's browser markup is the DevExpress control's work; nothing here.</summary>
+        public void Render() { }
+    }
+
+    public class EditorSettings
+    {
+        public string Name { get; set; }
+        public bool ClientEnabled { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public Unit Width { get; set; }
+        public string Text { get; set; }
+        public System.Collections.Generic.Dictionary<string, object> Attributes { get; } = new System.Collections.Generic.Dictionary<string, object>();
+    }
+
+    public class EditorSettings<TProperties> : EditorSettings where TProperties : new()
+    {
+        public TProperties Properties { get; } = new TProperties();
+    }
+
+    public class ComboBoxSettings : EditorSettings<ListEditProperties> { public int SelectedIndex { get; set; } = -1; }
+    public class ListBoxSettings : EditorSettings<ListEditProperties> { }
+    public class SpinEditSettings : EditorSettings<SpinEditProperties> { public decimal Number { get; set; } }
+    public class TextBoxSettings : EditorSettings<EditProperties> { }
+    public class DateEditSettings : EditorSettings<DateEditProperties> { public DateTime Date { get; set; } }
+    public class DropDownEditSettings : EditorSettings<EditProperties>
+    {
+        public Action<TemplateContainerBase> DropDownWindowTemplateContent { get; private set; }
+        public void SetDropDownWindowTemplateContent(Action<TemplateContainerBase> content) { DropDownWindowTemplateContent = content; }
+    }
+
+    public class ComboBoxExtension : EditorExtension { public ComboBoxExtension(ComboBoxSettings settings) : base(settings) { } }
+    public class ListBoxExtension : EditorExtension { public ListBoxExtension(ListBoxSettings settings) : base(settings) { } }
+    public class SpinEditExtension : EditorExtension { public SpinEditExtension(SpinEditSettings settings) : base(settings) { } }
+    public class TextBoxExtension : EditorExtension { public TextBoxExtension(TextBoxSettings settings) : base(settings) { } }
+    public class DateEditExtension : EditorExtension { public DateEditExtension(DateEditSettings settings) : base(settings) { } }
+    public class DropDownEditExtension : EditorExtension { public DropDownEditExtension(DropDownEditSettings settings) : base(settings) { } }
+
+    public class RoundPanelSettings
+    {
+        public Paddings ContentPaddings { get; } = new Paddings();
+        public bool AllowCollapsingByHeaderClick { get; set; }
+        public bool ShowCollapseButton { get; set; }
+        public Unit Width { get; set; }
+        public RoundPanelStyles Styles { get; } = new RoundPanelStyles();
+        public AppearanceStyle ControlStyle { get; } = new AppearanceStyle();
+        public bool EnableTheming { get; set; }
+    }
+
+    /// <summary>The report viewer: showing pages is the browser control's work; its export hands the
+    /// report's document over as a PDF file.</summary>
+    public static class ReportViewerExtension
+    {
+        public static ActionResult ExportTo(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            string path = System.IO.Path.GetTempFileName();
+            try
+            {
+                report.ExportToPdf(path);
+                return new FileContentResult(System.IO.File.ReadAllBytes(path), "application/pdf");
+            }
+            finally { System.IO.File.Delete(path); }
+        }
+    }
 
     /// <summary>Model binder that also reads DevExpress editors' posted values; here the default binding.</summary>
     public class DevExpressEditorsBinder : DefaultModelBinder { }

@@ -34,7 +34,7 @@ namespace WebApp.Areas.Reports.Controllers
             if (Session["RepOP"] == null)
             {
                 RepOP s;
-                s = new RepOP(ReportSettingsHelper.CreateSollenorRepOPConfigData(GetApplicationUserSessionID()));
+                s = new RepOP(ReportSettingsHelper.CreateLgwRepOPConfigData(GetApplicationUserSessionID()));
                 s.LoadReportsData();
                 Session["RepOP"] = s;
             }
@@ -58,7 +58,7 @@ namespace WebApp.Areas.Reports.Controllers
             RepOP s;
             if (Session["RepOP"] == null)
             {
-                s = new RepOP(ReportSettingsHelper.CreateSollenorRepOPConfigData(GetApplicationUserSessionID()));
+                s = new RepOP(ReportSettingsHelper.CreateLgwRepOPConfigData(GetApplicationUserSessionID()));
                 s.LoadReportsData();
                 Session["RepOP"] = s;
             }

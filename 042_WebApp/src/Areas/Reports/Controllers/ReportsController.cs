@@ -16,6 +16,7 @@ using DevExpress.Web.Mvc;
 using System.Reflection;
 using Logging;
 using Configuration;
+using ReportFilter = ReporterOP.ReportFilter;
 using WebApp.Controllers;
 using Dependency;
 using WebApp.Areas.Dashboard.Models.History;
@@ -554,7 +555,7 @@ namespace WebApp.Areas.Reports.Controllers
                 ReportContext rCopy = reportContext.Clone();
 
                 ReportData preReport = GetReportDataFromClient(rCopy.ReportSettings);
-                preReport.User = Helpers.AuthorizationHelper.GetCurrentUserAuthorizationPrincipal_FromSession_AndRefreshIfNeeded().Name;
+                preReport.User = WebApp.Helpers.AuthorizationHelper.GetCurrentUserAuthorizationPrincipal_FromSession_AndRefreshIfNeeded().Name;
 
                 bool isFull;
                 string reportFilePath;
@@ -599,7 +600,7 @@ namespace WebApp.Areas.Reports.Controllers
                         rCopy.IsFull = false;// avoid to show finished report when only shows some pages
                     }
                     Thread.Sleep(improvedReports.Contains(rCopy.ReportSettings.NodeObject.id) ? 100 : 3000);
-                    if (File.Exists(reportFilePath))
+                    if (System.IO.File.Exists(reportFilePath))
                     {
                         finalReport.PrintingSystem.LoadDocument(reportFilePath);
                         lock (contextsLock)
@@ -730,7 +731,7 @@ namespace WebApp.Areas.Reports.Controllers
 
                         XtraReport finalReport = new XtraReport();
                         Thread.Sleep(improvedReports.Contains(reportContext.ReportSettings.NodeObject.id) ? 100 : 3000);
-                        if (File.Exists(reportFilePath))
+                        if (System.IO.File.Exists(reportFilePath))
                         {
                             bool unsuccessful = false;
                             try

@@ -20,6 +20,8 @@ using System.Data.SqlClient;
 using ReportsResources = WebApp.Areas.Reports.ReportsResources;
 using WebApp.Models;
 using Logging;
+using ScheduledReportsList = System.Collections.Generic.List<WebApp.Areas.Reports.Models.ScheduledReportItemUI>;
+using ReportActivityLog = WebApp.Areas.Reports.Models.ScheduledReportActivityLogItemUI;
 
 namespace WebApp.Areas.Reports.Controllers
 {

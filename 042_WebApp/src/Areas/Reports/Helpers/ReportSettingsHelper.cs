@@ -14,7 +14,6 @@ using ReporterOP;
 using WebApp.Areas.Reports.Helpers;
 using WebApp.Areas.Reports.Models;
 using WebApp.Areas.Reports.ReportsResources;
-using WebApp.DataContracts;
 
 namespace WebApp.Areas.Reports.Helpers
 {

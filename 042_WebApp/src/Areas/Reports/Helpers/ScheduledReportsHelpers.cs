@@ -12,6 +12,9 @@ using WebApp.Areas.Dashboard.Helpers;
 using WebApp.Areas.Reports.ReportsResources;
 using WebApp.Helpers;
 using WebApp.Models;
+using EntityType = WebApp.Models.EntityType;
+using RecurranceType = HubBetweenProducts.Interfaces.RecurrenceType;
+using ReportActivityTypeList = HubBetweenProducts.Interfaces.ScheduledActivityType;
 
 namespace WebApp.Areas.Reports.Helpers
 {
@@ -495,7 +498,7 @@ namespace WebApp.Areas.Reports.Helpers
                 {
                     if (IsTargetAlreadyInList(target, newCurrentItems) == false)
                     {
-                        var singleTarget = new SingleTarget(string.IsNullOrEmpty(target.text) ? target.IP : target.text, 1, target.Type);
+                        var singleTarget = new SingleTarget(string.IsNullOrEmpty(target.text) ? target.IP : target.text, 1, ToTargetType(target.Type));
 
                         long lIDValue;
                         string[] nodeID = target.id.Split(new[] {'_'});
@@ -692,9 +695,8 @@ namespace WebApp.Areas.Reports.Helpers
                             if (String.Compare(target.Name, selectionTarget.text, System.StringComparison.OrdinalIgnoreCase) == 0)
                             {
                                 // A name match counts as a duplicate only when the type and the
-                                // parsed numeric ID also agree. This relies on EntityType and
-                                // TargetType sharing numeric values for this cast.
-                                if (target.Type == (TargetType)selectionTarget.Type && lIDValue == target.ComputerID)
+                                // parsed numeric ID also agree.
+                                if (target.Type == ToTargetType(selectionTarget.Type) && lIDValue == target.ComputerID)
                                 {
                                     bTargetAlreadyInList = true;
                                     break;
@@ -726,6 +728,25 @@ namespace WebApp.Areas.Reports.Helpers
             }
 
             return bTargetAlreadyInList;
+        }
+
+        /// <summary>
+        /// The target kind of a node of the computer tree; a node of another kind is a group.
+        /// </summary>
+        private static TargetType ToTargetType(EntityType type)
+        {
+            switch (type)
+            {
+                case EntityType.EntireNetwork: return TargetType.EntireNetwork;
+                case EntityType.Computer: return TargetType.Computer;
+                case EntityType.Domain: return TargetType.LocalDomain;
+                case EntityType.Site: return TargetType.Site;
+                case EntityType.OtherComputers: return TargetType.OtherComputersGroup;
+                case EntityType.MobileDevice: return TargetType.MobileDevice;
+                case EntityType.MobileDevicesGroup: return TargetType.MobileDevices;
+                case EntityType.OtherMobileDevices: return TargetType.OtherMobileDevicesGroup;
+                default: return TargetType.Group;
+            }
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace WebApp.Areas.Reports.Models
             try
             {
                 String toolConfigPath = BrandingFactory.Make().GetString(BrandingID.AnyToolPath);
-                ReporterOP.Configuration repsconfig = ReporterOP.Configuration.LoadFromXml(toolConfigPath + "toolcfg_repsconfig.xml");
+                ReporterOP.Configuration repsconfig = ReporterOP.Configuration.LoadFromXML(toolConfigPath + "toolcfg_repsconfig.xml");
                 this.reportsDatas = ReporterOP.Data.LoadFromXML(toolConfigPath + "toolcfg_repsdata.xml");
 
                 for (int i = 0; i < this.reportsDatas.ReportsList.Count; i++)
@@ -117,7 +117,7 @@ namespace WebApp.Areas.Reports.Models
             {
                 for (int i = 0; i < this.reportsDatas.ReportsList.Count; i++)
                 {
-                    if (!this.reportsDatas.ReportsList[i].Hidden && this.reportsDatas.ReportsList[i].Config.Type == ReportType.ReportOnly &&
+                    if (!this.reportsDatas.ReportsList[i].Hidden && this.reportsDatas.ReportsList[i].Config.Type == (int)UtilsOP.ReportType.Standard &&
                         !UtilsOP.IsScanBasedReport(this.reportsDatas.ReportsList[i]))
                     {
                         this.TemplateSettings.Templates.Add(
