@@ -124,10 +124,9 @@ namespace Tests.WebApp
                 global::Configuration.ConfigurationXmlStore<global::Configuration.DatabaseBackend>.Make().Save(new global::Configuration.DatabaseBackend(true, "127.0.0.1", "scans", "", "", false, 0));
                 var root = System.Web.HttpRuntime.AppDomainAppPath;
                 var failed = new System.Collections.Generic.List<string>();
-                // Views whose model classes the site's build leaves out: the Reports area's ReportCategoryModel and
-                // ScheduledReportSettingsModel (WebApp.csproj), and 017's DashFiltersValue, which the site loads
-                // from bin/lib, outside the assemblies its views compile against (README notes).
-                var leftOut = new[] { "ReportCategoriesContainer", "ReportCategoryContent", "ScheduleReportDialog", "NewScheduledReport", "CustomFilterList" };
+                // The view whose model class is 017's DashFiltersValue, which the site loads from bin/lib, outside the
+                // assemblies its views compile against (README notes).
+                var leftOut = new[] { "CustomFilterList" };
                 foreach (var file in Directory.GetFiles(root, "*.cshtml", SearchOption.AllDirectories)
                     .Where(f => !Path.GetFileName(f).StartsWith("_") && !leftOut.Contains(Path.GetFileNameWithoutExtension(f))))
                 {
@@ -144,6 +143,7 @@ namespace Tests.WebApp
                             : modelType == typeof(global::WebApp.Areas.Dashboard.Models.AdvancedFilter.ConditionValue) ? new global::WebApp.Areas.Dashboard.Models.AdvancedFilter.ConditionValue("guid", "1")
                             : modelType == typeof(global::WebApp.Areas.Dashboard.Models.DashboardDetailsModel) ? new global::WebApp.Areas.Dashboard.Models.DashboardDetailsModel(global::WebApp.Models.GlobalEnums.DashboardModule.Overview, 0, new System.Collections.Generic.List<string> { "", "item" }, true, 0)
                             : modelType == typeof(Tuple<string, string>) ? Tuple.Create("~/Content/Images/Reports/reports.png", "Reports")
+                            : modelType == typeof(global::WebApp.Areas.Reports.Models.ScheduledReportSettingsModel) ? NewScheduleModel()
                             : Activator.CreateInstance(modelType);
                         WebAppSite.RenderView(WebAppSite.Controller(new EmptyController(), url), virtualPath, model);
                     }
@@ -156,6 +156,20 @@ namespace Tests.WebApp
             });
 
             Assert.True(errors.Length == 0, errors);
+        }
+
+        // The new schedule dialog's model as its constructor builds it, but for the custom filter list, which reads
+        // the Windows user (Mono's System.Web does not give it): only the "none" filter.
+        static global::WebApp.Areas.Reports.Models.ScheduledReportSettingsModel NewScheduleModel()
+        {
+            var model = (global::WebApp.Areas.Reports.Models.ScheduledReportSettingsModel)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::WebApp.Areas.Reports.Models.ScheduledReportSettingsModel));
+            model.ScheduledReport = new global::HubBetweenProducts.Interfaces.ScheduledReport();
+            model.LoadReportsData();
+            model.LoadTemplateSettings();
+            model.LoadRecurrence();
+            model.LoadAlertingSavingSettings();
+            model.Filters = new System.Collections.Generic.List<global::WebApp.Areas.Reports.Models.ScheduledReportFilter> { new global::WebApp.Areas.Reports.Models.ScheduledReportFilter("None", true) };
+            return model;
         }
 
         public class EmptyController : System.Web.Mvc.Controller { }
