@@ -117,7 +117,7 @@ namespace WebApp.Helpers
             AuthorizationPrincipal ap = AuthorizationHelper.GetCurrentUserAuthorizationPrincipal_FromSession_AndRefreshIfNeeded();
 
             // General reports
-            reportGroups.Add(new ReportCategoryModel { UserName = ap.Name, Title = Resources.Resources.IDS_GeneralReports, ComplianceGroup = UtilsOP.CompliancyGroup.BaseProduct });
+            reportGroups.Add(new ReportCategoryModel { UserName = ap.Name, Title = Resources.Resources.IDS_GeneralReports, ComplianceGroup = UtilsOP.CompliancyGroup.None });
 
             // Compliance reports
             reportGroups.Add(new ReportCategoryModel { UserName = ap.Name, Title = Resources.Resources.IDS_Pcidss, ComplianceGroup = UtilsOP.CompliancyGroup.PCI });

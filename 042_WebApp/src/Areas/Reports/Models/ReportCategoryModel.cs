@@ -11,10 +11,10 @@ namespace WebApp.Areas.Reports.Models
         private RepOP repOP;
 
         /// <summary>
-        /// An empty title with the NA group, and no session, so Reports loads data on first access.
+        /// An empty title with the None (general reports) group, and no session, so Reports loads data on first access.
         /// </summary>
         public ReportCategoryModel()
-            : this(string.Empty, UtilsOP.CompliancyGroup.NA, null)
+            : this(string.Empty, UtilsOP.CompliancyGroup.None, null)
         {
         }
 
@@ -56,9 +56,9 @@ namespace WebApp.Areas.Reports.Models
                     this.repOP.LoadReportsData();
                 }
 
-                // The NA group matches top-level reports directly; every other group is searched
+                // The None group matches top-level reports directly; every other group is searched
                 // among each report's custom reports.
-                if (this.ComplianceGroup == UtilsOP.CompliancyGroup.NA)
+                if (this.ComplianceGroup == UtilsOP.CompliancyGroup.None)
                 {
                     return this.repOP.ReportsDatas.ReportsList.FindAll(p => p.CG == this.ComplianceGroup);
                 }
@@ -76,7 +76,7 @@ namespace WebApp.Areas.Reports.Models
                         }
                     }
 
-                    // Custom reports are returned sorted by name; the NA list keeps the loaded
+                    // Custom reports are returned sorted by name; the None list keeps the loaded
                     // order.
                     return rep.OrderBy(p => p.Name).ToList();
                 }
