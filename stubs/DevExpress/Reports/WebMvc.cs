@@ -1,6 +1,8 @@
 // Stands in for DevExpress ASP.NET and ASP.NET MVC extensions (DevExpress.Web, DevExpress.Web.Mvc;
 // no registry serves them), written from the web app's callers: grid settings and columns keep
-// their state; a grid export writes the settings' data columns and the data's rows as CSV text.
+// their state; a grid export writes the settings' data columns and the data's rows as CSV text. The
+// editors' settings (combo box, list box, spin, text, date, drop-down, round panel) keep what is set;
+// the report viewer's export hands the report's document over as a PDF file.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
