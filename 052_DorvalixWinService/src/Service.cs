@@ -31,6 +31,9 @@ namespace DorvalixWinService
             this.serviceHosts.Add(new ServiceHost(typeof(AgentService)));
             this.serviceHosts.Add(new ServiceHost(typeof(RelayService)));
             this.serviceHosts.Add(new ServiceHost(typeof(AppManagerService)));
+            this.serviceHosts.Add(new ServiceHost(typeof(CoreService.SmtpService)));
+            this.serviceHosts.Add(new ServiceHost(typeof(CoreService.WindowsUserService)));
+            this.serviceHosts.Add(new ServiceHost(typeof(CoreService.UserSessionManagementService)));
         }
 
         /// <summary>

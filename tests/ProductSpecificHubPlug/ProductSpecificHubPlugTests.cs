@@ -128,7 +128,7 @@ namespace Tests.ProductSpecificHubPlug
         /// <summary>
         /// Accepts every command of one SMTP session and gives back its recipients.
         /// </summary>
-        private static List<string> ServeOneSmtpSession(TcpListener listener)
+        internal static List<string> ServeOneSmtpSession(TcpListener listener)
         {
             var recipients = new List<string>();
             using (var client = listener.AcceptTcpClient())
