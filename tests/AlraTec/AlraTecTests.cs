@@ -43,7 +43,7 @@ namespace Tests.AlraTec
             public IStartedProcess Start(ProcessStartInfo processStartInfo) { Started.Add(processStartInfo); return null; }
         }
 
-        private static int Run(string exe, string argument)
+        internal static int Run(string exe, string argument)
         {
             var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + argument) { UseShellExecute = false });
             Assert.True(process.WaitForExit(60000));
@@ -121,30 +121,44 @@ namespace Tests.AlraTec
             }
             Assert.Equal(3, starter.Started.Count);
         }
+    }
 
+    /// <summary>
+    /// Shares the product's update settings with 062's tests, so not run beside them.
+    /// </summary>
+    [Collection("UpdateSettings")]
+    public class AlraTecUpdateNowTests
+    {
         [Fact]
-        public void UpdateNowStartsTheUpdaterBesideTheProgramAndFailsWithoutIt()
+        public void UpdateNowStartsTheBuiltUpdaterBesideTheProgramAndFailsWithoutIt()
         {
             var exe = typeof(Service).Assembly.Location;
-            var updater = Path.Combine(Path.GetDirectoryName(exe), "lgcmcupdate.exe");
-            var arguments = Path.Combine(Path.GetTempPath(), "alratec-updater-" + Guid.NewGuid().ToString("N"));
-            File.WriteAllText(updater, "#!/bin/sh\necho \"$@\" > '" + arguments + "'\n");
+            var folder = Path.GetDirectoryName(exe);
+            var updater = Path.Combine(folder, "lgcmcupdate.exe");
+            var store = ConfigurationXmlStore<UpdateSettings>.Make();
+            var settingsFile = ConfigurationXmlStore<UpdateSettings>.GetDefaultStorageFilename();
+            var shipped = File.ReadAllBytes(settingsFile);
+            var logsBefore = Directory.GetFiles(folder, "*_lgcmcupdate_*.csv");
             try
             {
-                Process.Start("chmod", "+x \"" + updater + "\"").WaitForExit();
-                Assert.Equal(0, Run(exe, "/updateNow"));
-                for (int i = 0; i < 50 && !File.Exists(arguments); i++) Thread.Sleep(100);
-                // The shipped proxy setting is "none".
-                Assert.StartsWith("/s", File.ReadAllText(arguments));
-                Assert.Equal(0, Run(exe, "/isUpdateInProgress"));
+                store.LoadModifySave(s => s.UpdateRecurrence.LastDate = "20000101000000");
+                Assert.Equal(0, AlraTecTests.Run(exe, "/updateNow"));
 
-                File.Delete(updater);
-                Assert.Equal(255, Run(exe, "/updateNow"));
+                // The updater records its run when it ends.
+                for (int i = 0; i < 300 && store.Load().UpdateRecurrence.LastDate.StartsWith("2000"); i++) Thread.Sleep(100);
+                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), store.Load().UpdateRecurrence.LastDate);
+                var log = Assert.Single(Directory.GetFiles(folder, "*_lgcmcupdate_*.csv"), f => Array.IndexOf(logsBefore, f) < 0);
+                Assert.Contains("'http://127.0.0.1/updates/'", File.ReadAllText(log));
+                Assert.Equal(0, AlraTecTests.Run(exe, "/isUpdateInProgress"));
+
+                File.Move(updater, updater + ".aside");
+                Assert.Equal(255, AlraTecTests.Run(exe, "/updateNow"));
             }
             finally
             {
-                File.Delete(updater);
-                File.Delete(arguments);
+                if (File.Exists(updater + ".aside")) File.Move(updater + ".aside", updater);
+                File.WriteAllBytes(settingsFile, shipped);
+                Array.ForEach(Array.FindAll(Directory.GetFiles(folder, "*_lgcmcupdate_*.csv"), f => Array.IndexOf(logsBefore, f) < 0), File.Delete);
             }
         }
     }

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Tests.SellaliaUpdate
 {
+    [Collection("UpdateSettings")]
     public class SellaliaUpdateTests : IDisposable
     {
         private readonly string settingsFile = ConfigurationXmlStore<UpdateSettings>.GetDefaultStorageFilename();
@@ -41,7 +42,7 @@ namespace Tests.SellaliaUpdate
             var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false });
             Assert.True(process.WaitForExit(60000));
 
-            var log = Directory.GetFiles(Path.GetDirectoryName(exe), "*_sellaliaupdate_" + process.Id + ".csv");
+            var log = Directory.GetFiles(Path.GetDirectoryName(exe), "*_lgcmcupdate_" + process.Id + ".csv");
             try
             {
                 // The engine's message comes back through the logger callback; the Url is General\toolcfg_internalconfig.xml's.
