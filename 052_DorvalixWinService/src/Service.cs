@@ -34,6 +34,7 @@ namespace DorvalixWinService
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.SmtpService)));
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.WindowsUserService)));
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.UserSessionManagementService)));
+            this.serviceHosts.Add(new ServiceHost(typeof(CoreService.ReporterService)));
         }
 
         /// <summary>
