@@ -2,7 +2,9 @@ using Dependency;
 
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.OleDb;
+using System.Linq;
 
 namespace DataCentralizationDBAndDisk
 {
@@ -97,6 +99,26 @@ WHERE [ComputerID]=@paramComputerID";
             }
 
             this.sqlGateway.ExecuteNonQuery(query, parameters.ToArray());
+        }
+
+        /// <summary>
+        /// Rows of the agent's computers whose last import failed: UpdateRow leaves a timestamp
+        /// only then, and clears it to NULL after a good import.
+        /// </summary>
+        public List<ScanResultsDatabase.EntityFramework.ComputerCentralManagement_Server> GetComputersWithDataError(int centralManagementAgentID)
+        {
+            string query = @"SELECT [ComputerCentralManagement_Server].[ComputerID], [ComputerCentralManagement_Server].[TimestampOfComputerDataError]
+FROM [ComputerCentralManagement_Server]
+INNER JOIN [ComputerToCentralManagementAgent] ON [ComputerCentralManagement_Server].[ComputerID]=[ComputerToCentralManagementAgent].[ComputerID]
+WHERE [ComputerToCentralManagementAgent].[CentralManagementAgentID]=@paramCentralManagementAgentID
+AND [ComputerCentralManagement_Server].[TimestampOfComputerDataError] IS NOT NULL";
+
+            return this.sqlGateway.GetDataSet(query, new OleDbParameter("@paramCentralManagementAgentID", centralManagementAgentID)).Tables[0].AsEnumerable()
+                .Select(row => new ScanResultsDatabase.EntityFramework.ComputerCentralManagement_Server
+                {
+                    ComputerID = row.Field<long?>("ComputerID"),
+                    TimestampOfComputerDataError = row.Field<DateTime?>("TimestampOfComputerDataError")
+                }).ToList();
         }
 
         #endregion

@@ -31,6 +31,7 @@ namespace DorvalixWinService
             this.serviceHosts.Add(new ServiceHost(typeof(AgentService)));
             this.serviceHosts.Add(new ServiceHost(typeof(RelayService)));
             this.serviceHosts.Add(new ServiceHost(typeof(AppManagerService)));
+            this.serviceHosts.Add(new ServiceHost(typeof(CoreService.CentralManagementCommunicationService)));
         }
 
         /// <summary>
