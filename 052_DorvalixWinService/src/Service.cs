@@ -35,6 +35,7 @@ namespace DorvalixWinService
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.WindowsUserService)));
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.UserSessionManagementService)));
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.ReporterService)));
+            this.serviceHosts.Add(new ServiceHost(typeof(CoreService.CentralManagementCommunicationService)));
             this.serviceHosts.Add(new ServiceHost(typeof(CoreService.DBBackendConfigurationService)));
         }
 

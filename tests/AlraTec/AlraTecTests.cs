@@ -144,9 +144,14 @@ namespace Tests.AlraTec
                 store.LoadModifySave(s => s.UpdateRecurrence.LastDate = "20000101000000");
                 Assert.Equal(0, AlraTecTests.Run(exe, "/updateNow"));
 
-                // The updater records its run when it ends.
-                for (int i = 0; i < 300 && store.Load().UpdateRecurrence.LastDate.StartsWith("2000"); i++) Thread.Sleep(100);
-                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), store.Load().UpdateRecurrence.LastDate);
+                // The updater records its run when it ends (a read while it writes finds no document).
+                string lastDate = null;
+                for (int i = 0; i < 300 && (lastDate == null || lastDate.StartsWith("2000")); i++)
+                {
+                    Thread.Sleep(100);
+                    try { lastDate = store.Load().UpdateRecurrence.LastDate; } catch (Exception e) when (e is InvalidOperationException || e is IOException) { lastDate = null; }
+                }
+                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), lastDate);
                 var log = Assert.Single(Directory.GetFiles(folder, "*_lgcmcupdate_*.csv"), f => Array.IndexOf(logsBefore, f) < 0);
                 Assert.Contains("'http://127.0.0.1/updates/'", File.ReadAllText(log));
                 Assert.Equal(0, AlraTecTests.Run(exe, "/isUpdateInProgress"));

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
 
-// The tests reach DBBackendConfigurationService.ByName, the internal mapping of 061's enums.
+// Internal mappings the tests reach: CentralManagementCommunicationService's of an agent row,
+// DBBackendConfigurationService.ByName of 061's enums.
 [assembly: InternalsVisibleTo("Tests")]
