@@ -20,6 +20,8 @@ namespace Tests.CoreService
     /// Under Mono the worker stops at the database (OleDb is not implemented), so it answers with
     /// no pages yet.
     /// </summary>
+    // The worker reads bin/databasebackend.xml, which the IocContainer collection's tests write.
+    [Collection("IocContainer")]
     public class ReporterServiceTests
     {
         static readonly string Bin = Path.GetDirectoryName(typeof(ReporterServiceTests).Assembly.Location) + Path.DirectorySeparatorChar;
