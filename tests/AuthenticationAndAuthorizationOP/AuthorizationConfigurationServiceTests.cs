@@ -9,11 +9,14 @@ using Xunit;
 namespace Tests.AuthenticationAndAuthorizationOP
 {
     /// <summary>
-    /// Each test writes the product's authorization.xml beside the binaries and removes it after.
+    /// Each test writes the product's authorization.xml beside the binaries and puts the shipped one back after.
     /// </summary>
     [Collection("authorization.xml")]
     public class AuthorizationConfigurationServiceTests : IDisposable
     {
+        private static readonly string Settings = ConfigurationXmlStore<AuthorizationData>.GetDefaultStorageFilename();
+        private readonly byte[] kept = File.Exists(Settings) ? File.ReadAllBytes(Settings) : null;
+
         private static AuthorizationPrincipal Principal(string name, AuthorizationPrincipalType type, bool itManager, string roleForNewSites, params (int id, AuthorizationRole role)[] sites)
         {
             var principal = new AuthorizationPrincipal { Name = name, AuthType = type.ToString(), IsITManager = itManager, RoleForNewSites = roleForNewSites };
@@ -33,7 +36,10 @@ namespace Tests.AuthenticationAndAuthorizationOP
             ConfigurationXmlStore<AuthorizationData>.Make().Save(data);
         }
 
-        public void Dispose() => File.Delete(ConfigurationXmlStore<AuthorizationData>.GetDefaultStorageFilename());
+        public void Dispose()
+        {
+            if (kept == null) File.Delete(Settings); else File.WriteAllBytes(Settings, kept);
+        }
 
         [Fact]
         public void TheEffectiveRoleComesFromTheUsersEntryInAuthorizationXml()

@@ -15,11 +15,14 @@ using static HubBetweenProducts.DataSyncUtils;
 namespace Tests.CentralManagementHost
 {
     /// <summary>
-    /// Writes the product's centralmanagement.xml beside the binaries and removes it after.
+    /// Writes the product's centralmanagement.xml beside the binaries and puts the shipped one back after.
     /// </summary>
     [Collection("centralmanagement.xml")]
     public class CentralManagementHostTests : IDisposable
     {
+        private static readonly string Settings = ConfigurationXmlStore<CentralManagement>.GetDefaultStorageFilename();
+        private readonly byte[] kept = File.Exists(Settings) ? File.ReadAllBytes(Settings) : null;
+
         public CentralManagementHostTests()
         {
             // No server yet; the user the site will sync as is known.
@@ -29,7 +32,10 @@ namespace Tests.CentralManagementHost
             });
         }
 
-        public void Dispose() => File.Delete(ConfigurationXmlStore<CentralManagement>.GetDefaultStorageFilename());
+        public void Dispose()
+        {
+            if (kept == null) File.Delete(Settings); else File.WriteAllBytes(Settings, kept);
+        }
 
         [Fact]
         public void AComputerIsRegisteredWithTheSiteOnlyWhenItHasNoRowYet()

@@ -71,6 +71,8 @@ namespace Tests.Configuration
         public void ComputerTreeGroupingIsKeptPerUserAndDeviceType()
         {
             var store = ConfigurationXmlStore<ComputerTreeGroupingsConfig>.Make();
+            var file = ConfigurationXmlStore<ComputerTreeGroupingsConfig>.GetDefaultStorageFilename();
+            var kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
             store.Save(new ComputerTreeGroupingsConfig());
             try
             {
@@ -85,7 +87,7 @@ namespace Tests.Configuration
             }
             finally
             {
-                File.Delete(ConfigurationXmlStore<ComputerTreeGroupingsConfig>.GetDefaultStorageFilename());
+                if (kept == null) File.Delete(file); else File.WriteAllBytes(file, kept);
             }
         }
 

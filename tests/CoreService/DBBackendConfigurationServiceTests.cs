@@ -14,16 +14,14 @@ namespace Tests.CoreService
     /// The web console's database settings (042 DatabaseController) through 055's client against
     /// the core service (052), and the rules the service adds to 061's changer.
     /// </summary>
-    // The IocContainer collection's tests also write and delete bin/databasebackend.xml.
+    // The IocContainer collection's tests also write bin/databasebackend.xml.
     [Collection("IocContainer")]
     public class DBBackendConfigurationServiceTests : IDisposable
     {
         private static readonly string File_ = ConfigurationXmlStore<DatabaseBackend>.GetDefaultStorageFilename();
         private readonly byte[] kept = File.Exists(File_) ? File.ReadAllBytes(File_) : null;
+        // The tests run on the shipped settings.
         private readonly IConfigurationStore<DatabaseBackend> store = ConfigurationXmlStore<DatabaseBackend>.Make();
-
-        // As the installer leaves it; nothing listens on loopback port 1.
-        public DBBackendConfigurationServiceTests() => store.Save(new DatabaseBackend(false, "127.0.0.1,1", "scans", "sa", "pw", false, 12));
 
         public void Dispose()
         {
@@ -39,12 +37,14 @@ namespace Tests.CoreService
                 var client = new DBBackendConfigurationServiceClient(new BasicHttpBinding { SendTimeout = TimeSpan.FromMinutes(3) },
                     new EndpointAddress(host.Address("CoreService.DBBackendConfigurationService")));
 
+                var shipped = store.Load();
                 Assert.Equal(ResultOfChange.Success, client.ChangeRetention(false, 24));
                 var saved = store.Load(); // as DatabaseController.Load reads it
-                Assert.Equal((false, 24, "127.0.0.1,1", "pw"), (saved.RetentionPolicy_NeverDeleteHistory, saved.RetentionPolicy_HistoryAgeInMonths, saved.Server, saved.Data1));
+                Assert.Equal((false, 24, shipped.Server, shipped.Database), (saved.RetentionPolicy_NeverDeleteHistory, saved.RetentionPolicy_HistoryAgeInMonths, saved.Server, saved.Database));
 
+                // Nothing listens on loopback port 1.
                 Assert.Equal(ResultOfChange.ServerDoesNotExist, client.Change("127.0.0.1,1", "other", false, "sa", "pw", DBChangeForcedOptions.None));
-                Assert.Equal("scans", store.Load().Database);
+                Assert.Equal(shipped.Database, store.Load().Database);
             }
         }
 
@@ -63,10 +63,11 @@ namespace Tests.CoreService
         public void ARetentionOutsideOneTo99MonthsIsRefusedUnlessHistoryIsNeverDeleted()
         {
             var service = new Contract.DBBackendConfigurationService();
+            var shipped = store.Load();
 
             Assert.Equal(Contract.ResultOfChange.WrongRetentionInterval, service.ChangeRetention(false, 0));
             Assert.Equal(Contract.ResultOfChange.WrongRetentionInterval, service.ChangeRetention(false, 100));
-            Assert.Equal((false, 12), (store.Load().RetentionPolicy_NeverDeleteHistory, store.Load().RetentionPolicy_HistoryAgeInMonths));
+            Assert.Equal((shipped.RetentionPolicy_NeverDeleteHistory, shipped.RetentionPolicy_HistoryAgeInMonths), (store.Load().RetentionPolicy_NeverDeleteHistory, store.Load().RetentionPolicy_HistoryAgeInMonths));
 
             Assert.Equal(Contract.ResultOfChange.Success, service.ChangeRetention(true, 0));
             Assert.True(store.Load().RetentionPolicy_NeverDeleteHistory);

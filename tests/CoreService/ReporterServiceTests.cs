@@ -20,7 +20,8 @@ namespace Tests.CoreService
     /// Under Mono the worker stops at the database (OleDb is not implemented), so it answers with
     /// no pages yet.
     /// </summary>
-    // The worker reads bin/databasebackend.xml, which the IocContainer collection's tests write.
+    // The worker reads the shipped bin/databasebackend.xml, which the IocContainer collection's tests
+    // also write and put back.
     [Collection("IocContainer")]
     public class ReporterServiceTests
     {
@@ -53,9 +54,11 @@ namespace Tests.CoreService
                     Assert.Equal("", client.GenerateReport(report.ID, "tab-1", target, 7, data, out full));
                 }
                 Assert.False(full);
-                // The worker names the report by the name in the data it was sent.
-                Assert.Contains(Directory.GetFiles(Bin, "*lornerel_*.csv").SelectMany(File.ReadLines),
-                    line => line.Contains("Failed to generate report " + report.Name + " requested by applicationUserSessionID: 7"));
+                // The worker names the report by the name in the data it was sent, after it read the
+                // shipped database settings.
+                var log = Directory.GetFiles(Bin, "*lornerel_*.csv").Select(File.ReadAllText)
+                    .Single(text => text.Contains("Failed to generate report " + report.Name + " requested by applicationUserSessionID: 7"));
+                Assert.DoesNotContain("FileNotFoundException", log);
 
                 Assert.Equal("", client.GetPartialReport("tab-1", out full));
                 Assert.False(full);

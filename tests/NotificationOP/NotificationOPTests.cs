@@ -10,11 +10,14 @@ using Xunit;
 namespace Tests.NotificationOP
 {
     /// <summary>
-    /// Writes the product's authorization.xml beside the binaries and removes it after.
+    /// Writes the product's authorization.xml beside the binaries and puts the shipped one back after.
     /// </summary>
     [Collection("authorization.xml")]
     public class NotificationOPTests : System.IDisposable
     {
+        private static readonly string Settings = ConfigurationXmlStore<AuthorizationData>.GetDefaultStorageFilename();
+        private readonly byte[] kept = File.Exists(Settings) ? File.ReadAllBytes(Settings) : null;
+
         /// <summary>
         /// The scan database as the broadcaster sees it: keeps the statements it is given.
         /// </summary>
@@ -34,7 +37,10 @@ namespace Tests.NotificationOP
             Sites = { new Site { CentralManagementAgentID = 3, Role = "SiteAdmin" }, new Site { CentralManagementAgentID = 5, Role = "None" }, new Site { CentralManagementAgentID = 7, Role = "Auditor" } }
         };
 
-        public void Dispose() => File.Delete(ConfigurationXmlStore<AuthorizationData>.GetDefaultStorageFilename());
+        public void Dispose()
+        {
+            if (kept == null) File.Delete(Settings); else File.WriteAllBytes(Settings, kept);
+        }
 
         [Fact]
         public void ABroadcastTakesANotificationFromEveryoneNotEntitledToIt()

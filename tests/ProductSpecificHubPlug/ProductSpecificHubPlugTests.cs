@@ -15,13 +15,16 @@ namespace Tests.ProductSpecificHubPlug
 {
     /// <summary>
     /// The web console's hub implementations (071) over the XML stores at the product's base
-    /// folder; the shipped scheduled reports store is put back after each test.
+    /// folder; the shipped scheduled reports store and database and alerting settings are put back
+    /// after each test.
     /// </summary>
     [Collection("IocContainer")]
     public class ProductSpecificHubPlugTests : IDisposable
     {
         private static readonly string Reports = ConfigurationXmlStore<ScheduledReportsConfig>.GetDefaultStorageFilename();
         private readonly string shipped = File.ReadAllText(Reports);
+        private static readonly string[] Settings = { ConfigurationXmlStore<DatabaseBackend>.GetDefaultStorageFilename(), ConfigurationXmlStore<AlertingBackend>.GetDefaultStorageFilename() };
+        private readonly byte[][] kept = Settings.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
 
         public ProductSpecificHubPlugTests()
         {
@@ -31,8 +34,10 @@ namespace Tests.ProductSpecificHubPlug
         public void Dispose()
         {
             File.WriteAllText(Reports, shipped);
-            File.Delete(ConfigurationXmlStore<DatabaseBackend>.GetDefaultStorageFilename());
-            File.Delete(ConfigurationXmlStore<AlertingBackend>.GetDefaultStorageFilename());
+            for (int i = 0; i < Settings.Length; i++)
+            {
+                if (kept[i] == null) File.Delete(Settings[i]); else File.WriteAllBytes(Settings[i], kept[i]);
+            }
         }
 
         /// <summary>

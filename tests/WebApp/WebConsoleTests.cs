@@ -190,6 +190,7 @@ namespace Tests.WebApp
         {
             string user = WindowsIdentity.GetCurrent().Name;
             string file = ConfigurationXmlStore<AuthorizationData>.GetDefaultStorageFilename();
+            var kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
             try
             {
                 ConfigurationXmlStore<AuthorizationData>.Make().Save(new AuthorizationData());
@@ -206,7 +207,7 @@ namespace Tests.WebApp
             }
             finally
             {
-                File.Delete(file);
+                if (kept == null) File.Delete(file); else File.WriteAllBytes(file, kept);
             }
         }
 
