@@ -262,7 +262,7 @@ namespace ADInquirer
                 }
 
                 dcPath = dcPath.Replace("\\", "");
-                dcPath = string.Format("LDAP://{0}", dcPath);
+                if (!string.IsNullOrEmpty(dcPath)) dcPath = string.Format("LDAP://{0}", dcPath);
             }
             catch (Exception)
             {
