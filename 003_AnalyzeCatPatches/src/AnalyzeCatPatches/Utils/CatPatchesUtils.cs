@@ -347,6 +347,7 @@ namespace AnalyzeCatPatches.Utils
                             view.AppearancePrint.Row.Options.UseFont = true;
                             view.OptionsPrint.UsePrintStyles = true;
                             view.AppearancePrint.Row.Font = fnt;
+                            printableComponentLink1.CreateDocument();
                             printableComponentLink1.PrintingSystem.ExportToPdf(saveFileDialog1.FileName);                            
                             break;
                         case 2:
