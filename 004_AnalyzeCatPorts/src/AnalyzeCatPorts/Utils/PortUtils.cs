@@ -279,7 +279,7 @@ namespace AnalyzeCatPorts.Utils
                 {
                     return 3;
                 }
-                else if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("NT"))
+                else if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains(" NT"))
                 {
                     return 6;
                 }
