@@ -237,6 +237,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 						UtilMethods.AddTableRow(Properties.Resources.IDS_SupportedApplicationsField, antiphishingSoftwareSet.Tables[0].Rows[0]["SupportedApplications"].ToString(), this.tableLayoutPanelDetails);
 					}
 				}
+				else
+				{
+					this.lblVersionValue.Text = Properties.Resources.IDS_NA;
+					this.lblPublisherValue.Text = Properties.Resources.IDS_NA;
+					UtilMethods.RemoveAdditionalRows(this.tableLayoutPanelDetails, 3);
+				}
 
 				// For parent category name
 				this.lblParentCatName.Text = Properties.Resources.IDS_CategoryAntiphishing;
