@@ -65,6 +65,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 pictureBoxDetail.Image = null;
                 lblParentCatName.Text = "";
                 lblSoftwareName.Text = "";
+                lblVersionValue.Text = "";
+                lblPublisherValue.Text = "";
+                UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                lvDetectedThreads.VirtualListSize = 0;
+                listAntivirusThreads = new List<AntivirusThreadInfo>();
+                lvDetectedThreads.Visible = false;
             }
             catch (Exception ex)
             {
@@ -103,6 +109,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
             try
             {
+                ClearUI();
                 // Code for BrandingLsapi
                 string key = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
                 // The version and vendor filters are appended only when non-empty, so a missing
@@ -362,6 +369,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                     lviItem.SubItems.Add(strAction);
 
                     lviItem.SubItems.Add(listAntivirusThreads[e.ItemIndex].ThreatLocation);
+                    e.Item = lviItem;
                 }
                 else
                 {
