@@ -139,6 +139,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // Update software name
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
 
+                // Reset details left over from the previously displayed software
+                lblVersionValue.Text = Resources.IDS_NA;
+                lblPublisherValue.Text = Resources.IDS_NA;
+                UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                listSchedules = new List<BackupClientSchedule>();
+                dgvBackupSchedules.DataSource = null;
+                dgvBackupSchedules.Visible = false;
+
 
                 if (dsSoftware.Tables[0].Rows.Count > 0)
                 {
