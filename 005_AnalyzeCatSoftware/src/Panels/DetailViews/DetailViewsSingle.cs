@@ -872,6 +872,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             AddXmlItem("Title", IDS.IDS_CategoryBackup, GetFieldValue(software.SoftwareDisplayName));
 
             DataRow firstRow;
+            listSchedules = new List<BackupClientSchedule>();
             if (GetFirstRow(InternalStrings.QRY_GetBackupClientSoftwareSingleData, out firstRow))
             {
                 // Schedules are selected by the BackupClientSoftwareID of the first row. A null
@@ -962,6 +963,10 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             }
 
             DataTable currentTable = patchManagementData.Tables[0];
+            if (currentTable.Rows.Count == 0)
+            {
+                return;
+            }
 
             AddAgentStatusFieldForPatchManagement(patchManagementData, currentTable);
             AddAutomaticUpdatesForPatchManagement(currentTable);
@@ -1850,8 +1855,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private readonly List<XmlGeneratorItem> xmlItems = new List<XmlGeneratorItem>();
 
         /// <summary>
-        /// These lists persist between builds, and each is replaced only when its view reads rows
-        /// for it.
+        /// These lists persist between builds. The threat and virtual machine lists are replaced
+        /// only when their view reads rows for them; the schedule list is replaced on each backup build.
         /// </summary>
         private List<AntivirusThreadInfo> listAntivirusThreads = new List<AntivirusThreadInfo>();
 
