@@ -96,8 +96,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // firewall single specific
                 lblSoftwareName.Text = GetFieldValue(Hardware.SoftwareDisplayName);
 
-                // With no matching row, the version and publisher labels and any extra rows keep
-                // what the previous record set.
+                // With no matching row, the version and publisher labels show NA and any extra
+                // rows from the previous record are removed.
                 if (ds_Firewall.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(ds_Firewall.Tables[0].Rows[0]["Version"].ToString());
@@ -186,6 +186,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         }
                         UtilMethods.AddTableRow(Properties.Resources.IDS_StatusField, strIsEnabled, tableLayoutPanelDetails);
                     }
+                }
+                else
+                {
+                    lblVersionValue.Text = GetFieldValue(null);
+                    lblPublisherValue.Text = GetFieldValue(null);
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 }
 
                 // common to all
