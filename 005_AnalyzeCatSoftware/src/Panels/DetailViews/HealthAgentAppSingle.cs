@@ -90,8 +90,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 }              
                 DataSet ds = DBConnection.GetDataSet(strQuery);
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
-                // Only the first matching row is read. With no rows, only the name, category and
-                // icon are refreshed.
+                // Only the first matching row is read. With no rows, version and publisher show NA
+                // and the extra detail rows are removed.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(ds.Tables[0].Rows[0]["Version"].ToString());
@@ -221,6 +221,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         }
                         UtilMethods.AddTableRow(Resources.IDS_SystemComplianceField, strSystemInCompliance, tableLayoutPanelDetails);
                     }
+                }
+                else
+                {
+                    lblVersionValue.Text = Resources.IDS_NA;
+                    lblPublisherValue.Text = Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 }
                
                 // Set after the query, so a failing query leaves the previous category and icon in
