@@ -161,7 +161,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 System.Data.DataSet dsSoftware = DBConnection.GetDataSet(queryString);
                 lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                string capablity = dsSoftware.Tables[0].Rows[0]["Capabilities"].ToString();
+                string capablity = dsSoftware.Tables[0].Rows.Count > 0 ? dsSoftware.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 				#endregion Load software data
 
 
