@@ -105,8 +105,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 DataSet dsSoftware = DBConnection.GetDataSet(queryString);
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
 
-                // Only the first returned row is read. With no row, only the name, category and
-                // icon are set.
+                // Only the first returned row is read. With no row, the name, category and icon
+                // are set and the version, publisher and extra rows are reset.
                 if (dsSoftware.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(dsSoftware.Tables[0].Rows[0]["Version"].ToString());
@@ -291,6 +291,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                     {
                         UtilMethods.AddTableRow(Resources.IDS_AccountNameOfSignedInUserField, dsSoftware.Tables[0].Rows[0]["AccountNameOfSignedInUser"].ToString(), tableLayoutPanelDetails);
                     }
+                }
+                else
+                {
+                    lblVersionValue.Text = GetFieldValue(null);
+                    lblPublisherValue.Text = GetFieldValue(null);
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 }
 
 
