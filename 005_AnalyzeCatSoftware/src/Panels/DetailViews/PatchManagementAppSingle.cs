@@ -128,8 +128,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
 
 
-                // Only the first matching row is read. With no row, the version, publisher and
-                // extra rows are not touched, and only the name, category and icon change.
+                // Only the first matching row is read. With no row, the version and publisher
+                // show N/A and the extra rows are removed.
+                lblVersionValue.Text = Properties.Resources.IDS_NA;
+                lblPublisherValue.Text = Properties.Resources.IDS_NA;
+                UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 if (dsSoftware.Tables[0].Rows.Count > 0)
                 {
                     // Version and publisher come from the database row, not from Hardware. The 3
