@@ -131,9 +131,10 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 System.Data.DataSet ds = DBConnection.GetDataSet(strQry);
 
                 lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                // With no matching row this indexing throws. The version, publisher, category and
-                // icon below then keep their previous values.
-                ds.Tables[0].Rows[0]["Capabilities"].ToString();
+                // With no matching row this indexing is skipped, so the version, publisher, category
+                // and icon below are still refreshed.
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+                    ds.Tables[0].Rows[0]["Capabilities"].ToString();
 
                 pictureBoxDetail.Image = null;
 
