@@ -137,7 +137,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 //Show Values
                 this.lblSoftwareName.Text = hardware.SoftwareDisplayName;
 
-                dsWebBrowser.Tables[0].Rows[0]["Capabilities"].ToString();
+                if (dsWebBrowser.Tables.Count > 0 && dsWebBrowser.Tables[0].Rows.Count > 0)
+                    dsWebBrowser.Tables[0].Rows[0]["Capabilities"].ToString();
 
 
                 this.pictureBoxDetail.Image = null;
