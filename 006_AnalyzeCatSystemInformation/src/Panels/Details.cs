@@ -1371,7 +1371,7 @@ namespace AnalyzeCatSystemInformation.Panels
                     // This works only while colComputerIndex has no display format that changes
                     // the digits.
                     int itemIndex = Convert.ToInt32(gridViewItemList.GetRowCellDisplayText(lastFocusedRow, colComputerIndex.FieldName));
-                    int selectedComp = compCache[itemIndex].ComputerID;
+                    int selectedComp = compCache.First(c => c.ItemIndex == itemIndex).ComputerID;
                     // The list is hidden before the tree selection changes, so the panel does not
                     // keep showing a list that belongs to the previous item.
                     compListPanel.Visible = false;
