@@ -533,7 +533,7 @@ namespace AppsInventory
 
                                 if (! listProfs[profileIndex].appliedToApplications)
                                 {
-                                    profilesToBeMarked.Add(x);
+                                    profilesToBeMarked.Add(profileIndex);
                                     
                                     // ... and if the profile is not present on the current list, update the list
 
@@ -1505,15 +1505,16 @@ namespace AppsInventory
 
         /// <summary>
         /// Returns the first row at or after startPosition whose name contains value, ignoring
-        /// case. A positive start is moved one row on so that Find Next skips the current hit. If
+        /// case. For Find Next the start is moved one row on so that it skips the current hit. If
         /// nothing is found, the focused row is returned unchanged and the button reverts to Go.
         /// </summary>
         private int GetRowHandleByColumnValue(int startPosition, string value)
         {
             int currentRow = gridViewItemList.FocusedRowHandle;
+            bool findNext = btnFind.Text != Properties.Resources.IDS_BtnFind_Go;
             btnFind.Text = Properties.Resources.IDS_BtnFind_FindNext;
 
-            if (startPosition > 0)
+            if (findNext && startPosition >= 0)
             {
                 startPosition++;
             }
