@@ -443,7 +443,7 @@ namespace CommonUtils
 				try
 				{
 					//Thread safety increment
-					processingThreads++;
+					System.Threading.Interlocked.Increment(ref processingThreads);
 					if (isAccessDb)
 					{
 						NorveRio.LANDETROLog.LogInfo("It's an Access DB");
@@ -531,7 +531,7 @@ namespace CommonUtils
 				finally
 				{
 					//Thread safety decrement
-					processingThreads--;
+					System.Threading.Interlocked.Decrement(ref processingThreads);
 				}
 			}
 
@@ -559,7 +559,7 @@ namespace CommonUtils
 				try
 				{
 					//Thread safety increment
-					processingThreads++;
+					System.Threading.Interlocked.Increment(ref processingThreads);
 					if (isAccessDb)
 					{
 						NorveRio.LANDETROLog.LogInfo("It's an Access DB");
@@ -685,7 +685,7 @@ namespace CommonUtils
 				finally
 				{
 					//Thread safety decrement
-					processingThreads--;
+					System.Threading.Interlocked.Decrement(ref processingThreads);
 				}
 			}
 
@@ -733,7 +733,7 @@ namespace CommonUtils
 				try
 				{
 					//Thread safety increment
-					processingThreads++;
+					System.Threading.Interlocked.Increment(ref processingThreads);
 
 					if (isAccessDb)
 					{
@@ -816,7 +816,7 @@ namespace CommonUtils
 				finally
 				{
 					//Thread safety decrement
-					processingThreads--;
+					System.Threading.Interlocked.Decrement(ref processingThreads);
 				}
 			}
 
@@ -842,7 +842,7 @@ namespace CommonUtils
 				try
 				{
 					//Thread safety increment
-					processingThreads++;
+					System.Threading.Interlocked.Increment(ref processingThreads);
 
 					if (isAccessDb)
 					{
@@ -955,7 +955,7 @@ namespace CommonUtils
 				finally
 				{
 					//Thread safety decrement
-					processingThreads--;
+					System.Threading.Interlocked.Decrement(ref processingThreads);
 				}
 			}
 
@@ -992,7 +992,7 @@ namespace CommonUtils
 				try
 				{
 					//Thread safety increment
-					processingThreads++;
+					System.Threading.Interlocked.Increment(ref processingThreads);
 
 					if (isAccessDb)
 					{
@@ -1076,7 +1076,7 @@ namespace CommonUtils
 				finally
 				{
 					//Thread safety decrement
-					processingThreads--;
+					System.Threading.Interlocked.Decrement(ref processingThreads);
 				}
 			}
 
