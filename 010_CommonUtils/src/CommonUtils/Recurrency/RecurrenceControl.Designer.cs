@@ -1260,6 +1260,7 @@ namespace CommonUtils.Recurrency
 			this.dtPickerOnce.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			resources.ApplyResources(this.dtPickerOnce, "dtPickerOnce");
 			this.dtPickerOnce.Name = "dtPickerOnce";
+			this.dtPickerOnce.ValueChanged += new System.EventHandler(this.tmPickerTime_ValueChanged);
 			// 
 			// tmPickerTimeOnce
 			// 
@@ -1267,6 +1268,7 @@ namespace CommonUtils.Recurrency
 			resources.ApplyResources(this.tmPickerTimeOnce, "tmPickerTimeOnce");
 			this.tmPickerTimeOnce.Name = "tmPickerTimeOnce";
 			this.tmPickerTimeOnce.ShowUpDown = true;
+			this.tmPickerTimeOnce.ValueChanged += new System.EventHandler(this.tmPickerTime_ValueChanged);
 			// 
 			// lblRecurrAtOnce
 			// 
