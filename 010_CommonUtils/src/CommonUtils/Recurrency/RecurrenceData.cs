@@ -477,19 +477,18 @@ namespace CommonUtils.Recurrency
                                 if (!bFound)
                                 {
                                     LANDETROLog.LogInfo("Run weekly: starting point for next date is: {0}", dt.ToString());
-                                    // The search starts on the day after the starting point, so
-                                    // the starting day itself is only taken by the checks above;
-                                    // with no '1' in Weekly.days the loop ends seven days on with
-                                    // bFound still false.
+                                    // The search starts on the starting point itself; with no '1'
+                                    // in Weekly.days the loop ends seven days on with bFound still
+                                    // false.
                                     for (int i = 0; i < 7; i++)
                                     {
-                                        dt = dt.AddDays(1);
                                         if (Weekly.days[DayOfWeekIndex(dt.DayOfWeek)] == '1')
                                         {
                                             bFound = true;
                                             LANDETROLog.LogInfo("Run weekly: we found a mathcing dow. Next date is {0}", dt.ToString());
                                             break;
                                         }
+                                        dt = dt.AddDays(1);
                                         LANDETROLog.LogInfo("Run weekly: incrementing day. New date is: {0}", dt.ToString());
                                     }
                                 }
@@ -506,16 +505,16 @@ namespace CommonUtils.Recurrency
                             if (DateTime.Compare(dt, DateTime.Now) < 0)
                             {
                                 // A date in the past is first moved into the current month,
-                                // keeping the clamped day.
-                                dt = new DateTime(DateTime.Now.Year, DateTime.Now.Month, Math.Min(dt.Day, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month)));
+                                // using the configured day clamped to that month.
+                                dt = new DateTime(DateTime.Now.Year, DateTime.Now.Month, Math.Min(MonthlyExactDay.day, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month)));
                             }
                             // If that day has already passed this month, the next month is used;
-                            // AddMonths clamps the day itself, and the Math.Min keeps it within
-                            // the month.
-                            if (DateTime.Compare(dt, DateTime.Now) < 0)
+                            // the configured day is applied again, and the Math.Min keeps it
+                            // within the month.
+                            if (DateTime.Compare(dt, DateTime.Now.Date) < 0)
                             {
                                 dt = dt.AddMonths(1);
-                                dt = new DateTime(dt.Year, dt.Month, Math.Min(dt.Day, DateTime.DaysInMonth(dt.Year, dt.Month)));
+                                dt = new DateTime(dt.Year, dt.Month, Math.Min(MonthlyExactDay.day, DateTime.DaysInMonth(dt.Year, dt.Month)));
                             }
                             break;
                         }
@@ -525,7 +524,7 @@ namespace CommonUtils.Recurrency
                             // check below may push it forward.
                             dt = CalculateMonthlyDay(MonthlyOrdinalDay, DateTime.Now);
                             bool bChanged = false;
-                            if (DateTime.Compare(dt, DateTime.Now) < 0)
+                            if (DateTime.Compare(dt, DateTime.Now.Date) < 0)
                             {
                                 dt = dt.AddMonths(1);
                                 bChanged = true;
@@ -534,12 +533,9 @@ namespace CommonUtils.Recurrency
                             // counts whole calendar months rather than depending on the day the
                             // last run fell on.
                             dte = new DateTime(dte.Year, dte.Month, 1);
-                            // The date difference is rebuilt as a DateTime from ticks, so its
-                            // Month counts from 1 at zero elapsed time: a gap under one month
-                            // gives 1, a gap of one to two months gives 2. Months are added until
-                            // that value reaches the period, measured from the first day of the
-                            // last run's month.
-                            while (new DateTime(dt.Subtract(dte).Ticks).Month < MonthlyOrdinalDay.period)
+                            // Months are added until the number of calendar months between the
+                            // last run's month and the candidate's month reaches the period.
+                            while ((dt.Year - dte.Year) * 12 + dt.Month - dte.Month < MonthlyOrdinalDay.period)
                             {
                                 dt = dt.AddMonths(1);
                                 bChanged = true;
