@@ -14,6 +14,7 @@ namespace CommonUtils
         #region Private fields
 
         private bool bottomContentExtendable = false;
+        private bool bottomContentResizing = false;
 
         #endregion
 
@@ -217,13 +218,15 @@ namespace CommonUtils
             if (bottomContentExtendable && bottomContent.Cursor == Cursors.HSplit)
             {
                 bottomContent.Capture = true;
+                bottomContentResizing = true;
             }
         }
 
         private void bottomContent_MouseUp(object sender, MouseEventArgs e)
         {
-            if (bottomContent.Capture)
+            if (bottomContentResizing)
             {
+                bottomContentResizing = false;
                 bottomContent.Capture = false;
                 // The new height is the release Y measured from the panel top, and MinimumSize
                 // still bounds it.
