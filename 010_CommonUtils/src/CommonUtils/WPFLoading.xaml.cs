@@ -489,6 +489,11 @@ namespace CommonUtils
         /// </summary>
         private void UpdateTimePerComputer()
         {
+            if (this.loadedComputersCount <= 0)
+            {
+                return;
+            }
+
             try
             {
                 //Calculating computer load time
