@@ -32,7 +32,7 @@ namespace CommonUtils
         {
             GridView gridView = sender as GridView;
 
-            if (gridView.GridControl.ContextMenuStrip != null)
+            if ((e.KeyCode == Keys.Apps || (e.Shift && e.KeyCode == Keys.F10)) && gridView.GridControl.ContextMenuStrip != null)
             {
                 // The focused row is scrolled into view first so its bounds are on screen when the
                 // menu is placed 10 pixels inside it.
