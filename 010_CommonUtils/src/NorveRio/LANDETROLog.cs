@@ -358,6 +358,7 @@ namespace NorveRio
 				// The buffer holds 1024 two-byte characters, and that count is passed as the
 				// limit.
 				IntPtr P = Marshal.AllocHGlobal(2 * 1024); //string buffers are two bytes per char.
+				Marshal.WriteInt16(P, 0);
 				LoadBrandingString(StringID, P, 1024);
 				String Str = Marshal.PtrToStringUni(P);
 				Marshal.FreeHGlobal(P);
