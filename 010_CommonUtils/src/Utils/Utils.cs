@@ -406,6 +406,7 @@ namespace Utils
 
                 
                                     
+                case ModuleIDs.Tools_DNSLookUpUI:
                 case ModuleIDs.Tools_TraceRouteUI:
                 case ModuleIDs.Tools_WhoIsClientUI:
                 case ModuleIDs.Tools_EnumerateComputersUI:
