@@ -360,8 +360,10 @@ namespace computergroupproperties
             catch( Exception ex )
             {
                 Log.Error( ex );
+                SetNodeRetrieveState( DomainParent, GlobalMethods.RetrieveState.None );
+                return false;
             }
-            // Returns true also when an exception was logged, so the caller still removes the
+            // Reaching here means the retrieval finished, so the caller removes the
             // placeholder node and expands.
             return true;
         }
@@ -449,11 +451,14 @@ namespace computergroupproperties
         {
             try
             {
-                this.btnRefresh.Enabled         = false;
-                this.toolStripMenuItemRetrieveDomains.Enabled = false;
+                this.Invoke( ( MethodInvoker )delegate
+                {
+                    this.btnRefresh.Enabled         = false;
+                    this.toolStripMenuItemRetrieveDomains.Enabled = false;
 
-                this.btnBack.Enabled        = false;
-                this.btnNext.Enabled        = false;
+                    this.btnBack.Enabled        = false;
+                    this.btnNext.Enabled        = false;
+                } );
 
                 BackgroundWorker worker = sender as BackgroundWorker;
 
@@ -486,6 +491,8 @@ namespace computergroupproperties
                     }
 
                     // If retrieval finished correctly, expand
+                    this.Invoke( ( MethodInvoker )delegate
+                    {
                     if( completedRetrieval == true )
                     {
                         // Child index 0 is taken to be the animated placeholder added by
@@ -518,6 +525,7 @@ namespace computergroupproperties
                             DomainParent.Expanded = false; // If expanded, collapse recursively
                         }
                     }
+                    } );
 
                     e.Result = DomainParent;
                     
@@ -1001,8 +1009,11 @@ namespace computergroupproperties
 
             try
             {
-                this.btnRefresh.Enabled         = false;
-                this.toolStripMenuItemRetrieveDomains.Visible = false;
+                this.Invoke( ( MethodInvoker )delegate
+                {
+                    this.btnRefresh.Enabled         = false;
+                    this.toolStripMenuItemRetrieveDomains.Visible = false;
+                } );
 
                 int isDomain;
                 CheckAndAddDomainOrWorkgroup( e.Argument.ToString(), out isDomain );
@@ -1033,7 +1044,7 @@ namespace computergroupproperties
                     isDomain = ( retVal == 0 ) ?  ( Int32 )1 : ( Int32 )0;
                     // pdcName stays zero when the lookup fails, so the DC name passed to AddDomain
                     // is then null.
-                    newNode = AddDomain( domainName, isDomain, Marshal.PtrToStringAuto( pdcName ) );
+                    newNode = AddDomain( domainName, isDomain, ( pdcName != IntPtr.Zero ) ? Marshal.PtrToStringAuto( Marshal.ReadIntPtr( pdcName ) ) : null );
                 }
                 finally
                 {
