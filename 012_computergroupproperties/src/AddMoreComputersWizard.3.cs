@@ -980,6 +980,9 @@ namespace computergroupproperties
         private void workerAddItemsToDatabase_DoWork(object sender, DoWorkEventArgs e)
         {
             Log.Debug("<<");
+            int nssaConnectionId = 0;
+            bool nssaCreated = false;
+            bool transStarted = false;
             try
             {
                 LocalizationMethods.SetThreadCulture();
@@ -991,7 +994,8 @@ namespace computergroupproperties
                 e.Result = false;
 
                 Log.Info("before create adoConnection and NSSADOConnection");
-                int nssaConnectionId = UnmanagedLibraries.DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
+                nssaConnectionId = UnmanagedLibraries.DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
+                nssaCreated = true;
 
                 Log.Info("before create ComputerAttributeConfig");
                 CrmiModuleLib.ComputerAttributeConfig compAttribute = new CrmiModuleLib.ComputerAttributeConfigClass();
@@ -1003,6 +1007,7 @@ namespace computergroupproperties
                 // rollback below belongs to one transaction, so partly added computers or
                 // attributes are never kept on their own.
                 UnmanagedLibraries.DBProcessorOPLibrary.BeginTrans(nssaConnectionId);
+                transStarted = true;
 
                 Log.Info("after create adoConnection and NSSADOConnection");
                 // Clearing the shared list means the add and attribute paths below run with no
@@ -1048,14 +1053,38 @@ namespace computergroupproperties
                 {
                     UnmanagedLibraries.DBProcessorOPLibrary.RollbackTrans(nssaConnectionId);
                 }
+                transStarted = false;
 
-                // The connection is freed only on this path; an exception thrown above skips the
-                // commit, the rollback and this call, and is only logged.
+                // On an exception thrown above, the catch below rolls back and frees the
+                // connection.
                 UnmanagedLibraries.DBProcessorOPLibrary.FreeNssa(nssaConnectionId);
+                nssaCreated = false;
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
+                if (transStarted)
+                {
+                    try
+                    {
+                        UnmanagedLibraries.DBProcessorOPLibrary.RollbackTrans(nssaConnectionId);
+                    }
+                    catch (Exception rex)
+                    {
+                        Log.Error(rex);
+                    }
+                }
+                if (nssaCreated)
+                {
+                    try
+                    {
+                        UnmanagedLibraries.DBProcessorOPLibrary.FreeNssa(nssaConnectionId);
+                    }
+                    catch (Exception fex)
+                    {
+                        Log.Error(fex);
+                    }
+                }
             }
             Log.Debug(">>");
         }
