@@ -394,6 +394,12 @@ namespace computergroupproperties
 
         private void LoadFromCacheCompleted()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(LoadFromCacheCompleted));
+                return;
+            }
+
             if (listDomains.Count > 0)
             {
                 if (threadProgress != null)
