@@ -782,7 +782,7 @@ namespace computergroupproperties
         {
             CrmiModuleLib.ComputerSettingsConfig newComputerSettingsConfig = new CrmiModuleLib.ComputerSettingsConfigClass();
 
-            SetGroupDetails(computerGroupID, (bool)e.Argument, newComputerSettingsConfig);
+            this.Invoke(new Action(() => SetGroupDetails(computerGroupID, (bool)e.Argument, newComputerSettingsConfig)));
 
             // The relay assignment is saved after the group settings and uses the same tree rule
             // as the computer path. Relay grouping needs a full reload because membership can
@@ -810,9 +810,9 @@ namespace computergroupproperties
             {
                 if (Framework != null)
                 {
-                    // The send is marshalled through Invoke because this method is also reached
-                    // from workerApplyGroupSettings_DoWork, which runs off the UI thread. Invoke
-                    // blocks the worker until the request has been sent.
+                    // The send is marshalled through Invoke so it runs on the UI thread whichever
+                    // thread reaches this method. Invoke blocks the caller until the request has
+                    // been sent.
                     this.Invoke(new Action(() =>
                     {
                         Framework.SendRequest("computergroupproperties",
