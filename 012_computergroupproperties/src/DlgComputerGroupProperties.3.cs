@@ -393,52 +393,67 @@ namespace computergroupproperties
 
         /// <summary>
         /// Writes every pending attribute change for the computer or group inside one database
-        /// transaction: deletions first, then edits, then inserts. Commit and release of the
-        /// connection happen only after all three passes run without an exception.
+        /// transaction: deletions first, then edits, then inserts. Commit happens only after all
+        /// three passes run without an exception, otherwise the transaction is rolled back; the
+        /// connection is released either way.
         /// </summary>
         private void ApplyAttributesChanges(bool forceOverride)
         {
             try
             {
                 int hNSSADOConnection = DBProcessorOPLibraryProxy.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
-
-                ComputerAttributeConfig crmiComputerAttributesConfig = CreateComputerAttributeConfig();
-                crmiComputerAttributesConfig.NssAdoConnection = hNSSADOConnection;
-
-                DBProcessorOPLibraryProxy.BeginTrans(hNSSADOConnection);
-
-                crmiComputerAttributesConfig.ShouldOverwriteWhenSettingItem = forceOverride;
-
-
-                // The group-wide branches below reopen the config on each member computer. When
-                // they do, this flag is set so the next ordinary entry reopens the config on the
-                // dialog's own computer or group first.
-                bool forceOpen = false;
-                if (ComputerID != 0L)
-                    crmiComputerAttributesConfig.OpenByComputerID(ComputerID);
-                else
-                    crmiComputerAttributesConfig.OpenByComputerGroupID(computerGroupID);
-
-                // The grouping-attribute check only applies when the tree is grouped by a named
-                // custom attribute. With default grouping, GroupingAttributeChanged keeps whatever
-                // value it already had.
-                if (!Framework.ComputersTree.IsDefaultGrouping && !string.IsNullOrWhiteSpace(Framework.ComputersTree.GroupingAttribute))
+                bool transactionBegun = false;
+                try
                 {
-                    // Names are compared without regard to case, so renaming only the case of the
-                    // grouping attribute still counts as a change to it.
-                    bool groupingAttributeDeleted = listAttributesDeleted.Find(p => p.Name.Equals(Framework.ComputersTree.GroupingAttribute, StringComparison.OrdinalIgnoreCase)) != null;
-                    bool groupingAttributeEdited = listAttributes.Find(p => p.EditOperation == GroupingAttributeOperation.Edit && p.Name.Equals(Framework.ComputersTree.GroupingAttribute, StringComparison.OrdinalIgnoreCase)) != null;
-                    GroupingAttributeChanged = groupingAttributeDeleted | groupingAttributeEdited;                    
+                    ComputerAttributeConfig crmiComputerAttributesConfig = CreateComputerAttributeConfig();
+                    crmiComputerAttributesConfig.NssAdoConnection = hNSSADOConnection;
+
+                    DBProcessorOPLibraryProxy.BeginTrans(hNSSADOConnection);
+                    transactionBegun = true;
+
+                    crmiComputerAttributesConfig.ShouldOverwriteWhenSettingItem = forceOverride;
+
+
+                    // The group-wide branches below reopen the config on each member computer. When
+                    // they do, this flag is set so the next ordinary entry reopens the config on the
+                    // dialog's own computer or group first.
+                    bool forceOpen = false;
+                    if (ComputerID != 0L)
+                        crmiComputerAttributesConfig.OpenByComputerID(ComputerID);
+                    else
+                        crmiComputerAttributesConfig.OpenByComputerGroupID(computerGroupID);
+
+                    // The grouping-attribute check only applies when the tree is grouped by a named
+                    // custom attribute. With default grouping, GroupingAttributeChanged keeps whatever
+                    // value it already had.
+                    if (!Framework.ComputersTree.IsDefaultGrouping && !string.IsNullOrWhiteSpace(Framework.ComputersTree.GroupingAttribute))
+                    {
+                        // Names are compared without regard to case, so renaming only the case of the
+                        // grouping attribute still counts as a change to it.
+                        bool groupingAttributeDeleted = listAttributesDeleted.Find(p => p.Name.Equals(Framework.ComputersTree.GroupingAttribute, StringComparison.OrdinalIgnoreCase)) != null;
+                        bool groupingAttributeEdited = listAttributes.Find(p => p.EditOperation == GroupingAttributeOperation.Edit && p.Name.Equals(Framework.ComputersTree.GroupingAttribute, StringComparison.OrdinalIgnoreCase)) != null;
+                        GroupingAttributeChanged = groupingAttributeDeleted | groupingAttributeEdited;                    
+                    }
+
+                    // Deletes run before edits and inserts so that an attribute removed and then
+                    // re-added under the same name ends up set rather than removed.
+                    DeleteComputerGroupingAttributes(crmiComputerAttributesConfig, ref forceOpen);
+                    ProcessGroupingAttributes(crmiComputerAttributesConfig, GroupingAttributeOperation.Edit, ref forceOpen);
+                    ProcessGroupingAttributes(crmiComputerAttributesConfig, GroupingAttributeOperation.Insert, ref forceOpen);
+
+                    DBProcessorOPLibraryProxy.CommitTrans(hNSSADOConnection);
                 }
-
-                // Deletes run before edits and inserts so that an attribute removed and then
-                // re-added under the same name ends up set rather than removed.
-                DeleteComputerGroupingAttributes(crmiComputerAttributesConfig, ref forceOpen);
-                ProcessGroupingAttributes(crmiComputerAttributesConfig, GroupingAttributeOperation.Edit, ref forceOpen);
-                ProcessGroupingAttributes(crmiComputerAttributesConfig, GroupingAttributeOperation.Insert, ref forceOpen);
-
-                DBProcessorOPLibraryProxy.CommitTrans(hNSSADOConnection);
-                DBProcessorOPLibraryProxy.FreeNssa(hNSSADOConnection);
+                catch
+                {
+                    // A failed pass undoes the writes of the passes before it.
+                    if (transactionBegun)
+                        UnmanagedLibraries.DBProcessorOPLibrary.RollbackTrans(hNSSADOConnection);
+                    throw;
+                }
+                finally
+                {
+                    DBProcessorOPLibraryProxy.FreeNssa(hNSSADOConnection);
+                }
             }
             catch (Exception ex)
             {
