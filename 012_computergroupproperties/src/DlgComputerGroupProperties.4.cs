@@ -26,12 +26,11 @@ namespace computergroupproperties
             {
                 if (this.DialogResult == DialogResult.OK)
                 {
-                    // Set only by the remove/disallow agent handlers. Relay functionality is
-                    // deactivated first, then a remote uninstall is requested if the computer runs
-                    // as a WAN agent.
+                    // Set only by the remove/disallow agent handlers. A remote uninstall is
+                    // requested if the computer runs as a WAN agent, then relay functionality is
+                    // deactivated.
                     if (this.m_uninstallAgentCanProceed)
                     {
-                        ((IRelayManagementConfig)crmiRelayManagement).DeactivateRelayFunctionality();
                         string itemValue = string.Empty;
                         string iot = string.Empty;
                         ((IComputerSettingsConfig)ComputerSettings).GetItem(WANConstants.DB_COMPUTERSETTINGS_AGENTCATEGORY, WANConstants.DB_COMPUTERSETTINGS_AGENTFUNCTIONINGINWANMODE, out itemValue);
@@ -73,6 +72,7 @@ namespace computergroupproperties
                             }
 
                         }
+                        ((IRelayManagementConfig)crmiRelayManagement).DeactivateRelayFunctionality();
                     }
 
                     // ComputerID nonzero means a single computer is being edited. Zero means a
@@ -420,7 +420,7 @@ namespace computergroupproperties
                     this.agentRecurrenceData.Enabled = false;
                     DateTime data = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0); //noon
                     this.agentRecurrenceData.Time = data.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-                    this.lblNDGNDCDescription.Text = RecurrenceControl.BuildRecurrenceString(this.m_ScheduleRecNetworkDiscovery);
+                    this.lblASGAAS.Text = Properties.Resources.IDS_SCAN_RECURRENCE_NONE;
                 }
                 dlgScheduleControlUI dlg = new dlgScheduleControlUI(this.agentRecurrenceData);
                 dlg.GeneralRecurrence.Init(true, false, Properties.Resources.IDS_RunAudit);
