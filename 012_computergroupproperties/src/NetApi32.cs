@@ -175,15 +175,17 @@ namespace computergroupproperties
 			Int32 TotalEntries = 0;
 
 			ArrayList ret = new ArrayList();
+			IntPtr resumeHandle = Marshal.AllocHGlobal(sizeof(Int32));
+			Marshal.WriteInt32(resumeHandle, 0);
 
 			do
 			{
 				IntPtr buffer = IntPtr.Zero;
 				SERVER_INFO_101 server_info_101;
 
-				// A prefmaxlen of -1 asks for all the data at once. Because the resume handle is
-				// IntPtr.Zero, a repeat call starts again from the first entry.
-				int res = NetServerEnum(null, 101, out buffer, -1, ref EntriesRead, ref TotalEntries, ServerType, null, IntPtr.Zero);
+				// A prefmaxlen of -1 asks for all the data at once. The resume handle lets a
+				// repeat call continue after the entries already read.
+				int res = NetServerEnum(null, 101, out buffer, -1, ref EntriesRead, ref TotalEntries, ServerType, null, resumeHandle);
 				if (res == ERROR_SUCCESS || res == ERROR_MORE_DATA || EntriesRead > 0)
 				{
 					IntPtr pStructArray = buffer;
@@ -206,6 +208,7 @@ namespace computergroupproperties
 				NetApiBufferFree(buffer);
 			}
 			while (EntriesRead < TotalEntries && EntriesRead != 0);
+			Marshal.FreeHGlobal(resumeHandle);
 			return ret;
 		}
 
