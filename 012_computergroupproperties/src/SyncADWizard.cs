@@ -126,11 +126,17 @@ namespace computergroupproperties
 			public string Data = string.Empty;
 		}
 
+		delegate void AddErrorDelegate(int systemErrorCode, bool paramIsActiveDirectory, string dcName);
 		/// <summary>
 		/// Clearing domain makes Next close the wizard from the welcome page.
 		/// </summary>
 		private void AddError(int systemErrorCode, bool paramIsActiveDirectory, string dcName = "")
 		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new AddErrorDelegate(this.AddError), new object[] { systemErrorCode, paramIsActiveDirectory, dcName });
+				return;
+			}
 			domain = null;
 			btnNext.Text = Properties.Resources.IDS_CaptionFinish;
 			
@@ -784,7 +790,7 @@ namespace computergroupproperties
 						DomainTag myTag = new DomainTag();
 						if (memberType == GlobalMethods.DomainMember.OrganizationalUnit)
 						{
-							if (myTag.DatabaseID > 0)
+							if (myTag.DatabaseID <= 0)
 							{
                                 myTag.AlreadyExists = ComputerGroupExists(m_lstDomainsAlreadyExists, value, out myTag.DatabaseID);
 							}
@@ -976,7 +982,7 @@ namespace computergroupproperties
             String userPassword = string.Empty;
             GetADCredentials(domainParent, ref userName, ref userPassword);
             PlatformServicesLib.ActiveDirectoryService activeDirectoryService = new PlatformServicesLib.ActiveDirectoryServiceClass();
-            activeDirectoryService.OpenDomain(domainParent.GetDisplayText(this.colGroup), string.Empty, string.Empty, "", "", "");
+            activeDirectoryService.OpenDomain(domainParent.GetDisplayText(this.colGroup), string.Empty, string.Empty, string.Empty, userName, userPassword);
             int compDomainController;
             activeDirectoryService.GetDomainController(out compDomainController);
             // The container of the first loose computer is used as the DN for all of them.
@@ -1251,7 +1257,7 @@ namespace computergroupproperties
 		{
 			try
 			{
-				if (isActiveDirectory)
+				if (isActiveDirectory && domain != null)
 				{
 					lblImportOptionDescription.Text = string.Format(Properties.Resources.SyncADWizardDescription,domain.Name);
 				}
