@@ -8,7 +8,7 @@ namespace computergroupproperties
     public class TabControlEx : System.Windows.Forms.TabControl
     {
         [DefaultValue(true), Description("Gets or sets a value indicating whether the tab headers should be drawn")]
-        public bool ShowTabHeaders { get; set; }
+        public bool ShowTabHeaders { get; set; } = true;
 
         /// <summary>
         /// With headers hidden, this message is answered with 1 and never reaches the base control.
