@@ -1330,8 +1330,8 @@ namespace computergroupproperties
 				{
 					this.cmbGGCAuthenticate.SelectedIndex = 0;
 				}
-				// Called directly for the same reason as in the computer handler. This group
-				// handler itself sets no modified flag.
+				// Called directly for the same reason as in the computer handler. The unchecked
+				// branch below sets the modified flag itself.
 				this.cmbGGCAuthenticate_SelectedIndexChanged(this.cmbGGCAuthenticate, e);
 			}
 			else
@@ -1342,6 +1342,8 @@ namespace computergroupproperties
 				this.edGGCPassword.Enabled = false;
 				this.edGGCPrivateKeyFile.Enabled = false;
 				this.btnGGCOpenFile.Enabled = false;
+				this.m_bModifiedCredentials = true;
+				this.btnApply.Enabled = true;
 			}
 			GFILog.LogInfo("cbGGCAuthenticateUsing_CheckedChanged>>", new object[0]);
 		}
