@@ -187,12 +187,11 @@ namespace computergroupproperties {
 
                 ckDeleteFiles.Checked = options.DeleteFiles;
                 // Value must stay within the designer's range of 1 to 10, and 0 or less falls back
-                // to 5. A stored value above 10 makes the setter throw, and the catch below then
-                // skips every later assignment.
-                edDeploymentThreadsCount.Value = options.ThreadCount > 0 ? options.ThreadCount : 5;
+                // to 5. A stored value outside the range is clamped to the spinner's limits.
+                edDeploymentThreadsCount.Value = Math.Max(edDeploymentThreadsCount.Minimum, Math.Min(edDeploymentThreadsCount.Maximum, options.ThreadCount > 0 ? options.ThreadCount : 5));
                 // The range here is 20 to 6000, and 0 or less falls back to 600. An out-of-range
-                // value throws in the same way as the thread count.
-                edDeploymentTimeOut.Value = options.Timeout > 0 ? options.Timeout : 600;
+                // value is clamped in the same way as the thread count.
+                edDeploymentTimeOut.Value = Math.Max(edDeploymentTimeOut.Minimum, Math.Min(edDeploymentTimeOut.Maximum, options.Timeout > 0 ? options.Timeout : 600));
                 edOptionDeploymentServicePassword.Text = "";
                 edOptionDeploymentServiceAccount.Text = "";
  
