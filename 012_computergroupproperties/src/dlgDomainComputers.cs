@@ -30,6 +30,7 @@ namespace computergroupproperties
         private TreeNode m_workerDomain_2 = null;
         private TreeNode m_workerDomain_3 = null;
         private TreeNode m_workerDomain_4 = null;
+        private readonly object m_cacheLock = new object();
         internal delegate void AddDomainToList(string strDomainName);
 
 
@@ -95,12 +96,14 @@ namespace computergroupproperties
         }
 
         /// <summary>
-        /// Appends the loaded computers of one domain to the existing cache. Does nothing when
-        /// there is no cache file.
+        /// Writes the loaded computers of one domain into the existing cache, replacing its
+        /// earlier members. Does nothing when there is no cache file.
         /// </summary>
         private void SaveDomainsFromTreeToXML(TreeNode DomainNode)
         {
             string strFile = ProductDirectories.GetDataDir() + @"Cache\enumeratedomains.xml";
+            lock (m_cacheLock)
+            {
             if (File.Exists(strFile))
             {
                 //add the computers of the domain node and then update the xml
@@ -114,6 +117,7 @@ namespace computergroupproperties
                     // Unlike SaveDomainsToXML, this match is case-sensitive.
                     if (dw.Domains[j].DomainName == DomainNode.Text)
                     {
+                        dw.Domains[j].DomainMembers.Clear();
                         for (int k = 0; k < DomainNode.Nodes.Count; k++)
                         {
                             // Only computer nodes (image 1) are written; the placeholder uses
@@ -143,6 +147,7 @@ namespace computergroupproperties
                 FileStream fs2 = new FileStream(strFile, FileMode.OpenOrCreate);
                 ser2.Serialize(fs2, dw);
                 fs2.Close();
+            }
             }
         }
 
@@ -390,7 +395,9 @@ namespace computergroupproperties
                         tvDomains.Invoke(new ThreadAddComputerToDomain(AddComputerToDomain), new object[] { DomainNode, tmpServerInfostructure.sv101_name });
                     }
                 }
-                SaveDomainsFromTreeToXML(DomainNode);
+                // A stopped load is not cached, so it does not replace the domain's cached list.
+                if (!e.Cancel)
+                    SaveDomainsFromTreeToXML(DomainNode);
             }
         }
 
@@ -473,8 +480,11 @@ namespace computergroupproperties
                 // Nodes[0] is then removed because the "Retrieving" placeholder is always added as
                 // the first child before any computer is appended.
                 ThreadRetrieveDomainComputers(worker, e, (e.Argument as TreeNode));
-                (e.Argument as TreeNode).Tag = 1;//means loaded
-                (e.Argument as TreeNode).Nodes.RemoveAt(0);
+                if (!worker.CancellationPending)
+                {
+                    (e.Argument as TreeNode).Tag = 1;//means loaded
+                    (e.Argument as TreeNode).Nodes.RemoveAt(0);
+                }
                 e.Result = e.Argument as TreeNode;
                 
             }
@@ -720,6 +730,7 @@ namespace computergroupproperties
             // string "0" and int 0 both match because Tag is compared via ToString().
             if (e.Node.Tag.ToString() == (0).ToString())
             {
+                e.Node.Tag = -2;
                 RetrievingDomainComputers(e.Node);
             }
         }
