@@ -909,16 +909,23 @@ namespace computergroupproperties
                         bool validcredentials = false;
                         do
                         {
-                            if (MessageBox.Show(this, computergroupproperties.Properties.Resources.IDS_AccessDenied, LoadBrandingLSAPI.LoadBrandingString(5), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                            if ((DialogResult)this.Invoke(new Func<DialogResult>(delegate { return MessageBox.Show(this, computergroupproperties.Properties.Resources.IDS_AccessDenied, LoadBrandingLSAPI.LoadBrandingString(5), MessageBoxButtons.YesNo, MessageBoxIcon.Warning); })) == DialogResult.Yes)
                             {
-                                dlgCredentials frmCred = new dlgCredentials();
-                                frmCred.DomainName = DomainParent.Text;
-                                frmCred.UserName = (DomainParent.Tag as DomainTag).UserName;
-                                frmCred.UserPassword = (DomainParent.Tag as DomainTag).UserPassword;
-                                if (frmCred.ShowDialog(this) == DialogResult.OK)
+                                if ((DialogResult)this.Invoke(new Func<DialogResult>(delegate
                                 {
-                                    (DomainParent.Tag as DomainTag).UserName = frmCred.UserName;
-                                    (DomainParent.Tag as DomainTag).UserPassword = frmCred.UserPassword;
+                                    dlgCredentials frmCred = new dlgCredentials();
+                                    frmCred.DomainName = DomainParent.Text;
+                                    frmCred.UserName = (DomainParent.Tag as DomainTag).UserName;
+                                    frmCred.UserPassword = (DomainParent.Tag as DomainTag).UserPassword;
+                                    DialogResult credResult = frmCred.ShowDialog(this);
+                                    if (credResult == DialogResult.OK)
+                                    {
+                                        (DomainParent.Tag as DomainTag).UserName = frmCred.UserName;
+                                        (DomainParent.Tag as DomainTag).UserPassword = frmCred.UserPassword;
+                                    }
+                                    return credResult;
+                                })) == DialogResult.OK)
+                                {
                                     // The new credentials are kept in the node's DomainTag before
                                     // the retry. GetCheckedGroups later copies them for the
                                     // domain's group.
@@ -1035,12 +1042,15 @@ namespace computergroupproperties
                     // DomainTag. The placeholder's Tag is the string "-1", so leaving it in would
                     // make that cast yield null and stop the cache update.
                     ThreadRetrieveDomainOUs(worker, e, e.Argument as TreeNode);
-                    ((e.Argument as TreeNode).Tag as DomainTag).DomainState = 1;
-                    (e.Argument as TreeNode).Nodes.RemoveAt(0);
-                    e.Result = e.Argument as TreeNode;
-                    // Saves the fetched OUs to the cache, so the next time the dialog opens they
-                    // load without a directory lookup.
-                    AddDomainMember(e.Argument as TreeNode);
+                    tvDomains.Invoke(new MethodInvoker(delegate
+                    {
+                        ((e.Argument as TreeNode).Tag as DomainTag).DomainState = 1;
+                        (e.Argument as TreeNode).Nodes.RemoveAt(0);
+                        e.Result = e.Argument as TreeNode;
+                        // Saves the fetched OUs to the cache, so the next time the dialog opens they
+                        // load without a directory lookup.
+                        AddDomainMember(e.Argument as TreeNode);
+                    }));
                 }
                 else
                 {
@@ -1070,7 +1080,7 @@ namespace computergroupproperties
                             {
                                 System.Threading.Thread.Sleep(500);
                             } while (workerAddDomains.CancellationPending);
-                            tvDomains.Nodes.Clear();
+                            tvDomains.Invoke(new MethodInvoker(delegate { tvDomains.Nodes.Clear(); }));
                             listDomains.Clear();
                             ThreadRetrieveDomains(worker, e);
                             break;
@@ -1103,6 +1113,13 @@ namespace computergroupproperties
             try
             {
                 tvDomains.Cursor = Cursors.Default;
+                if (m_lstNodeStack.Count > 0 && !(sender as BackgroundWorker).IsBusy)
+                {
+                    TreeNode queuedNode = m_lstNodeStack[0];
+                    m_lstNodeStack.RemoveAt(0);
+                    (sender as BackgroundWorker).WorkerSupportsCancellation = true;
+                    (sender as BackgroundWorker).RunWorkerAsync(queuedNode);
+                }
                 if (!workerDomains1.IsBusy &&
                     !workerDomains2.IsBusy &&
                     !workerDomains3.IsBusy &&
@@ -1284,6 +1301,10 @@ namespace computergroupproperties
         {
             try
             {
+                if (workerDomains1.IsBusy || workerDomains2.IsBusy || workerDomains3.IsBusy || workerDomains4.IsBusy)
+                {
+                    return;
+                }
                 tvDomains.Nodes.Clear();
                 if (m_ThreadProgress == null)
                 {
