@@ -63,6 +63,7 @@ namespace computergroupproperties
 		internal DelegateAddingRuleToList m_DelegateThreadAddingRuleToList;  // Delegate for the thread to add the rule to the listview in the groups tree view.
 
 		private dlgThreadProgress m_ThreadProgress;
+		private bool m_bThreadCompleted = false; // set when the worker reports that it has finished
 		/// <summary>
 		/// Set on an OK close, using the numbering in dlgTargetRuleProperties_FormClosing.
 		/// </summary>
@@ -132,10 +133,16 @@ namespace computergroupproperties
 				{
 					// Computer name
 					case 0:
-						edComputerName.Text = strRuleValue;
+						foreach (string strName in strRuleValue.Split(';'))
+						{
+							if (strName.Length > 0 && lstbCompuerNames.Items.IndexOf(strName) < 0)
+								lstbCompuerNames.Items.Add(strName);
+						}
+						btnExportComputers.Enabled = lstbCompuerNames.Items.Count > 0;
 						break;
 					// Computers File
 					case 1:
+						edComputersFile.Text = strRuleValue;
 						break;
 					// Domain
 					case 2:
@@ -242,6 +249,7 @@ namespace computergroupproperties
         {
 			// Closing the progress dialog ends the ShowDialog call that started the job;
 			// m_ThreadProgress must have been created first.
+			m_bThreadCompleted = true;
 			m_ThreadProgress.Close();
 		}
 
@@ -500,7 +508,7 @@ namespace computergroupproperties
 			{
 				try
 				{
-					m_WorkerThread.Suspend();
+					m_EventStopThread.Set();
 				}
 				catch (Exception)
 				{
@@ -544,7 +552,7 @@ namespace computergroupproperties
 			{
 				try
 				{
-					m_WorkerThread.Suspend();
+					m_EventStopThread.Set();
 				}
 				catch (Exception)
 				{
@@ -575,6 +583,7 @@ namespace computergroupproperties
 			m_EventThreadStopped.Reset();
 
 			// Start the worker thread
+			m_bThreadCompleted = false;
 			m_WorkerThread = new Thread(WorkerThreadFunctionConcatenateRuleValue);
 			m_WorkerThread.Name = "WorkerThread";
 			m_WorkerThread.Start(); // (not background)
@@ -582,11 +591,12 @@ namespace computergroupproperties
 			m_ThreadProgress = new dlgThreadProgress();
 			m_ThreadProgress.Description = computergroupproperties.Properties.Resources.IDS_GeneratingRuleValue;
 			DialogResult dr = m_ThreadProgress.ShowDialog(); // Modal
-			if (dr == DialogResult.Cancel)
+			if (dr == DialogResult.Cancel && !m_bThreadCompleted)
 			{
 				try
 				{
-					m_WorkerThread.Suspend();
+					StopThread();
+					m_bThreadCompleted = false;
 				}
 				catch (Exception)
 				{
@@ -739,6 +749,12 @@ namespace computergroupproperties
 						{
 							// The part after "OR" or "AND" or "NOT".
 							ConcatenateRuleValue();
+							if (!m_bThreadCompleted)
+							{
+								RuleValue = "";
+								e.Cancel = true;
+								return;
+							}
 						}
 						break;
 					case 2:
@@ -880,6 +896,12 @@ namespace computergroupproperties
 						{
 							// The part after "OR" or "AND" or "NOT".
 							ConcatenateRuleValue();
+							if (!m_bThreadCompleted)
+							{
+								RuleValue = "";
+								e.Cancel = true;
+								return;
+							}
 						}
 						break;
 				}
