@@ -406,13 +406,13 @@ namespace ComputersOverview
                     // FilterIndex starts at 1, so this only maps correctly while the order of the
                     // friendly format list matches the order of the FileFormat values.
                     FileFormat fileFormat = (FileFormat)(saveDlg.FilterIndex - 1);
-                    // The lower-case enum name is always appended as the extension; for example
-                    // "report" with XLSX becomes "report.xlsx", and a name typed with its
-                    // extension becomes "report.xlsx.xlsx". IMG gives ".img".
-                    string fileName = string.Format("{0}.{1}", saveDlg.FileName, fileFormat.ToString().ToLower());
+                    // The dialog adds the filter's extension only to a name without a dot, so it
+                    // is added here unless the name already ends with it. Images are PNG files.
+                    string extension = "." + (fileFormat == FileFormat.IMG ? "png" : fileFormat.ToString().ToLower());
+                    string fileName = saveDlg.FileName.EndsWith(extension, StringComparison.OrdinalIgnoreCase) ? saveDlg.FileName : saveDlg.FileName + extension;
 
-                    // Export errors are caught and logged inside ExportDataToFile, so the prompt
-                    // to open the file is shown even when the export failed.
+                    // Export errors are logged inside ExportDataToFile and passed on, so the
+                    // prompt to open the file is only shown when the export succeeded.
                     ExportDataToFile(fileFormat, fileName);
 
                     // Display message box to user asking to open the file
@@ -436,8 +436,7 @@ namespace ComputersOverview
                     }
                     else
                     {
-                        // This logs the name chosen in the dialog, without the extension that was
-                        // added.
+                        // This logs the name chosen in the dialog.
                         LANDETROLog.LogInfo("User selected to not open the exported file: {0}", saveDlg.FileName);
                     }
                 }
@@ -595,6 +594,7 @@ namespace ComputersOverview
             catch (Exception ex)
             {
                 LANDETROLog.LogError("Exception caught: {0}", ex.Message);
+                throw;
             }
         }
 
