@@ -584,8 +584,8 @@ namespace Configieui
                         computerService.Initialize((int)computerNssAConnection);
 
                         // One computer object is shared across hosts. The "*" entry skips
-                        // computerService.Add, so its exceptions use whatever ID the object holds
-                        // at that point.
+                        // computerService.Add and starts from a new object, so its exceptions use
+                        // the ID of a new computer object.
                         LanssApiLib.computer computer = new LanssApiLib.computer();
 
                         foreach (var item in subItems.Items)
@@ -608,6 +608,7 @@ namespace Configieui
 
                                 computerGroupID = 0;
                                 overWriteIgnoredBulletin = true;
+                                computer = new LanssApiLib.computer();
                             }
                             else
                             {
