@@ -348,6 +348,7 @@ namespace Configieui
             catch (Exception ex)
             {
                 Log.Error(ex);
+                throw;
             }
 
             Log.Debug("<<");
