@@ -164,6 +164,8 @@ namespace Configieui
             d.SaveToXML(strFileDest);
         }
 
+        private static long lastScheduledReportTicks;
+
         /// <summary>
         /// Writes one scheduled report into the alternate storage at strFileDest under a fresh ID.
         /// It returns false when there are no targets or any call throws. Values already set before
@@ -179,9 +181,15 @@ namespace Configieui
                 CrmiModuleLib.ScheduledReportsConfig cfg = new CrmiModuleLib.ScheduledReportsConfigClass();
                 cfg.UseAlternateStorage(strFileDest);
 
-                // The ID is built from the current tick count. Two reports saved within the same
-                // tick would get the same ID.
-                schedRepID = string.Format("SRID.{0}", DateTime.Now.Ticks);
+                // The ID is built from the current tick count, moved past the last one used so two
+                // reports saved within the same tick still get distinct IDs.
+                long ticks = DateTime.Now.Ticks;
+                if (ticks <= lastScheduledReportTicks)
+                {
+                    ticks = lastScheduledReportTicks + 1;
+                }
+                lastScheduledReportTicks = ticks;
+                schedRepID = string.Format("SRID.{0}", ticks);
                 cfg.Add(schedRepID);
 
                 cfg.SetValue("Name", report.Name ?? string.Empty);
