@@ -23,9 +23,9 @@ namespace Configieui
         private const string StoragePassword = "<storage-password-placeholder>";
 
         /// <summary>
-        /// Copies the four scheduled-scan report options. Values are always read from the current
-        /// user's configuration. Only the target changes: on export it is the instance redirected
-        /// to strFileDest, otherwise the current one. Returns false on any exception, after logging
+        /// Copies the four scheduled-scan report options. On export values are read from the current
+        /// user's configuration and written to the instance redirected to strFileDest; otherwise
+        /// they are read from that instance and written to the current one. Returns false on any exception, after logging
         /// it.
         /// </summary>
         private static bool SetScheduledScanOptions(string strFileDest, bool isExport)
@@ -35,14 +35,15 @@ namespace Configieui
                 ScheduleScanConfig scheduleScanConfigCurrentUser = CreateScheduleScanConfig();
                 ScheduleScanConfig scheduleScanConfigImportedUser = CreateScheduleScanConfig();
                 // Only the second instance is redirected to the file. The first one keeps reading
-                // the live settings, so it can act as the source.
+                // the live settings, so it can act as the source on export.
                 scheduleScanConfigImportedUser.UseAlternateStorage(strFileDest);
                 ScheduleScanConfig config = isExport ? scheduleScanConfigImportedUser : scheduleScanConfigCurrentUser;
+                ScheduleScanConfig source = isExport ? scheduleScanConfigCurrentUser : scheduleScanConfigImportedUser;
 
-                config.SetProperty(PropertySaveToXml, scheduleScanConfigCurrentUser.GetProperty(PropertySaveToXml));
-                config.SetProperty(PropertySaveToHtml, scheduleScanConfigCurrentUser.GetProperty(PropertySaveToHtml));
-                config.SetProperty(PropertySendFullScanResults, scheduleScanConfigCurrentUser.GetProperty(PropertySendFullScanResults));
-                config.SetProperty(PropertySendResultsComparison, scheduleScanConfigCurrentUser.GetProperty(PropertySendResultsComparison));
+                config.SetProperty(PropertySaveToXml, source.GetProperty(PropertySaveToXml));
+                config.SetProperty(PropertySaveToHtml, source.GetProperty(PropertySaveToHtml));
+                config.SetProperty(PropertySendFullScanResults, source.GetProperty(PropertySendFullScanResults));
+                config.SetProperty(PropertySendResultsComparison, source.GetProperty(PropertySendResultsComparison));
 
                 // Nothing is persisted until SaveUpdates runs. An exception before this line
                 // leaves the target untouched.
