@@ -583,7 +583,8 @@ namespace Configieui
                     if (!ImpexOneRetunMessage(result, ref message))
                     {
                         Log.Error(message);
-                        // An ImpexOne failure returns without calling FinalizeImpex.
+                        // An ImpexOne failure closes the session before returning.
+                        FinalizeImpex(0);
                         return false;
                     }
                     Log.Info(message);
@@ -671,6 +672,7 @@ namespace Configieui
                     if (!ImpexOneRetunMessage(result, ref message))
                     {
                         Log.Error(message);
+                        FinalizeImpex(0);
                         return false;
                     }
                     Log.Info(message);
@@ -726,6 +728,7 @@ namespace Configieui
                     if (!ImpexOneRetunMessage(result, ref message))
                     {
                         Log.Error(message);
+                        FinalizeImpex(0);
                         return false;
                     }
                     Log.Debug(message);
