@@ -40,7 +40,7 @@ namespace ResultComparisonService
                 if (i % batchSize == 0)
                 {
                     string command = stringBuilder.ToString().TrimEnd(",\r\n ".ToCharArray());
-                    command = command.Replace(", '", ", N'");
+                    command = PrefixUnicodeLiterals(command);
 
                     genericDbConnection.ExecuteNonQuery(command);
 
@@ -52,7 +52,7 @@ namespace ResultComparisonService
             if (i % batchSize != 0)
             {
                 string command = stringBuilder.ToString().TrimEnd(",\r\n ".ToCharArray());
-                command = command.Replace(", '", ", N'");
+                command = PrefixUnicodeLiterals(command);
 
                 genericDbConnection.ExecuteNonQuery(command);
             }
@@ -77,6 +77,39 @@ namespace ResultComparisonService
 
             Log.DebugFormat("<< {0}", result);
             return result;
+        }
+
+        private static string PrefixUnicodeLiterals(string command)
+        {
+            var builder = new StringBuilder(command.Length);
+            bool inLiteral = false;
+            for (int k = 0; k < command.Length; k++)
+            {
+                char c = command[k];
+                if (c == '\'')
+                {
+                    if (inLiteral)
+                    {
+                        if (k + 1 < command.Length && command[k + 1] == '\'')
+                        {
+                            builder.Append("''");
+                            k++;
+                            continue;
+                        }
+                        inLiteral = false;
+                    }
+                    else
+                    {
+                        if (k >= 2 && command[k - 1] == ' ' && command[k - 2] == ',')
+                        {
+                            builder.Append('N');
+                        }
+                        inLiteral = true;
+                    }
+                }
+                builder.Append(c);
+            }
+            return builder.ToString();
         }
 
         private bool StringTryGetFirstNumber(string text, out int value)
