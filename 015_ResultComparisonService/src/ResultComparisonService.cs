@@ -125,6 +125,8 @@ namespace ResultComparisonService
             // Switches ExecuteComparison to the OverviewComparison table and enables
             // GenerateRowUids.
             shouldPopulateTableOverviewComparison = true;
+            newScanIds = new Dictionary<ResultsCategoryName, long>();
+            oldScanIds = new Dictionary<ResultsCategoryName, long>();
             long previousScanID;
             long followingScanID;
 
@@ -165,8 +167,7 @@ namespace ResultComparisonService
             PlaceRowIdentifiersForNewItems(scanID);
             UpdateTablesComputerID(scanID);
 
-            // When no comparison ran, newScanIds and oldScanIds still hold whatever the last
-            // comparison on this instance left, or are empty.
+            // When no comparison ran, newScanIds and oldScanIds are empty.
             new CentralManagementHostDynamicLinking_DataCentralizationCaller(genericDbConnection.GetSqlGateway(), computerID).SavePayloadForOneComputer(scanID, previousScanID, newScanIds, oldScanIds);
         }
 
@@ -356,9 +357,9 @@ namespace ResultComparisonService
             }
             catch (Exception ex)
             {
-                // A failed insert is only logged, so GetLastComparesID may then return an older
-                // ComparesID.
+                // A failed insert is logged and rethrown, so no older ComparesID is used.
                 Log.Error(ex);
+                throw;
             }
         }
 
@@ -447,6 +448,7 @@ namespace ResultComparisonService
             catch (Exception ex)
             {
                 Log.Error(ex);
+                throw;
             }
         }
 
