@@ -4,7 +4,7 @@ namespace Dependency {
     public interface IStartedProcess {
         int ExitCode { get; }
         /// <summary>
-        /// The shown implementation ignores timeSpan and waits without limit.
+        /// Waits up to timeSpan and kills the process if it has not exited by then.
         /// </summary>
         void WaitForAndKill(TimeSpan timeSpan);
 

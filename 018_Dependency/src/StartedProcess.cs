@@ -14,10 +14,13 @@ namespace Dependency {
         public int ExitCode => process.ExitCode;
 
         /// <summary>
-        /// Waits with no time limit; timeSpan is not used and nothing kills the process.
+        /// Waits up to timeSpan; if the process has not exited by then, it is killed.
         /// </summary>
         public void WaitForAndKill(TimeSpan timeSpan) {
-            process.WaitForExit();
+            if (!process.WaitForExit((int)timeSpan.TotalMilliseconds)) {
+                process.Kill();
+                process.WaitForExit();
+            }
         }
 
         public void WaitForExit() {
