@@ -54,7 +54,15 @@ namespace PatchAutodownloadOptionsUI
         }
         private void workerApplyChanges_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Saved = true;
+            if (e.Error != null)
+            {
+                Log.Error(e.Error);
+                Modified = true;
+            }
+            else
+            {
+                Saved = true;
+            }
             progressForm.Close();
             progressForm.Dispose();
         }
@@ -103,10 +111,10 @@ namespace PatchAutodownloadOptionsUI
                             var enUS = record.SupportedLanguages.Find(p => p == "en" || p == "en-US");
                             var curLang = record.SupportedLanguages.Find(p => p == Manager.CurrentCulture);
 
-                            // With culture "de" and both found, the result is "en-US;de".
+                            // With culture "de" and both found, the result is "en-US;de" or "en;de".
                             if (!string.IsNullOrEmpty(enUS) && !string.IsNullOrEmpty(curLang))
                             {
-                                record.DownloadLanguages = string.Format("{0};{1}", "en-US", Manager.CurrentCulture);
+                                record.DownloadLanguages = string.Format("{0};{1}", enUS, Manager.CurrentCulture);
                             }
                             else if (string.IsNullOrEmpty(enUS) && string.IsNullOrEmpty(curLang))
                             {
@@ -332,6 +340,13 @@ namespace PatchAutodownloadOptionsUI
 
         private void workerLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Log.Error(e.Error);
+                progressForm.Close();
+                progressForm.Dispose();
+                return;
+            }
             // Binding the data source raises NodesReloaded, which restores saved check states.
             treeListProducts.DataSource = Manager.TreeListDataSource;
             // With no saved products and unmodified options, everything is checked by default.
