@@ -25,7 +25,7 @@ namespace PatchAutodownloadOptionsUI
             base.FilterNodes();
             var rowsInfo = ViewInfo.RowsInfo.Rows.OfType<RowInfo>();
             var foundRowInfo = rowsInfo
-                .Where(ri => ri.Cells.OfType<CellInfo>().Count(ci => !string.IsNullOrEmpty(GetFindMatchedText(ci.Column, ci.EditorViewInfo.EditValue.ToString()))) > 0)
+                .Where(ri => ri.Cells.OfType<CellInfo>().Count(ci => !string.IsNullOrEmpty(GetFindMatchedText(ci.Column, ci.EditorViewInfo.EditValue?.ToString() ?? string.Empty))) > 0)
                 .Select(ri => ri.Node).FirstOrDefault();
 
             if (foundRowInfo != null)
