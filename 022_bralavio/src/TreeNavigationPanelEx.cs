@@ -115,8 +115,8 @@ namespace bralavio
 
         private void TreeNavigationPanelEx_SizeChanged(object sender, EventArgs e)
         {
-            // With Right at 250 and the tree's Left at 10 the tree becomes 237 pixels wide.
-            navigationTree.Width = Right - navigationTree.Left - 3;
+            // With Width at 250 and the tree's Left at 10 the tree becomes 237 pixels wide.
+            navigationTree.Width = Width - navigationTree.Left - 3;
         }
 
         protected override void Dispose(bool disposing)
