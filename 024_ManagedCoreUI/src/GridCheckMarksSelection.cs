@@ -412,14 +412,20 @@ namespace ManagedCoreUI
             // For example, 3 children with one partly ticked subgroup and two ticked rows give 2,
             // which is Indeterminate.
             int selectedChildren = _view.GetChildRowCount(rowHandle);
+            bool partlySelected = false;
             for (int i = 0; i < _view.GetChildRowCount(rowHandle); i++)
             {
                 int childRowHandle = _view.GetChildRowHandle(rowHandle, i);
                 if (_view.IsGroupRow(childRowHandle))
                 {
-                    if (!IsGroupRowSelected(childRowHandle))
+                    CheckState childState = IsGroupRowChecked(childRowHandle);
+                    if (childState != CheckState.Checked)
                     {
                         selectedChildren--;
+                    }
+                    if (childState == CheckState.Indeterminate)
+                    {
+                        partlySelected = true;
                     }
                 }
                 else if (!IsRowSelected(childRowHandle))
@@ -435,7 +441,7 @@ namespace ManagedCoreUI
             }
 
             // the current group row has to be marked as indeterminate
-            if (selectedChildren > 0)
+            if (selectedChildren > 0 || partlySelected)
             {
                 return CheckState.Indeterminate;
             }
