@@ -63,8 +63,7 @@ namespace ManagedCoreUI.XtraGridHelpers
 			printableComponentLink.CreateMarginalFooterArea -= footerMarginDelegate;
 			printableComponentLink.CreateMarginalFooterArea += footerMarginDelegate;
 
-			// The document is built before SaveFile changes the PDF row font, so that font change
-			// does not show in this export.
+			// The document is built here; SaveFile rebuilds it for PDF after changing the row font.
 			printableComponentLink.CreateDocument();
 		}
 
@@ -79,10 +78,23 @@ namespace ManagedCoreUI.XtraGridHelpers
 			switch (exportTypes)
 			{
 				case xtraGridExportMethods.ExportTypes.PDF:
-					exportedView.AppearancePrint.Row.Options.UseFont = true;
-					exportedView.OptionsPrint.UsePrintStyles = true;
-					exportedView.AppearancePrint.Row.Font = newFont;
-					printableComponentLink.PrintingSystem.ExportToPdf(fileName);
+					var oldUseFont = exportedView.AppearancePrint.Row.Options.UseFont;
+					var oldUsePrintStyles = exportedView.OptionsPrint.UsePrintStyles;
+					var oldRowFont = exportedView.AppearancePrint.Row.Font;
+					try
+					{
+						exportedView.AppearancePrint.Row.Options.UseFont = true;
+						exportedView.OptionsPrint.UsePrintStyles = true;
+						exportedView.AppearancePrint.Row.Font = newFont;
+						printableComponentLink.CreateDocument();
+						printableComponentLink.PrintingSystem.ExportToPdf(fileName);
+					}
+					finally
+					{
+						exportedView.AppearancePrint.Row.Font = oldRowFont;
+						exportedView.AppearancePrint.Row.Options.UseFont = oldUseFont;
+						exportedView.OptionsPrint.UsePrintStyles = oldUsePrintStyles;
+					}
 					break;
 				case xtraGridExportMethods.ExportTypes.HTML:
 					var htmlOptions = new HtmlExportOptions
