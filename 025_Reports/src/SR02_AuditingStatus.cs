@@ -15,11 +15,11 @@ namespace Reports {
 
         private static int GetPercentage(int count, int total) {
             if (total == 0) {
-                throw new System.InvalidOperationException("Total is 0, cannot get the percentage.");
+                return 0;
             }
 
-            // Integer division truncates, so 2 of 3 nodes gives 66, not 67. A zero total throws
-            // instead of printing a percentage.
+            // Integer division truncates, so 2 of 3 nodes gives 66, not 67. A zero total gives 0
+            // as the percentage.
             return (100 * count) / total;
         }
 

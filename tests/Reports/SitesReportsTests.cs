@@ -47,9 +47,12 @@ namespace Tests.Reports
         }
 
         [Fact]
-        public void AuditingStatusStopsOnASiteWithoutLicensedNodes()
+        public void AuditingStatusShowsZeroPercentForASiteWithoutLicensedNodes()
         {
-            Assert.Throws<InvalidOperationException>(() => Export(new SR02_AuditingStatus(), Sites(new object[] { "Rome", 0, 0, 0, 0, 0 })));
+            var lines = Export(new SR02_AuditingStatus(), Sites(new object[] { "Rome", 0, 0, 0, 0, 0 }));
+
+            Assert.Contains("Rome\t0\t0 (0%)\t0 (0%)\t0 (0%)\t0 (0%)", lines);
+            Assert.Contains(lines, l => l.EndsWith("0\t0 (0%)\t0 (0%)\t0 (0%)\t0 (0%)") && !l.StartsWith("Rome"));
         }
 
         [Fact]
