@@ -248,6 +248,7 @@ namespace LorneRel
             {
                 BackgroundWorker reportGenerationWorker = new BackgroundWorker();
                 reportGenerationWorker.DoWork += (s, args) => { ReportGeneration(ref xtraReport, sessionID); };
+                CollectionReportPages = new BlockingCollection<List<Page>>();
                 XtraReport xtraReportRunningCopy = CloneReport(xtraReport);
                 Task.Factory.StartNew(() =>
                 {
@@ -292,6 +293,7 @@ namespace LorneRel
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 xtraReportSource.PrintingSystem.SaveDocument(memoryStream);
+                memoryStream.Position = 0;
                 xtraReportClone.PrintingSystem.LoadDocument(memoryStream);
             }
 
@@ -552,7 +554,7 @@ namespace LorneRel
 
         #region BACKGROUD PIPE COMMUNICATION WORKER
 
-        private static readonly BlockingCollection<List<Page>> CollectionReportPages = new BlockingCollection<List<Page>>();
+        private static BlockingCollection<List<Page>> CollectionReportPages = new BlockingCollection<List<Page>>();
 
         private void BWorkerPipeListener_DoWork(object sender, DoWorkEventArgs e)
         {
