@@ -79,9 +79,10 @@ namespace SecurityCenterReader.SecurityCenterWmi
         /// <returns>true if product is up to date, false otherwise</returns>
         public static bool IsUpToDate(string productState)
         {
-            // This returns true when the not-up-to-date bit is set. For example, "397584"
-            // (0x61110) has 0x10 set, so the result is true.
-            return GetValueFromMask(productState, NotUptoDateMaskProduct);
+            // This returns false when the not-up-to-date bit is set. For example, "397584"
+            // (0x61110) has 0x10 set, so the result is false.
+            uint state;
+            return uint.TryParse(productState, out state) && ((state & NotUptoDateMaskProduct) == 0x00);
         }
 
         /// <summary>
