@@ -193,12 +193,12 @@ namespace SecurityCenterReader.Utils
                 case WMIBitLockerEncryptionMethods.AES_256_WITH_DIFFUSER:
                     keyLength =  256;
                     break;
-                // XTS values are reported as 256 and 384, not as the 128 and 256 in their names.
+                // XTS values are reported as 256 and 512, not as the 128 and 256 in their names.
                 case WMIBitLockerEncryptionMethods.XTS_AES_128:
                     keyLength = 256;
                     break;
                 case WMIBitLockerEncryptionMethods.XTS_AES_256:
-                    keyLength = 384;
+                    keyLength = 512;
                     break;
             }
             return keyLength;
