@@ -74,6 +74,10 @@ namespace ExportOptionsDialogs.PdfExportOptionsExtensions.Native {
                 progressFrm.Dispose();
             }
             try {
+                if (e.Error != null) {
+                    MessageBox.Show(e.Error.Message);
+                    return;
+                }
                 Internationalization.IInternationalization iInternationalization = Internationalization.InternationalizationFactory.Make();
                 iInternationalization.Initialize(ExportDialogsInternalizationModuleId);
                 // The product name is used as the message box caption.
