@@ -119,7 +119,7 @@ namespace ExportOptionsDialogs.XlsExportOptionsExtensions.Native
            {
                IInternationalization internationalization = InternationalizationFactory.Make();
                internationalization.Initialize(ExportDialogsInternalizationModuleId);
-               string result = e.Result as String;
+               string result = e.Error == null ? e.Result as String : null;
                // If the export failed, no file exists, so the prompt is skipped.
                if (File.Exists(result))
                {
