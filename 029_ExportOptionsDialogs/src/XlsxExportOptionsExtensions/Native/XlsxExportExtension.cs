@@ -69,8 +69,8 @@ namespace ExportOptionsDialogs.XlsxExportOptionsExtensions.Native {
 				}
 			}
 			// Any exception thrown by the export is caught by the worker and surfaces in the
-			// completed handler as e.Error. Result is then not set, so the file path passed to
-			// Process.Start is null.
+			// completed handler as e.Error. Result is then not set, so the completed handler
+			// does not offer to open the file.
 			_printingSys.ExportToXlsx(e.Argument as string);
 			e.Result = e.Argument as string;
 		}
@@ -88,7 +88,7 @@ namespace ExportOptionsDialogs.XlsxExportOptionsExtensions.Native {
 				// The caption comes from branding and the question text from the export dialogs'
 				// internationalization module.
 				string messageBoxCaption = BrandingFactory.Make().GetString(BrandingID.SolutionName);
-				if(MessageBox.Show(internationalization.GetString(OpenFileQuestionResourceKey), messageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if(e.Error == null && MessageBox.Show(internationalization.GetString(OpenFileQuestionResourceKey), messageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					Process.Start(e.Result as string);
 			} finally {
 				BackgroundWorker bw = sender as BackgroundWorker;
