@@ -378,6 +378,9 @@ namespace SoftwareCategoriesManager
                     // after leaving the list.
                     this.Manager.DeletedCategories.Add(this.Manager.Categories[Convert.ToInt32(checkedValues[0])]);
                     this.Manager.Categories.RemoveAt(Convert.ToInt32(checkedValues[0]));
+                    this.lkpCategory.Properties.Items.Clear();
+                    this.InitCategories();
+                    this.lkpCategory.RefreshEditValue();
                 }
             }
 

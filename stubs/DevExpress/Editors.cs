@@ -56,6 +56,7 @@ namespace DevExpress.XtraEditors
     public class CheckedComboBoxEdit : ButtonEdit
     {
         public new RepositoryItemCheckedComboBoxEdit Properties { get; } = new RepositoryItemCheckedComboBoxEdit();
+        public void RefreshEditValue() => EditValue = string.Join(Properties.SeparatorChar + " ", Properties.Items.GetCheckedValues());
     }
 
     public class CheckEdit : CheckBox
