@@ -129,6 +129,10 @@ namespace SoftwareCategoriesManager
             {
                 try
                 {
+                    if (workerLoad.IsBusy)
+                    {
+                        return;
+                    }
                     progressPanel.Description = Resources.IDS_LoadingSoftwareCategories;
                     // The order matters here. The nodes are cleared and BeginUnboundLoad is called
                     // before the worker starts adding nodes. The matching EndUnboundLoad only runs
@@ -476,6 +480,8 @@ namespace SoftwareCategoriesManager
                         btnDeleteSoftwareCategory.Enabled = false;
                         break;
                     }
+                    actionEdit.Enabled = mniEdit.Enabled = false;
+                    actionRemove.Enabled = mniRemove.Enabled = btnDeleteSoftwareCategory.Enabled;
                 }
 
 
@@ -746,7 +752,7 @@ namespace SoftwareCategoriesManager
                 }
                 else if (node.Level == 1) {
                     categoriesManager.DeleteSoftware((SoftwareCategory) node.ParentNode.Tag, (Software) node.Tag);
-                    treeListCategories.Nodes.Remove(node);
+                    node.ParentNode.Nodes.Remove(node);
                 }
             }
             catch (Exception ex)
