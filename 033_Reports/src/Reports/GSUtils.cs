@@ -61,6 +61,11 @@ namespace Reports
                         groupingFieldName = parameters["PARGS_GroupingField1"] != null ?
                             parameters["PARGS_GroupingField1"].Value.ToString() : string.Empty;
                         break;
+                    case GroupingType.Grouping2:
+                        fieldName = CONST_AccountDisplayName;
+                        groupingFieldName = parameters["PARGS_GroupingField2"] != null ?
+                            parameters["PARGS_GroupingField2"].Value.ToString() : string.Empty;
+                        break;
                     case GroupingType.Sorting:
                         fieldName = CONST_AccountDisplayName;
                         groupingFieldName = parameters["PARGS_SortingField"] != null ?
