@@ -55,9 +55,11 @@ namespace DataCentralizationDBAndDisk
 						"WHERE [Computer].[{1}] = '{2}'", tableName, filterColumn_Name, filterColumn_Value);
 					break;
 				default:
-					// With an empty filter column name this reads WHERE []=0, so it does not
-					// become a whole-table count on its own.
-					commandText = string.Format("SELECT COUNT(1) FROM [{0}] WHERE [{1}]={2}", tableName, filterColumn_Name, filterColumn_Value);
+					// With an empty filter column name the WHERE clause is left out, so the
+					// whole table is counted.
+					commandText = string.IsNullOrEmpty(filterColumn_Name)
+						? string.Format("SELECT COUNT(1) FROM [{0}]", tableName)
+						: string.Format("SELECT COUNT(1) FROM [{0}] WHERE [{1}]={2}", tableName, filterColumn_Name, filterColumn_Value);
 					break;
 			}
 			// Returns only the first field of the first row, which is the single COUNT value.
