@@ -58,7 +58,7 @@ namespace DataCentralizationDBAndDisk
 			// Characters to filter out by filtering happening in XML converter.
 			return Regex.Replace(
 				Regex.Replace(xmlContent, "&#x[0-8BCEF];", placeholder),
-				"&#x1[1-F];", 
+				"&#x1[0-F];", 
 				placeholder
 			);
 		}
