@@ -349,7 +349,10 @@ namespace DataCentralizationDBAndDisk.DiskToDB
                         string fullQuery = string.Format("UPDATE [Scan] SET SNMP = CASE ComputerID \n{0} END,\n TTL = CASE ComputerID \n{1}END \n WHERE [ComputerID] IN ({2}) and ComputerID=ScanID",
                     snmpInformation, ttlInformation, computerIDs);
 
-                        this.sqlGateway.ExecuteNonQuery(fullQuery);
+                        if (computerIDs.Length > 0)
+                        {
+                            this.sqlGateway.ExecuteNonQuery(fullQuery);
+                        }
                     }
                 }
             }
@@ -522,11 +525,11 @@ namespace DataCentralizationDBAndDisk.DiskToDB
         {
             if (result.NameAndValuesOfUniqueColumns.ContainsKey(column.ColumnName))
             {
-                result.NameAndValuesOfUniqueColumns[column.ColumnName].Add(((Guid)dataRow[column]).ToString());
+                result.NameAndValuesOfUniqueColumns[column.ColumnName].Add(dataRow[column] is DBNull ? null : ((Guid)dataRow[column]).ToString());
             }
             else
             {
-                result.NameAndValuesOfUniqueColumns.Add(column.ColumnName, new List<string>() { ((Guid)dataRow[column]).ToString() });
+                result.NameAndValuesOfUniqueColumns.Add(column.ColumnName, new List<string>() { dataRow[column] is DBNull ? null : ((Guid)dataRow[column]).ToString() });
             }
         }
 
