@@ -435,10 +435,13 @@ namespace DataCentralizationDBAndDisk.DiskToDB
             int newGroupID;
             int groupToComputer = group.children.Count > 0 ? 0 : 1;
             GroupDetailInfo groupDetailInfo = new GroupDetailInfo();
-            groupDetailDictionary.TryGetValue(group.groupID, out groupDetailInfo);
+            if (!groupDetailDictionary.TryGetValue(group.groupID, out groupDetailInfo))
+            {
+                groupDetailInfo = new GroupDetailInfo();
+            }
             newGroupID = sqlGateway.GetField<int>(String.Format(IDS_UpdateGroup, group.name.Replace("'", "''"),
                                                                                         group.parentID,
-                                                                                        groupDetailInfo.Data.Replace("'", "''"),
+                                                                                        groupDetailInfo.Data == null ? null : groupDetailInfo.Data.Replace("'", "''"),
                                                                                         groupDetailInfo.Exception == null ? null : groupDetailInfo.Exception.Replace("'", "''"),
                                                                                         groupDetailInfo.Type == null ? null : groupDetailInfo.Type.Replace("'", "''"),
                                                                                         computerID,
