@@ -248,9 +248,10 @@ namespace DataCentralizationDBAndDisk
 							{
 								details.Add(new DataSetDetails { DatasetType = datasetType, DataTable = zippedData });
 								dataSetDetailsFound = details.Find(d => d.DatasetType == datasetType);
-								// The first table found for each type gets its primary key set, so
-								// that Rows.Contains can be used for de-duplication below.
-								dataSetDetailsFound.DataTable.PrimaryKey = new DataColumn[] { dataSetDetailsFound.DataTable.Columns[primaryKeyName] };
+								// The first table found for each type other than BulkDelete gets its
+								// primary key set, so that Rows.Contains can be used for de-duplication below.
+								if (datasetType != DataSetType.BulkDelete)
+									dataSetDetailsFound.DataTable.PrimaryKey = new DataColumn[] { dataSetDetailsFound.DataTable.Columns[primaryKeyName] };
 								continue;
 							}
 
