@@ -42,6 +42,10 @@ namespace DataCentralizationDBAndDisk
                                                      { typeof(long), "BIGINT" },
                                                      { typeof(decimal), "BIGINT" },
                                                      { typeof(int), "INT" },
+                                                     { typeof(double), "FLOAT" },
+                                                     { typeof(float), "REAL" },
+                                                     { typeof(Guid), "UNIQUEIDENTIFIER" },
+                                                     { typeof(bool), "BIT" },
                                                  };
 
             mapFromSystemTypeToSqlType.TryGetValue(columnType, out sqlColumnType);
@@ -118,7 +122,17 @@ namespace DataCentralizationDBAndDisk
                 return databaseCellValueAsString;
             }
 
-            // Any other type, such as bool or byte[], returns an empty string, which leaves a gap
+            if (cellValue is bool)
+            {
+                return (bool)cellValue ? "1" : "0";
+            }
+
+            if (cellValue is byte[])
+            {
+                return "0x" + BitConverter.ToString((byte[])cellValue).Replace("-", string.Empty);
+            }
+
+            // Any other type returns an empty string, which leaves a gap
             // in the VALUES tuple.
             return databaseCellValueAsString;
         }
