@@ -341,7 +341,6 @@ namespace PSSubreports
 
                 //Get level values
                 string grouping1 = PARGS_GroupingField1.Value.ToString();
-                string grouping2 = PARGS_GroupingField2.Value.ToString();
 
                 // If the current value is null, ToString throws, and the handler only logs the
                 // error. The chart then keeps whatever points it had before.
@@ -380,14 +379,13 @@ namespace PSSubreports
                         if (grouping1DataRow != DBNull.Value && grouping1DataRow.ToString() == currentGroup1Value)
                         {
                             /*Increments chart values*/
-                            var grouping2DataRow = dataRow[grouping2];
+                            var grouping2DataRow = dataRow["CF_UpdateSeverity"];
                             if (grouping2DataRow != DBNull.Value)
                             {
                                 var localIntVal = grouping2DataRow.ToString();
-                                // The grouping2 column is read as a severity code: "0" through "4"
-                                // map to Critical, Important, Moderate, Low and Undefined. Any
-                                // other text, or a second grouping that is not a severity code,
-                                // adds to no slice. Every count can then be zero.
+                                // The CF_UpdateSeverity column is read as a severity code: "0"
+                                // through "4" map to Critical, Important, Moderate, Low and
+                                // Undefined. Any other text adds to no slice.
                                 if (localIntVal == "0")
                                 {
                                     severityCritical++;
