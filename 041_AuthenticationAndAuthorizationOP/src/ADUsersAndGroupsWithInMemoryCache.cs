@@ -197,6 +197,10 @@ namespace AuthenticationAndAuthorizationOP
         }
         private void SearchUsersInGroup(GroupPrincipal groupPrincipal, List<Principal> users)
         {
+            SearchUsersInGroup(groupPrincipal, users, new HashSet<string>());
+        }
+        private void SearchUsersInGroup(GroupPrincipal groupPrincipal, List<Principal> users, HashSet<string> visitedGroups)
+        {
             if (groupPrincipal == null || users == null)
                 return;
 
@@ -204,6 +208,8 @@ namespace AuthenticationAndAuthorizationOP
             // whatever was collected before the error and the caller cannot tell it is partial.
             try
             {
+                if (!visitedGroups.Add(groupPrincipal.Sid.ToString()))
+                    return;
                 foreach (var member in groupPrincipal.GetMembers())
                 {
                     if (member is UserPrincipal)
@@ -217,9 +223,9 @@ namespace AuthenticationAndAuthorizationOP
                     else if (member is GroupPrincipal)
                     {
                         // Recursion shares one list, so users from nested groups accumulate into
-                        // the caller's result; nothing tracks visited groups, so a group cycle
-                        // would recurse until the stack is exhausted.
-                        SearchUsersInGroup(member as GroupPrincipal, users);
+                        // the caller's result; visited groups are tracked by SID, so each group
+                        // is enumerated once and a group cycle ends.
+                        SearchUsersInGroup(member as GroupPrincipal, users, visitedGroups);
                     }
                 }
             }
