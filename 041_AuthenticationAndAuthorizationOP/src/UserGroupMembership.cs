@@ -127,34 +127,39 @@ namespace AuthenticationAndAuthorizationOP
         {
             List<string> userGroupsWhereUserIsMember = new List<string>();
 
-            PrincipalContext context = ADUserAndPasswordCredential == null
-                ? new PrincipalContext(PrincipalContextType.Domain, domainName): new PrincipalContext(PrincipalContextType.Domain, domainName, ADUserAndPasswordCredential.User, ADUserAndPasswordCredential.Password);
-            
-            // Returns an empty list if the user is not found in this context.
-            UserPrincipal principal = UserPrincipal.FindByIdentity(context, userName);
-            if (principal == null)
+            using (PrincipalContext context = ADUserAndPasswordCredential == null
+                ? new PrincipalContext(PrincipalContextType.Domain, domainName): new PrincipalContext(PrincipalContextType.Domain, domainName, ADUserAndPasswordCredential.User, ADUserAndPasswordCredential.Password))
             {
-                return userGroupsWhereUserIsMember;
+                // Returns an empty list if the user is not found in this context.
+                using (UserPrincipal principal = UserPrincipal.FindByIdentity(context, userName))
+                {
+                    if (principal == null)
+                    {
+                        return userGroupsWhereUserIsMember;
+                    }
+
+                    using (PrincipalSearchResult<Principal> groups = principal.GetAuthorizationGroups())
+                    {
+                        if (groups == null)
+                        {
+                            return userGroupsWhereUserIsMember;
+                        }
+
+                        // Keeps only entries that are GroupPrincipal, dropping any other Principal type.
+                        List<GroupPrincipal> foundGroups = groups.Where(group => group is GroupPrincipal).Cast<GroupPrincipal>().ToList();
+
+                        List<string> groupNames = GroupPrincipalListToNetbiosNameList(domainName, foundGroups);
+                        if (userGroupsFilter != null)
+                        {
+                            // The result keeps the filter's spelling, compared case-insensitively, e.g. filter
+                            // "corp\Admins" matches "CORP\Admins" and returns "corp\Admins".
+                            return FilterUserGroups(groupNames, userGroupsFilter);
+                        }
+
+                        return groupNames;
+                    }
+                }
             }
-
-            PrincipalSearchResult<Principal> groups = principal.GetAuthorizationGroups();
-            if (groups == null)
-            {
-                return userGroupsWhereUserIsMember;
-            }
-
-            // Keeps only entries that are GroupPrincipal, dropping any other Principal type.
-            List<GroupPrincipal> foundGroups = groups.Where(group => group is GroupPrincipal).Cast<GroupPrincipal>().ToList();
-
-            List<string> groupNames = GroupPrincipalListToNetbiosNameList(domainName, foundGroups);
-            if (userGroupsFilter != null)
-            {
-                // The result keeps the filter's spelling, compared case-insensitively, e.g. filter
-                // "corp\Admins" matches "CORP\Admins" and returns "corp\Admins".
-                return FilterUserGroups(groupNames, userGroupsFilter);
-            }
-
-            return groupNames;
         }
 
         private bool UserGroupsContainLocalAdministratorsUserGroup(List<string> userGroups)
