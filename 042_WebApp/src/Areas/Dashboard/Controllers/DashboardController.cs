@@ -653,11 +653,11 @@ namespace WebApp.Areas.Dashboard.Controllers
             {
                 case GlobalEnums.DashboardModule.Vulnerabilities:
                 {
-                    gridViewKey =
+                    var vulnerabilityItemFound =
                         itemList.Cast<VulnerabilityItem>()
                             .ToList()
-                            .Find(p => p.Name == itemName)
-                            .GridViewKey;
+                            .Find(p => p.Name == itemName);
+                    gridViewKey = vulnerabilityItemFound == null ? string.Empty : vulnerabilityItemFound.GridViewKey;
                     break;
                 }
                 case GlobalEnums.DashboardModule.Patches:
@@ -679,7 +679,7 @@ namespace WebApp.Areas.Dashboard.Controllers
                                 .Find(p => p.Title == itemName && p.BulletinID == bid);
                     }
 
-                    gridViewKey = patchItemFound.GridViewKey;
+                    gridViewKey = patchItemFound == null ? string.Empty : patchItemFound.GridViewKey;
                     break;
                 }
             }
