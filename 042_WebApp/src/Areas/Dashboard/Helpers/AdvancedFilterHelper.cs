@@ -86,11 +86,9 @@ namespace WebApp.Areas.Dashboard.Helpers
         /// <returns>List of Query</returns>
         public static List<Query> GetFilterQueries()
         {
-            // Queries is the list held by the static store loaded once per app domain, so Remove
-            // changes it for every later caller, including CreateCategory. After the first call
-            // there is no "Logged on user" entry left, Find returns null, and Remove(null) removes
-            // nothing.
-            var queries = XmlAdvancedFiltersStore.Queries;
+            // Queries is the list held by the static store loaded once per app domain, so it is
+            // copied first and Remove changes only the copy; the store keeps every entry.
+            var queries = new List<Query>(XmlAdvancedFiltersStore.Queries);
             // To remove the 'Logged on' user filter
             queries.Remove(queries.Find(element => element.Name.Equals("Logged on user")));
 
@@ -215,7 +213,7 @@ namespace WebApp.Areas.Dashboard.Helpers
                 // Category is stored as an int and compared with the enum's underlying value, so
                 // the enum members must keep the numbers used in the XML. A category with no
                 // matching queries still gets an empty Items list.
-                var queries = XmlAdvancedFiltersStore.Queries.FindAll(p => p.Category == (int) categoryID);
+                var queries = GetFilterQueries().FindAll(p => p.Category == (int) categoryID);
 
                 category.Items = new List<TreeViewItemModel>();
                 foreach (var q in queries)
