@@ -129,6 +129,7 @@ namespace DotNet.Highcharts.Options
         public string Name { get; set; }
         public Number? Y { get; set; }
         public object DataLabels { get; set; }
+        public Number? LegendIndex { get; set; }
         public PlotOptionsSeriesPointEvents Events { get; set; }
         public bool? Sliced { get; set; }
         public bool? Selected { get; set; }

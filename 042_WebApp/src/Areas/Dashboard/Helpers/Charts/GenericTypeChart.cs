@@ -30,7 +30,7 @@ namespace WebApp.Areas.Dashboard.Helpers.Charts
             {
                 Name = tp.DisplayName.Replace("Security Vulnerabilities", string.Empty).Replace("Vulnerabilities", string.Empty).Replace("Missing", string.Empty).Trim(),
                 Y = (tp.ItemCount * 100 / totalCount),
-                DataLabels = typesList.IndexOf(tp) + 1,
+                LegendIndex = typesList.IndexOf(tp) + 1,
                 Events = new PlotOptionsSeriesPointEvents { Click = "onDashboardTypesChartClick" }
             }).ToList();
 
