@@ -35,9 +35,12 @@ namespace WebApp.Areas.Dashboard.Helpers
         private static readonly ILog Log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// A single context is shared by every request that uses this static helper.
+        /// Each access creates a new context, so concurrent requests never share one.
         /// </summary>
-        private static readonly ScanResultsEntities ScanResultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities ScanResultsContext
+        {
+            get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); }
+        }
 
         #endregion
 
@@ -482,7 +485,7 @@ namespace WebApp.Areas.Dashboard.Helpers
             {
                 // Shows the operating system text from its third character on. The first two
                 // characters of the stored value are not displayed.
-                if (e.Column.FieldName == "CustomOperatingSystem" && !string.IsNullOrEmpty(e.Value.ToString()))
+                if (e.Column.FieldName == "CustomOperatingSystem" && e.Value != null && !string.IsNullOrEmpty(e.Value.ToString()))
                 {
                     e.DisplayText = e.Value.ToString().Substring(2);
                 }
