@@ -25,9 +25,12 @@ namespace WebApp.Areas.Dashboard.Helpers
         private const string  HardwareDeviceIdSqlParamName = "@paramHardwareDeviceID";
 
         /// <summary>
-        /// One static context is shared by every request that uses this helper.
+        /// Each access creates a new context, so requests do not share one.
         /// </summary>
-        private static readonly ScanResultsEntities ScanResultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities ScanResultsContext
+        {
+            get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); }
+        }
 
         /// <summary>
         /// Maps each category to the queries for computers that have or lack a device, and to the
@@ -419,8 +422,7 @@ namespace WebApp.Areas.Dashboard.Helpers
 
             if (hardwareCategoryQueryModel.SizeParamExists)
             {
-                // The size comes from filterValues[3]. GetStorageDeviceDetailFields reads the size
-                // from [4] instead.
+                // The size comes from filterValues[3], as in GetStorageDeviceDetailFields.
                 sqlParameters.Add(new SqlParameter(SizeSqlParamName, filterValues[3]));
             }
 
@@ -921,7 +923,7 @@ namespace WebApp.Areas.Dashboard.Helpers
                             string.Format(HardwareQueries.QRY_GetStorageDevicesSingleData, append), 
                             new SqlParameter(ApplicationUserSessionIdSqlParamName, applicationUserSessionID), 
                             new SqlParameter(NameSqlParamName, filterValues[1]), 
-                            new SqlParameter(SizeSqlParamName, filterValues[4]), 
+                            new SqlParameter(SizeSqlParamName, filterValues[3]), 
                             new SqlParameter(VendorSqlParamName, filterValues[2])).ToList().FirstOrDefault();
 
             if (storageDevice != null)
