@@ -549,14 +549,14 @@ namespace WebApp.Areas.Dashboard.Helpers
             results.Add(new MVCxGridViewColumn("UserFriendlyName", SoftwareResources.IDS_ColumnName) { ExportWidth = 250 });
             results.Add(new MVCxGridViewColumn("OSTypeText", SoftwareResources.IDS_ColumnType) { ExportWidth = 150 });
             results.Add(
-                new MVCxGridViewColumn("OSVersion", SoftwareResources.IDS_ColumnTimeFound) { ExportWidth = 150 });
+                new MVCxGridViewColumn("OSVersion", SoftwareResources.IDS_ColumnOSVersion) { ExportWidth = 150 });
             results.Add(
-                new MVCxGridViewColumn("OSDistribution", SoftwareResources.IDS_ColumnActionTaken)
+                new MVCxGridViewColumn("OSDistribution", SoftwareResources.IDS_ColumnOSDistribution)
                     {
                         ExportWidth = 250
                     });
             results.Add(
-                new MVCxGridViewColumn("CurrentStateText", SoftwareResources.IDS_ColumnLocation) { ExportWidth = 250 });
+                new MVCxGridViewColumn("CurrentStateText", SoftwareResources.IDS_ColumnCurrentState) { ExportWidth = 250 });
 
             return results;
         }
@@ -795,8 +795,8 @@ namespace WebApp.Areas.Dashboard.Helpers
                 point => new Point
                     {
                         Name = string.Format("{0} {1}", point.Value, point.Name),
-                        Y = point.Value * 100 / totalCount,
-                        DataLabels = chartModel.Items.IndexOf(point) + 1,
+                        Y = totalCount == 0 ? 0 : point.Value * 100 / totalCount,
+                        LegendIndex = chartModel.Items.IndexOf(point) + 1,
                         Events = new PlotOptionsSeriesPointEvents { Click = clickEvent }
                     }).ToList();
             Highcharts chart = GenerateAndInitChart(chartName, colors, totalCount, pointList, LegendLayout, subtitleText);
