@@ -30,10 +30,12 @@ namespace WebApp.Areas.Dashboard.Helpers
     private static readonly Logging.ILog Log = Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
     /// <summary>
-    /// One context is created once and shared by every call and every request through this static
-    /// field.
+    /// A new context is created on each access, so no context is shared between calls or requests.
     /// </summary>
-    private static readonly ScanResultsEntities ScanResultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+    private static ScanResultsEntities ScanResultsContext
+    {
+      get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); }
+    }
 
     /// <summary>
     /// Maps each category to the values sent to the affected-computers query: the category string,
