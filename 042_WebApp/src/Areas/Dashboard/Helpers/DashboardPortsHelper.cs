@@ -13,10 +13,10 @@ namespace WebApp.Areas.Dashboard.Helpers
     public class DashboardPortsHelper
     {
         /// <summary>
-        /// One context instance is held in a static field, so every request and thread shares it
-        /// for the life of the app domain.
+        /// Each read creates a new context instance, so every query uses its own and disposes it
+        /// when done.
         /// </summary>
-        private static readonly ScanResultsDatabase.EntityFramework.ScanResultsEntities ScanResultsContext =
+        private static ScanResultsDatabase.EntityFramework.ScanResultsEntities ScanResultsContext =>
             ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
 			
         /// <summary>
@@ -26,9 +26,13 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static List<PortCategoryType> GetPortTypes(int applicationUserSessionID)
         {
             var resultList = new List<PortCategoryType>();
-            var portTypesList = ScanResultsContext.Database.SqlQuery<PortCategoryType>(
-                PortsQueries.QRY_GetAllPortsCountSql,
-                new SqlParameter("@paramApplUsrSessID", applicationUserSessionID)).ToList();
+            List<PortCategoryType> portTypesList;
+            using (var scanResultsContext = ScanResultsContext)
+            {
+                portTypesList = scanResultsContext.Database.SqlQuery<PortCategoryType>(
+                    PortsQueries.QRY_GetAllPortsCountSql,
+                    new SqlParameter("@paramApplUsrSessID", applicationUserSessionID)).ToList();
+            }
 
             resultList.AddRange(portTypesList);
             resultList = resultList.Where(p => p.ItemCount > 0).ToList();
@@ -129,13 +133,17 @@ namespace WebApp.Areas.Dashboard.Helpers
             // ones, is treated as UDP.
             var categoryName = filterValues[2] == "0" ? "TcpPorts" : "UdpPorts";
 
-            var resultList = ScanResultsDatabase.DBGetter.GetList<WebApp.Areas.Dashboard.Models.ComputerDetails>(ScanResultsContext,
-                PortsQueries.QRY_GetAffectedByPortSQL,
-                new SqlParameter("@paramApplUsrSessID", applicationUserSessionID),
-                new SqlParameter("@paramCategoryName", categoryName),
-                new SqlParameter("@paramName", portData[1]),
-                new SqlParameter("@paramType", filterValues[2]),
-                new SqlParameter("@paramProcessName", filterValues[3])).Cast<object>().ToList();
+            List<object> resultList;
+            using (var scanResultsContext = ScanResultsContext)
+            {
+                resultList = ScanResultsDatabase.DBGetter.GetList<WebApp.Areas.Dashboard.Models.ComputerDetails>(scanResultsContext,
+                    PortsQueries.QRY_GetAffectedByPortSQL,
+                    new SqlParameter("@paramApplUsrSessID", applicationUserSessionID),
+                    new SqlParameter("@paramCategoryName", categoryName),
+                    new SqlParameter("@paramName", portData[1]),
+                    new SqlParameter("@paramType", filterValues[2]),
+                    new SqlParameter("@paramProcessName", filterValues[3])).Cast<object>().ToList();
+            }
 
             return resultList;
         }
@@ -165,9 +173,13 @@ namespace WebApp.Areas.Dashboard.Helpers
         {
             var id = 1;
 
-            var resultList = ScanResultsContext.Database.SqlQuery<PortItem>(
-                PortsQueries.QRY_GetTCPPorts,
-                new SqlParameter("@paramApplUsrSessID", applicationUserSessionID)).ToList();
+            List<PortItem> resultList;
+            using (var scanResultsContext = ScanResultsContext)
+            {
+                resultList = scanResultsContext.Database.SqlQuery<PortItem>(
+                    PortsQueries.QRY_GetTCPPorts,
+                    new SqlParameter("@paramApplUsrSessID", applicationUserSessionID)).ToList();
+            }
 
             foreach (var portItem in resultList)
             {
@@ -181,9 +193,13 @@ namespace WebApp.Areas.Dashboard.Helpers
         {
             var id = 1;
 
-            var resultList = ScanResultsContext.Database.SqlQuery<PortItem>(
-                PortsQueries.QRY_GetUDPPorts,
-                new SqlParameter("@paramApplUsrSessID", applicationUserSessionID)).ToList();
+            List<PortItem> resultList;
+            using (var scanResultsContext = ScanResultsContext)
+            {
+                resultList = scanResultsContext.Database.SqlQuery<PortItem>(
+                    PortsQueries.QRY_GetUDPPorts,
+                    new SqlParameter("@paramApplUsrSessID", applicationUserSessionID)).ToList();
+            }
 
             foreach (var portItem in resultList)
             {
@@ -202,11 +218,15 @@ namespace WebApp.Areas.Dashboard.Helpers
             var resultList = new List<DashboardDetailItemField>();
             var portData = filterValues[1].Split(' ');
 
-            var portDetails = ScanResultsContext.Database.SqlQuery<ScanResultsDatabase.EntityFramework.Port>(
-                PortsQueries.QRY_GetPortDetails,
-                new SqlParameter("@paramApplUsrSessID", applicationUserSessionID),
-                new SqlParameter("@paramName", portData[1]),
-                new SqlParameter("@paramType", filterValues[2])).ToList().FirstOrDefault();
+            ScanResultsDatabase.EntityFramework.Port portDetails;
+            using (var scanResultsContext = ScanResultsContext)
+            {
+                portDetails = scanResultsContext.Database.SqlQuery<ScanResultsDatabase.EntityFramework.Port>(
+                    PortsQueries.QRY_GetPortDetails,
+                    new SqlParameter("@paramApplUsrSessID", applicationUserSessionID),
+                    new SqlParameter("@paramName", portData[1]),
+                    new SqlParameter("@paramType", filterValues[2])).ToList().FirstOrDefault();
+            }
 
             if (portDetails != null)
             {
