@@ -27,12 +27,13 @@ namespace WebApp.Areas.Dashboard.Helpers
         private static readonly DateTime MinDateTime = new DateTime(1900, 1, 1);
 
         /// <summary>
-        /// One context shared by every request for the lifetime of the application domain, because
-        /// the field is static and readonly; every query in this class runs through it, so calls
-        /// are not isolated from one another.
+        /// Each access creates a new context, so every query in this class runs on its own context
+        /// and calls from different requests are isolated from one another.
         /// </summary>
-        private static readonly ScanResultsEntities ScanResultsContext =
-            ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities ScanResultsContext
+        {
+            get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); }
+        }
 
         #endregion Fields
 
