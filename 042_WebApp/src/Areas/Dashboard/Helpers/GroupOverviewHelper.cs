@@ -17,10 +17,9 @@ namespace WebApp.Areas.Dashboard.Helpers
     {
         private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        private static readonly ScanResultsEntities ScanResultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
-
         public const string CONST_STARTDATE_FORMAT = "yyyy/MM/dd";
 
+        [ThreadStatic]
         private static List<ComputerScanEntry> newestEntries = null;
 
         public static List<MostVulnerableComputer> GetMostVulnerableComputers(int applicationUserSessionID)
@@ -276,7 +275,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         {
             object result = null;
             int retry = 0;
-            ScanResultsEntities context = ScanResultsContext;
+            ScanResultsEntities context = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
 
             while (result == null && retry < 5)
             {
@@ -359,7 +358,7 @@ namespace WebApp.Areas.Dashboard.Helpers
             List<ComputerScanEntry> result = null;
             try
             {
-                var lstEntries = ScanResultsContext;
+                var lstEntries = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
                 if (retry > 1) lstEntries = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
                 result = lstEntries.Database.SqlQuery<ComputerScanEntry>(GroupOverviewQueries.IDS_Multi_SQL_VulnOverTime,
                     new SqlParameter("@paramDate", minDateTime.ToString(CONST_STARTDATE_FORMAT)),
