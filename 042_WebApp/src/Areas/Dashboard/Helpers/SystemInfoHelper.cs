@@ -30,9 +30,12 @@ namespace WebApp.Areas.Dashboard.Helpers
         private static readonly Logging.ILog Log = Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// The scan results database context.
+        /// Gets a new scan results database context for each use.
         /// </summary>
-        private static readonly ScanResultsEntities ScanresultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities ScanresultsContext
+        {
+            get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); }
+        }
 
         #region Service Status
         // The service is not running.
