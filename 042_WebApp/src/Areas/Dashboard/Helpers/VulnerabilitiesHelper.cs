@@ -961,10 +961,13 @@ namespace WebApp.Areas.Dashboard.Helpers
         private const String INTERNAL_CONFIG_PATH = "General\\toolcfg_internalconfig.xml";
         private const String UPDATES_OPTION = "./Settings/Configuration[@section=\"Updates\"]/Option[@Name=\"{0}\"]";
         /// <summary>
-        /// One context instance is created for each AppDomain and shared by every request through
-        /// these static methods.
+        /// A new context instance is created on each access, so no instance is shared between
+        /// requests through these static methods.
         /// </summary>
-        private static readonly ScanResultsEntities ScanResultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities ScanResultsContext
+        {
+            get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); }
+        }
 
         #endregion Private variable
     }
