@@ -372,12 +372,21 @@ namespace WebApp.Areas.Dashboard.Models.Computers
             int langIDAsInt;
             // The language ID is stored as hex, for example "0409" gives 1033. The parent culture
             // collapses regional variants, so 1033 shows "EN". An ID the platform doesn't
-            // recognise makes CultureInfo throw, and nothing here catches it.
+            // recognise shows the empty sign.
             if (int.TryParse(langID, NumberStyles.HexNumber, null, out langIDAsInt))
             {
                 // Always true once TryParse has succeeded, since an empty string never parses.
                 if (!string.IsNullOrEmpty(langID))
-                    result = new CultureInfo(langIDAsInt).Parent.Name.ToUpper();
+                {
+                    try
+                    {
+                        result = new CultureInfo(langIDAsInt).Parent.Name.ToUpper();
+                    }
+                    catch (ArgumentException)
+                    {
+                        result = DashboardComputersEnums.CONST_EmptyValueSign;
+                    }
+                }
                 else
                     result = DashboardComputersEnums.CONST_EmptyValueSign;
             }
