@@ -14,10 +14,10 @@ using WebApp.Areas.Home.HomeResources;
 namespace WebApp.Areas.Home.Controllers
 {
     /// <summary>
-    /// Read-only session state lets these partial requests run side by side. ASP.NET does not have
-    /// to serialize them on the session lock.
+    /// Writable session state is required because several actions store values in session.
+    /// ASP.NET serializes these requests on the session lock.
     /// </summary>
-    [SessionState(System.Web.SessionState.SessionStateBehavior.ReadOnly)]
+    [SessionState(System.Web.SessionState.SessionStateBehavior.Required)]
     public class HomeController : Dashboard.Controllers.BaseController
     {
         #region Actions Methods
@@ -338,8 +338,7 @@ namespace WebApp.Areas.Home.Controllers
                     break;
             }
             SitesOverviewHelper.GenerateDistinctCoordinates(model);
-            // HomeMapModel is written to session even though the controller is marked SessionState
-            // ReadOnly.
+            // HomeMapModel is written to session so the calling action can read it back.
             Session["HomeMapModel"] = model;
         }
         #endregion
