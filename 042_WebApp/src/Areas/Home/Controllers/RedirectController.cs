@@ -18,9 +18,9 @@ namespace WebApp.Areas.Home.Controllers
         /// <returns></returns>
         public ActionResult Index()
         {
-            // A permanent 301 redirect can be cached by browsers, so later requests may skip this
-            // controller altogether.
-            return RedirectToActionPermanent("Index", new { controller = "Home", area = "Home" });
+            // A temporary redirect is not cached by browsers, so later requests still reach this
+            // controller.
+            return RedirectToAction("Index", new { controller = "Home", area = "Home" });
         }
 
         protected override void Initialize(System.Web.Routing.RequestContext requestContext)
@@ -29,7 +29,7 @@ namespace WebApp.Areas.Home.Controllers
             // the request context.
             base.Initialize(requestContext);
 
-            // If Session is lost and user is redirected  with RedirectToActionPermanent to Home/Index, then he will lost "your session expired message" and redirected to login.
+            // If Session is lost and user is redirected  with RedirectToAction to Home/Index, then he will lost "your session expired message" and redirected to login.
             // But Home/Index can know about  this situation but Redirect can not know.
             // So we are setting IsSessionReloaded to true here so IsSessionReloaded function of HelperMethods Class become catchable inside Home/Index
             requestContext.HttpContext.Session["IsSessionReloaded"] = true;
