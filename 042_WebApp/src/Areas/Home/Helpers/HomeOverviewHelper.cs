@@ -30,10 +30,9 @@ namespace WebApp.Areas.Home.Helpers
     {
         private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         /// <summary>
-        /// One context is created when the type initializes, and every call and every request
-        /// reuses it.
+        /// A new context is created on each access, so calls and requests do not share one.
         /// </summary>
-        private static readonly ScanResultsEntities ScanResultsContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities ScanResultsContext { get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); } }
         /// <summary>
         /// This caps how many individual sites follow the "all sites" row in each panel.
         /// </summary>
@@ -199,7 +198,7 @@ namespace WebApp.Areas.Home.Helpers
                 otherSitesModels = otherSitesModels.OrderByDescending(s => (s.AllNodes - s.LastWeekValues.Nodes)).ToList();
             }
 
-            if (option.Equals(HomeOverviewResources.IDS_AuditingStatusNodesNotScannedLastWeek))
+            if (option.Equals(HomeOverviewResources.IDS_AuditingStatusPercentageNotScannedLastWeek))
             {
                 // This is the share not scanned in the last week. For example, 60% scanned gives
                 // 40.

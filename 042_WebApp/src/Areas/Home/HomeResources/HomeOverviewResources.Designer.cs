@@ -14,6 +14,7 @@ namespace WebApp.Areas.Home.HomeResources {
         internal static string IDS_AuditingStatusNodesNotScannedLast24Hours => ResourceManager.GetString("IDS_AuditingStatusNodesNotScannedLast24Hours", Culture);
         internal static string IDS_AuditingStatusNodesNotScannedLastWeek => ResourceManager.GetString("IDS_AuditingStatusNodesNotScannedLastWeek", Culture);
         internal static string IDS_AuditingStatusPercentageNotScannedLast24Hours => ResourceManager.GetString("IDS_AuditingStatusPercentageNotScannedLast24Hours", Culture);
+        internal static string IDS_AuditingStatusPercentageNotScannedLastWeek => ResourceManager.GetString("IDS_AuditingStatusPercentageNotScannedLastWeek", Culture);
         internal static string IDS_LicenseUsageOrderByExpiryDate => ResourceManager.GetString("IDS_LicenseUsageOrderByExpiryDate", Culture);
         internal static string IDS_LicenseUsageOrderByLicenseLimit => ResourceManager.GetString("IDS_LicenseUsageOrderByLicenseLimit", Culture);
         internal static string IDS_LicenseUsageOrderByLicenseUsage => ResourceManager.GetString("IDS_LicenseUsageOrderByLicenseUsage", Culture);
