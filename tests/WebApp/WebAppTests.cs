@@ -120,9 +120,9 @@ namespace Tests.WebApp
 
             SitesOverviewHelper.GenerateDistinctCoordinates(model);
 
-            // The first keeps the spot; the others go NE, SE, SW, NW by 0.2, 0.2, 0.4, 0.6.
+            // The first keeps the spot; the next four go NE, SE, SW, NW by 0.2.
             var moved = model.High.Concat(model.Low).Select(p => (Math.Round(p.lat, 3), Math.Round(p.lon, 3))).ToList();
-            Assert.Equal(new[] { (10.0, 20.0), (10.2, 20.2), (9.8, 20.2), (9.6, 19.6), (10.6, 19.4) }, moved);
+            Assert.Equal(new[] { (10.0, 20.0), (10.2, 20.2), (9.8, 20.2), (9.8, 19.8), (10.2, 19.8) }, moved);
             Assert.Equal((-5.0, 7.0), (model.Medium[0].lat, model.Medium[0].lon));
         }
 

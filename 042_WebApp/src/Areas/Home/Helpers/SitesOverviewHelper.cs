@@ -129,12 +129,13 @@ namespace WebApp.Areas.Home.Helpers
                     points[i].lon = points[i].lon - jump;
                 }
 
-                // The step follows a Fibonacci series: 0.2, 0.2, 0.4, 0.6, 1.0, 1.6… So point 1
-                // moves by 0.2, point 2 by 0.2, point 3 by 0.4, and so on. Large groups push
-                // points many degrees away from the real location.
-                var aux = init + jump;
-                init = jump;
-                jump = aux;
+                // The step grows by 0.2 after every four points: points 1-4 move by 0.2, points
+                // 5-8 by 0.4, and so on. Each direction then holds its points at distinct distances.
+                if (i % 4 == 0)
+                {
+                    init += 0.2f;
+                    jump = 0.2f + init;
+                }
             }
         }
     }
