@@ -208,9 +208,10 @@ namespace WebApp.Areas.Reports.Controllers
         public ActionResult GenerateHistoryReport()
         {
             ReportsModel reportsModel = new ReportsModel();
-            string reportID = DashboardHistorySettingsModel.IDS_HistoryReportID + "_" + DateTime.Now.Ticks;
+            string historyPrefix = DashboardHistorySettingsModel.IDS_HistoryReportID + "_" + GetApplicationUserSessionID() + "_";
+            string reportID = historyPrefix + DateTime.Now.Ticks;
 
-            ReportContext reportContext = contexts.FindLast(c => c.ReportUID.StartsWith(DashboardHistorySettingsModel.IDS_HistoryReportID));
+            ReportContext reportContext = contexts.FindLast(c => c.ReportUID.StartsWith(historyPrefix));
 
             if (reportContext == null)
             {
@@ -226,6 +227,10 @@ namespace WebApp.Areas.Reports.Controllers
                 AddReportContext(reportID);
                 ComputerTreeController.SelectionChanged = false;
                 cacheMustBeCleared = false;
+            }
+            else
+            {
+                reportID = reportContext.ReportUID;
             }
 
             reportsModel.Report = GetReport(reportID);
