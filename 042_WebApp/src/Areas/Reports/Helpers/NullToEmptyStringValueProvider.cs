@@ -12,12 +12,12 @@ namespace WebApp.Areas.Reports.Helpers
         public NullToEmptyStringValueProvider(MemberInfo memberInfo, Type underlyingType)
         {
             _underlyingValueProvider = new DynamicValueProvider(memberInfo);
-            _defaultValue = Activator.CreateInstance(underlyingType);
+            _defaultValue = underlyingType == typeof(string) ? String.Empty : Activator.CreateInstance(underlyingType);
         }
 
         public void SetValue(Object target, Object value)
         {
-            if ((_underlyingValueProvider.GetType() == typeof(string)) && (value == null))
+            if ((_defaultValue is string) && (value == null))
             {
                 _underlyingValueProvider.SetValue(target, String.Empty);
             }
@@ -32,7 +32,7 @@ namespace WebApp.Areas.Reports.Helpers
             var result = _underlyingValueProvider.GetValue(target);
             if (null == result)
             {
-                if (_underlyingValueProvider.GetType() == typeof(string))
+                if (_defaultValue is string)
                 {
                     result = String.Empty;
                 }
