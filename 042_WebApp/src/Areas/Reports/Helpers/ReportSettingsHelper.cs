@@ -299,7 +299,7 @@ namespace WebApp.Areas.Reports.Helpers
                 if (strSelValues.Any() && selectedIndex == comboBoxSettings.Properties.Items.Count-1)
                 {
                     DateTime dateFrom;
-                    dateFromValue = DateTime.TryParse(strSelValues[1], out dateFrom) ? dateFrom : DateTime.Now.AddDays(-1);
+                    dateFromValue = strSelValues.Length > 1 && DateTime.TryParse(strSelValues[1], out dateFrom) ? dateFrom : DateTime.Now.AddDays(-1);
                     needEnableFrom = true;
                     needEnableTo = true;
                 }
