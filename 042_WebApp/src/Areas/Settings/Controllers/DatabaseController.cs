@@ -300,17 +300,22 @@ namespace WebApp.Areas.Settings.Controllers
             if (serviceController.Status == ServiceControllerStatus.Running)
             {
                 serviceController.Stop();
-                while (serviceController.Status != ServiceControllerStatus.Stopped)
+                serviceController.Refresh();
+                while (serviceController.Status == ServiceControllerStatus.StopPending)
                 {
                     Thread.Sleep(1000);
                     serviceController.Refresh();
                 }
 
-                serviceController.Start();
-                while (serviceController.Status == ServiceControllerStatus.Stopped)
+                if (serviceController.Status == ServiceControllerStatus.Stopped)
                 {
-                    Thread.Sleep(1000);
+                    serviceController.Start();
                     serviceController.Refresh();
+                    while (serviceController.Status == ServiceControllerStatus.StartPending)
+                    {
+                        Thread.Sleep(1000);
+                        serviceController.Refresh();
+                    }
                 }
             }
 
