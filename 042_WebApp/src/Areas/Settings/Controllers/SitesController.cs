@@ -83,7 +83,14 @@ namespace WebApp.Areas.Settings.Controllers
         {
             try
             {
-				SitesHelper.DeleteField(centralManagementAgentID);
+				if (!sitesHelper.IsAuthorizedOperation(Session["SelectedSiteName"].ToString()))
+				{
+					ViewData["EditError"] = SettingsResource.IDS_AccessDenied;
+				}
+				else
+				{
+					SitesHelper.DeleteField(centralManagementAgentID);
+				}
 			}
             catch (Exception e)
             {
@@ -129,6 +136,10 @@ namespace WebApp.Areas.Settings.Controllers
 
         public ActionResult DeleteSiteAdmin(string authorizationPrincipalName, string siteName)
         {
+            if (!sitesHelper.IsAuthorizedOperation(siteName))
+            {
+                return null;
+            }
             sitesHelper.DeleteAuthorizationPrincipalFromSite(authorizationPrincipalName, siteName);
             Session["SelectedSiteName"] = siteName;
             return null;
@@ -136,6 +147,10 @@ namespace WebApp.Areas.Settings.Controllers
 
         public ActionResult DeleteAuditor(string authorizationPrincipalName, string siteName)
         {
+            if (!sitesHelper.IsAuthorizedOperation(siteName))
+            {
+                return null;
+            }
             sitesHelper.DeleteAuthorizationPrincipalFromSite(authorizationPrincipalName, siteName);
             Session["SelectedSiteName"] = siteName;
             return null;
