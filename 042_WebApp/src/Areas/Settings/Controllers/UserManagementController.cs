@@ -73,8 +73,8 @@ namespace WebApp.Areas.Settings.Controllers
             {
                 ViewData["EditError"] = e.Message;
                 Log.Error(e);
+                return e.Message;
             }
-			return "";
         }
 
         private static List<Site> GetEditableSites(string sitesAsString)
