@@ -76,19 +76,19 @@ namespace WebApp.Areas.Settings.Helpers
                         int resultCount = sqlGateway.GetField<int>(InternalStrings.SQL_CountRegisteredSites, string.Empty, new OleDbParameter("@paramID", item.CentralManagementAgentUid));
                         if (resultCount == 0)
                         {
-                            // Null LastSyncTime, SyncErrorMessage and full-data timestamp are sent
-                            // as DBNull. Other null fields are passed as they are.
+                            // Null Description, Location, Name, LastSyncTime, SyncErrorMessage and
+                            // full-data timestamp are sent as DBNull. Other null fields are passed as they are.
                             sqlGateway.ExecuteNonQuery((InternalStrings.SQL_CentralManagementAgent_Insert), new OleDbParameter("@AgentUid", item.CentralManagementAgentUid),
-                                                                                                            new OleDbParameter("@Description", item.Description),
+                                                                                                            new OleDbParameter("@Description", item.Description ?? (object)DBNull.Value),
                                                                                                             new OleDbParameter("@EditTimeStamp", item.EditTimeStamp),
                                                                                                             new OleDbParameter("@IsTrialLicense", item.IsTrialLicense),
                                                                                                             new OleDbParameter("@LastSyncTime", item.LastSyncTime ?? (object)DBNull.Value),
                                                                                                             new OleDbParameter("@Latitude", item.Latitude),
                                                                                                             new OleDbParameter("@LicensedNumberOfNodes", item.LicensedNumberOfNodes),
                                                                                                             new OleDbParameter("@LicenseExpiryDate", item.LicenseExpiryDate),
-                                                                                                            new OleDbParameter("@Location", item.Location),
+                                                                                                            new OleDbParameter("@Location", item.Location ?? (object)DBNull.Value),
                                                                                                             new OleDbParameter("@Longitude", item.Longitude),
-                                                                                                            new OleDbParameter("@Name", item.Name),
+                                                                                                            new OleDbParameter("@Name", item.Name ?? (object)DBNull.Value),
                                                                                                             new OleDbParameter("@RemainingLicenses", item.RemainingLicenses),
                                                                                                             new OleDbParameter("@SyncErrorMessage", item.SyncErrorMessage ?? (object)DBNull.Value),
                                                                                                             new OleDbParameter("@TotalNumberOfNodes", item.TotalNumberOfNodes),
