@@ -104,9 +104,12 @@ namespace WebApp.Areas.Settings.Helpers
             try
             {
                 // Any failure in the query or the role filter is logged and swallowed, so callers
-                // get an empty list rather than an exception, and that empty list is then cached
-                // for the session by GetEditableFields.
-                editableSites = ScanResultsContext.Database.SqlQuery<EditableCentralManagementAgent>(SitesQueries.SQL_GetSites).ToList();
+                // get an empty list rather than an exception; GetEditableFields does not cache an
+                // empty list, so the next call queries again.
+                lock (ScanResultsContext)
+                {
+                    editableSites = ScanResultsContext.Database.SqlQuery<EditableCentralManagementAgent>(SitesQueries.SQL_GetSites).ToList();
+                }
                 if (!AuthorizationHelper.IsITManager())
                 {
                     editableSites = FilterSitesByUserRole(editableSites);
@@ -130,7 +133,8 @@ namespace WebApp.Areas.Settings.Helpers
             if (editableFields == null)
             {
                 editableFields = GetEditableLanguardSites();
-                HttpContext.Current.Session["EditableFields"] = editableFields;
+                if (editableFields.Count > 0)
+                    HttpContext.Current.Session["EditableFields"] = editableFields;
             }
 
             return editableFields;
