@@ -43,7 +43,11 @@ namespace WebApp.Controllers
         {
             Log.Debug(">>");
 
-            ComputerIDAndTimestampOfComputerDataError[] listOfComputerIDAndTimestampOfComputerDataError = new CentralManagementCommunicationServiceClient().GetComputersToGetFullDataFor(centralManagementAgentUid);
+            ComputerIDAndTimestampOfComputerDataError[] listOfComputerIDAndTimestampOfComputerDataError;
+            using (var client = new CentralManagementCommunicationServiceClient())
+            {
+                listOfComputerIDAndTimestampOfComputerDataError = client.GetComputersToGetFullDataFor(centralManagementAgentUid);
+            }
 
             return GetComputersForCentralManagement(listOfComputerIDAndTimestampOfComputerDataError);
         }
@@ -63,7 +67,11 @@ namespace WebApp.Controllers
         {
             Log.Debug(">>");
 
-            CentralManagementAgentDetails centralManagementAgentDetails=new CentralManagementCommunicationServiceClient().GetCentralManagementAgentDetails(centralManagementAgentUid);
+            CentralManagementAgentDetails centralManagementAgentDetails;
+            using (var client = new CentralManagementCommunicationServiceClient())
+            {
+                centralManagementAgentDetails = client.GetCentralManagementAgentDetails(centralManagementAgentUid);
+            }
 
             // The status codes come from the central side; a deleted agent is removed from the
             // local database, while a pending unregister is confirmed locally by moving it to
