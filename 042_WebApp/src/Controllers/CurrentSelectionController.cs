@@ -19,7 +19,17 @@ namespace WebApp.Controllers
         {
             Log.Debug(">>");
             UserSessionManagementServiceClient client = new UserSessionManagementServiceClient();
-            return client.CreateUserSession(sessionCookie);
+            try
+            {
+                int result = client.CreateUserSession(sessionCookie);
+                client.Close();
+                return result;
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
         }
     }
 }
