@@ -36,7 +36,7 @@ namespace WebApp.Controllers
                         var caCertificateFile = new CACertificateFile();
                         string sourceFileName = caCertificateFile.GetRootCertificateFileName();
 
-                        System.IO.FileStream fs = new System.IO.FileStream($"{databaseComputerConfigurationPath}\\{sourceFileName}", System.IO.FileMode.Open);
+                        System.IO.FileStream fs = new System.IO.FileStream($"{databaseComputerConfigurationPath}\\{sourceFileName}", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
                         
                         httpResponseMessage = new HttpResponseMessage(HttpStatusCode.OK);
                         httpResponseMessage.Content = new StreamContent(fs);
