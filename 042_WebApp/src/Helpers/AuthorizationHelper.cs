@@ -65,6 +65,7 @@ namespace WebApp.Helpers
                 {
                     AuthorizationConfigurationService authorizationConfigurationService = new AuthorizationConfigurationService();
                     bool currentlyAMemberOfAnITGroup = authorizationConfigurationService.UserIsMemberOfGroupWhichIsITManager(HttpContext.Current.Request.LogonUserIdentity.Name, HttpContext.Current.Request.LogonUserIdentity.Token);
+                    readOnly = !currentlyAMemberOfAnITGroup;
                 }
             }
             else
