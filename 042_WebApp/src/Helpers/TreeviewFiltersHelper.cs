@@ -17,7 +17,7 @@ namespace WebApp.Helpers
     public class TreeviewFiltersHelper
     {
         private static readonly ILog Log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-        private static readonly ScanResultsEntities dorvalixContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        private static ScanResultsEntities dorvalixContext { get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); } }
 
         private readonly ISqlGateway sqlGateway;
         
@@ -247,7 +247,12 @@ namespace WebApp.Helpers
                         filter.Site.toggleState = false;
                         break;
                     }
-                    filter.Site.criteria.Add(new Criterion(1, true, sitesInfo.FirstOrDefault(s => s.Name == item).CentralManagementAgentID.ToString()));
+                    SiteInfo siteInfo = sitesInfo.FirstOrDefault(s => s.Name == item);
+                    if (siteInfo == null)
+                    {
+                        continue;
+                    }
+                    filter.Site.criteria.Add(new Criterion(1, true, siteInfo.CentralManagementAgentID.ToString()));
                 }
             }
             return filter;
