@@ -17,12 +17,17 @@ namespace WebApp.Hubs
 		/// <summary>
 		/// File system watcher for tracking synchronization repository folder changes.
 		/// </summary>
-		private FileSystemWatcher fileSystemWatcher;
+		private static FileSystemWatcher fileSystemWatcher;
+
+		/// <summary>
+		/// Guards creation of the shared watcher and timer.
+		/// </summary>
+		private static readonly object initLock = new object();
 
 		/// <summary>
 		/// Timer for sending notification to client.
 		/// </summary>
-		private Timer timerSendSyncMessage;
+		private static Timer timerSendSyncMessage;
 		private string syncRepositoryFolder;
 
 		/// <summary>
@@ -30,23 +35,26 @@ namespace WebApp.Hubs
 		/// </summary>
 		public void StartSyncNotification()
 		{
-			// Hubs are usually created per call, so these fields start empty on each new instance;
-			// the checks only skip work within a single instance.
+			// Hubs are usually created per call; the watcher and timer are shared across
+			// instances, so they are created only once.
 			if (string.IsNullOrEmpty(syncRepositoryFolder))
 			{
 				syncRepositoryFolder = GetRepositoryFolder();
 			}
 
-			if (timerSendSyncMessage == null)
+			lock (initLock)
 			{
-				timerSendSyncMessage = InitializeSyncTimer();
-			}
+				if (timerSendSyncMessage == null)
+				{
+					timerSendSyncMessage = InitializeSyncTimer();
+				}
 
-			// No watcher is created when the repository folder cannot be found, so no
-			// notifications are sent.
-			if (fileSystemWatcher == null && !string.IsNullOrEmpty(syncRepositoryFolder))
-			{
-				fileSystemWatcher = InitializeFileSystemWatcher(syncRepositoryFolder);
+				// No watcher is created when the repository folder cannot be found, so no
+				// notifications are sent.
+				if (fileSystemWatcher == null && !string.IsNullOrEmpty(syncRepositoryFolder))
+				{
+					fileSystemWatcher = InitializeFileSystemWatcher(syncRepositoryFolder);
+				}
 			}
 		}
 
