@@ -47,7 +47,7 @@ namespace WebApp.Models
             {
                 // A user is enabled when their name appears in EnabledForUserList, ignoring case.
                 bool isEnabled =
-                    alertingSettings.EnabledForUserList.Exists(
+                    alertingSettings.EnabledForUserList != null && alertingSettings.EnabledForUserList.Exists(
                         item => item.Equals(userName, System.StringComparison.InvariantCultureIgnoreCase));
                 // Collects every address whose name matches, ignoring case and keeping list order.
                 List<string> emailAddresses =
