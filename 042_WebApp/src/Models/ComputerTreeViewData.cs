@@ -30,7 +30,7 @@ namespace WebApp.Models
             Filters.Add(FilterCatType.Site);
         }
 
-        [XmlArray]
+        [XmlIgnore]
         [DataMember]
         public List<FilterCatType> Filters
         {
@@ -41,6 +41,22 @@ namespace WebApp.Models
             set
             {
                 filterCatType = value;
+            }
+        }
+
+        /// <summary>
+        /// XML form of Filters; an array is replaced on read, so the saved list replaces the defaults.
+        /// </summary>
+        [XmlArray("Filters")]
+        public FilterCatType[] FiltersXml
+        {
+            get
+            {
+                return filterCatType == null ? null : filterCatType.ToArray();
+            }
+            set
+            {
+                filterCatType = new List<FilterCatType>(value);
             }
         }
     }
