@@ -66,9 +66,8 @@ namespace WebApp.Models
 			if(!string.IsNullOrEmpty(s))
 			{
 				string currentTest = string.Empty;
-				// The last character is never read, so "12" yields 1 and a single-character string
-				// yields no number.
-				for(int i = 0; i < s.Length-1; i++)
+				// Every character is read, so "12" yields 12 and a single digit yields that digit.
+				for(int i = 0; i < s.Length; i++)
 				{
 					if(!Char.IsNumber(s[i]))
 					{
