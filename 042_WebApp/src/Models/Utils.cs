@@ -140,12 +140,19 @@ namespace WebApp.Models
 			string languageName = string.Empty;
 			int lcid;
 			// The id is read as hex, e.g. "0409" gives LCID 1033 and then the parent culture name.
-			// An unknown LCID makes the CultureInfo constructor throw.
+			// An LCID the platform does not know gives an empty name.
 			if (int.TryParse(languageId, NumberStyles.HexNumber, null, out lcid))
 			{
 				if (!string.IsNullOrWhiteSpace(languageId))
 				{
-					languageName = new CultureInfo(lcid).Parent.Name.ToUpper();
+					try
+					{
+						languageName = new CultureInfo(lcid).Parent.Name.ToUpper();
+					}
+					catch (ArgumentException)
+					{
+						languageName = string.Empty;
+					}
 				}
 			}
 
