@@ -391,7 +391,7 @@ namespace HubBetweenProducts
                 catch (Exception e)
                 {
                     Log.Error(string.Format("MS SQL Server SQL query '{0}'.", sqlQuery), e);
-                    if (queryType == QueryType.FillDataSet && AllowThrowingExceptions)
+                    if (AllowThrowingExceptions)
                     {
                         throw;
                     }
