@@ -81,7 +81,7 @@ namespace HubBetweenProducts
             if (xmlNode == null) return returnvalue;
             var xmlNodeFound = xmlNode.SelectSingleNode(xpath);
             if (xmlNodeFound != null)
-                returnvalue = xmlNodeFound.InnerText;
+                returnvalue = xmlNodeFound.InnerXml;
             return returnvalue;
         }
 
@@ -136,9 +136,9 @@ namespace HubBetweenProducts
                 var parentNode = xmlDocument.SelectSingleNode(xPath).ParentNode;
                 if (nodeList != null && parentNode != null)
                 {
-                    isRemoved = true;
                     parentNode.RemoveChild(nodeList.Item(0));
                     xmlDocument.Save(fileName);
+                    isRemoved = true;
                 }
             }
             catch (Exception ex)
