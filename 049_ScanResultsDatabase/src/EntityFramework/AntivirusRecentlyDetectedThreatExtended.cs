@@ -12,6 +12,10 @@ namespace ScanResultsDatabase.EntityFramework
         {
             get
             {
+                if (!this.ThreatType.HasValue)
+                {
+                    return string.Empty;
+                }
                 return (new AntivirusThreatTypeLookup((AntivirusThreatType)this.ThreatType.Value)).ToString();
             }
         }
