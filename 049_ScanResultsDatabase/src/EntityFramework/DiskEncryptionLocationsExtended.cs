@@ -12,8 +12,8 @@ namespace ScanResultsDatabase.EntityFramework
         {
             get
             {
-                // Value is read without a check, so a null EncryptionModeOfOperation throws here.
-                return (new EncryptionModeOfOperationLookup((EncryptionModeOfOperation) this.EncryptionModeOfOperation.Value)).ToString();
+                // A null EncryptionModeOfOperation gives the N/A text.
+                return this.EncryptionModeOfOperation.HasValue ? (new EncryptionModeOfOperationLookup((EncryptionModeOfOperation) this.EncryptionModeOfOperation.Value)).ToString() : Resources.IDS_NA;
             }
         }
 
@@ -21,7 +21,7 @@ namespace ScanResultsDatabase.EntityFramework
         {
             get
             {
-                return (new EncryptionStateLookup((EncryptionState) this.EncryptionState.Value)).ToString();
+                return this.EncryptionState.HasValue ? (new EncryptionStateLookup((EncryptionState) this.EncryptionState.Value)).ToString() : Resources.IDS_NA;
             }
         }
     }
