@@ -163,8 +163,8 @@ END");
         /// <returns>Example: [ApplicationID]=@paramApplicationID AND [ApplicationPathID]=@paramApplicationPathID</returns>
         String GetUniquenessCondition()
         {
-            // Each uniqueness column becomes [Col]=@paramCol; with a comparison this turns a null
-            // value into DBNull, which never matches with =.
+            // Each uniqueness column becomes [Col]=@paramCol; a null value is sent as DBNull and
+            // is matched with IS NULL.
             return JoinListOfFieldAndQuestionMark(uniquenessColumnNames, " AND ");
         }
 
@@ -189,7 +189,7 @@ END");
                 }
                 else
                 {
-                    sb.AppendFormat("[{0}]=@param{0}", field);
+                    sb.AppendFormat("([{0}]=@param{0} OR ([{0}] IS NULL AND @param{0} IS NULL))", field);
                 }
             }
             return sb.ToString();
