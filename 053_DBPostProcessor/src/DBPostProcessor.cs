@@ -153,11 +153,14 @@ namespace DBPostProcessor
                 builder.MergeTreeRows();
                 builder.DistinguishDuplicateRows();
 
-                // When alsoGenerateRowUid is true nothing is saved and the returned count stays 0;
-                // only the hashes are built.
+                // When alsoGenerateRowUid is true the row UIDs are saved together with the hashes.
                 if (!alsoGenerateRowUid)
                 {
                     queryCount = builder.SaveToDB("Hash", false);
+                }
+                else
+                {
+                    queryCount = builder.SaveToDB("Hash", true);
                 }
 
                 stopwatch.Stop();
