@@ -112,7 +112,7 @@ namespace DBPostProcessor
                 // SQL. The UID CASE is included only when alsoGenerateRowUid is set, and only if a
                 // UID name was given.
                 query = this.header + this.AddCaseEnd(this.body.ToString()) + 
-                    (this.alsoGenerateRowUid ? this.AddCaseEnd(this.uidBody.ToString()) : string.Empty) + 
+                    (this.alsoGenerateRowUid && this.uidBody.Length > 0 ? this.AddCaseEnd(this.uidBody.ToString()) : string.Empty) + 
                     this.end.ToString().Trim().TrimEnd(',') + ")";
             }
 
