@@ -8,7 +8,7 @@ namespace Configuration
     [EditorBrowsable(EditorBrowsableState.Never)]
     [Browsable(false)]
     [System.Serializable]
-    internal class SimpleConfigWrapper
+    public class SimpleConfigWrapper
     {
         [XmlArray("Categories"), XmlArrayItem("Category")]
         public List<Category> Categories;
