@@ -31,7 +31,7 @@ namespace SearchOP
             if (serializedValue.StartsWith("minus"))
             {
                 long.TryParse(serializedValue.Replace("minus", string.Empty), out deserializedValue);
-                return deserializedValue;
+                return -deserializedValue;
             }
 
             long.TryParse(serializedValue, out deserializedValue);
