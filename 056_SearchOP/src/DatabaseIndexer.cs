@@ -1043,11 +1043,14 @@ namespace SearchOP
                 int maxDoc = reader.MaxDoc();
                 if (maxDoc > 0)
                 {
-                    // Runs from the highest document number down; the reader is expected to hold
-                    // no deleted documents, since reading one would throw and end the loop in the
-                    // catch.
+                    // Runs from the highest document number down; deleted documents are skipped,
+                    // since reading one would throw and end the loop in the catch.
                     for (int doc = maxDoc - 1; doc >= 0; doc--)
                     {
+                        if (reader.IsDeleted(doc))
+                        {
+                            continue;
+                        }
                         Document document = reader.Document(doc);
                         string isHistory = document.Get(DatabaseDocument.FieldName.IsHistory);
                         string timestampAsString = document.Get(DatabaseDocument.FieldName.Timestamp);

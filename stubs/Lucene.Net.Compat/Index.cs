@@ -120,6 +120,15 @@ namespace Lucene.Net.Index
         }
 
         /// <summary>
+        /// Whether document n was deleted before this reader was opened.
+        /// </summary>
+        public bool IsDeleted(int n)
+        {
+            LUtil.IBits liveDocs = L.MultiFields.GetLiveDocs(Inner);
+            return liveDocs != null && !liveDocs.Get(n);
+        }
+
+        /// <summary>
         /// Throws ArgumentException for a document deleted before this reader was opened.
         /// </summary>
         public Lucene.Net.Documents.Document Document(int n)
