@@ -77,6 +77,8 @@ namespace SearchOP
                         && (UsefulMethods.IsDirectoryEmpty(SearchConfiguration.GetNameOfIndexDirectory()) == false))
                     {
                         IndexReader reader = IndexReader.Open(FSDirectory.Open(new DirectoryInfo(SearchConfiguration.GetNameOfIndexDirectory())), true);
+                        try
+                        {
                         Searcher searcher = new IndexSearcher(reader);
                         QueryParser queryParser = new QueryParser(Lucene.Net.Util.Version.LUCENE_29, fieldName, new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_29));
 
@@ -88,7 +90,11 @@ namespace SearchOP
 
                         xmlToReturn = PagedSearch(searcher, query, startHit, countOfHits, SearchInputXml);
 
-                        reader.Close();
+                        }
+                        finally
+                        {
+                            reader.Close();
+                        }
                     }
                 }
             }
@@ -171,8 +177,12 @@ namespace SearchOP
                     }
                 }
                 
+                // A count of 0 or less, as FTSearchQuery sends unless its caller sets one, keeps
+                // every hit from startHit up to the first 500.
+                int endHit = countOfHits > 0 ? startHit + countOfHits : 500;
+
                 // Search and sort results by the specified field name
-                TopDocsCollector collector = TopFieldCollector.create(new Lucene.Net.Search.Sort(sortField), 500, false, false, false, false);
+                TopDocsCollector collector = TopFieldCollector.create(new Lucene.Net.Search.Sort(sortField), Math.Max(500, endHit), false, false, false, false);
                 
                 // The collector stores the result of the search.
                 searcher.Search(query, collector);
@@ -189,7 +199,7 @@ namespace SearchOP
                 ScoreDoc[] hits = collector.TopDocs().scoreDocs;
 
                 // Add all hits starting at startHit.
-                for (int i = startHit; i < hits.Length; i++)
+                for (int i = startHit; i < Math.Min(hits.Length, endHit); i++)
                 {
                     int documentId = hits[i].doc;
 
