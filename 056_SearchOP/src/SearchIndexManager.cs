@@ -229,12 +229,17 @@ namespace SearchOP
                                 // OpenReadWrite, create - leads to problems
                                 IndexReader indexReader = IndexReader.Open(FSDirectory.Open(indexDirectory), false);
                                 
-                                using (DatabaseIndexer indexer = new DatabaseIndexer())
+                                try
                                 {
-                                    indexer.RemoveAllDocumentsWhichAreIsHistoryAndAreOlderThan(indexReader, changeDateTimeInSqlFormat);
+                                    using (DatabaseIndexer indexer = new DatabaseIndexer())
+                                    {
+                                        indexer.RemoveAllDocumentsWhichAreIsHistoryAndAreOlderThan(indexReader, changeDateTimeInSqlFormat);
+                                    }
                                 }
-
-                                indexReader.Close();
+                                finally
+                                {
+                                    indexReader.Close();
+                                }
 
                                 IndexWriter indexWriter = new IndexWriter(FSDirectory.Open(indexDirectory),
                                     new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_29),
@@ -276,15 +281,21 @@ namespace SearchOP
 
                 IndexWriter indexWriter = new IndexWriter(FSDirectory.Open(indexDirectory), new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_29), false, IndexWriter.MaxFieldLength.LIMITED);
 
-                using (DatabaseIndexer indexer = new DatabaseIndexer())
+                try
                 {
-                    indexer.IndexAllOverviewsForAllComputers(indexWriter);
-                    indexer.IndexAllRecordsFromTableOverviewComparison(indexWriter);
-                }
+                    using (DatabaseIndexer indexer = new DatabaseIndexer())
+                    {
+                        indexer.IndexAllOverviewsForAllComputers(indexWriter);
+                        indexer.IndexAllRecordsFromTableOverviewComparison(indexWriter);
+                    }
 
-                indexWriter.Commit();
-                indexWriter.Optimize();
-                indexWriter.Close();
+                    indexWriter.Commit();
+                    indexWriter.Optimize();
+                }
+                finally
+                {
+                    indexWriter.Close();
+                }
             }
             catch (Exception ex)
             {
