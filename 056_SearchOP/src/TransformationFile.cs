@@ -154,6 +154,7 @@ namespace SearchOP
                     if (String.IsNullOrEmpty(translation))
                     {
                         Log.WarnFormat("Could not get translation for string {0}.", text);
+                        translation = text;
                     }
                 }
             }
