@@ -101,6 +101,8 @@ namespace Protocols.WANProtocols
                     {
                         // Load Computer Settings
                         int pNssa = DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
+                        try
+                        {
                         ComputerSettingsConfig computerSettings = new ComputerSettingsConfigClass();
                         computerSettings.NssAdoConnection = pNssa;
                         computerSettings.Open(Int64.Parse(requestComputerID));                        
@@ -127,7 +129,11 @@ namespace Protocols.WANProtocols
 
                         IoTPublisher.Publish(responseMetaMessage, responseMessage);
 
-                        DBProcessorOPLibrary.FreeNssa(pNssa);
+                        }
+                        finally
+                        {
+                            DBProcessorOPLibrary.FreeNssa(pNssa);
+                        }
                     }
                     else //InstallationIDs unmatch
                     {
