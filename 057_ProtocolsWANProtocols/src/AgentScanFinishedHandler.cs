@@ -109,7 +109,11 @@ namespace Protocols.WANProtocols
                     {
                         var responseData = DownloadScanResultsFromS3(url, destFilePath);
                         Log.InfoFormat("Download from S3 has been returned with code {0}", responseData);
-                        ImportScanResults(destFilePath);
+                        if (!ImportScanResults(destFilePath))
+                        {
+                            CleanUp(destFilePath);
+                            throw new InvalidOperationException("AgentScanFinished: import of scan results failed.");
+                        }
                         CleanUp(destFilePath);
                         // Reset the scan waiting flag.
                         ScanUtils.UpdateWaitingScanFlag(scanSessionId, computerId, WANConstants.CFG_WAN_FALSE_VALUE);
