@@ -54,7 +54,7 @@ namespace Protocols.WANProtocols.DelphiInterop
             if (value == null) value = string.Empty;
 
             var bytes = Encoding.Unicode.GetBytes(value);
-            writer.Write(bytes);
+            writer.Write(bytes, 0, bytes.Length < packedLength ? bytes.Length : packedLength);
 
             // Fill remaining bytes with null
             for (int i = bytes.Length; i < packedLength; i++)
