@@ -30,13 +30,13 @@ namespace Protocols.WANProtocols
         {
             try
             {
-                PublishMessage(tenantId, iotName, targetIotName, message);
+                return PublishMessage(tenantId, iotName, targetIotName, message);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            return 0;
+            return -1;
         }
 
         public static int Publish(string iotName, string tenantId, string topic, string installationId, int messageCode, string certificatesPath)
