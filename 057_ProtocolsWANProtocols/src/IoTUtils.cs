@@ -173,7 +173,7 @@ namespace Protocols.WANProtocols
                 try
                 {
                     methodToExecute.Invoke();
-                    break; // Success, exit the loop
+                    return; // Success, exit the method
                 }
                 catch (Exception ex)
                 {
@@ -190,6 +190,8 @@ namespace Protocols.WANProtocols
 
                 Thread.Sleep(delay);
             }
+
+            throw new Exception("Unexpected error occurred!!!");
         }
 
         /// <summary>
