@@ -25,7 +25,7 @@ namespace Protocols.WANProtocols
         {
             using (var httpClient = new HttpClient())
             {
-                var response = await httpClient.GetAsync(address);
+                var response = await httpClient.GetAsync(address, HttpCompletionOption.ResponseHeadersRead);
                 response.EnsureSuccessStatusCode();
 
                 using (var contentStream = await response.Content.ReadAsStreamAsync())
