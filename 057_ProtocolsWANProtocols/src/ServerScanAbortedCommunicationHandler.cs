@@ -80,7 +80,7 @@ namespace Protocols.WANProtocols
 
         public void Publish(IoTMetaMessage metaMessage, IoTMessage message, string targetIoTName)
         {
-            message.MessageCode = MessageCodes.AgentSetRecurrentScanOrder_ERR;
+            message.MessageCode = MessageCodes.ServerScanAborted_ERR;
             IoTPublisher.Publish(metaMessage, message);
         }
     }
