@@ -14,7 +14,7 @@ namespace Protocols.WANProtocols.WanAgent
 
         protected void UpdateServerConnectTime(string serverUID)
         {
-            string timestamp = String.Format("{0:yyyyMMddhhmmss}", DateTime.Now);
+            string timestamp = String.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
 
             AgentServersConfig serversConfig = new AgentServersConfigClass();
             serversConfig.UseAlternateStorage(WANPaths.Get(WANPaths.PathId.AgentServersConfig));
