@@ -28,9 +28,9 @@ namespace ManagedCoreOP
 
         public float negativeScaleWithDPI(float itemToBeScalled)
         {
-            // Example: at 120 DPI the factor is 0.75. The factor reaches 0 at 192 DPI and goes
-            // negative above it.
-            return itemToBeScalled * (1f - IncreasedDPIPercent()/100f); ;
+            // Example: at 120 DPI the item is divided by 1.25, giving 0.8 of its size. The
+            // result stays positive at every DPI above the design value.
+            return itemToBeScalled / (1f + IncreasedDPIPercent()/100f); ;
         }
 
         float IncreasedDPIPercent()
