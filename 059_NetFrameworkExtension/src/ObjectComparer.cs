@@ -19,6 +19,9 @@ namespace NetFrameworkExtension
             // Compare values of publics properties
             for (int i = 0; i < propCount; i++)
             {
+                if (aProps[i].GetIndexParameters().Length > 0)
+                    continue;
+
                 var aValue = ToStringNullSafe(aProps[i].GetValue(a, null));
                 var bValue = ToStringNullSafe(bProps[i].GetValue(b, null));
 
