@@ -96,6 +96,11 @@ namespace AgentDiagnosticUI.Dialogs
 
         public void InitDiagnosis()
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)InitDiagnosis);
+                return;
+            }
             Utils.AddSession(_computerID, _sessionID);
             new StatusLine(richEditControl,
                 richEditControl.Document.Range.End,
@@ -193,11 +198,16 @@ namespace AgentDiagnosticUI.Dialogs
         #region Diagnosis
 
         /// <summary>
-        /// Runs on whichever thread handles the terminal message. The pipe teardown is handed to a
+        /// Called on whichever thread handles the terminal message and runs on the UI thread. The pipe teardown is handed to a
         /// second worker, so this caller does not wait for the disconnect.
         /// </summary>
         private void StopDiagnosis()
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)StopDiagnosis);
+                return;
+            }
             workerStopCommunication.RunWorkerAsync();
             buttonExport.Enabled = true;
             buttonTryAgain.Enabled = true;
@@ -248,12 +258,15 @@ namespace AgentDiagnosticUI.Dialogs
                         }
 
                         // hide preparing progress bar
-                        if (progressPreparing.Visible)
+                        Invoke((MethodInvoker)delegate
                         {
-                            progressPreparing.Visible = false;
-                            progressBarControl.Position = 0;
-                            progressPreparing.Properties.Paused = true;
-                        }
+                            if (progressPreparing.Visible)
+                            {
+                                progressPreparing.Visible = false;
+                                progressBarControl.Position = 0;
+                                progressPreparing.Properties.Paused = true;
+                            }
+                        });
                     }
                     communicationManager.DisconnectPipe();
                 }
@@ -619,6 +632,11 @@ namespace AgentDiagnosticUI.Dialogs
         {
             // Writes an empty paragraph and a bold category heading, then the job line for the
             // item.
+            if (richEditControl.InvokeRequired)
+            {
+                richEditControl.Invoke((MethodInvoker)(() => ProcessPingMessage(item, message)));
+                return;
+            }
             Utils.AddEmptyParagraph(richEditControl);
             new StatusLine(richEditControl,
                richEditControl.Document.Range.End,
