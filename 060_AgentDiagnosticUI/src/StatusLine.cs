@@ -41,12 +41,15 @@ namespace AgentDiagnosticUI
 
             // The caret is moved first because the image is inserted at the caret, not at the
             // position argument.
-            _richEditControl.Document.CaretPosition = position;
-
-            if (!String.IsNullOrEmpty(imageFile))
+            _richEditControl.Invoke(new Action(() =>
             {
-                Image = InsertPicture(_richEditControl.Document.CaretPosition);
-            }
+                _richEditControl.Document.CaretPosition = position;
+
+                if (!String.IsNullOrEmpty(imageFile))
+                {
+                    Image = InsertPicture(_richEditControl.Document.CaretPosition);
+                }
+            }));
 
             // Document edits are marshalled to the control's UI thread, so this constructor can be
             // called from a worker thread.
@@ -84,8 +87,8 @@ namespace AgentDiagnosticUI
         }
 
         /// <summary>
-        /// AppendText adds at the document end, not at the caret, so the text follows whatever is
-        /// last in the document.
+        /// AppendText inserts at the caret, after the image when one was inserted, so the text
+        /// stays on the same line as the image.
         /// </summary>
         DocumentRange AppendText()
         {
@@ -99,7 +102,7 @@ namespace AgentDiagnosticUI
                     // AdjustParagraphIndent then receives.
                     if (!String.IsNullOrEmpty(Text))
                     {
-                        docTextRange = _richEditControl.Document.AppendText(Text);
+                        docTextRange = _richEditControl.Document.InsertText(Image != null ? Image.Range.End : _richEditControl.Document.CaretPosition, Text);
                         
                         CharacterProperties characterStyle = _richEditControl.Document.BeginUpdateCharacters(docTextRange);
                         characterStyle.FontName = Font.OriginalFontName;

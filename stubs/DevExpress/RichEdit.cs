@@ -213,7 +213,11 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         public static DocumentImageSource FromFile(string path) => new DocumentImageSource();
     }
-    public class DocumentImage { }
+    public class DocumentImage
+    {
+        internal DocumentImage(DocumentRange range) { Range = range; }
+        public DocumentRange Range { get; }
+    }
 
     public class Document
     {
@@ -237,6 +241,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             return new DocumentRange(Pos(at, false), Pos(at + text.Length, true));
         }
         public DocumentRange AppendText(string text) => Insert(box.TextLength, text);
+        public DocumentRange InsertText(DocumentPosition pos, string text) => Insert(pos.Offset, text);
         public DocumentRange InsertSingleLineText(DocumentPosition pos, string text) => Insert(pos.Offset, text.Replace("\r", "").Replace("\n", " "));
         public Paragraph AppendParagraph() { Insert(box.TextLength, "\n"); return new Paragraph(new DocumentRange(Pos(box.TextLength, false), Pos(box.TextLength, true))); }
         public Paragraph InsertParagraph(DocumentPosition pos)
@@ -246,7 +251,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             return new Paragraph(new DocumentRange(Pos(at + 1, false), Pos(at + 1, true)));
         }
         public Hyperlink CreateHyperlink(DocumentRange range) => new Hyperlink();
-        public DocumentImage InsertImage(DocumentPosition pos, DocumentImageSource source) => new DocumentImage();
+        public DocumentImage InsertImage(DocumentPosition pos, DocumentImageSource source) => new DocumentImage(new DocumentRange(Pos(pos.Offset, false), Pos(pos.Offset, true)));
         public void BeginUpdate() { }
         public void EndUpdate() { }
 
