@@ -193,7 +193,7 @@ namespace AgentDiagnosticUI
             // Only a positive code gets system text: "5" becomes "Error code: 5 - " followed by
             // the message, with line breaks removed so the report line stays single.
             if (resultOA > 0)
-                return String.Format("Error code: {0} - {1}", resultOA, Utils.GetSystemError(resultOA).Replace(System.Environment.NewLine, string.Empty));
+                return String.Format("Error code: {0} - {1}", resultOA, (Utils.GetSystemError(resultOA) ?? string.Empty).Replace(System.Environment.NewLine, string.Empty));
             else
                 return pipeError;
         }
