@@ -159,19 +159,20 @@ namespace SellaliaUpdate
         }
 
         /// <summary>
-        /// bufferSize is counted in bytes. The string is written as UTF-16, and the last copied
-        /// byte is set to zero. For example, "ab" gives 4 bytes; with bufferSize 3 only 3 are
-        /// copied and byte 2 becomes 0.
+        /// bufferSize is counted in bytes. The string is written as UTF-16 in whole characters and
+        /// followed by a two-byte zero terminator. For example, "ab" gives 4 bytes; with bufferSize 4
+        /// only "a" is copied and bytes 2 and 3 become 0.
         /// </summary>
         private static void CopyStringToBuffer(string input, Byte[] buffer, int bufferSize)
         {
             Byte[] inputAsBytes = Encoding.Unicode.GetBytes(input);
-            int bytesToCopy = Math.Min(inputAsBytes.Length, bufferSize);
+            int bytesToCopy = Math.Max(0, Math.Min(inputAsBytes.Length, (bufferSize - 2) & ~1));
             Buffer.BlockCopy(inputAsBytes, 0, buffer, 0, bytesToCopy);
-            // A zero- or one-byte copy gets no terminator.
-            if (bytesToCopy > 1)
+            // A buffer shorter than two bytes gets no terminator.
+            if (bufferSize >= 2)
             {
-                buffer[bytesToCopy - 1] = 0;
+                buffer[bytesToCopy] = 0;
+                buffer[bytesToCopy + 1] = 0;
             }
         }
 
