@@ -76,20 +76,28 @@ namespace DataCentralizationMonitor
         {
             var directoryToWatchFullPath = new NonConfigurableProductDirectory().Get(NonConfigurableProductDirectoryID.DataCentralizationInbox);
             MonitorDirectory(directoryToWatchFullPath);
-            // Built once per worker run, so its known-site list persists across passes.
-            var filesInFolderImporter = new FilesInFolderImporter(directoryToWatchFullPath, diskToDB, ()=> cancelToken.IsCancellationRequested, new FileManagement(), sqlGateway);
+            // Built once per worker run, on the first pass that reaches the database, so its
+            // known-site list persists across passes.
+            FilesInFolderImporter filesInFolderImporter = null;
             while (!cancelToken.IsCancellationRequested) {
+                try {
                 // Runs on the first pass and then every 360 passes. With up to 60 seconds per
                 // pass, that is at most about once every six hours.
                 if (scanCount==0 || scanCount == SANITY_SCAN_INTERVAL) {
                     //Get in the habit of checking that all of the sites have synced within the last 7 days.
                     VerifySitesLastSyncTimes();
                 }
+                if (filesInFolderImporter == null) {
+                    filesInFolderImporter = new FilesInFolderImporter(directoryToWatchFullPath, diskToDB, ()=> cancelToken.IsCancellationRequested, new FileManagement(), sqlGateway);
+                }
                 // The watcher flag is cleared before parsing, so a change raised during the import
                 // sets it again and shortens the next wait.
                 if (FilesExist(directoryToWatchFullPath, IDS_FilesToMonitorGlob)) {
                     fileSystemWatcherHasDetectedNewFiles = false;
                     filesInFolderImporter.ParseExistingCompressedFilesFromDirectory();
+                }
+                } catch (Exception ex) {
+                    Log.Error("Monitoring pass failed.", ex);
                 }
                 // The counter is reset after the check above, so it runs 1..360 and the check at
                 // 360 fires once per cycle.
