@@ -34,16 +34,23 @@ namespace LanssManagedApi
             {
                 // attach the CrmiDbLibrary adonsconnection with nssa connection
                 int nssa = DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
-                var computerAttributeConfig = new ComputerAttributeConfigClass();
-                computerAttributeConfig.NssAdoConnection = nssa;
-                if (computer.ID != 0)
+                try
                 {
-                    computerAttributeConfig.OpenByComputerID(computer.ID);
-                    Log.InfoFormat("ComputerAttributeConfig initialized for computer ID: {0}", computer.ID);
+                    var computerAttributeConfig = new ComputerAttributeConfigClass();
+                    computerAttributeConfig.NssAdoConnection = nssa;
+                    if (computer.ID != 0)
+                    {
+                        computerAttributeConfig.OpenByComputerID(computer.ID);
+                        Log.InfoFormat("ComputerAttributeConfig initialized for computer ID: {0}", computer.ID);
+                    }
+                    computerAttributeConfig.SetAttribute("RelayToUseAttribute", relay.ID.ToString(), 0);
+                    Log.InfoFormat("A relay agent with ComputerID {0} is now assigned.", relay.ID);
+                    status = true;
                 }
-                computerAttributeConfig.SetAttribute("RelayToUseAttribute", relay.ID.ToString(), 0);
-                Log.InfoFormat("A relay agent with ComputerID {0} is now assigned.", relay.ID);
-                status = true;
+                finally
+                {
+                    DBProcessorOPLibrary.FreeNssa(nssa);
+                }
             }
             catch (Exception ex)
             {
