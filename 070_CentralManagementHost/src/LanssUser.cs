@@ -55,8 +55,7 @@ namespace CentralManagementHost
         public string ConvertDomainAndUserNameInAnyFormatToDomainBackslashUser(string domainAndUserNameInAnyFormat, string currentUserDomainName)
         {
             if (!domainAndUserNameInAnyFormat.Contains(@"\") &&
-                !domainAndUserNameInAnyFormat.Contains("@") &&
-                !domainAndUserNameInAnyFormat.Contains("."))
+                !domainAndUserNameInAnyFormat.Contains("@"))
             {
                 return currentUserDomainName + @"\" + domainAndUserNameInAnyFormat;
             }
