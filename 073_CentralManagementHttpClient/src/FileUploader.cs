@@ -82,10 +82,15 @@ namespace CentralManagementHttpClient
                 {
                     ErrorMessage = response.StatusDescription;
                 }
+                response.Close();
             }
             catch (WebException ex)
             {
                 Log.Error(ex);
+                if (ex.Response != null)
+                {
+                    ex.Response.Close();
+                }
                 ErrorMessage = String.Format(Resources.IDS_FileUploadFailed, ex.Status, ex.Message, DateTime.Now);
             }
             return returnValue;
