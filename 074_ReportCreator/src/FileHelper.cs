@@ -70,8 +70,6 @@ namespace ReportCreator
         /// </summary>
         internal static void ProcessFileBasedOnFormat(FileFormat targetFormat, IPrintControl control, string targetFile, ILog log)
         {
-            string tempDir, tempFile;
-
             switch (targetFormat)
             {
                 case FileFormat.Html:
@@ -101,19 +99,12 @@ namespace ReportCreator
                     break;
                 case FileFormat.XLS:
                     log.InfoFormat("Exporting resulted report as XLS file: '{0}'", targetFile);
-                    // Wide pages are exported as one spreadsheet per page into a fixed folder
-                    // under the user's temp path. Each file is named after the target file.
+                    // Wide pages are exported as one spreadsheet per page to the target
+                    // location. Each file is named after the target file.
                     if (CheckLandscape(control))
                     {
                         control.PrintingSystem.ExportOptions.Xls.ExportMode = XlsExportMode.DifferentFiles;
-                        tempDir = string.Format(@"{0}\{1}", Path.GetTempPath(), "SynoMexExportTemp");
-                        // CreateDirectory does nothing if the folder already exists, so repeated
-                        // exports reuse it.
-                        Directory.CreateDirectory(tempDir);
-                        // Only the file name of the target is kept here, so its own directory
-                        // plays no part in this path.
-                        tempFile = string.Format(@"{0}\{1}", tempDir, Path.GetFileName(targetFile));
-                        control.PrintingSystem.ExportToXls(tempFile);
+                        control.PrintingSystem.ExportToXls(targetFile);
                     }
                     else
                     {
