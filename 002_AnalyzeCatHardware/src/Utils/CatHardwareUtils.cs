@@ -351,11 +351,12 @@ namespace AnalyzeCatHardware.Utils
                     switch (dlg.FilterIndex)
                     {
                         case 1:
-                            // The print font is set only for PDF, after CreateDocument has already
-                            // run.
+                            // The print font is set only for PDF, so the document is built again
+                            // after it.
                             attributeView.AppearancePrint.Row.Options.UseFont = true;
                             attributeView.OptionsPrint.UsePrintStyles = true;
                             attributeView.AppearancePrint.Row.Font = curFont;
+                            printableComponentLink1.CreateDocument();
                             printableComponentLink1.PrintingSystem.ExportToPdf(dlg.FileName); break;
                         case 2:
                             HtmlExportOptions htmlopt = new HtmlExportOptions();
