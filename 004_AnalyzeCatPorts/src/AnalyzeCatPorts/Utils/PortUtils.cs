@@ -218,6 +218,7 @@ namespace AnalyzeCatPorts.Utils
                             gridControlView.OptionsPrint.UsePrintStyles = true;
 
                             gridControlView.AppearancePrint.Row.Font = headerFont;
+                            printableComponentLink1.CreateDocument();
                             printableComponentLink1.PrintingSystem.ExportToPdf(dialog.FileName);
                             break;
                         case 2:
