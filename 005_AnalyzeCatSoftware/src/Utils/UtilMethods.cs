@@ -233,7 +233,7 @@ namespace AnalyzeCatSoftware.Utils
                     // IDS_ExportFilter: PDF, HTML, MHT, XLS, XLSX.
                     switch (savedlg.FilterIndex)
                     {
-                        case 1: { view.AppearancePrint.Row.Options.UseFont = true; view.OptionsPrint.UsePrintStyles = true; view.AppearancePrint.Row.Font = font; printableComponentLink1.PrintingSystem.ExportToPdf(savedlg.FileName); break; }
+                        case 1: { view.AppearancePrint.Row.Options.UseFont = true; view.OptionsPrint.UsePrintStyles = true; view.AppearancePrint.Row.Font = font; printableComponentLink1.CreateDocument(); printableComponentLink1.PrintingSystem.ExportToPdf(savedlg.FileName); break; }
                         case 2: { HtmlExportOptions htmlOptions = new HtmlExportOptions(); htmlOptions.CharacterSet = "Unicode (UTF-8)"; htmlOptions.ExportMode = HtmlExportMode.SingleFile; htmlOptions.Title = ""; printableComponentLink1.PrintingSystem.ExportToHtml(savedlg.FileName, htmlOptions); break; }
                         case 3: { MhtExportOptions mhtOptions = new MhtExportOptions(); mhtOptions.CharacterSet = "Unicode (UTF-8)"; mhtOptions.ExportMode = HtmlExportMode.SingleFile; mhtOptions.Title = ""; printableComponentLink1.PrintingSystem.ExportToMht(savedlg.FileName, mhtOptions); break; }
                         case 4: { printableComponentLink1.PrintingSystem.ExportToXls(savedlg.FileName); break; }
