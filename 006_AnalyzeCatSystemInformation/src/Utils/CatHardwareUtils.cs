@@ -305,13 +305,14 @@ namespace AnalyzeCatSystemInformation.Utils
                     // An index outside 1..5 exports nothing, yet the file is still opened below.
                     switch (fileex.FilterIndex)
                     {
-                        // The PDF branch changes the grid's print appearance only after
-                        // CreateDocument has already run. These settings also stay on the view for
-                        // later prints and exports.
+                        // The PDF branch changes the grid's print appearance and then builds the
+                        // document again. These settings also stay on the view for later prints
+                        // and exports.
                         case 1:
                             currGridView.AppearancePrint.Row.Options.UseFont = true;
                             currGridView.OptionsPrint.UsePrintStyles = true;
                             currGridView.AppearancePrint.Row.Font = pngFont;
+                            printableComponentLink1.CreateDocument();
                             printableComponentLink1.PrintingSystem.ExportToPdf(fileex.FileName);
                             break;
                         case 2:
