@@ -3232,6 +3232,7 @@ namespace SchedScanOperations
                             gridView.AppearancePrint.Row.Options.UseFont = true;
                             gridView.OptionsPrint.UsePrintStyles = true;
                             gridView.AppearancePrint.Row.Font = font;
+                            printableComponentLink1.CreateDocument();
                             printableComponentLink1.PrintingSystem.ExportToPdf(saveDlg.FileName);
                             break;
 
