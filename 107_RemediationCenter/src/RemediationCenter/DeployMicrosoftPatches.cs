@@ -1425,7 +1425,7 @@ namespace RemediationCenter
                         case 1:
                             // Only the PDF export switches the row font to the font family from
                             // PrintingUtils.
-                            this.gridViewItemList.AppearancePrint.Row.Options.UseFont = true; this.gridViewItemList.OptionsPrint.UsePrintStyles = true; this.gridViewItemList.AppearancePrint.Row.Font = appPrintSystem; this.printableComponentLink1.PrintingSystem.ExportToPdf(this.saveDlg.FileName);
+                            this.gridViewItemList.AppearancePrint.Row.Options.UseFont = true; this.gridViewItemList.OptionsPrint.UsePrintStyles = true; this.gridViewItemList.AppearancePrint.Row.Font = appPrintSystem; this.printableComponentLink1.CreateDocument(); this.printableComponentLink1.PrintingSystem.ExportToPdf(this.saveDlg.FileName);
                             break;
 
                         case 2:
