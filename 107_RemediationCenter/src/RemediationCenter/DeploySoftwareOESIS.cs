@@ -951,6 +951,7 @@ namespace RemediationCenter
                             gridViewItemList.AppearancePrint.Row.Options.UseFont = true;
                             gridViewItemList.OptionsPrint.UsePrintStyles = true;
                             gridViewItemList.AppearancePrint.Row.Font = fTitileFont;
+                            printableComponentLink1.CreateDocument();
                             printableComponentLink1.PrintingSystem.ExportToPdf(saveDlg.FileName);
                             break;
                         case 2:
