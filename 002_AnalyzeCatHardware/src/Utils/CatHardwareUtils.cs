@@ -413,7 +413,7 @@ namespace AnalyzeCatHardware.Utils
                 {
                     nIndex = 3;
                 }
-                else if ((strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("NT")))
+                else if ((strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains(" NT")))
                 {
                     nIndex = 6;
                 }
