@@ -406,8 +406,8 @@ namespace AnalyzeCatPatches.Utils
         internal static int GetImageIndex(string strOS)
         {
             // Tests run in order and the first substring match wins, so reordering them changes
-            // the result for strings that match several. "NT" and " 7" match anywhere in the text,
-            // even inside longer words. A null strOS throws here, is logged, and gives 0, the same
+            // the result for strings that match several. " NT" and " 7" match anywhere in the text,
+            // but only after a space. A null strOS throws here, is logged, and gives 0, the same
             // as an unmatched string.
             try
             {
@@ -417,7 +417,7 @@ namespace AnalyzeCatPatches.Utils
                     return 4;
                 if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("2000"))
                     return 3;
-                if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("NT"))
+                if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains(" NT"))
                     return 6;
                 if (strOS.ToUpper().Contains("WINDOWS ME"))
                     return 2;
