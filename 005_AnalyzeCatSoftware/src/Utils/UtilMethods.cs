@@ -258,7 +258,7 @@ namespace AnalyzeCatSoftware.Utils
             try
             {
                 // The first match wins, so the order of these checks decides the icon. A string
-                // naming both "Windows" and "NT" returns 6 before the Vista, 2008 and " 7" checks
+                // naming both "Windows" and " NT" returns 6 before the Vista, 2008 and " 7" checks
                 // are reached. A null strOS throws, gets logged, and falls through to 0.
                 if( strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("2003") )
                 {
@@ -275,7 +275,7 @@ namespace AnalyzeCatSoftware.Utils
                     return 3;
                 }
 
-                if    ( strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("NT") )
+                if    ( strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains(" NT") )
                 {
                     return 6;
                 }
