@@ -371,7 +371,7 @@ namespace AnalyzeCatSystemInformation.Utils
                     imageIndex = 4;
                 else if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("2000"))
                     imageIndex = 3;
-                else if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("NT"))
+                else if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains(" NT"))
                     imageIndex = 6;
                 else if (strOS.ToUpper().Contains("WINDOWS ME"))
                     imageIndex = 2;
