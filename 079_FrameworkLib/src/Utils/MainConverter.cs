@@ -152,7 +152,7 @@ namespace FrameworkLib.Utils
                 // holding a 7.
                 if (os.Contains("WINDOWS 9")) { retVal = Enums.ImgIndx.OS_win9x; } //windows 95 or 98
                 else if (os.Contains("WINDOWS ME")) { retVal = Enums.ImgIndx.OS_winme; }
-                else if (os.Contains("WINDOWS") && os.Contains("NT")) { retVal = Enums.ImgIndx.OS_winnt; }
+                else if (os.Contains("WINDOWS") && os.Contains(" NT")) { retVal = Enums.ImgIndx.OS_winnt; }
                 else if (os.Contains("WINDOWS") && os.Contains("2000")) { retVal = Enums.ImgIndx.OS_win2k; }
                 else if (os.Contains("WINDOWS XP")) { retVal = Enums.ImgIndx.OS_winxp; }
                 else if (os.Contains("WINDOWS") && os.Contains("2003")) { retVal = Enums.ImgIndx.OS_win2k3; }
