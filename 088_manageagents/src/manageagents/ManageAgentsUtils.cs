@@ -194,7 +194,7 @@ namespace manageagents
                             return 3;
                         }
                         else
-                            if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains("NT"))
+                            if (strOS.ToUpper().Contains("WINDOWS") && strOS.ToUpper().Contains(" NT"))
                             {
                                 return 6;
                             }
