@@ -288,7 +288,7 @@ namespace Reports.NSHSubreports
                 {
                     result = 2;
                 }
-                else if (os.Contains("WINDOWS") && os.Contains("NT"))
+                else if (os.Contains("WINDOWS") && os.Contains(" NT"))
                 {
                     result = 3;
                 }
