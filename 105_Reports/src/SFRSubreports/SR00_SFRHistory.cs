@@ -71,7 +71,7 @@ namespace Reports.SFRSubreports
 
                 int osImageIndex = 0;
                 // Checks run top to bottom and the first match wins, so their order decides the
-                // icon. A string with both WINDOWS and NT gets 3 even if it also names XP or 2003.
+                // icon. A string with both WINDOWS and " NT" gets 3 even if it also names XP or 2003.
                 // The bare "7" test comes after 2003, Vista and 2008, so those strings are claimed
                 // first. The named distributions come before the generic LINUX/UNIX test, so
                 // "UBUNTU LINUX" gets 19 rather than 28. Example: "MICROSOFT WINDOWS SERVER 2008"
@@ -80,7 +80,7 @@ namespace Reports.SFRSubreports
                     osImageIndex = 1;
                 else if (os.Contains("WINDOWS ME"))
                     osImageIndex = 2;
-                else if (os.Contains("WINDOWS") && os.Contains("NT"))
+                else if (os.Contains("WINDOWS") && os.Contains(" NT"))
                     osImageIndex = 3;
                 else if (os.Contains("WINDOWS") && os.Contains("2000"))
                     osImageIndex = 4;
