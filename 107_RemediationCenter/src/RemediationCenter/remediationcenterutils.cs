@@ -122,7 +122,7 @@ namespace RemediationCenter
                     && strOS.ToUpper().Contains("2000")) return 3;
 
                 if (strOS.ToUpper().Contains("WINDOWS") 
-                    && strOS.ToUpper().Contains("NT")) return 6;
+                    && strOS.ToUpper().Contains(" NT")) return 6;
 
                 if (strOS.ToUpper().Contains("WINDOWS ME")) return 2;
 
