@@ -54,7 +54,7 @@ namespace Reports
                     return 1;
                 else if (os.Contains("WINDOWS ME"))
                     return 2;
-                else if (os.Contains("WINDOWS") && os.Contains("NT"))
+                else if (os.Contains("WINDOWS") && os.Contains(" NT"))
                     return 3;
                 else if (os.Contains("WINDOWS") && os.Contains("2000"))
                     return 4;
