@@ -1399,7 +1399,7 @@ namespace AnalyzeCatSystemInformation.Panels
             {
                 int lastFocusedRow = gridViewItemList.FocusedRowHandle;
                 int itemIndex = Convert.ToInt32(gridViewItemList.GetRowCellDisplayText(lastFocusedRow, colComputerIndex.FieldName));
-                int selectedComp = compCache[itemIndex].ComputerID;
+                int selectedComp = compCache.First(c => c.ItemIndex == itemIndex).ComputerID;
 
                 if (selectedComp > 0)
                 {
