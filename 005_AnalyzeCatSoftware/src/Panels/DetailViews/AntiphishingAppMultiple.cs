@@ -191,7 +191,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
 				this.lblSoftwareName.Text = this.hardware.SoftwareDisplayName;
 
-				caps = antiphishingDetailSet.Tables[0].Rows[0]["Capabilities"].ToString();
+				caps = antiphishingDetailSet.Tables[0].Rows.Count > 0 ? antiphishingDetailSet.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 
 				this.pictureBoxDetail.Image = null;
 
