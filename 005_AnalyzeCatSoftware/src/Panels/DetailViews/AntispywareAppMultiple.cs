@@ -149,7 +149,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 System.Data.DataSet dataSet = DBConnection.GetDataSet(sqlQuery);
 
                 lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                string capabilities = dataSet.Tables[0].Rows[0]["Capabilities"].ToString();
+                string capabilities = dataSet.Tables[0].Rows.Count > 0 ? dataSet.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 
                 bool isAntispywareRemediation = false;
 
