@@ -123,7 +123,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 lblSoftwareName.Text = hardware.SoftwareDisplayName;
 
-                string strAntivirusActions = ds.Tables[0].Rows[0]["Capabilities"].ToString();
+                string strAntivirusActions = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 
                 if (strAntivirusActions.Contains("IAntivirus::Antivirus_FullSystemScan"))
                 {
