@@ -109,9 +109,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 DataSet ds = DBConnection.GetDataSet(qry);
 
                 lblSoftwareName.Text = Hardware.SoftwareDisplayName;
-                // This assumes at least one row. With none, the indexer throws and the catch logs
-                // it, and the image stays cleared from the reset above.
-                string val_Capabilities = ds.Tables[0].Rows[0]["Capabilities"].ToString();
+                // With no row the capabilities are empty, so no remediation action is listed.
+                string val_Capabilities = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["Capabilities"].ToString() : "";
                 bool isRemediationActions = false;
 
                 // remediaton specific
