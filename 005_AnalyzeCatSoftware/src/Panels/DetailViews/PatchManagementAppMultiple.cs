@@ -132,7 +132,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 }
                 DataSet dsSoftware = DBConnection.GetDataSet(query);
                 lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                dsSoftware.Tables[0].Rows[0]["Capabilities"].ToString();
+                if (dsSoftware.Tables[0].Rows.Count > 0)
+                    dsSoftware.Tables[0].Rows[0]["Capabilities"].ToString();
 
                 pictureBoxDetail.Image = null;
                 lblSoftwareName.Text = hardware.SoftwareDisplayName;
