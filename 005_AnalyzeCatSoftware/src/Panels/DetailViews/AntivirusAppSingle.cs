@@ -247,6 +247,15 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         this.MinimumSize = new Size(100, tableLayoutPanelDetails.Top + tableLayoutPanelDetails.Height + 10);
                     }
                 }
+                else
+                {
+                    lblVersionValue.Text = Resources.IDS_NA;
+                    lblPublisherValue.Text = Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                    listAntivirusThreads = new List<AntivirusThreadInfo>();
+                    lvDetectedThreads.VirtualListSize = 0;
+                    lvDetectedThreads.Visible = false;
+                }
                 
                 lblParentCatName.Text = Resources.IDS_CategoryAntivirus;
                 pictureBoxDetail.Image = Resources.SecurityApplications32x32;
