@@ -113,8 +113,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 DataSet dsSingleDetail = DBConnection.GetDataSet(queryToExecute);
 
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
-                // With no rows, only the name, category and icon change; version, publisher and
-                // detail rows from the previous product remain.
+                // With no rows, version and publisher show N/A and the detail rows of the
+                // previous product are removed.
                 if (dsSingleDetail.Tables[0].Rows.Count > 0)
                 {
                     #region Single Detail
@@ -241,6 +241,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         UtilMethods.AddTableRow(Resources.IDS_StatusField, strEnableDisable, tableLayoutPanelDetails);
                     }
                     #endregion
+                }
+                else
+                {
+                    lblVersionValue.Text = Resources.IDS_NA;
+                    lblPublisherValue.Text = Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 }
                 // Set last, so an exception above leaves the previous category and icon in place.
                 lblParentCatName.Text = (Resources.IDS_CategoryDataLossPrevention);
