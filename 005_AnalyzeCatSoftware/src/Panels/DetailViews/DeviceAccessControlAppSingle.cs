@@ -95,8 +95,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
 
-                // With no rows, only the name, category and icon change. Version, publisher and
-                // any extra rows keep what was shown before.
+                // With no rows, version and publisher show N/A and any extra rows from before are
+                // removed.
                 if (dsReturn.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(dsReturn.Tables[0].Rows[0]["Version"].ToString());
@@ -242,6 +242,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                                        dsReturn.Tables[0].Rows[0]["SupportedDevices"].ToString(),
                                        tableLayoutPanelDetails);
                     }
+                }
+                else
+                {
+                    lblVersionValue.Text = Properties.Resources.IDS_NA;
+                    lblPublisherValue.Text = Properties.Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 }
 
                 // Reached only if the query and row handling did not throw. Otherwise the category
