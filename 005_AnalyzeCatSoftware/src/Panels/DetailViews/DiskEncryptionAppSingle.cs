@@ -110,7 +110,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 var dataSetSoftware = DBConnection.GetDataSet(query);
 
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
-                // When the query finds no row, only the name, category and icon are set here.
+                // When the query finds no row, version and publisher show N/A and the extra rows
+                // and locations of the previous software are removed.
                 if (dataSetSoftware.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(dataSetSoftware.Tables[0].Rows[0]["Version"].ToString());
@@ -230,6 +231,15 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                     // details table.
                     lvDetectedThreads.VirtualListSize = listLocations.Count;
                     lvDetectedThreads.Visible = lvDetectedThreads.VirtualListSize > 0;
+                }
+                else
+                {
+                    lblVersionValue.Text = Resources.IDS_NA;
+                    lblPublisherValue.Text = Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                    listLocations = new List<DiskEncryptionLocations>();
+                    lvDetectedThreads.VirtualListSize = 0;
+                    lvDetectedThreads.Visible = false;
                 }
 
                 lblParentCatName.Text = Resources.IDS_CategoryDiskEncryption;
