@@ -186,6 +186,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                     if (!string.IsNullOrEmpty(dsResults.Tables[0].Rows[0]["SupportedNetworks"].ToString()))
                         UtilMethods.AddTableRow(AnalyzeCatSoftware.Properties.Resources.IDS_SupportedNetworksField, dsResults.Tables[0].Rows[0]["SupportedNetworks"].ToString(), tableLayoutPanelDetails);
                 }
+                else
+                {
+                    lblVersionValue.Text = AnalyzeCatSoftware.Properties.Resources.IDS_NA;
+                    lblPublisherValue.Text = AnalyzeCatSoftware.Properties.Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                }
                 
                 lblParentCatName.Text = AnalyzeCatSoftware.Properties.Resources.IDS_CategoryPeerToPeer;
                 pictureBoxDetail.Image = AnalyzeCatSoftware.Properties.Resources.PeerToPeer_32x32;
