@@ -175,6 +175,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         UtilMethods.AddTableRow(Resources.IDS_LastUpdateTimeField, ds.Tables[0].Rows[0]["LastUpdateTime"].ToString(), tableLayoutPanelDetails);
                     }
                 }
+                else
+                {
+                    lblVersionValue.Text = Resources.IDS_NA;
+                    lblPublisherValue.Text = Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                }
 
                 //Row 0
                 lblParentCatName.Text = Resources.IDS_CategoryURLFiltering;
