@@ -101,8 +101,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 //populate details
                 lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
-                // When no row matches, only the software name changes. The version and publisher
-                // labels keep their previous text.
+                // When no row matches, the version and publisher labels show N/A and the optional
+                // rows of the previous software are removed.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(ds.Tables[0].Rows[0]["Version"].ToString());
@@ -223,6 +223,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         UtilMethods.AddTableRow(Properties.Resources.IDS_ProfilesField, ds.Tables[0].Rows[0]["Profiles"].ToString(),
                             tableLayoutPanelDetails);
                     }
+                }
+                else
+                {
+                    lblVersionValue.Text = Properties.Resources.IDS_NA;
+                    lblPublisherValue.Text = Properties.Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 }
 
                 // Set last, so the category and icon appear only when every step above succeeded.
