@@ -250,6 +250,15 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                     lvDetectedThreads.VirtualListSize = listVirtualMachine.Count;
                     lvDetectedThreads.Visible = lvDetectedThreads.VirtualListSize > 0;
                 }
+                else
+                {
+                    lblVersionValue.Text = Resources.IDS_NA;
+                    lblPublisherValue.Text = Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                    listVirtualMachine = new List<VirtualMachine>();
+                    lvDetectedThreads.VirtualListSize = 0;
+                    lvDetectedThreads.Visible = false;
+                }
                 lblParentCatName.Text = Resources.IDS_CategoryVirtualMachine;
                 pictureBoxDetail.Image = Resources.VirtualMachine_32x32;
             }
