@@ -190,6 +190,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         UtilMethods.AddTableRow(Properties.Resources.IDS_CertCompliantField, strCert, tableLayoutPanelDetails);
                     }
                 }
+                else
+                {
+                    lblVersionValue.Text = Properties.Resources.IDS_NA;
+                    lblPublisherValue.Text = Properties.Resources.IDS_NA;
+                    UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
+                }
 
                 //Sets the Parent Category Name
                 lblParentCatName.Text = Properties.Resources.IDS_CategoryWebBrowser;
