@@ -157,6 +157,25 @@ namespace Tests.AppsInventory
             Assert.Equal(1, apps.ExistsApplication("P2", "Foo", "1", "Acme", 1));
         }
 
+        // Go finds the first hit; Find Next moves on from it, also when it is the first row.
+        [Fact]
+        public void FindNext_MovesOnFromAHitOnTheFirstRow()
+        {
+            Store("P1", "Foo");
+            Store("P1", "Foo Pro");
+            CAppApproval page = Page();
+            page.OnLoad();
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(CAppApproval).GetField("gridViewItemList", Any).GetValue(page);
+            ((TextBox)typeof(CAppApproval).GetField("textBoxFind", Any).GetValue(page)).Text = "foo";
+            MethodInfo click = typeof(CAppApproval).GetMethod("btnFind_Click", Any);
+
+            click.Invoke(page, new object[] { null, EventArgs.Empty });
+            Assert.Equal(0, view.FocusedRowHandle);
+            click.Invoke(page, new object[] { null, EventArgs.Empty });
+            Assert.Equal(1, view.FocusedRowHandle);
+        }
+
         /// <summary>Answers every call on an interface with a default value.</summary>
         class Fake : RealProxy
         {
