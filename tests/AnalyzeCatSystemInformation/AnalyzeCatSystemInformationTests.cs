@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using AnalyzeCatSystemInformation;
 using AnalyzeCatSystemInformation.Utils;
@@ -56,6 +58,52 @@ namespace Tests.AnalyzeCatSystemInformation
             var list = Get(page, "hardwareList");
             Assert.Same(shares, list.GetType().GetProperty("HardwaresCache").GetValue(list));
             Assert.Same(shares[0], Get(list, "selectedItem"));
+        }
+
+        // The affected computers are numbered in query order and then sorted by name, so a row's
+        // number is not its place in the list; a double-click selects that row's computer.
+        [Fact]
+        public void DoubleClickOnAnAffectedComputer_SelectsItInTheTree()
+        {
+            using TestThreadContext context = TestThreadContext.Install();
+            var tree = new Fake(typeof(FrameworkLib.Communication.IComputerTree));
+            var framework = new Fake(typeof(CalvaTro.IFramework), call => call.MethodName == "get_ComputersTree" ? tree.GetTransparentProxy() : null);
+            var page = new global::AnalyzeCatSystemInformation.SystemInformation { Dock = DockStyle.Fill, Framework = (CalvaTro.IFramework)framework.GetTransparentProxy() };
+            new Form { Controls = { page } }.Show();
+            object details = Get(page, "details");
+            var computers = (IList)Get(details, "compCache");
+            foreach (var (name, itemIndex, id) in new[] { ("Alpha", 1, 20), ("Zeta", 0, 10) })
+            {
+                var entry = Activator.CreateInstance(computers.GetType().GetGenericArguments()[0], true);
+                foreach (var (prop, value) in new (string, object)[] { ("Name", name), ("ItemIndex", itemIndex), ("ComputerID", id) })
+                    entry.GetType().GetProperty(prop).SetValue(entry, value);
+                computers.Add(entry);
+            }
+            ((DevExpress.XtraGrid.GridControl)Get(details, "dgvCompList")).DataSource = computers;
+            ((DevExpress.XtraGrid.Views.Grid.GridView)Get(details, "gridViewItemList")).FocusedRowHandle = 0;
+
+            Call(details, "gridViewItemList_DoubleClick", null, EventArgs.Empty);
+
+            var selection = (FrameworkLib.Communication.SelectNodesEventArgs)Assert.Single(tree.Calls, c => c.MethodName == "ApplySelection").Args[0];
+            Assert.Equal(20, Assert.Single(selection.NodesToSelect).IDValue);
+        }
+
+        /// <summary>Records the calls made on an interface and answers them with default values.</summary>
+        class Fake : RealProxy
+        {
+            readonly Func<IMethodCallMessage, object> answer;
+            public readonly System.Collections.Generic.List<IMethodCallMessage> Calls = new System.Collections.Generic.List<IMethodCallMessage>();
+
+            public Fake(Type type, Func<IMethodCallMessage, object> answer = null) : base(type) { this.answer = answer; }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                Calls.Add(call);
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = answer?.Invoke(call) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
         }
     }
 }
