@@ -55,7 +55,11 @@ namespace WebApp.Controllers
         [Route("centralmanagementregistrationdetails")]
         public IEnumerable<CentralManagementRegistration_Details> GetCentralManagementRegistrationDetails([FromUri]String  centralManagementAgentUid)
         {
-            var centralManagementRegistrationDetails = new CentralManagementCommunicationServiceClient().GetCentralManagementRegistrationDetails(centralManagementAgentUid);
+            CentralManagementRegistrationDetails centralManagementRegistrationDetails;
+            using (var client = new CentralManagementCommunicationServiceClient())
+            {
+                centralManagementRegistrationDetails = client.GetCentralManagementRegistrationDetails(centralManagementAgentUid);
+            }
 
             // Wrapped in a one-element array so the endpoint returns a list like the other
             // endpoints.
