@@ -184,7 +184,7 @@ namespace WebApp.Areas.Reports.Controllers
 
             if (reportContext == null && reportUID == DashboardHistorySettingsModel.IDS_HistoryReportID)
             {
-                reportContext = contexts.FindLast(r => r.ReportUID.StartsWith(reportUID));
+                reportContext = contexts.FindLast(r => r.ReportUID.StartsWith(reportUID + "_" + GetApplicationUserSessionID() + "_"));
             }
 
             pageCount = reportContext == null ? 1 : reportContext.PageCount;
@@ -251,7 +251,7 @@ namespace WebApp.Areas.Reports.Controllers
 
             if (reportContext == null && reportUID == DashboardHistorySettingsModel.IDS_HistoryReportID)
             {
-                reportContext = contexts.FindLast(r => r.ReportUID.StartsWith(reportUID));
+                reportContext = contexts.FindLast(r => r.ReportUID.StartsWith(reportUID + "_" + GetApplicationUserSessionID() + "_"));
             }
 
             reportsModel.Report = reportContext.ReportCache;
@@ -552,7 +552,7 @@ namespace WebApp.Areas.Reports.Controllers
 
             if (reportContext == null && reportUID.StartsWith(DashboardHistorySettingsModel.IDS_HistoryReportID))
             {
-                reportContext = contexts.FindLast(r => r.ReportUID.StartsWith(DashboardHistorySettingsModel.IDS_HistoryReportID));
+                reportContext = contexts.FindLast(r => r.ReportUID.StartsWith(DashboardHistorySettingsModel.IDS_HistoryReportID + "_" + GetApplicationUserSessionID() + "_"));
             }
 
             if (reportContext != null && reportContext.ReportCache == null)
