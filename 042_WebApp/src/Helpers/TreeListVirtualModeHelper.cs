@@ -56,8 +56,8 @@ namespace WebApp.Helpers
 
         private static readonly Logging.ILog Log = Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        // Singleton pattern
-        private static readonly ScanResultsEntities dorvalixContext = ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend();
+        // A new context for each use, so concurrent requests never share one
+        private static ScanResultsEntities dorvalixContext { get { return ScanResultsEntitiesEx.Instance.MakeScanResultsEntitiesUsingCurrentDBBackend(); } }
 
         private readonly ISqlGateway sqlGateway;
         private readonly ScanResultsDatabase.EntityFrameworkCommands entityFrameworkCommands;
