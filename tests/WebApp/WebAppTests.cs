@@ -12,8 +12,11 @@ using HubBetweenProducts;
 using HubBetweenProducts.Interfaces;
 using Newtonsoft.Json;
 using WebApp;
+using WebApp.Areas.Dashboard.Helpers;
 using WebApp.Areas.Dashboard.Models;
+using WebApp.Areas.Dashboard.Models.Computers;
 using WebApp.Areas.Dashboard.Models.Overview;
+using WebApp.Areas.Dashboard.Models.Overview.Group;
 using WebApp.Areas.Home.Helpers;
 using WebApp.Areas.Home.Models;
 using WebApp.Areas.Reports.Helpers;
@@ -193,6 +196,25 @@ namespace Tests.WebApp
             Assert.Equal(("red", "hint--error", SecuritySensor.CssStateIcon610), (red.CssStateClass, red.CssTooltipClass, red.CssStateIconClass));
             Assert.Equal(("green", "hint--success"), (green.CssStateClass, green.CssTooltipClass));
             Assert.Equal(("gray", "hint--warning"), (gray.CssStateClass, gray.CssTooltipClass));
+        }
+
+        [Fact]
+        public void AComputersRowWhoseLanguageIsNoKnownCultureShowsTheEmptySign()
+        {
+            Assert.Equal("EN", new Computer { LanguageID = "0409" }.LanguageDisplayName);
+            Assert.Equal(DashboardComputersEnums.CONST_EmptyValueSign, new Computer { LanguageID = "0" }.LanguageDisplayName);
+        }
+
+        [Fact]
+        public void AnEmptyGroupsDistributionChartHasItsSlicesAtZero()
+        {
+            var model = new GenericChartModel { ChartType = GenericChartModelType.AgentStatus };
+            model.Items.Add(new GenericChartModelItem("Installed", 0));
+            model.Items.Add(new GenericChartModelItem("Not installed", 0));
+
+            var points = DashboardHelper.GetGroupGenericChart(model).Series[0].Data.Points;
+
+            Assert.Equal(new[] { ("0 Installed", 0.0), ("0 Not installed", 0.0) }, points.Select(p => (p.Name, p.Y.Value.Value)));
         }
 
         private static T Site<T>(int id, Action<T> set) where T : SiteMapRow, new()
