@@ -379,7 +379,6 @@ namespace PSSubreports
                 // standard names resolved by GetGroupingFields. The rows are read straight from
                 // the DataTable.
                 var group1Field = this.PARGS_GroupingField1.Value.ToString();
-                var group2Field = this.PARGS_GroupingField2.Value.ToString();
                 var currentGroup1Value = this.GetCurrentColumnValue(group1Field).ToString();
 
                 var dataSet = this.DataSource as DataSet;
@@ -421,11 +420,11 @@ namespace PSSubreports
 
                         if (group1ValueString == currentGroup1Value)
                         {
-                            var group2Value = dr[group2Field];
+                            var group2Value = dr["CF_UpdateSeverity"];
                             if (group2Value != DBNull.Value)
                             {
                                 string group2ValueString = group2Value.ToString();
-                                // The second grouping value is treated as a severity code from "0"
+                                // The CF_UpdateSeverity value is treated as a severity code from "0"
                                 // to "4". Any other value, or a null, is skipped and appears in no
                                 // slice. Example: codes 0,0,1,4,7 give 2 critical, 1 important, 1
                                 // undefined, and the 7 is dropped.
