@@ -146,6 +146,16 @@ namespace Tests.ProductSpecificHubPlug
         }
 
         [Fact]
+        public void AWriteThatFailsReachesTheCallerThatAllowsExceptions()
+        {
+            var connection = new Lanss.GenericDbConnection { AllowThrowingExceptions = true };
+            // No server answers on port 1.
+            connection.SetString("Data Source=127.0.0.1,1;Initial Catalog=scans;Connect Timeout=1");
+
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => connection.ExecuteNonQuery("DELETE FROM [Scan] WHERE [ScanID] = 1"));
+        }
+
+        [Fact]
         public void TheActivityLogKeepsOnlyCompleteRecordsAndAMissingFileGivesNoLogs()
         {
             var log = new Lanss.ReportActivityLog();
