@@ -105,13 +105,12 @@ namespace TelreNia
                         loadStrings.Initialize("TelreNia");
                     }
 
-                    // The key is trimmed. An empty lookup result is returned as empty, not as the
-                    // source text; the source text comes back only for empty input or an
-                    // exception.
+                    // The key is trimmed. An empty lookup result gives back the source text.
                     result = loadStrings.LoadStringFromLSAPI(text.Trim());
                     if (string.IsNullOrEmpty(result))
                     {
                         LANDETROLog.LogWarning("Could not get translation for string {0}.", text);
+                        result = text;
                     }
                 }
             }
