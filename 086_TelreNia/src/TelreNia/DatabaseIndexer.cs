@@ -1573,9 +1573,13 @@ namespace TelreNia
                 Int32       maxIndex = reader.MaxDoc();
                 if (0 < maxIndex)
                 {
-                    // Walks backward over all document slots, including ones already deleted.
+                    // Walks backward over all document slots, skipping ones already deleted.
                     for (Int32 i = maxIndex - 1; 0 <= i; i--)
                     {
+                        if (reader.IsDeleted(i))
+                        {
+                            continue;
+                        }
                         Document    document = reader.Document(i);
                         String      isHistory = document.Get(DatabaseDocument.FieldName.IsHistory);
                         String      timestamp = document.Get(DatabaseDocument.FieldName.Timestamp);
