@@ -103,12 +103,13 @@ namespace TelreNia {
 							if ( scanID > 0 ) {
 								this.CreateIndexIfNeeded();
 								IndexWriter writer = new IndexWriter( FSDirectory.Open( IndexDirectory ) , new StandardAnalyzer( Lucene.Net.Util.Version.LUCENE_CURRENT ) , false , IndexWriter.MaxFieldLength.LIMITED );
-								using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
-									// The writer is not closed if indexing throws, which may leave
-									// the index lock held for the next run.
-									databaseIndexer.IndexOneRecordFromTableScan( writer , scanID );
+								try {
+									using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
+										databaseIndexer.IndexOneRecordFromTableScan( writer , scanID );
+									}
+								} finally {
+									writer.Close();
 								}
-								writer.Close();
 							}
 						}
 					}
@@ -177,10 +178,13 @@ namespace TelreNia {
 								// are made through it, and it is closed before a writer is opened
 								// since both need the index write lock.
 								IndexReader reader = IndexReader.Open( FSDirectory.Open( IndexDirectory ) , false );
-								using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
-									databaseIndexer.RemoveAllDocumentsWhichAreIsHistoryAndAreOlderThan( reader , timestampText );
+								try {
+									using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
+										databaseIndexer.RemoveAllDocumentsWhichAreIsHistoryAndAreOlderThan( reader , timestampText );
+									}
+								} finally {
+									reader.Close();
 								}
-								reader.Close();
 								IndexWriter writer = new IndexWriter( FSDirectory.Open( IndexDirectory ) , new StandardAnalyzer( Lucene.Net.Util.Version.LUCENE_CURRENT ) , false , IndexWriter.MaxFieldLength.LIMITED );
 								writer.Optimize();
 								writer.Close();
@@ -204,13 +208,16 @@ namespace TelreNia {
 				System.Threading.Thread.Sleep( 1000 );
 				this.CreateIndexIfNeeded();
 				IndexWriter writer = new IndexWriter( FSDirectory.Open( IndexDirectory ) , new StandardAnalyzer( Lucene.Net.Util.Version.LUCENE_CURRENT ) , false , IndexWriter.MaxFieldLength.LIMITED );
-				using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
-					databaseIndexer.IndexAllOverviewsForAllComputers( writer );
-					databaseIndexer.IndexAllRecordsFromTableOverviewComparison( writer );
+				try {
+					using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
+						databaseIndexer.IndexAllOverviewsForAllComputers( writer );
+						databaseIndexer.IndexAllRecordsFromTableOverviewComparison( writer );
+					}
+					writer.Commit();
+					writer.Optimize();
+				} finally {
+					writer.Close();
 				}
-				writer.Commit();
-				writer.Optimize();
-				writer.Close();
 			} catch ( System.Exception ex ) {
 				NorveRio.LANDETROLog.LogError( "CreateOrUpdateIndexAutomatically Error {0}." , ex.Message );
 			}
