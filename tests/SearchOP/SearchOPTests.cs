@@ -47,6 +47,17 @@ namespace Tests.SearchOP
             }
         }
 
+        /// <summary>
+        /// A scan database that cannot be reached: making the connection fails.
+        /// </summary>
+        private class UnreachableDatabase : ScanDatabase
+        {
+            public UnreachableDatabase()
+            {
+                throw new InvalidOperationException("The scan database cannot be reached.");
+            }
+        }
+
         private static readonly string ProductFolder = BrandingFactory.Make().GetString(BrandingID.Websites_Path);
         private readonly string template = Path.Combine(ProductFolder, "Templates", "searchtransformation.xml");
         private readonly string disabledSwitch = Path.Combine(ProductFolder, "fulltextsearch.xml");
@@ -88,6 +99,36 @@ namespace Tests.SearchOP
             Assert.Contains("<CountOfMatchingDocuments>1</CountOfMatchingDocuments>", found);
             Assert.Contains("<ComputerID><![CDATA[2]]></ComputerID>", found);
             Assert.DoesNotContain("CVE-2021-0001", found);
+        }
+
+        [Fact]
+        public void ASearchPageHoldsTheRequestedCountOfHitsFromItsStart()
+        {
+            manager.AddToIndex("<Items><Item Type='ScanID'>1</Item></Items>");
+            manager.AddToIndex("<Items><Item Type='ScanID'>2</Item></Items>");
+
+            string Page(int start, int count) => new Index().Search(
+                $"<Query><Terms>CVE-2021-1000</Terms><Hits><Start>{start}</Start><Count>{count}</Count></Hits></Query>");
+
+            string first = Page(0, 1);
+            Assert.Contains("<CountOfMatchingDocuments>2</CountOfMatchingDocuments>", first);
+            Assert.Single(Regex.Matches(first, "<Result>"));
+            Assert.Contains("<ComputerName><![CDATA[PC1]]></ComputerName>", first);
+            string second = Page(1, 1);
+            Assert.Single(Regex.Matches(second, "<Result>"));
+            Assert.Contains("<ComputerName><![CDATA[PC2]]></ComputerName>", second);
+        }
+
+        [Fact]
+        public void AnIndexRunThatFailsLeavesTheIndexToTheNextOne()
+        {
+            IocContainer.Register<IGenericDbConnection, UnreachableDatabase>();
+            manager.CreateOrUpdateIndexAutomatically();
+
+            IocContainer.Register<IGenericDbConnection, ScanDatabase>();
+            manager.AddToIndex("<Items><Item Type='ScanID'>1</Item></Items>");
+
+            Assert.Contains("<CountOfMatchingDocuments>1</CountOfMatchingDocuments>", new Index().Search("CVE-2021-0001"));
         }
 
         [Fact]
