@@ -67,7 +67,7 @@ namespace ComputersOverview
                 Properties.Resources.IDS_Format_IMG };
             for (int i = 0; i < formatNames.Length; i++)
             {
-                string extension = ((Utils.FileFormat)i).ToString().ToLower();
+                string extension = (Utils.FileFormat)i == Utils.FileFormat.IMG ? "png" : ((Utils.FileFormat)i).ToString().ToLower();
                 friendlyFileFormats.Add(string.Format("{0} (*.{1})|*.{1}", formatNames[i], extension));
             }
         }
