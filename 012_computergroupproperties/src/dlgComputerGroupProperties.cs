@@ -1304,7 +1304,6 @@ namespace computergroupproperties
 				this.m_ScheduleRecComputer.Daily.period = 1;
 				this.m_ScheduleRecComputer.Enabled = true;
 				this.m_ScheduleRecComputer.strRecurrenceTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 12, 0, 0, DateTimeKind.Local).ToString("HH:mm:ss");
-				this.lblNDGNDCDescription.Text = GlobalMethods.BuildRecurrenceString(this.m_ScheduleRecNetworkDiscovery);
 			}
 			dlgScheduleControlUI scheduleDialog = new dlgScheduleControlUI(this.m_ScheduleRecComputer);
 			scheduleDialog.GeneralRecurrence.Init(true, false, Resources.IDS_RunAudit);
