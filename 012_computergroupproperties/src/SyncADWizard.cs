@@ -1945,6 +1945,8 @@ namespace computergroupproperties
 		private void workerAddItemsToDatabase_DoWork(object sender, DoWorkEventArgs e)
 		{
 			Log.Debug(">>");
+			int NssAdoConnection = 0;
+			bool transactionBegun = false;
 			try
 			{
 				// ComputersCount is added to by reference in ThreadSyncComputers. Without this
@@ -1955,13 +1957,14 @@ namespace computergroupproperties
 				// result and the success message is skipped.
 				e.Result = false;
 				Log.Info("before create adoConnection and NSSADOConnection");
-				int NssAdoConnection = DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
+				NssAdoConnection = DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
 				Log.Info("before create ComputerAttributeConfig");
 				ComputerAttributeConfigClass computerAttr = new ComputerAttributeConfigClass();
 				Log.Info("before attach nssAdoConnection");
 				computerAttr.NssAdoConnection = NssAdoConnection;
 				Log.Info("before BeginTrans");
 				DBProcessorOPLibrary.BeginTrans(NssAdoConnection);
+				transactionBegun = true;
 				Log.Info("after create adoConnection and NSSADOConnection");
 				e.Result = this.ThreadSyncComputers(sender as BackgroundWorker, e, NssAdoConnection);
 				// ThreadSyncComputers returns true even when it stopped on cancellation, so
@@ -1975,11 +1978,25 @@ namespace computergroupproperties
 				{
 					DBProcessorOPLibrary.RollbackTrans(NssAdoConnection);
 				}
+				transactionBegun = false;
 				DBProcessorOPLibrary.FreeNssa(NssAdoConnection);
 			}
 			catch (Exception ex)
 			{
 				Log.Error(ex);
+				// An exception in the sync undoes this run's writes and frees the connection.
+				if (transactionBegun)
+				{
+					try
+					{
+						DBProcessorOPLibrary.RollbackTrans(NssAdoConnection);
+						DBProcessorOPLibrary.FreeNssa(NssAdoConnection);
+					}
+					catch (Exception rex)
+					{
+						Log.Error(rex);
+					}
+				}
 			}
 			Log.Debug("<<");
 		}
