@@ -196,6 +196,7 @@ namespace ManagedCoreOP.Utils
                 case ModuleIDs._Configuration:
                     dll = "cproxy.dll";
                     break;
+                case ModuleIDs.Tools_DNSLookUpUI:
                 case ModuleIDs.Tools_TraceRouteUI:
                 case ModuleIDs.Tools_WhoIsClientUI:
                 case ModuleIDs.Tools_EnumerateComputersUI:
