@@ -1,7 +1,12 @@
 using System.Linq;
 using System.Net;
 using System.ServiceModel;
+using System.Threading;
+using DataCentralizationMonitor;
+using HubBetweenProducts;
+using HubBetweenProducts.Interfaces;
 using LanssManagedApi;
+using LanssProductSpecificHubPlug.Implementation;
 using Xunit;
 
 namespace Tests.DorvalixWinService
@@ -24,6 +29,21 @@ namespace Tests.DorvalixWinService
                 Assert.All(host.Endpoints.Keys, name => Assert.True(host.Answers(name), name));
                 Assert.True(host.Stop());
                 Assert.All(host.Endpoints.Keys, name => Assert.False(host.Answers(name), name));
+            }
+        }
+
+        [Fact]
+        public void TheInboxMonitorOutlivesAPassThatFailsAndStopsOnRequest()
+        {
+            // Registered as the service's Main does; no SQL Server answers here, so the pass fails.
+            IocContainer.Register<IGenericDbConnection, GenericDbConnection>();
+            IocContainer.Register<IProductDirectories, ProductDirectories>();
+            using (var monitor = new DataCentralizationFolderMonitorWinServicePlugin())
+            {
+                monitor.Start();
+                Thread.Sleep(3000);
+
+                Assert.Null(Record.Exception(() => monitor.Stop()));
             }
         }
     }
