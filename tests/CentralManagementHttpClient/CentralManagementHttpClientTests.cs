@@ -78,6 +78,26 @@ namespace Tests.CentralManagementHttpClient
         }
 
         [Fact]
+        public void UploadsOneAfterAnotherAllReachTheServer()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "payload");
+            using (var server = new LocalHttpServer(c =>
+            {
+                new StreamReader(c.Request.InputStream).ReadToEnd();
+                LocalHttpServer.Write(c, 200, "");
+            }))
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    var uploader = new FileUploader();
+                    Assert.True(uploader.UploadFile(server.Url + "api/upload/files", file, Auth), uploader.ErrorMessage);
+                }
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void UploadRefusedByTheServerReportsTheFailure()
         {
             string file = Path.GetTempFileName();
