@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using SoftwareCategoriesManager;
@@ -154,6 +155,52 @@ namespace Tests.SoftwareCategoriesManager
                 }
                 Assert.True(tree.Nodes.Count >= 17);
                 Assert.Contains(tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), n => ((SoftwareCategory)n.Tag).Name == "Operating System");
+            }
+        }
+
+        // An application may be removed, but once a built-in category joins the selection the
+        // context menu's Remove and the Remove action are off, as the Delete button is.
+        [Fact]
+        public void RemoveIsOffOnceABuiltInCategoryJoinsTheSelection()
+        {
+            var stored = new CategoriesManager();
+            stored.Load();
+            stored.AddSoftware(new Software("Steam", "Valve"), Named(stored, "Web Browser"));
+            try
+            {
+                using (var page = new ManagerMainForm())
+                {
+                    var handle = page.Handle;
+                    page.OnLoad();
+                    var tree = page.Controls.Find("treeListCategories", true).OfType<TreeList>().Single();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (!tree.Enabled || tree.Nodes.Count == 0)
+                    {
+                        Assert.True(DateTime.Now < until, "the categories were not loaded");
+                        Application.DoEvents();
+                    }
+                    var categories = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>();
+                    Func<string, bool> enabled = name =>
+                    {
+                        var item = typeof(ManagerMainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                        return (bool)item.GetType().GetProperty("Enabled").GetValue(item);
+                    };
+
+                    categories.Single(n => ((SoftwareCategory)n.Tag).Name == "Web Browser").Nodes[0].Selected = true;
+                    Assert.True(enabled("mniRemove") && enabled("actionRemove"));
+
+                    categories.Single(n => ((SoftwareCategory)n.Tag).Name == "Firewall").Selected = true;
+                    Assert.False(enabled("btnDeleteSoftwareCategory"));
+                    Assert.False(enabled("mniRemove"));
+                    Assert.False(enabled("actionRemove"));
+                }
+            }
+            finally
+            {
+                stored = new CategoriesManager();
+                stored.Load();
+                var webBrowser = Named(stored, "Web Browser");
+                stored.DeleteSoftware(webBrowser, webBrowser.SoftwaresList.Single(a => a.Name == "Steam"));
             }
         }
     }
