@@ -261,6 +261,7 @@ namespace NorveRio {
 				// The buffer holds 2048 bytes, but only 1024 is passed as the size, leaving room
 				// for 1024 bytes.
 				IntPtr p = Marshal.AllocHGlobal(2048);
+				Marshal.WriteInt16(p, 0);
 				LoadBrandingString(StringID, p, 1024);
 				String branding = Marshal.PtrToStringUni(p);
 				Marshal.FreeHGlobal(p);
