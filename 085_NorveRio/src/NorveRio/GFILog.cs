@@ -292,6 +292,7 @@ namespace NorveRio
                 // 2048 bytes hold 1024 UTF-16 characters, and the native call receives that count
                 // as its maximum.
                 IntPtr strptr = Marshal.AllocHGlobal(2048);
+                Marshal.WriteInt16(strptr, 0);
                 LoadBrandingString(StringID, strptr, 1024);
                 String strres = Marshal.PtrToStringUni(strptr);
                 Marshal.FreeHGlobal(strptr);
