@@ -47,6 +47,7 @@ namespace quickstartui{
             try
             {
                 IntPtr pBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal( 2048 );
+                System.Runtime.InteropServices.Marshal.WriteInt16( pBuffer, 0 );
                 // The 2048-byte allocation holds 1024 two-byte characters, so the maximum passed
                 // is 1024, half the byte size. The return value is not checked; the text is read
                 // back up to its first null character.
