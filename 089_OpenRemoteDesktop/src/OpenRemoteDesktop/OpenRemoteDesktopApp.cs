@@ -120,6 +120,7 @@ namespace OpenRemoteDesktop
                 // 2048 bytes hold 1024 UTF-16 characters, which matches the limit passed as
                 // MaxChar.
                 IntPtr buffer = Marshal.AllocHGlobal(2048);
+                Marshal.WriteInt16(buffer, 0);
                 int MaxChar = 1024;
                 int val = LoadBrandingString(StringID, buffer, MaxChar);
                 string mybuffer = Marshal.PtrToStringUni(buffer);
