@@ -53,10 +53,11 @@ namespace computergroupproperties
 				// 1024 passed as BUFFERMAX. If one size changes without the other, the two no
 				// longer agree.
 				ptrResult = Marshal.AllocHGlobal(1024 * 2);
+				Marshal.WriteInt16(ptrResult, 0);
 				LoadBrandingString(StringID, ptrResult, 1024);
 				string strLabel;
-				// Reads up to the first null character. The buffer is never zeroed, so the read
-				// relies on the native call to write a terminator.
+				// Reads up to the first null character. The first character is zeroed before the
+				// call, so a call that writes nothing gives an empty string.
 				strLabel = Marshal.PtrToStringUni(ptrResult);
 				Marshal.FreeHGlobal(ptrResult);
 				return strLabel;
