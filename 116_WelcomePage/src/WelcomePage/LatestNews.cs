@@ -336,6 +336,7 @@ namespace WelcomePage
             {
                 // 2048 bytes hold 1024 UTF-16 characters, the limit passed to the native call.
                 IntPtr ptr = Marshal.AllocHGlobal(2048);
+                Marshal.WriteInt16(ptr, 0);
                 LoadBrandingString(StringID, ptr, 1024);
                 string val = Marshal.PtrToStringUni(ptr);
                 Marshal.FreeHGlobal(ptr);
