@@ -53,6 +53,7 @@ namespace configieui
         // Changing one without the other lets the native call write past the buffer or waste
         // space.
         IntPtr buffer = Marshal.AllocHGlobal(2048); 
+        Marshal.WriteInt16(buffer, 0);
         LoadBrandingString(StringID, buffer, 1024);
         // Reads up to the first null character, so the native side must terminate the string
         // inside the buffer.
