@@ -67,6 +67,7 @@ namespace LsapiDotnet
                 // The buffer is 2048 bytes and the native call is told 1024, which matches 1024
                 // UTF-16 characters at two bytes each.
                 IntPtr buff = Marshal.AllocHGlobal(2048);
+                Marshal.WriteInt16(buff, 0);
                 LoadBrandingString(StringID, buff, (1024));
                 // The text is read up to the first null character, so the native side must
                 // terminate the string within the buffer.
