@@ -135,7 +135,7 @@ namespace FrameworkLib {
               GFILog.LogInfo("The old parent is Other Computers group. Checking it if we should remove it or not...");
               // Searched after ParentGroupID was set on the clone only; the cached node still
               // points at the old parent until the update below is pushed.
-              var otherComputers = Nodes.FirstOrDefault(x => x.ParentGroupID == DbIDs.OtherComputersID);
+              var otherComputers = Nodes.FirstOrDefault(x => x.ParentGroupID == DbIDs.OtherComputersID && x != realUiTe);
               if (otherComputers != null) {
                 NorveRio.GFILog.LogInfo("There are still some computers belonging to the Other Computers Group.");
               } else {
@@ -178,8 +178,8 @@ namespace FrameworkLib {
             // also update localhost.
             int localHostPos = Nodes.IndexOf(teLocalHost);
             TargetEntity teLocalHostToBeUpdated = teLocalHost.Clone() as TargetEntity;
-            // Copies from realUiTe, the node read before this update, not from teFromDb.
-            teLocalHostToBeUpdated.CopyDataFrom(realUiTe);
+            // Copies from teFromDb, the updated computer data.
+            teLocalHostToBeUpdated.CopyDataFrom(teFromDb);
             teLocalHostToBeUpdated.IsLocalHost = true;
             Invoke(updateExistingTeDelegate, localHostPos, teLocalHostToBeUpdated);
             // The reference is read again from the list because the update put a new object at
@@ -187,8 +187,8 @@ namespace FrameworkLib {
             teLocalHost = Nodes[localHostPos];
           }
 
-          // Uses realUiTe's parent, read before this update, to start the recalculation.
-          UpdateParentOnComputerAddedOrUpdated(realUiTe.ParentGroupID, realUiTe.ComputerID);
+          // Uses the updated parent to start the recalculation.
+          UpdateParentOnComputerAddedOrUpdated(teFromDb.ParentGroupID, teFromDb.ComputerID);
         } else {
           GFILog.LogWarning("Failed to find computer with ID {0} in db. Tables count: {1}", computerID, ds.Tables.Count);
         }
