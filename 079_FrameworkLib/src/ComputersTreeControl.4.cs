@@ -29,10 +29,11 @@ namespace FrameworkLib {
         /// <param name="newTeDataToUse">TE holding the new data</param>
         private void UpdateExistingTE(int indexOfTE, TargetEntity newTeDataToUse) {
             LANDETROLog.LogInfo(">>");
-            // BeginUpdate and EndUpdate must stay paired; an exception between them here is not
-            // caught and leaves the tree suspended.
+            // BeginUpdate and EndUpdate must stay paired; the finally block ends the update even
+            // when an exception is thrown between them.
             treeList.SuspendLayout();
             treeList.BeginUpdate();
+            try {
             // The top visible row is saved and put back so that changing a node does not scroll
             // the tree away from where the user was looking.
             int topVisibleIdx = treeList.TopVisibleNodeIndex;
@@ -43,8 +44,10 @@ namespace FrameworkLib {
             Nodes[indexOfTE].ParentGroupID = newTeDataToUse.ParentGroupID;
             Nodes[indexOfTE].UID = newTeDataToUse.UID;
             treeList.TopVisibleNodeIndex = topVisibleIdx;
-            treeList.EndUpdate();
-            treeList.ResumeLayout();
+            } finally {
+                treeList.EndUpdate();
+                treeList.ResumeLayout();
+            }
             LANDETROLog.LogInfo("After update top index is : {0}", treeList.TopVisibleNodeIndex);
             LANDETROLog.LogInfo("<<");
         }
@@ -63,11 +66,12 @@ namespace FrameworkLib {
                 //remove node
                 Nodes.RemoveAt(indexOfTE);
                 treeList.TopVisibleNodeIndex = topVisibleIdx;
-                treeList.EndUpdate();
-                treeList.ResumeLayout();
                 LANDETROLog.LogInfo("After update top index is : {0}", treeList.TopVisibleNodeIndex);
             } catch (Exception ex) {
                 LANDETROLog.LogError("Exception caught: {0}", ex.Message);
+            } finally {
+                treeList.EndUpdate();
+                treeList.ResumeLayout();
             }
             LANDETROLog.LogInfo("<<");
         }
