@@ -54,9 +54,10 @@ namespace FrameworkLib
                 if (entity1.Type == EntityType.OtherComputersGroup || entity2.Type == EntityType.OtherComputersGroup)
                     return entity1.Type == EntityType.OtherComputersGroup ? 1 : -1;
 
-                // Only computers sort after non-computers here; between two different non-computer
-                // types the first argument is placed first.
-                if (entity1.Type != entity2.Type)
+                // Only computers sort after non-computers here; two different non-computer
+                // types are ordered by caption.
+                if (entity1.Type != entity2.Type &&
+                    (entity1.Type == EntityType.Computer || entity2.Type == EntityType.Computer))
                     return entity1.Type == EntityType.Computer ? 1 : -1;
 
                 return String.Compare(entity1.Caption, entity2.Caption);
@@ -78,11 +79,11 @@ namespace FrameworkLib
                 showContextMenuFromKeyboard = true;
             }
 
-            // FocusedNode is assumed to be non-null whenever arrow keys reach the tree.
-            if (e.KeyData == Keys.Left)
+            // Arrow keys only expand or collapse when there is a focused node.
+            if (e.KeyData == Keys.Left && treeList.FocusedNode != null)
                 treeList.FocusedNode.Expanded = false;
 
-            if (e.KeyData == Keys.Right)
+            if (e.KeyData == Keys.Right && treeList.FocusedNode != null)
                 treeList.FocusedNode.Expanded = true;
         }
 
