@@ -265,7 +265,7 @@ namespace FrameworkLib.Dialogs
         /// </summary>
         private bool IsRunningInUpdateMode()
         {
-            bool result = true;
+            bool result = (_targets != null) && (_targets.Count == 1);
 
             try
             {
@@ -493,7 +493,7 @@ namespace FrameworkLib.Dialogs
             switch(_vulnType)
             {
                 case VulnType.Patch:
-                    operation = _dialogType == RuleType.Ignore ? ScanProfileOverrideComputerSetting_CategoryName.ScanProfileOverrideComputerSetting_CategoryName_IgnorePatches : ScanProfileOverrideComputerSetting_CategoryName.ScanProfileOverrideComputerSetting_CategoryName_AcknowledgePatches;
+                    operation = _dialogType == RuleType.Ignore ? ScanProfileOverrideComputerSetting_CategoryName.ScanProfileOverrideComputerSetting_CategoryName_IgnorePatches : _dialogType == RuleType.ChangeSeverity ? ScanProfileOverrideComputerSetting_CategoryName.ScanProfileOverrideComputerSetting_CategoryName_ChangePatchesSeverity : ScanProfileOverrideComputerSetting_CategoryName.ScanProfileOverrideComputerSetting_CategoryName_AcknowledgePatches;
                     break;
                 case VulnType.Vulnerability:
                     switch(_dialogType)
