@@ -393,11 +393,14 @@ namespace FrameworkLib.Dialogs
 
             if (rbUseRelay.Checked)
             {
+                // Computers that cannot use the selected relay are disabled first.
+                cmbRelays_SelectedIndexChanged(cmbRelays, EventArgs.Empty);
+
                 // FindRow compares colTarget display text from row 0 forward and returns
                 // int.MinValue when nothing matches.
                 int targetRow = FindRow(colTarget, cmbRelays.Text, 0, true);
 
-                if (targetRow != int.MinValue)
+                if (targetRow != int.MinValue && !rowStateHelper1.IsRowDisabled(targetRow))
                 {
                     rowStateHelper1.DisableRow(targetRow);
                     object checkValue = gridViewComputers.GetRowCellValue(targetRow, colCheckState);
@@ -676,14 +679,17 @@ namespace FrameworkLib.Dialogs
                             ComputerID = dr.GetField<long>("ComputerID")
                         }).ToList();
 
-                    foreach (var relay in RelayComputers)  
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        // Each relay is shown by name, or by IP when the name is empty. Lookups by
-                        // combo text therefore match either field.
-                        cmbRelays.Items.Add(string.IsNullOrEmpty(relay.Name) ? relay.IP : relay.Name);
-                    }
-                    // Setting the index raises cmbRelays_SelectedIndexChanged.
-                    cmbRelays.SelectedIndex = 0;
+                        foreach (var relay in RelayComputers)  
+                        {
+                            // Each relay is shown by name, or by IP when the name is empty. Lookups by
+                            // combo text therefore match either field.
+                            cmbRelays.Items.Add(string.IsNullOrEmpty(relay.Name) ? relay.IP : relay.Name);
+                        }
+                        // Setting the index raises cmbRelays_SelectedIndexChanged.
+                        cmbRelays.SelectedIndex = 0;
+                    });
                 }
                 else
                 {
