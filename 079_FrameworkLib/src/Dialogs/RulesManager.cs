@@ -1048,14 +1048,21 @@ namespace FrameworkLib.Dialogs
             {
                 for (int idxUpdate = 0; idxUpdate < exceptionUpdateList.Count; idxUpdate++)
                 {
-                    ScanProfileOverride found = exceptionList.Find(p => p.ScanProfileOverrideID == exceptionUpdateList[idxUpdate]);
-                    if (found == null)
-                        continue;
+                    try
+                    {
+                        ScanProfileOverride found = exceptionList.Find(p => p.ScanProfileOverrideID == exceptionUpdateList[idxUpdate]);
+                        if (found == null)
+                            continue;
 
-                    // To add the new record first we need to remove the previous one
-                    DeleteScanProfileOverride(found.ComputerGroupID, found.ComputerID, found.CategoryName, found.ItemName, computerSettingsConfig);
-                    ScanProfileOverrideComputerSetting scanProfileOverrideComputerSetting = new ScanProfileOverrideComputerSetting(computerSettingsConfig);
-                    scanProfileOverrideComputerSetting.AddNewException(found);
+                        // To add the new record first we need to remove the previous one
+                        DeleteScanProfileOverride(found.ComputerGroupID, found.ComputerID, found.CategoryName, found.ItemName, computerSettingsConfig);
+                        ScanProfileOverrideComputerSetting scanProfileOverrideComputerSetting = new ScanProfileOverrideComputerSetting(computerSettingsConfig);
+                        scanProfileOverrideComputerSetting.AddNewException(found);
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error(ex);
+                    }
                 }
             }
             catch (Exception ex)
