@@ -49,6 +49,11 @@ namespace FrameworkLib.Dialogs
         private string userName = string.Empty;
         private string password = string.Empty;
 
+        private string shutdownMessage = string.Empty;
+        private int shutdownSeconds;
+        private bool forceCloseApps;
+        private bool rebootAfterShutdown;
+
         private IContainer components;
         private PictureBox pictureBox1;
         private Label lbHeader;
@@ -217,6 +222,10 @@ namespace FrameworkLib.Dialogs
                     computerIP = te.ComputerIP;
                     Log.DebugFormat("Gathering credentials for computer {0}", computerName);
                     CollectCredentials(out userName, out password);
+                    shutdownMessage = txtBoxMessage.Text;
+                    shutdownSeconds = (int)numericSeconds.Value;
+                    forceCloseApps = ckForceClose.Checked;
+                    rebootAfterShutdown = ckReboot.Checked;
                     Log.Debug("Data gathered starting thread...");
                 }
 
@@ -285,7 +294,7 @@ namespace FrameworkLib.Dialogs
             Log.Debug("Connection was successful. Initiating system shutdown...");
             // The delay comes from numericSeconds, which is limited to 1..100000 and defaults to
             // 30, so the cast to int cannot overflow.
-            shutdownResult = Advapi32Library.InitiateSystemShutdown(computer, txtBoxMessage.Text, (int)numericSeconds.Value, ckForceClose.Checked, ckReboot.Checked);
+            shutdownResult = Advapi32Library.InitiateSystemShutdown(computer, shutdownMessage, shutdownSeconds, forceCloseApps, rebootAfterShutdown);
             // Read straight after the native call, before logging or the connection cancel below
             // can replace the thread's last error.
             int lastError = Marshal.GetLastWin32Error();
