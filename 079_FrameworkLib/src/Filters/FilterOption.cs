@@ -111,12 +111,12 @@ namespace FrameworkLib.Filters
             }
             set
             {
-                // This writes isChecked without notifying or refreshing the category, so bound
-                // checkboxes and captions keep their old look until refreshed.
+                // This goes through IsChecked, so bound checkboxes and captions and the category
+                // are notified and refreshed.
                 if (value.isEnabled == isChecked)
                     return;
 
-                isChecked = value.isEnabled;
+                IsChecked = value.isEnabled;
             }
         }
     
