@@ -46,6 +46,8 @@ namespace FrameworkLib.Tabs
         /// </summary>
         private int _SelectedTabIndex = CONST_INVALID_INDEX;
         SelectionCaptionBar _SelectionCaptionBar = null;
+        private DockStyle _DockBeforeFill = DockStyle.None;
+        private bool _IsFillDocked = false;
 
         /// <summary>
         ///  Defines the different display types for this 'tabs' control.
@@ -190,6 +192,15 @@ namespace FrameworkLib.Tabs
             Items.Add(newTab);
         }
 
+        private void RestoreDockAfterFill()
+        {
+            if (_IsFillDocked)
+            {
+                this.Dock = _DockBeforeFill;
+                _IsFillDocked = false;
+            }
+        }
+
         private void CloseTab(OptionTab ot)
         {
             ot.Content.IsOpen = false;
@@ -206,6 +217,7 @@ namespace FrameworkLib.Tabs
             }
 
             // Collapse to the minimum height plus the top band, leaving only the tab strip.
+            RestoreDockAfterFill();
             this.Height = this.MinimumSize.Height + pnlTop.Height;
             // This is cleared before the repaint, so the top band draws a straight line.
             _SelectedTabIndex = CONST_INVALID_INDEX;
@@ -316,11 +328,17 @@ namespace FrameworkLib.Tabs
             // control to fill its parent instead.
             if (ot.Content.PreferredHeight >= 0)
             {
+                RestoreDockAfterFill();
                 this.Height = this.MinimumSize.Height + ot.Content.PreferredHeight + pnlTop.Height;
                 pnlOptionsTabsContainer.Height = ot.Content.PreferredHeight;
             }
             else
             {
+                if (!_IsFillDocked)
+                {
+                    _DockBeforeFill = this.Dock;
+                    _IsFillDocked = true;
+                }
                 this.Dock = DockStyle.Fill;
             }
             // Content panels are brought to front when shown, so the bottom border is raised again
