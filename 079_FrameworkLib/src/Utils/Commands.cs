@@ -179,8 +179,8 @@ namespace FrameworkLib.Utils
                         }
 
                         // fileName keeps the first candidate name while fullPath now holds the
-                        // suffixed one. When a suffix was added, the "file:" target below names a
-                        // different file from the one written.
+                        // suffixed one. The "file:" target below is taken from fullPath, so it
+                        // names the file that is written.
                         fullPath = filePath;
                         // Registered for cleanup before the file is written, so a failure while
                         // writing still leaves the path tracked.
@@ -199,7 +199,7 @@ namespace FrameworkLib.Utils
                         writer.Flush();
                         writer.Close();
                         NorveRio.GFILog.LogInfo("Finished creating the computer scan list target file containing {0} computers.", computersToScanWhenOnline.Count);
-                        target = "file:" + fileName;
+                        target = "file:" + System.IO.Path.GetFileName(fullPath);
                     }
 
                     // CreateRunOnceSS validates the target and profile itself and only logs a
@@ -565,14 +565,13 @@ namespace FrameworkLib.Utils
                             // delete throws.
                             lastResult = Enums.CommandResult.ReloadData;
                             DBProcessorHelper.DeleteComputerGroup(nsID, entity.GroupID);
+                            DBProcessorHelper.CommitTrans(nsID);
                             NorveRio.GFILog.LogInfo("Group removed.");
                         }
                         finally
                         {
-                            // The transaction is committed in finally, so it is committed even
-                            // when DeleteComputerGroup throws. The handle is always freed after
-                            // the commit.
-                            DBProcessorHelper.CommitTrans(nsID);
+                            // The transaction is committed only after DeleteComputerGroup
+                            // succeeds. The handle is always freed.
                             DBProcessorHelper.FreeNssa(nsID);
                         }
                     }
