@@ -381,6 +381,7 @@ namespace geninfo
  
                     CurProfilesListHandle.GetNext(ref strProfName);
                 }
+                CurProfilesListHandle.DisconnectSnapshot();
                 // Every category writes to the same generated_profiles.xml. Each reload overwrites
                 // the file for whichever page is current.
                 localPath = string.Format("{0}Templates\\generated_profiles.xml", Utils.ProductDirectories.GetDataDir());
@@ -412,8 +413,9 @@ namespace geninfo
                 OutBuffer.strProfileName = new Byte[512];
 
                 IntPtr TempBuffer = Marshal.StringToHGlobalUni(ProfileName);
-                Marshal.Copy(TempBuffer, InBuffer.strProfileName, 0, 512);
-                Marshal.Copy(TempBuffer, OutBuffer.strProfileName, 0, 512);
+                int CopyLength = Math.Min(512, (ProfileName.Length + 1) * 2);
+                Marshal.Copy(TempBuffer, InBuffer.strProfileName, 0, CopyLength);
+                Marshal.Copy(TempBuffer, OutBuffer.strProfileName, 0, CopyLength);
                 Marshal.FreeHGlobal(TempBuffer);
 
                 InBufferPtr = Marshal.AllocHGlobal(Marshal.SizeOf(InBuffer));
