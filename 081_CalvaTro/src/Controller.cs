@@ -380,10 +380,9 @@ namespace CalvaTro
                 // dispatch message to page parts
                 foreach (PageData page in this.pagesParts)
                 {
-                    // Page parts are cast to PageControl without a type check. A part loaded as
-                    // something else gives null here, and the outer catch ends the broadcast for
-                    // the remaining parts.
-                    if (page.IsInitialized)
+                    // Only page parts loaded as PageControl receive broadcasts; other parts are
+                    // skipped.
+                    if (page.IsInitialized && page.Control is PageControl)
                     {
                         NorveRio.LANDETROLog.LogInfo("Sending request to {0}",
                             (page.Control as PageControl).ID);
@@ -462,8 +461,10 @@ namespace CalvaTro
                 items[0].Enabled = enabled;
 
                 // This assumes the item is a menu item with a parent menu item. A top-level item
-                // leaves mnu null and the loop below throws.
-                ToolStripMenuItem mnu = (items[0] as ToolStripMenuItem).OwnerItem as ToolStripMenuItem;
+                // leaves mnu null and has no separators to adjust.
+                ToolStripMenuItem mnu = items[0].OwnerItem as ToolStripMenuItem;
+                if (mnu == null)
+                    return;
 
                 // make all separators visible, always
                 foreach (ToolStripItem mnuItem in mnu.DropDownItems)
