@@ -274,12 +274,12 @@ namespace CalvaTro.UI
                 return;
             }
 
-            // A new note is dropped when the bar's current type is Information and the new one
-            // isn't, or when it is Warning and the new one is neither Information nor Warning. The
+            // A new note is dropped when the bar's current type is Error and the new one isn't,
+            // or when it is Warning and the new one is neither Error nor Warning. The
             // bar's type is read even while it is hidden, and hiding or closing resets it to
             // Information.
-            if ((bottomNote.Type == BottomNoteType.Information && type != BottomNoteType.Information)
-                || (bottomNote.Type == BottomNoteType.Warning && type != BottomNoteType.Information && type != BottomNoteType.Warning))
+            if ((bottomNote.Type == BottomNoteType.Error && type != BottomNoteType.Error)
+                || (bottomNote.Type == BottomNoteType.Warning && type != BottomNoteType.Error && type != BottomNoteType.Warning))
             {
                 return;
             }
