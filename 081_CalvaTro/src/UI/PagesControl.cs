@@ -128,6 +128,10 @@ namespace CalvaTro.UI
 
         public virtual bool OnContextHelp()
         {
+            if (this.activePage == null)
+            {
+                return false;
+            }
             return (activePage as IPage).OnContextHelp();
         }
 
