@@ -15,8 +15,8 @@ namespace CalvaTro.UI.ToolStrips
     {
         /// <summary>
         /// Each thread keeps its own copy of these fields. The static constructor runs SetScheme
-        /// only on the first thread that touches the class, so other threads read null until
-        /// SetScheme runs on them.
+        /// only on the first thread that touches the class; ColorTable runs it on any other thread
+        /// that has no table yet.
         /// </summary>
         [ThreadStatic()]
         private static string colorScheme;
@@ -48,6 +48,8 @@ namespace CalvaTro.UI.ToolStrips
         {
             get
             {
+                if (colorTable == null)
+                    SetScheme();
                 return colorTable;
             }
         }
@@ -70,13 +72,16 @@ namespace CalvaTro.UI.ToolStrips
         // perform the actual setting of the color scheme
         private static void SetScheme()
         {
-            // When visual styles are disabled by the user, colorScheme is updated but colorTable
-            // keeps its previous value, which is null on the first call.
+            // When visual styles are disabled by the user, colorScheme is updated and colorTable
+            // falls back to the default table.
             if (VisualStyleRenderer.IsSupported)
             {
                 colorScheme = VisualStyleInformation.ColorScheme;
                 if (!VisualStyleInformation.IsEnabledByUser)
+                {
+                    colorTable = new DefaultColorTable();
                     return;
+                }
                 
                 StringBuilder sbTheme = new StringBuilder(512);
                 GetCurrentThemeName(sbTheme, sbTheme.Capacity, null, 0, null, 0);
