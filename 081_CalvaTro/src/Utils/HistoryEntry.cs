@@ -115,9 +115,9 @@ namespace CalvaTro.Utils
             if (obj == null)
                 return base.Equals(obj);
 
-            // Comparing with any non-HistoryEntry object throws rather than returning false.
+            // Comparing with any non-HistoryEntry object returns false.
             if (!(obj is HistoryEntry))
-                throw new System.InvalidCastException("The 'obj' argument is not a HistoryEntry object.");
+                return false;
             else
                 return this.Equals(obj as HistoryEntry);
         }
@@ -128,7 +128,7 @@ namespace CalvaTro.Utils
         public override int GetHashCode()
         {
             int hash1 = (this.PageID == null ? 0 : this.PageID.GetHashCode());
-            int hash2 = (this.Selection == null ? 0 : this.Selection.GetHashCode());
+            int hash2 = (this.Selection == null ? 0 : this.Selection.Count.GetHashCode());
             int hash3 = this.SubPageID.GetHashCode();
 
             return hash2 ^ hash1 ^ hash3;
