@@ -187,7 +187,7 @@ namespace HistoryOverview
                         false, false, false, "");
 
                 //assing the report generator to the complete report data
-                LoadDescriptionString(m_repData);
+                this.Invoke(new Action(() => LoadDescriptionString(m_repData)));
 
                 // The CommunicationObject created in bw_DoWork is the object passed to the report
                 // control here.
