@@ -302,6 +302,7 @@ namespace Utils
                 case ModuleIDs.Config_DORVALIXLicense:
                     dll = "PagePartProxy.dll";
                     return;
+                case ModuleIDs.Tools_DNSLookUpUI:
                 case ModuleIDs.Tools_TraceRouteUI:
                 case ModuleIDs.Tools_WhoIsClientUI:
                 case ModuleIDs.Tools_EnumerateComputersUI:
