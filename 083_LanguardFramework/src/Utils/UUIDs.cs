@@ -234,6 +234,10 @@ namespace Utils
                 #endregion
 
                 #region Utils
+                case Utils.ModuleIDs.Tools_DNSLookUpUI:
+                    dll = "PagePartProxy.dll";
+                    break;
+
                 case Utils.ModuleIDs.Tools_TraceRouteUI:
                     dll = "PagePartProxy.dll";
                     break;
