@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 
 namespace TelreNia
 {
@@ -25,9 +26,9 @@ namespace TelreNia
                 if (!isMssql)
                 {
                     // Builds a Jet/Access-style comparison with a #...# date literal. In the .NET
-                    // format, "/" and ":" are the current culture's date and time separators, so
-                    // the literal follows that culture.
-                    result = String.Format("Format({0},\"mm/dd/yyyy hh:min:ss\")=Format(#{1}#,\"mm/dd/yyyy hh:min:ss\")", fieldName, value.ToString("MM/dd/yyyy HH:mm:ss"));
+                    // format, "/" and ":" are culture date and time separators, so the invariant
+                    // culture is used to keep the literal in the expected form.
+                    result = String.Format("Format({0},\"mm/dd/yyyy hh:min:ss\")=Format(#{1}#,\"mm/dd/yyyy hh:min:ss\")", fieldName, value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 }
             }
             catch (Exception ex)
