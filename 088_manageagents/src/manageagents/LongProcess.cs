@@ -152,9 +152,9 @@ namespace manageagents
                     }
                 }
             }
-            // The remainder is sent with only the value. With no ';' at all, the whole value is
-            // sent this way.
-            m_form.Invoke(m_form.m_DelegateThreadAddingRuleToList, new object[] { m_strRuleValue });
+            // The remainder is sent with the rule type and index as well. With no ';' at all, the
+            // whole value is sent this way.
+            m_form.Invoke(m_form.m_DelegateThreadAddingRuleToList, new object[] { m_nRuleTypeIndex, m_strRuleType, m_strRuleValue });
         }
 
         private void ThreadImportingOUFromFile()
