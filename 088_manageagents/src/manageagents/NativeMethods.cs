@@ -65,11 +65,11 @@ namespace manageagents
                 process.StartInfo.CreateNoWindow = true;
                 process.Start();
 
-                // Standard output is read to the end before standard error, and both before
-                // WaitForExit; a child that fills the error pipe while stdout is still open can
-                // block both sides.
+                // Standard error is drained in the background while standard output is read to
+                // the end, and both before WaitForExit, so neither pipe can fill and block.
+                var errorsTask = process.StandardError.ReadToEndAsync();
                 string output = process.StandardOutput.ReadToEnd();
-                string errors = process.StandardError.ReadToEnd();
+                string errors = errorsTask.Result;
                 process.WaitForExit();
 
                 Log.Debug($"Client test output: {output}");
