@@ -176,6 +176,20 @@ namespace manageagents
         }
 
         /// <summary>
+        /// Signals the worker after the progress dialog was cancelled and waits, pumping messages,
+        /// until it has stopped.
+        /// </summary>
+        private void CancelWorker()
+        {
+            m_EventStopThread.Set();
+            while (m_WorkerThread.IsAlive)
+            {
+                if (m_EventThreadStopped.WaitOne(100, true)) break;
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
         /// Merges the list view into the cached XML file. Names are matched case-insensitively, and
         /// a match only updates isDomain. For example, a cached "Corp" with isDomain 1 plus an item
         /// "CORP" tagged "0" keeps the name "Corp" and sets isDomain to 0. Cached domains missing
@@ -312,7 +326,7 @@ namespace manageagents
             {
                 try
                 {
-                    m_WorkerThread.Suspend();
+                    CancelWorker();
                 }
                 catch
                 { 
@@ -338,7 +352,11 @@ namespace manageagents
             {
                 try
                 {
-                    m_WorkerThread.Suspend();
+                    CancelWorker();
+                    // The progress dialog also returns Cancel when the finished worker closes it,
+                    // so the value is dropped only when the worker was stopped part way.
+                    if (m_EventThreadStopped.WaitOne(0, false))
+                        RuleValue = "";
                 }
                 catch
                 {
@@ -430,7 +448,7 @@ namespace manageagents
                 
                 switch (cbRuleType.SelectedIndex)
                 {
-                    case 2:
+                    case 1:
                         for (int i = 0; i < lvDomains.Items.Count; i++)
                         {
                             if (lvDomains.Items[i].Text.ToLower() == strRuleValue.ToLower())
@@ -441,7 +459,10 @@ namespace manageagents
                         }
                         break;
                     case 0:
-                        edComputerName.Text = strRuleValue;
+                        foreach (string strName in (strRuleValue ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                            lstbCompuerNames.Items.Add(strName);
+                        btnExportComputers.Enabled = lstbCompuerNames.Items.Count > 0;
+                        btnRemoveComputers.Enabled = lstbCompuerNames.Items.Count > 0;
                         break;
                     default:
                         break;
@@ -483,6 +504,8 @@ namespace manageagents
                             // This blocks on the modal progress dialog, so RuleValue is filled in
                             // by the worker before the form finishes closing.
                             ConcatenateRuleValue();
+                            if (m_EventThreadStopped.WaitOne(0, false))
+                                e.Cancel = true;
                         }
                         break;
                     case 1:
