@@ -57,7 +57,8 @@ namespace OpenRemoteDesktop
             {
                 // Both strings are digits only, so they compare by value: "9" sorts before "10",
                 // where text order would put "10" first.
-                return base.Compare(Convert.ToInt32(x), Convert.ToInt32(y));
+                string numX = ((string)x).TrimStart('0'), numY = ((string)y).TrimStart('0');
+                return numX.Length != numY.Length ? numX.Length.CompareTo(numY.Length) : string.CompareOrdinal(numX, numY);
             }
             //Otherwise return a plain comparison
             else
