@@ -271,8 +271,8 @@ namespace Utils
 	class GetModuleDll
 	{
 		/// <summary>
-		/// Maps a section ID to the library that implements it. Unknown IDs give "", and so does
-		/// Tools_DNSLookUpUI, which has no case here. Several IDs share one library.
+		/// Maps a section ID to the library that implements it. Unknown IDs give "". Several IDs
+		/// share one library.
 		/// </summary>
 		public GetModuleDll( string moduleID )
 		{
@@ -461,6 +461,7 @@ namespace Utils
 					dll = "PagePartProxy.dll";
 					break;
 				}
+				case ModuleIDs.Tools_DNSLookUpUI:
 				case ModuleIDs.Tools_TraceRouteUI:
 				case ModuleIDs.Tools_WhoIsClientUI:
 				case ModuleIDs.Tools_EnumerateComputersUI:
