@@ -198,6 +198,7 @@ namespace SchedScanOperations
             this.ContextMenuStrip = contextMenuNode;
 
             threadProcessScans = new Thread(new ThreadStart(ProcessScans));
+            threadProcessScans.IsBackground = true;
             threadProcessScans.Start();
 
             NorveRio.GFILog.LogInfo("Constructor finished...");
@@ -568,7 +569,7 @@ namespace SchedScanOperations
                     }
                     else
                     {
-                        sFilter = String.Format(sFilter + " AND [Scan].[ComputerID] = {0}", ComputerID);
+                        sFilter = String.Format(" ({0}) AND [Scan].[ComputerID] = {1}", sFilter, ComputerID);
                     }
                 }
 
@@ -1342,7 +1343,7 @@ namespace SchedScanOperations
 
                 // cloneListTemp is filled on the worker thread and handed to the grid in
                 // RunWorkerCompleted on the UI thread.
-                cloneListTemp.Clear();
+                cloneListTemp = new List<ScanItem>();
 
                 int tableLength = routinesTable.Rows.Count;
                 int iCount = 0;
@@ -1985,6 +1986,7 @@ namespace SchedScanOperations
                         {
                             AddNewScanItem(tempItem);
                         }
+                        cloneItem = (ScanItem)tempItem.Clone();
                     }
                     // The error total grows by the reported count. A message with count 0 and IP
                     // "N/A" still adds one error, e.g. 2 errors plus such a message gives 3.
