@@ -41,10 +41,12 @@ namespace OperationsUpdates.Alerts
 			string szConn = lDbCfg.GetConnectionString("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
 
 			int nDBIndex = szConn.IndexOf("Initial Catalog=");
-			int nEndIndex = szConn.IndexOf(";", nDBIndex);
-			// The name is the text between "Initial Catalog=" and the next semicolon. For example,
+			int nEndIndex = nDBIndex < 0 ? -1 : szConn.IndexOf(";", nDBIndex);
+			if (nEndIndex < 0)
+				nEndIndex = szConn.Length;
+			// The name is the text between "Initial Catalog=" and the next semicolon or the end of the string. For example,
 			// "...;Initial Catalog=Db1;..." gives Db1.
-			string szDbName = szConn.Substring(nDBIndex + "Initial Catalog=".Length, nEndIndex - nDBIndex - "Initial Catalog=".Length);
+			string szDbName = nDBIndex < 0 ? string.Empty : szConn.Substring(nDBIndex + "Initial Catalog=".Length, nEndIndex - nDBIndex - "Initial Catalog=".Length);
 
 			if (szDbName != string.Empty)
 			{
