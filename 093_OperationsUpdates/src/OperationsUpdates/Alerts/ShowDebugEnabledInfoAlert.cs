@@ -36,10 +36,11 @@ namespace OperationsUpdates.Alerts
 			RegistryKey registryKey = localKey.OpenSubKey(key);
 
 			long nDebug = -1;
-			long.TryParse(registryKey.GetValue("Debug").ToString(), out nDebug);
+			long.TryParse(registryKey == null ? null : Convert.ToString(registryKey.GetValue("Debug")), out nDebug);
 
 			localKey.Close();
-			registryKey.Close();
+			if (registryKey != null)
+				registryKey.Close();
 
 			if (nDebug != 0)
 			{
