@@ -616,8 +616,7 @@ namespace YellowBarUtils
       {
         CRMIMODULELib.ScheduleScanConfig config = new CRMIMODULELib.ScheduleScanConfigClass();
         // The bar shows while the alert address is still this default value.
-        bShowingInBar = (config.MailTo == "administrator@localhost");
-        if (bShowingInBar)
+        if (config.MailTo == "administrator@localhost")
         {
           if (GetCurrentBarPriority() < BarPriorities.Alerting)
           {
