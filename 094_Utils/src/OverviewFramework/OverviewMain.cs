@@ -194,6 +194,7 @@ namespace OverviewFramework
                     {
                         GFILog.LogInfo("Setting previously active page ({0}) as inactive by sending OnLeave.", page.id);
                         page.DashControl.OnLeave();
+                        page.DashControl.IsActive = false;
                     }
                 }
             }
@@ -319,8 +320,7 @@ namespace OverviewFramework
                 GFILog.LogInfo("Hiding Refresh Content...");
                 foreach (OverviewPage page in pages)
                 {
-                    // Every active page is notified, not just the selected one, because more than
-                    // one page can have IsActive set.
+                    // Every active page is notified. Only the page being shown has IsActive set.
                     if (page.DashControl != null && page.DashControl.IsActive)
                     {
                         GFILog.LogInfo("Notifying analyze category page {0} about the selection change.", page.id);
