@@ -68,6 +68,8 @@ namespace NorveRio
         //Class variables used repeatedly in this class
         private static string m_strSource = null;
 
+        private static readonly object m_objInitLock = new object();
+
         private static int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
 
         private static string m_strLogFile = null;
@@ -139,7 +141,7 @@ namespace NorveRio
 
         public static void InitializeLogging( string Source, string LogFile )
         {
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 // Null or empty arguments leave the current value unchanged, so the source and the
                 // log file can be updated separately.
