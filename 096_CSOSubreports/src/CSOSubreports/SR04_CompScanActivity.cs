@@ -82,7 +82,7 @@ namespace CSOSubreports
                             }
                             // The line is carried at zero from the day after the last row up to
                             // today.
-                            if (lastDate.Date.CompareTo(DateTime.Now.Date) < 0)
+                            if (ds.Tables[0].Rows.Count > 0 && lastDate.Date.CompareTo(DateTime.Now.Date) < 0)
                             {
                                 xrcScanActivity.Series[0].Points.Add(new SeriesPoint(lastDate.AddDays(1), "0"));
                                 xrcScanActivity.Series[0].Points.Add(new SeriesPoint(DateTime.Now.Date, "0"));
