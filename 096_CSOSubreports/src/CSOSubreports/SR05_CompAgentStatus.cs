@@ -138,7 +138,7 @@ namespace CSOSubreports
                         }
 
                         ///....and IF there is a schedule set, has it been run yet?
-                        bool bNeverRun = true;
+                        bool bNeverRun = false;
                         //lastscan in the next line represents the TimeStamp value in the data source
                         if (!string.IsNullOrEmpty(lastscan) && !string.IsNullOrEmpty(datarow.Row["TimestampOfLastResultsImport"].ToString()))
                         {
@@ -150,7 +150,7 @@ namespace CSOSubreports
 
                         string lastDeplAttemptDate = datarow.Row["TimestampOfLastAgentDeploymentAttempt"].ToString() ?? "";
 
-                        // The same rule as the scan flag: true for an empty field or a date after
+                        // True for an empty field or a date after
                         // OADate 1.0, false for default dates. Only the "Pending install" branch
                         // reads it, and a true value shows the label.
                         bool bInstallationNeverAttempted = true;
@@ -251,8 +251,7 @@ namespace CSOSubreports
                                 if (bNeverRun)
                                 {
                                     // lastscan is the raw ToString of the timestamp, placed as
-                                    // {0}. When the field is empty this branch is still taken, and
-                                    // {0} becomes "".
+                                    // {0}. An empty field does not reach this branch.
                                     xrlAgStatusText.Text = string.Format(Parameters["IDS_LastResultReceived"].Value.ToString(), lastscan);
                                 }
                                 else
