@@ -181,7 +181,7 @@ namespace NSOSubreports
                             
                             // A zero point one day before the first scan date makes every curve
                             // rise from zero instead of starting mid-air.
-                            m_dateTimeNames.Add(dateList[0].AddDays(-1));//add the day before
+                            m_dateTimeNames.Add(dateList[0] >= DateTime.MinValue.AddDays(1) ? dateList[0].AddDays(-1) : dateList[0]);//add the day before
                             m_lCountHigh.Add(0);
                             m_lCountMedium.Add(0);
                             m_lCountLow.Add(0);
