@@ -61,7 +61,7 @@ namespace Reports
                                             // Only the first merge reformats the row's own detail
                                             // as a bullet. Example: "x" plus "y" becomes "\n - x\n
                                             // - y".
-                                            ds.Tables[0].Rows[i]["CF_DetailLine"] = String.Format("\n - {0}", curDetail);
+                                            ds.Tables[0].Rows[i]["CF_DetailLine"] = String.Format("\n - {0}", ds.Tables[0].Rows[i]["CF_DetailLine"]);
                                             firstRow = false;
                                         }
 
