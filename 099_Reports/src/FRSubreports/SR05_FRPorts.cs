@@ -23,6 +23,7 @@ namespace Reports.FRSubreports
         private string m_grouping2StandardField;
         private string m_grouping2FriendlyField;
         private string m_sortingField;
+        private Color? m_isTrojanForeColor;
 
         public SR05_FRPorts()
         {
@@ -60,11 +61,13 @@ namespace Reports.FRSubreports
         {
             try
             {
-                if (string.Compare(cellProcessID.Text, IDS_Yes.Value.ToString(), true) == 0){
-                    cellProcessID.ForeColor = Color.Red;
+                if (!m_isTrojanForeColor.HasValue)
+                    m_isTrojanForeColor = cellIsTrojanVal.ForeColor;
+                if (string.Compare(cellIsTrojanVal.Text, IDS_Yes.Value.ToString(), true) == 0){
+                    cellIsTrojanVal.ForeColor = Color.Red;
                 }
                 else{
-                    cellProcessID.ForeColor = cellProcessID.ForeColor;
+                    cellIsTrojanVal.ForeColor = m_isTrojanForeColor.Value;
                 }
             }
             catch (Exception ex)
