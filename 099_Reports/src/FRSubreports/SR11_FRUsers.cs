@@ -15,6 +15,8 @@ namespace Reports.FRSubreports
         private String m_grouping2StandardField;// Standard field.
         private String m_grouping2FriendlyField;// Friendly field.
         private String m_sortingField;
+        private bool m_privilegeGrouped;// The privilege row is shown by the second grouping header.
+        private bool m_enabledGrouped;// The enabled row is shown by the second grouping header.
         #endregion
         #region Constructor
 
@@ -55,13 +57,13 @@ namespace Reports.FRSubreports
             try
             {
                 //hide the row if the field is empty.
-                this.rowPrivilege.Visible = this.rowPrivilege.Visible && !String.IsNullOrEmpty(this.GetCurrentColumnValue("Privilege").ToString());
+                this.rowPrivilege.Visible = !this.m_privilegeGrouped && !String.IsNullOrEmpty(this.GetCurrentColumnValue("Privilege").ToString());
                 this.rowFlags.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("Flags").ToString());
                 this.rowComment.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("Comment").ToString());
                 this.rowUserComment.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("UserComment").ToString());
                 this.rowFullName.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("FullName").ToString());
                 this.rowLastLogon.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("LastLogon").ToString());
-                this.rowEnabled.Visible = this.rowEnabled.Visible && !String.IsNullOrEmpty(this.GetCurrentColumnValue("Enabled").ToString());
+                this.rowEnabled.Visible = !this.m_enabledGrouped && !String.IsNullOrEmpty(this.GetCurrentColumnValue("Enabled").ToString());
                 this.rowLogonsCount.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("NoLogons").ToString());
                 this.rowPassAge.Visible = !String.IsNullOrEmpty(this.GetCurrentColumnValue("PasswordAge").ToString());
             }
@@ -223,9 +225,11 @@ namespace Reports.FRSubreports
                                 break;
                             case "CF_Privilege":
                                 this.rowPrivilege.Visible = false;
+                                this.m_privilegeGrouped = true;
                                 break;
                             case "CF_IsEnabled":
                                 this.rowEnabled.Visible = false;
+                                this.m_enabledGrouped = true;
                                 break;
                         }
                     }
