@@ -238,6 +238,20 @@ namespace Reports.FRSubreports {
         
         public SR19_FRSecAuditPol() {
             InitializeComponent();
+            this.ReportHeader.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.ReportHeader_BeforePrint);
+        }
+
+        private void ReportHeader_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+        {
+            bSystemSuccess = bSystemFailure = false;
+            bLogonSuccess = bLogonFailure = false;
+            bObjAccessSuccess = bObjAccessFailure = false;
+            bPrivilegeUseSuccess = bPrivilegeUseFailure = false;
+            bTrackingSuccess = bTrackingFailure = false;
+            bPolicyChangeSuccess = bPolicyChangeFailure = false;
+            bAccountMngmtSuccess = bAccountMngmtFailure = false;
+            bDirectoryServiceSuccess = bDirectoryServiceFailure = false;
+            bAccountLogonSuccess = bAccountLogonFailure = false;
         }
         
         /// <summary> 
