@@ -160,7 +160,7 @@ namespace NorveRio
         /// <param name="Params">The message's parameters.</param>
         public static void LogInfo(string Message, params Object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
         /// <summary>
         /// Performs a warning log entry.
@@ -169,7 +169,7 @@ namespace NorveRio
         /// <param name="Params">The message's parameters.</param>
         public static void LogWarning(string Message, params Object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
         /// <summary>
         /// Performs an error log entry.
@@ -178,7 +178,7 @@ namespace NorveRio
         /// <param name="Params">The message's parameters.</param>
         public static void LogError(string Message, params Object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace NorveRio
             // Two frames are taken off the requested depth and the result never drops below zero,
             // so 1 and 2 both give 0 and 5 gives 3.
             int nStackLevel = p_nStackLevel - 2 > 0 ? p_nStackLevel - 2 : 0;
-            InternalLogEntry(p_nLogLevel, nStackLevel, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, nStackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         private static void InternalLogEntry( uint logType, int extraFramesToSkip, string userMessage )
