@@ -17,7 +17,7 @@ namespace Reports.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost.example\\SQLEXPRESS;Initial Catalog=DORVALIXScanResults;Persist Security Info=" +
-            "True;User ID=sa;Password=<password>")]
+            "True;Integrated Security=True")]
         public string DORVALIXScanResultsConnectionString {
             get {
                 return ((string)(this["DORVALIXScanResultsConnectionString"]));
@@ -26,7 +26,7 @@ namespace Reports.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlserver.example;Initial Catalog=DORVALIXScanResults10;Persist Security Info=T" +
-            "rue;User ID=sa;Password=<password>")]
+            "rue;Integrated Security=True")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string DORVALIXScanResults10ConnectionString {
