@@ -549,7 +549,7 @@ namespace Reports.RHSubreports
             // 
             // 
             // 
-            this.noRecord.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.noRecord.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.noRecord.Name = "noRecord";
             // 
             // TopMargin
@@ -572,7 +572,7 @@ namespace Reports.RHSubreports
             // 
             // 
             // 
-            this.atLeastOneRecord.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.atLeastOneRecord.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.atLeastOneRecord.Name = "atLeastOneRecord";
             // 
             // ReportHeader
