@@ -463,7 +463,7 @@ namespace Reports.SFRSubreports
             // 
             this.cfCompEx.DataMember = "DataTable1";
             this.cfCompEx.DataSource = this.sR00_SFRHistoryDS1;
-            this.cfCompEx.Expression = "Iif(IsNullOrEmpty([Name]),[IP],[Name]+\' (\'+[IP]+\') \' ) +\r\nIif(IsNullOrEmpty([OS]),\'\',\r\nIif(IsNullOrEmpty([[ServPack]),\' - \'+[OS],\r\n\' - \'+[OS]+\' \'+[Parameters.IDS_SP]+\':\'+[ServPack]))\r\n";
+            this.cfCompEx.Expression = "Iif(IsNullOrEmpty([Name]),[IP],[Name]+\' (\'+[IP]+\') \' ) +\r\nIif(IsNullOrEmpty([OS]),\'\',\r\nIif(IsNullOrEmpty([ServPack]),\' - \'+[OS],\r\n\' - \'+[OS]+\' \'+[Parameters.IDS_SP]+\':\'+[ServPack]))\r\n";
             this.cfCompEx.Name = "cfCompEx";
             // 
             // IDS_BCMP_Vulnerabilities
