@@ -775,7 +775,7 @@ namespace Reports.SFRSubreports {
             // 
             this.cfProcessPath.DataMember = "DataTable1";
             this.cfProcessPath.DataSource = this.sR05_SFRPortsDS1;
-            this.cfProcessPath.Expression = "IIf(IsNullOrEmpty([ProcessPath]),\'\',[ProcessNamePath])";
+            this.cfProcessPath.Expression = "IIf(IsNullOrEmpty([ProcessPath]),\'\',[ProcessPath])";
             this.cfProcessPath.Name = "cfProcessPath";
             // 
             // IDS_IP
