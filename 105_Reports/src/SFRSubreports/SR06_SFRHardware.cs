@@ -481,7 +481,7 @@ namespace Reports.SFRSubreports
                             // read here is exactly "0".
                             if (!string.IsNullOrEmpty(cellDetail7Val.Text))
                             { 
-                                if (GetCurrentColumnValue("HDDetail12").ToString() == "0") { cellDetail7Val.Text = IDS_False.Value.ToString(); }
+                                if (GetCurrentColumnValue("HDDetail7").ToString() == "0") { cellDetail7Val.Text = IDS_False.Value.ToString(); }
                                 else { cellDetail7Val.Text = IDS_True.Value.ToString(); }
                             }
 
