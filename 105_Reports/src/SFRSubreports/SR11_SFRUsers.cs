@@ -148,7 +148,7 @@ namespace Reports.SFRSubreports {
         private DevExpress.XtraReports.UI.XRTableCell cellPassAge;
 
         /// <summary>
-        /// Hides the Detail and ReportHeader bands when the data source has no rows;
+        /// Hides the Detail band when the data source has no rows;
         /// atLeastOneRecord does the opposite for the no-data notice, so exactly one of the two
         /// shows.
         /// </summary>
@@ -248,9 +248,9 @@ namespace Reports.SFRSubreports {
         /// </summary>
         private void Detail_BeforePrint(object sender, PrintEventArgs e) {
             try {
-                // Unlike most rows, Privilege and Enabled also take their current Visible state
-                // into account, so a row that is already hidden stays hidden.
-                this.rowPrivilege.Visible = rowPrivilege.Visible && !string.IsNullOrEmpty(GetCurrentColumnValue("Privilege").ToString());
+                // Unlike most rows, Enabled also takes its current Visible state into account, so
+                // a row that is already hidden stays hidden.
+                this.rowPrivilege.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Privilege").ToString());
                 this.rowFlags.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Flags").ToString());
                 this.rowComment.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Comment").ToString());
                 this.rowUserComment.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("UserComment").ToString());
@@ -950,7 +950,6 @@ namespace Reports.SFRSubreports {
             this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrlNoData,
             this.xrlSectionTitle});
-            this.ReportHeader.FormattingRules.Add(this.noRecord);
             this.ReportHeader.HeightF = 45F;
             this.ReportHeader.Name = "ReportHeader";
             // 
