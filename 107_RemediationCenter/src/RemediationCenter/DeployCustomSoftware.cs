@@ -246,12 +246,12 @@ namespace RemediationCenter
                 item.ItemIndex = lstCustomSoftwares.Count;
                 item.ImageIndex = 0;
 
-                lstCustomSoftwares.Add(item);
+                this.Invoke((MethodInvoker)delegate { lstCustomSoftwares.Add(item); });
             }
 
             fileStream.Close();
 
-            dgvItems.RefreshDataSource();  
+            this.Invoke((MethodInvoker)delegate { dgvItems.RefreshDataSource(); });
         }
         private void ExportSoftwaresToXML(string FileName, BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -271,8 +271,8 @@ namespace RemediationCenter
                 }
 
                 DeploySoftwareXML item   = new DeploySoftwareXML();
-                item.SoftwareLocation    = SecurityElement.Escape(lstCustomSoftwares[i].SoftwareName);
-                item.Parameters          = SecurityElement.Escape(lstCustomSoftwares[i].Parameters);
+                item.SoftwareLocation    = lstCustomSoftwares[i].SoftwareName;
+                item.Parameters          = lstCustomSoftwares[i].Parameters;
                 item.Auxiliary           = lstCustomSoftwares[i].AuxiliaryFile;
 
                 deploySoftwares.Softwares.Add(item);
