@@ -67,7 +67,7 @@ namespace RemediationCenter
         private bool IsLoaded;
         internal bool CalledFromOutside;
         [DllImport("shell32.dll", EntryPoint="ShellExecute")]
-        private static extern long ShellExecute(int hWnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, long nShowCmd);
+        private static extern IntPtr ShellExecute(int hWnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, int nShowCmd);
         /// <summary>
         /// Ticks one patch, found by bulletin id and title, after first unticking all the others.
         /// Its computers are then ticked and the row gets focus. Used when the page is opened for a
@@ -562,18 +562,21 @@ namespace RemediationCenter
                         ItemIndex = itemIndex++
                     }).ToList<PatchInfo>();
                 }
-                if (this.MissingPatchesSBP.Count > 0)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    this.pnlNoItems.Visible = false;
-                    this.pnlNoItems.SendToBack();
-                    this.gridViewItemList.FocusedRowHandle = 0;
-                    FocusedRowChangedEventArgs FocusedRow = new FocusedRowChangedEventArgs(0, 0);
-                    this.gridViewItemList_FocusedRowChanged(this.gridViewItemList, FocusedRow);
-                }
-                // This counts every row, which is right only when every row starts ticked. With a
-                // preferred item, LocateItem later resets the count to one.
-                this.SelectedMainItems = this.MissingPatchesSBP.Count;
-                this.btnSBCStart.Enabled = this.SelectedMainItems > 0;
+                    if (this.MissingPatchesSBP.Count > 0)
+                    {
+                        this.pnlNoItems.Visible = false;
+                        this.pnlNoItems.SendToBack();
+                        this.gridViewItemList.FocusedRowHandle = 0;
+                        FocusedRowChangedEventArgs FocusedRow = new FocusedRowChangedEventArgs(0, 0);
+                        this.gridViewItemList_FocusedRowChanged(this.gridViewItemList, FocusedRow);
+                    }
+                    // This counts every row, which is right only when every row starts ticked. With a
+                    // preferred item, LocateItem later resets the count to one.
+                    this.SelectedMainItems = this.MissingPatchesSBP.Count;
+                    this.btnSBCStart.Enabled = this.SelectedMainItems > 0;
+                });
             }
             catch (Exception exx)
             {
@@ -712,7 +715,7 @@ namespace RemediationCenter
         {
             if (this.currentPatch != null)
             {
-                ShellExecute(0, "open", this.currentPatch.URL, null, null, 1L);
+                ShellExecute(0, "open", this.currentPatch.URL, null, null, 1);
             }
         }
 
@@ -902,7 +905,7 @@ namespace RemediationCenter
         {
             this.pnlLoading.Visible = false; 
             this.pnlLoading.SendToBack();
-            if (this.MissingPatchesSBP.Count == 0)
+            if ((this.MissingPatchesSBP == null) || (this.MissingPatchesSBP.Count == 0))
             {
                 switch (this.m_deploymentContents)
                 {
