@@ -106,8 +106,11 @@ namespace RemediationCenter
             try
             {
                 
-                dgvComputers.DataSource = null;
-                dgvItems.DataSource = null;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    dgvComputers.DataSource = null;
+                    dgvItems.DataSource = null;
+                });
 
 
                 RemediationCommands RCmdtemp = new RemediationCommands();
