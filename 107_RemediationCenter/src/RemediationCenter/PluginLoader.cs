@@ -19,8 +19,19 @@ namespace RemediationCenter
         {
             if (File.Exists(dllPath))
             {
-                Assembly assembly = Assembly.LoadFrom(dllPath);
-                foreach (Type type in assembly.GetTypes())
+                Assembly assembly;
+                Type[] types;
+                try
+                {
+                    assembly = Assembly.LoadFrom(dllPath);
+                    types = assembly.GetTypes();
+                }
+                catch (Exception e)
+                {
+                    GFILog.LogError("Failed to load the plugin module {0}. Exception: {1}", dllPath, e.Message);
+                    return null;
+                }
+                foreach (Type type in types)
                 {
                     if (type.IsPublic && !type.IsAbstract)
                     {
