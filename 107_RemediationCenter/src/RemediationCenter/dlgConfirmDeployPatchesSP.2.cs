@@ -33,11 +33,13 @@ namespace RemediationCenter {
 
                     // Checking or unchecking an action applies the same state to all of its
                     // computers. The checked count then becomes either the full list or 0.
-                    for (int k = 0; k < currentAction.Computers.Count; k++) {
-                        currentAction.Computers[k].CheckState = currentAction.CheckState;
-                    }
+                    if (currentAction.Computers != null) {
+                        for (int k = 0; k < currentAction.Computers.Count; k++) {
+                            currentAction.Computers[k].CheckState = currentAction.CheckState;
+                        }
 
-                    currentAction.CheckedComputers = currentAction.CheckState ? currentAction.Computers.Count : 0;
+                        currentAction.CheckedComputers = currentAction.CheckState ? currentAction.Computers.Count : 0;
+                    }
 
                     // The detail view exists only while the row is expanded, so a null result here
                     // is normal. It just means there is nothing to redraw.
@@ -435,7 +437,7 @@ namespace RemediationCenter {
                             int rows = gridViewMalwareProtection.RowCount;
 
                             for (int x = 0; x < rows; x++) {
-                                int index = Convert.ToInt32(gridViewMalwareProtection.GetRowCellValue(x, colItemIndex));
+                                int index = Convert.ToInt32(gridViewMalwareProtection.GetRowCellValue(x, "ItemIndex"));
 
                                 if (CheckedOESISActions[index].CheckState) {
                                     for (int y = 0; y < CheckedOESISActions[index].Computers.Count; y++) {
@@ -452,7 +454,7 @@ namespace RemediationCenter {
                             int rows = gridViewApplications.RowCount;
 
                             for (int x = 0; x < rows; x++) {
-                                int index = Convert.ToInt32(gridViewApplications.GetRowCellValue(x, colItemIndex));
+                                int index = Convert.ToInt32(gridViewApplications.GetRowCellValue(x, "ItemIndex"));
 
                                 if (CheckedApplications[index].CheckState) {
                                     for (int y = 0; y < CheckedApplications[index].Computers.Count; y++) {
