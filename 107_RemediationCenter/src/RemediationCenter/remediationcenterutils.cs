@@ -491,7 +491,7 @@ namespace RemediationCenter
                         DbType.String, this.AppPublisher, 0);
 
                     paramUninstallString = UtilMethods.CreateOleDBParameter("@paramUninstallString",
-                        DbType.String, this.UninstallString, this.UninstallString.Length);
+                        DbType.String, this.UninstallString ?? "", (this.UninstallString ?? "").Length);
 
                     if (!string.IsNullOrEmpty(AppVersion))
                     {
