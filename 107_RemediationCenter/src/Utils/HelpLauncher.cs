@@ -342,6 +342,7 @@ namespace Utils
                 case ModuleIDs.Config_DORVALIXLicense:
                     dll = "PagePartProxy.dll";
                     break;
+                case ModuleIDs.Tools_DNSLookUpUI :
                 case ModuleIDs.Tools_TraceRouteUI :
                 case ModuleIDs.Tools_WhoIsClientUI :
                 case ModuleIDs.Tools_EnumerateComputersUI:
