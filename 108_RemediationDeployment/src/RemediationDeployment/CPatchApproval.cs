@@ -368,6 +368,9 @@ namespace RemediationDeployment
                     // Cleared only after the old worker has exited, so the next load is not
                     // cancelled at once.
                     stopLoading = false;
+                    // The old worker may have appended patches while it was stopping.
+                    dgvItems.DataSource = null;
+                    listPatches.Clear();
                     GFILog.LogInfo("Job canceled.");
                 }
                 GFILog.LogInfo("No current worker running (LV state: {0})...", dgvItems.Enabled);
@@ -375,6 +378,7 @@ namespace RemediationDeployment
                 if (needToLoadPatches)
                 {
                     GFILog.LogInfo("Starting worker for loading patches...");
+                    dgvItems.Enabled = false;
                     backgroundWorkerLoadPatches.RunWorkerAsync();
                 }
                 else
@@ -990,7 +994,6 @@ namespace RemediationDeployment
         /// </summary>
         private void backgroundWorkerLoadPatches_DoWork(object sender, DoWorkEventArgs e)
         {
-            dgvItems.Enabled = false;
             LoadPatches();
             GFILog.LogInfo("Last worker log");
         }
