@@ -357,6 +357,7 @@ namespace RemediationDeployment
                     Log.Info("Job canceled.");
                 }
 
+                lockHeaderChanges = true;
                 backgroundWorkerLoadPatches.RunWorkerAsync();
 
                 // The caller goes on only after the worker has filled AutoApprovalNodes, because
@@ -365,17 +366,25 @@ namespace RemediationDeployment
                 {
                     Application.DoEvents();
                 }
+                lockHeaderChanges = false;
+
+                SolveHeaderInIntermediateState();
+                SerializeToCrmi();
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
             }
+            finally
+            {
+                lockHeaderChanges = false;
+            }
         }
 
         /// <summary>
         /// Runs on a worker thread while the UI thread waits in LoadData. Nodes are read from the
-        /// config before the legacy flags are applied, then the combined state is written and
-        /// saved.
+        /// config before the legacy flags are applied; LoadData then writes and saves the combined
+        /// state on the UI thread.
         /// </summary>
         private void backgroundWorkerLoadPatches_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -385,8 +394,6 @@ namespace RemediationDeployment
             // until a later load has rows to apply them to.
             if (treeNodes.Count() > 0)
                 SolveBackwardsCompatibilityForAutoremediationConfigs();
-            SolveHeaderInIntermediateState();
-            SerializeToCrmi();
         }
 
         /// <summary>
