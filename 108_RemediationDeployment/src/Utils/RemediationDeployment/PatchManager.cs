@@ -74,8 +74,13 @@ namespace Utils.RemediationDeployment
 	public class Commons
 	{
         /// Signature: DisplayPatchInfoExNoOwner(void*,char*,char*,char*)
-        [DllImport("CommonDlg.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode)]
-        public static extern void DisplayPatchInfoExNoOwner(string strQNumber, string strTitle, string strLanguage);
+        [DllImport("CommonDlg.dll", EntryPoint = "DisplayPatchInfoExNoOwner", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode)]
+        private static extern void DisplayPatchInfoExNoOwnerNative(System.IntPtr pOwner, string strQNumber, string strTitle, string strLanguage);
+
+        public static void DisplayPatchInfoExNoOwner(string strQNumber, string strTitle, string strLanguage)
+        {
+            DisplayPatchInfoExNoOwnerNative(System.IntPtr.Zero, strQNumber, strTitle, strLanguage);
+        }
 		//*****************************************************************************
 		// STATIC CONSTANTS
 		//*****************************************************************************
