@@ -1985,6 +1985,7 @@ namespace RemediationJobs
                     NorveRio.GFILog.LogInfo("Action confirmed, Job was {0} removed", job.DeploymentsId);
                     int id = job.DeploymentsId;
                     jobsList.Remove(job);
+                    RefreshIndex();
                     // The sibling page in the other mode is told to drop the same job, so both
                     // views stay consistent without a reload.
                     if (considerCurrentSelection)
@@ -2035,10 +2036,10 @@ namespace RemediationJobs
                 int jobIndex = jobsList.FindIndex(j => j.DeploymentsId == deploymentsID);
                 if (jobIndex >= 0)
                 {
-                    // Only the list entry is removed here and ItemIndex is not renumbered. Jobs
-                    // after the removed one keep their old indexes until RefreshIndex or a full
-                    // reload runs.
+                    // The list entry is removed and ItemIndex is renumbered right away, so jobs
+                    // after the removed one map to their new positions.
                     jobsList.RemoveAt(jobIndex);
+                    RefreshIndex();
                     gridViewItemList.RefreshData();
                     FocusedRowChangedEventArgs e = new FocusedRowChangedEventArgs(0, 0);
                     gridViewItemList_FocusedRowChanged(gridViewItemList, e);
