@@ -89,7 +89,8 @@ namespace ReporterFramework.CustomControls
                 // Compared case-sensitively; typed text equal to the default hint also reads back
                 // as empty.
                 if (String.IsNullOrEmpty(txtValue.Text)
-                    || String.Compare(txtValue.Text, Resources.IDS_HintTypeValue, false) == 0)
+                    || String.Compare(txtValue.Text, Resources.IDS_HintTypeValue, false) == 0
+                    || (!String.IsNullOrEmpty(HintText) && String.Compare(txtValue.Text, HintText, false) == 0))
                 {
                     return "";
                 }
