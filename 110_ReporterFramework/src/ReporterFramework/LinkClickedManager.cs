@@ -737,7 +737,7 @@ namespace ReporterFramework
                         }
                         LANDETROLog.LogInfo("sending request using SoftwareType:{0}", swType.ToString());
                         Framework.SendRequest(FrameworkID, ManagedCoreOP.Utils.Mod_Analyze_Software.Path, "SelectEntry", true,
-                                              swType, null, data.ElementData.TableFieldName);
+                                              swType, null, null, null, data.ElementData.TableFieldValue);
                         break;
                 }
             }
