@@ -465,6 +465,10 @@ namespace ReporterFramework
                         case UtilsOP.CompliancyGroup.PCI:
                             LANDETROLog.LogInfo("Adding report to compliancy category : PCI");
                             parentNode = gm_nodePCI;
+                            if (gm_nodePCI.TreeView == null)
+                            {
+                                tvStandardRep.Nodes.Add(gm_nodePCI);
+                            }
                             break;
                         default:
                             break;
@@ -1041,6 +1045,11 @@ namespace ReporterFramework
                     {
                         customRepData.ParentReport.CustomReports.Remove(initialRepData);
                         customRepData.ParentReport.CustomReports.Insert(repIndex, customRepData);
+                        TreeNode repNode = FindNodeByTag(tvStandardRep.Nodes, initialRepData);
+                        if (repNode != null)
+                        {
+                            repNode.Tag = customRepData;
+                        }
                     }
                     customRepData.ParentReport.OnSaveSettings();
                 }
@@ -1051,6 +1060,16 @@ namespace ReporterFramework
                 LANDETROLog.LogError("Exception caught: {0}", ex.Message);
             }
 
+        }
+        private TreeNode FindNodeByTag(TreeNodeCollection nodes, object tag)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (n.Tag == tag) return n;
+                TreeNode found = FindNodeByTag(n.Nodes, tag);
+                if (found != null) return found;
+            }
+            return null;
         }
         private void InitDisplayPanel(ReportData repData, Panel parent, int repType, bool bShowAdvanced)
         {
@@ -1737,14 +1756,14 @@ namespace ReporterFramework
             LANDETROLog.LogInfo(">>");
             try
             {
-                // The dashboard-like report is taken from the first root node.
-                ReportData repData = (ReportData)tvStandardRep.Nodes[0].Tag;
+                // The dashboard-like report is taken from the first node under General Reports.
+                ReportData repData = (ReportData)gm_nodeGeneralReports.Nodes[0].Tag;
                 if (repData.OverviewPanel == null)
                 {
                     InitDisplayPanel(repData, pnlDisplay, repData.Config.Type, false);
                 }
                 ReportOverviewControl reportOverviewPanel = (ReportOverviewControl)repData.OverviewPanel;
-                tvStandardRep.SelectedNode = tvStandardRep.Nodes[0];
+                tvStandardRep.SelectedNode = gm_nodeGeneralReports.Nodes[0];
                 reportOverviewPanel.ReportInit(repData, true, false, true);
             }
             catch (Exception ex)
