@@ -1024,6 +1024,7 @@ namespace ReporterFramework
                 int nReportItemsCount = 0;
                 bool bChangesMade = false;
 
+                string sPreviousRestrictiveRIID = this._sRestrictiveRIID;
                 this._sRestrictiveRIID = "";
 
                 // The restricting item is recomputed on every change. Checked states are compared
@@ -1049,9 +1050,9 @@ namespace ReporterFramework
                 if (bChangesMade)
                     this.lnkDiscardChanges.Visible = true;
 
-                // Filters and grouping are rebuilt only while a checked isolated item exists, so
-                // that they follow its restriction.
-                if (bFound)
+                // Filters and grouping are rebuilt while a checked isolated item exists or when the
+                // restriction changes, so that they follow its restriction.
+                if (bFound || sPreviousRestrictiveRIID != this._sRestrictiveRIID)
                 {
                     this.InitReportFilters(_customReport);
                     this.InitReportGroupingAndSorting(_customReport);
@@ -1602,11 +1603,18 @@ namespace ReporterFramework
             {
                 this.FocusReportMainSection(this._customReport);
 
-                // The checkboxes are restored by position from the initial report. Entry i of each
-                // UI list is paired with entry i of the initial report's lists.
+                // The checkboxes are restored by position from the initial report. Entry i of the
+                // report items list is paired with entry i of the initial report's items, and each
+                // shown filter is paired with its index among the initial report's filters.
+                List<int> lstFilterRealIndexes = new List<int>();
+                for (int j = 0; j < this._customReport.Filters.Count; j++)
+                {
+                    if (string.IsNullOrEmpty(this._sRestrictiveRIID) || this._sRestrictiveRIID == this._customReport.Filters[j].RelatedReportItem)
+                        lstFilterRealIndexes.Add(j);
+                }
                 for (int i = _reportFiltersLst.Count - 1; i >= 0; i--)
                 {
-                    _reportFiltersLst[i].RFCheck.Checked = this._initialReport.Filters[i].Checked;
+                    _reportFiltersLst[i].RFCheck.Checked = this._initialReport.Filters[lstFilterRealIndexes[i]].Checked;
                 }
                 for (int i = _reportItemsLst.Count - 1; i >= 0; i--)
                 {
