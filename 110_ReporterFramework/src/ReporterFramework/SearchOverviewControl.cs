@@ -1064,8 +1064,8 @@ namespace ReporterFramework
                     string historyFile = ProductDirectories.GetDataCacheDir() + "searchhistory.xml";
                     if (System.IO.File.Exists(historyFile))
                     {
-                        // A missing file gives an empty history, while a read or parse failure
-                        // gives null.
+                        // A missing file, or one that cannot be read or parsed, gives an empty
+                        // history.
                         return LoadFromXML(historyFile);
                     }
                     else
@@ -1117,7 +1117,7 @@ namespace ReporterFramework
                 catch (Exception ex)
                 {
                     GFILog.LogError("Exception caught:{0}", ex.ToString());
-                    return null;
+                    return new SearchHistory();
                 }
             }
 
