@@ -22,8 +22,9 @@ namespace ReporterFramework
         }
 
         /// <summary>
-        /// Captions are ordered by their first number, so "Item 2" comes before "Item 10"; ties, or
-        /// captions without a leading number, fall back to ordinal-culture string order.
+        /// Captions are ordered by their first number, so "Item 2" comes before "Item 10"; ties fall
+        /// back to ordinal-culture string order, and captions without a leading number follow all
+        /// numbered ones in that order.
         /// </summary>
         public int CompareStrings(String x, String y)
         {
@@ -39,7 +40,9 @@ namespace ReporterFramework
 
             var xValue = 0;
             var yValue = 0;
-            if (TryToSubstractStartingNumber(xAfter, out xValue) && TryToSubstractStartingNumber(yAfter, out yValue)) {
+            var xHasNumber = TryToSubstractStartingNumber(xAfter, out xValue);
+            var yHasNumber = TryToSubstractStartingNumber(yAfter, out yValue);
+            if (xHasNumber && yHasNumber) {
                 if (xValue < yValue)
                 {
                     return -1;
@@ -51,6 +54,10 @@ namespace ReporterFramework
                 }
                 // Equal numbers compare the text from the digit onward, not the whole caption.
                 return string.Compare(xAfter, yAfter);
+            }
+            if (xHasNumber != yHasNumber)
+            {
+                return xHasNumber ? -1 : 1;
             }
             return string.Compare(x, y);
         }
