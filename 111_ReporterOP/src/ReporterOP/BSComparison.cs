@@ -65,9 +65,10 @@ namespace ReporterOP
                 }
                 else
                 {
-                    // With no filters this still returns true, so the native call runs with the ID
-                    // and options from the constructor, 0 and "", or those left by an earlier run.
+                    // With no filters there is no baseline computer ID, so this returns false and
+                    // the native call is not made.
                     LANDETROLog.LogWarning("Failed to parse BS Comparison filters");
+                    return false;
                 }
             }
             catch (Exception ex)
