@@ -178,7 +178,7 @@ namespace ReporterOP
                 // Re-reads the stored file and replaces the entry whose ID matches repData.ID.
                 Data stored = LoadFromXML(fileName);
                 stored.SetReportConfig(repData.ID, repData);
-                SaveToXML(fileName);
+                stored.SaveToXML(fileName);
             }
             catch (Exception ex)
             {
