@@ -627,8 +627,9 @@ namespace ReporterOP
                 // fallback below copies only Checked and Type.
                 bool importValues = true;
 
-                // GetPreviousVersionReportFilterID always returns the ID it is given, so this
-                // check never skips a filter.
+                // GetPreviousVersionReportFilterID returns the upgrade rules' previous ID when the
+                // old report lacks the ID, else the ID itself, so this check skips only a rule
+                // without a previous ID; an unmatched ID goes on to the fallback below.
                 string oldFilterID = this.GetPreviousVersionReportFilterID(oldCustomRepData, filter.ID);
                 if (string.IsNullOrEmpty(oldFilterID))
                 {
@@ -692,10 +693,10 @@ namespace ReporterOP
         /// <returns>String ID which mathes the new_ID in the given report data.</returns>
         private string GetPreviousVersionReportFilterID(ReportData oldRepData, string newID)
         {
-            string rfID = null;
+            string rfID = newID;
 
             //In case the current parent ID matches in the old repData return the old repData filterID
-            if (oldRepData.Filters.Count(p=> p.ID == newID) >= 0)
+            if (oldRepData.Filters.Count(p=> p.ID == newID) > 0)
             {
                 rfID = newID;
             }
