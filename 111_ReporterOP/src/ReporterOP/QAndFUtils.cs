@@ -404,7 +404,7 @@ namespace ReporterOP
         private static bool IsNumericValue(string value)
         {
             decimal num;
-            return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num);
+            return decimal.TryParse(value, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out num);
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace ReporterOP
                             }
                             else
                             {
-                                returnStr = string.Format(QFORMAT_FieldIsAfterDateValue_SQL, reportFilter.DBField, startingFromDate.Date.ToString(CultureInfo.InvariantCulture));
+                                returnStr = string.Format(QFORMAT_FieldIsAfterDateValue_SQL, reportFilter.DBField, startingFromDate.Date.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture));
                                 NorveRio.LANDETROLog.LogInfo("SQL filter:'{0}'", returnStr);
                             }
                         }
