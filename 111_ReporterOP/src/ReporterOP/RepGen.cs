@@ -1365,12 +1365,13 @@ namespace ReporterOP
             LsapiDotnet.LoadStringsLsapi lstrLSAPI = new LsapiDotnet.LoadStringsLsapi();
             lstrLSAPI.Initialize("Reporter");
 
+            MailMessage outlookMessage = null;
             try
             {
                 LANDETROLog.LogInfo("Sending mail for report: '{0}'. to:'{1}'.cc:'{2}'", schedRepName, mailSettings.MailServer, mailSettings.MailTo, mailSettings.MailCc);
 
                 LANDETROLog.LogInfo("Preparing mail");
-                MailMessage outlookMessage = new MailMessage();
+                outlookMessage = new MailMessage();
                 // The body comes from an HTML template, so it is sent as HTML.
                 outlookMessage.IsBodyHtml = true;
 
@@ -1458,6 +1459,13 @@ namespace ReporterOP
 
                 LANDETROLog.LogError("Exception caught: {0}", e.Message);
                 bResult = false;
+            }
+            finally
+            {
+                if (outlookMessage != null)
+                {
+                    outlookMessage.Dispose();
+                }
             }
 
             LANDETROLog.LogInfo("<<");
