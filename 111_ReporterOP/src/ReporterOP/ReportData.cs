@@ -209,6 +209,7 @@ namespace ReporterOP
                 copy.id = id;
                 copy.name = name;
                 copy.description = description;
+                copy.custom = custom;
                 copy.hidden = hidden;
                 copy.limit = limit;
                 copy.cg = cg;
