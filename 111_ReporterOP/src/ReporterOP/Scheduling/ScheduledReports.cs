@@ -521,10 +521,15 @@ namespace ReporterOP.Scheduling
                 }
                 else
                 {
-                    // The list entry is replaced before the store is written, and the return value
-                    // of Update is not checked.
+                    // The list entry is replaced before the store is written, and the previous
+                    // entry is put back if the store cannot be updated.
+                    ScheduledReport oldSchedRep = Reports[index];
                     Reports[index] = newSchedRep;
-                    newSchedRep.Update();
+                    if (!newSchedRep.Update())
+                    {
+                        Reports[index] = oldSchedRep;
+                        result = false;
+                    }
                 }
             }
             catch (Exception e)
