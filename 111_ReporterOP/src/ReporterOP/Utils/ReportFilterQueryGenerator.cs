@@ -396,11 +396,11 @@ namespace ReporterOP
 					}
 				}
 
-				// filter is always empty here, so subFilter is appended bare and its OR terms are
-				// not parenthesised.
+				// filter is always empty here, so subFilter is appended with its OR terms
+				// parenthesised.
 				if (filter.Length == 0)
 				{
-					filter.Append(subFilter);
+					filter.Append(subFilter.Length > 0 ? string.Format(QFORMAT_Parantheses, subFilter) : string.Empty);
 				}
 				else
 				{
@@ -494,12 +494,13 @@ namespace ReporterOP
 			{
 				filter.AppendFormat(QFORMAT_FieldIsNumericValue, reportFilter.DBField, index);
 				// Index 1 also matches rows stored with 0, so picking IDS_LastYear includes rows
-				// saved under the old "last 3 months" choice. The result is not parenthesised.
+				// saved under the old "last 3 months" choice. The result is parenthesised.
 				if (index == IDS_LastYear)
 				{
 					//for compatibility with old Last 3 months dropdown value.
 					string val = string.Format(QFORMAT_FieldIsNumericValue, reportFilter.DBField, IDS_Last3Months);
 					filter.AppendFormat(QFORMAT_OR, val);
+					filter = new StringBuilder().AppendFormat(QFORMAT_Parantheses, filter);
 				}
 			}
 
