@@ -21,9 +21,9 @@ namespace Utils
             int retVal = defValue;
             try
             {
-                // Convert.ToInt32 returns 0 for null, not defValue, and rounds fractional values;
+                // Convert.ToInt32 returns 0 for null, so null gives defValue here; it rounds fractional values;
                 // strings out of range throw OverflowException and fall to the general catch.
-                retVal = Convert.ToInt32(valueToConvert);
+                retVal = valueToConvert == null ? defValue : Convert.ToInt32(valueToConvert);
             }
             catch (InvalidCastException ex )
             {
@@ -101,9 +101,9 @@ namespace Utils
             DateTime retVal = defValue;
             try
             {
-                // Null gives DateTime.MinValue, not defValue; string parsing uses the current
+                // Null gives defValue; string parsing uses the current
                 // culture, and a badly formatted string throws FormatException, caught below.
-                retVal = Convert.ToDateTime(valueToConvert);
+                retVal = valueToConvert == null ? defValue : Convert.ToDateTime(valueToConvert);
             }
             catch (InvalidCastException ex)
             {
@@ -129,9 +129,9 @@ namespace Utils
             bool retVal = defValue;
             try
             {
-                // Null gives false, not defValue; strings must be "True" or "False" ignoring case,
+                // Null gives defValue; strings must be "True" or "False" ignoring case,
                 // others throw FormatException.
-                retVal = Convert.ToBoolean(valueToConvert);
+                retVal = valueToConvert == null ? defValue : Convert.ToBoolean(valueToConvert);
             }
             catch (InvalidCastException ex)
             {
