@@ -186,7 +186,7 @@ namespace Reports.Subreports
                 // null value counts as not history. So "TRUE" or "true" selects the history title
                 // row, while "1" or "yes" selects the plain title.
                 bool isFromHistory = String.Compare((GetCurrentColumnValue("IsHistory") ?? Boolean.FalseString).ToString(), Boolean.TrueString, true) == 0;
-                // This handler is wired to the history title cell. It decides per detail row which
+                // This handler is wired to the detail band. It decides per detail row which
                 // of the two title controls shows.
                 rowHistTitle.Visible = isFromHistory;
                 xrtfTitleNonHistory.Visible = !isFromHistory;
@@ -420,7 +420,7 @@ namespace Reports.Subreports
             this.xrlHistoryTitle.StylePriority.UseBackColor = false;
             this.xrlHistoryTitle.StylePriority.UseBorders = false;
             this.xrlHistoryTitle.Weight = 3;
-            this.xrlHistoryTitle.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.rowHistTitleAnalyze_BeforePrint);
+            this.Detail.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.rowHistTitleAnalyze_BeforePrint);
             // 
             // notFromHistory
             // 
