@@ -290,11 +290,11 @@ namespace Reports
                 initialText = initialText.Replace("\\", "\\\\");
                 string lstrLCInitialText = initialText.ToLower();
                 string lstrLCSearchedText = searchedText.ToLower();
-                // With an empty search the text comes back with backslashes escaped but without
-                // the RTF wrapper.
+                // With an empty search the text is wrapped in the RTF format without any
+                // highlighting.
                 if (string.IsNullOrEmpty(searchedText))
                 {                    
-                    lstrVal = initialText;
+                    lstrVal = RTFFormat.Replace(CONST_TAG_TEXT, initialText);
                 }
                 else
                 {
