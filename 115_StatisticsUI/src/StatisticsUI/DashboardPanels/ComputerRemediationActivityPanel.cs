@@ -160,16 +160,13 @@ namespace StatisticsUI.DashboardPanels
                             // When this row's day is more than one day after the previous point's
                             // day, two 0.15 points are inserted to drop the line back to near zero
                             // between the spikes. Example: previous point on the 3rd, row on the
-                            // 10th gives extra points on the 13th and on the 31st of the prior
-                            // month, because both offsets are ten days, not one.
+                            // 10th gives extra points on the 4th and on the 9th.
                             if (remedDate.Date > _lstRemediations.RemDates[_lstRemediations.Count() - 1].Date.AddDays(1))
                             {
-                                // Ten days after the previous point; with gaps under twenty days
-                                // this lands after the row's date, so points are not in X order.
-                                _lstRemediations.AddItem(_lstRemediations.RemDates[_lstRemediations.Count() - 1].Date.Add(new TimeSpan(10, 0, 0, 0, 0)), 0.15);
-                                // Ten days before this row's date; together with the point above
-                                // it may come before the previous point.
-                                _lstRemediations.AddItem(remedDate.Subtract(new TimeSpan(10, 0, 0, 0, 0)), 0.15);
+                                // One day after the previous point.
+                                _lstRemediations.AddItem(_lstRemediations.RemDates[_lstRemediations.Count() - 1].Date.Add(new TimeSpan(1, 0, 0, 0, 0)), 0.15);
+                                // One day before this row's date.
+                                _lstRemediations.AddItem(remedDate.Subtract(new TimeSpan(1, 0, 0, 0, 0)), 0.15);
                             }
                         }
                         if (_lstRemediations.Count() == 0)
