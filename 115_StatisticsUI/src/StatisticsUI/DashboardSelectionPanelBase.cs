@@ -86,6 +86,10 @@ namespace StatisticsUI
             catch (Exception ex)
             {
                 Log.Error(ex);
+                if (!_backgroundWorker.CancellationPending)
+                {
+                    Invoke(new ShowPanelDelegate(GetShowInNoDataMode()));
+                }
             }
             Log.Debug("<<");
         }
