@@ -17,6 +17,7 @@ namespace RemediationCenter
         public TabControlEx()
             : base()
         {
+            ShowTabHeaders = true;
         }
 
         protected override void WndProc(ref Message m)
