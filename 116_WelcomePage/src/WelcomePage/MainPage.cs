@@ -879,6 +879,9 @@ namespace WelcomePage
                                 case computergroupproperties.RuleTypeIndexes.IDC_DomainRule:
                                     twStreamWriter.WriteLine("-domain:" + this.listExceptRules[i].RuleValue);
                                     break;
+                                case computergroupproperties.RuleTypeIndexes.IDC_OURule:
+                                    twStreamWriter.WriteLine("-ou:" + this.listExceptRules[i].RuleValue);
+                                    break;
                                 case computergroupproperties.RuleTypeIndexes.IDC_FileBased:
                                     twStreamWriter.WriteLine("-file:" + this.listExceptRules[i].RuleValue);
                                     break;
