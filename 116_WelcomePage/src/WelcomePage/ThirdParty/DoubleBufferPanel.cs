@@ -6,7 +6,7 @@ namespace WelcomePage.ThirdParty
     {
         public DoubleBufferPanel()
         {
-            SetStyle(0, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
             // Pushes the style bits just set onto the window handle that already exists.
             UpdateStyles();
         }
