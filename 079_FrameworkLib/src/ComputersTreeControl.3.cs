@@ -555,15 +555,17 @@ namespace FrameworkLib {
       treeList.SuspendLayout();
       // BeginUpdate holds back the tree redraw while the bound list changes.
       treeList.BeginUpdate();
+      try {
       int topInd = treeList.TopVisibleNodeIndex;
       GFILog.LogInfo("Before update top index is: {0}", topInd);
 
       // This must run on the UI thread: it is reached through Invoke from the background methods
       // above.
       nodesList.Add(teToBeAdded);
-
-      treeList.EndUpdate();
-      treeList.ResumeLayout();
+      } finally {
+        treeList.EndUpdate();
+        treeList.ResumeLayout();
+      }
       GFILog.LogInfo("After update top index is : {0}", treeList.TopVisibleNodeIndex);
       GFILog.LogInfo("<<");
     }
