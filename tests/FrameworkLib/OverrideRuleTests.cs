@@ -58,5 +58,26 @@ namespace Tests.FrameworkLibRules
                 Assert.Equal("lab machine", Field<TextBox>(again, "tbReason").Text);
             }
         }
+
+        [Fact]
+        public void ANewRuleForTwoComputersOffersAnEndDateInTheFuture()
+        {
+            using TestThreadContext context = TestThreadContext.Install();
+            ConfigStore.DataFolder = Path.Combine(Path.GetTempPath(), "rules-tests-" + Path.GetRandomFileName());
+            var targets = new List<ITargetEntity>
+            {
+                new TargetEntity { Type = EntityType.Computer, ComputerID = 6, Name = "pc6" },
+                new TargetEntity { Type = EntityType.Computer, ComputerID = 7, Name = "pc7" }
+            };
+
+            using (var dialog = new AddRuleDialog(AddRuleDialog.RuleType.Ignore, VulnLevel.Medium, "CVE-2011-0001", "Remote code execution",
+                AddRuleDialog.VulnType.Vulnerability, targets, "2 computers", "Remote code execution"))
+            {
+                dialog.Show();
+                // A date that has passed is refused when the rule is saved.
+                Assert.True(Field<RadioButton>(dialog, "rbTimeUntil").Checked);
+                Assert.True(Field<DateTimePicker>(dialog, "dtpUntil").Value > System.DateTime.Now.AddDays(59));
+            }
+        }
     }
 }
