@@ -138,6 +138,7 @@ namespace Utils
                     dll = "PagePartProxy.dll";
                     break;
 
+                case ModuleIDs.Tools_DNSLookUpUI:
                 case ModuleIDs.Tools_TraceRouteUI:
                 case ModuleIDs.Tools_WhoIsClientUI:
                 case ModuleIDs.Tools_EnumerateComputersUI:
