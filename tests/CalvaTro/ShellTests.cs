@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Resources;
@@ -13,12 +14,15 @@ using Xunit;
 namespace Tests.Shell
 {
     // The page module the tests' configurations name: Tests.dll itself. It answers a request with
-    // its id and the method.
+    // its id and the method, and keeps that answer.
     [Page]
     public class ShellTestPage : PageControl
     {
+        public static readonly List<string> Received = new List<string>();
+
         public override object OnRequest(string senderId, string method, params object[] list)
         {
+            lock (Received) Received.Add(ID + ":" + method);
             return ID + ":" + method;
         }
     }
@@ -53,7 +57,7 @@ namespace Tests.Shell
     <Module id='idPage' caption='Page' dll='Tests.dll' />
     <Module id='idMissing' caption='Missing' dll='notbuilt.dll' />
   </Pages>
-  <PageParts><Module id='idPart' parent='idPage' dll='Tests.dll' /></PageParts>
+  <PageParts><Module id='idBroken' parent='idPage' dll='notbuilt.dll' /><Module id='idPart' parent='idPage' dll='Tests.dll' /></PageParts>
   <MenuItems><MenuItem id='menuFile' caption='File' /><MenuItem id='menuExit' caption='Exit' parent='menuFile' action='exit' /></MenuItems>
 </Configuration></Settings>";
 
@@ -123,6 +127,32 @@ namespace Tests.Shell
             Assert.Null(controller.SendRequest("test", "Framework", "Ping", false));
             Assert.Null(controller.SendRequest("test", "idMissing", "Ping", false));
             Assert.Null(controller.SendRequest("test", "idUnknown", "Ping", false));
+        }
+
+        [Fact]
+        public void BroadcastRequest_ReachesPagePartsAfterOneWhosePluginFailedToLoad()
+        {
+            FrmMain form;
+            Controller controller = Start(out form);
+            Assert.Null(controller.FindPagePart("idBroken"));
+            Assert.NotNull(controller.FindPagePart("idPart"));
+
+            controller.BroadcastRequest("test", "RefreshAfterBrokenPart");
+
+            lock (ShellTestPage.Received) Assert.Contains("idPart:RefreshAfterBrokenPart", ShellTestPage.Received);
+        }
+
+        [Fact]
+        public void BottomNote_AnErrorIsShownAfterTheBarWasHidden()
+        {
+            FrmMain form;
+            Controller controller = Start(out form);
+            CalvaTro.UI_Controls.BottomNote bar = (CalvaTro.UI_Controls.BottomNote)form.Controls.Find("bottomNote", true).Single();
+
+            controller.HideBottomNoteBar();
+            controller.ShowBottomNoteBar("The proxy server refused the connection.", BottomNoteType.Error, null);
+
+            Assert.Equal(("The proxy server refused the connection.", BottomNoteType.Error), (bar.NoteText, bar.Type));
         }
 
         [Fact]
