@@ -122,10 +122,13 @@ namespace TelreNia {
 							if ( deploymentID > 0 ) {
 								this.CreateIndexIfNeeded();
 								IndexWriter writer = new IndexWriter( FSDirectory.Open( IndexDirectory ) , new StandardAnalyzer( Lucene.Net.Util.Version.LUCENE_CURRENT ) , false , IndexWriter.MaxFieldLength.LIMITED );
-								using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
-									databaseIndexer.IndexOneDeployment( writer , deploymentID );
+								try {
+									using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
+										databaseIndexer.IndexOneDeployment( writer , deploymentID );
+									}
+								} finally {
+									writer.Close();
 								}
-								writer.Close();
 							}
 						}
 					}
@@ -158,13 +161,16 @@ namespace TelreNia {
 							if ( computerID > 0 ) {
 								this.CreateIndexIfNeeded();
 								IndexWriter writer = new IndexWriter( FSDirectory.Open( IndexDirectory ) , new StandardAnalyzer( Lucene.Net.Util.Version.LUCENE_CURRENT ) , false , IndexWriter.MaxFieldLength.LIMITED );
-								using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
-									databaseIndexer.RemoveAllDocumentsWithTheGivenComputerID( writer , computerID );
+								try {
+									using ( DatabaseIndexer databaseIndexer = new DatabaseIndexer() ) {
+										databaseIndexer.RemoveAllDocumentsWithTheGivenComputerID( writer , computerID );
+									}
+									// Optimize merges segments so deleted documents are purged from
+									// disk.
+									writer.Optimize();
+								} finally {
+									writer.Close();
 								}
-								// Optimize merges segments so deleted documents are purged from
-								// disk.
-								writer.Optimize();
-								writer.Close();
 							}
 						}
 					}
