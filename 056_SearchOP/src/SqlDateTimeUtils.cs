@@ -14,7 +14,7 @@ namespace SearchOP
 
             try
             {
-                equalityCondition = string.Format("CONVERT(VARCHAR(23), {0}, 21)='{1}'", fieldName, value.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                equalityCondition = string.Format("CONVERT(VARCHAR(23), {0}, 21)='{1}'", fieldName, value.ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception ex)
             {
