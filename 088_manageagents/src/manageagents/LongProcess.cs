@@ -108,7 +108,7 @@ namespace manageagents
                 if (m_EventStop.WaitOne(0, true))
                 {
                     m_EventStopped.Set();
-                    return;
+                    break;
                 }
  
             }
