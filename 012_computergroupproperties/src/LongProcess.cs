@@ -134,10 +134,10 @@ namespace computergroupproperties
 					}
 				}
 			}
-			// The text after the last ';' (or the whole value if there is none) goes through a
-			// different overload with no type or index. When a stop is requested, this step is
-			// skipped by the return.
-			m_form.Invoke(m_form.m_DelegateThreadAddingRuleToList, m_strRuleValue);
+			// The text after the last ';' (or the whole value if there is none) is sent with the
+			// rule type and index as well. When a stop is requested, this step is skipped by the
+			// return.
+			m_form.Invoke(m_form.m_DelegateThreadAddingRuleToList, m_nRuleTypeIndex, m_strRuleType, m_strRuleValue);
 		}
 		private void ThreadImportingOUFromFile()
 		{
