@@ -661,7 +661,7 @@ namespace computergroupproperties
 			{
 				try
 				{
-					m_WorkerThread.Suspend();
+					m_EventStopThread.Set();
 				}
 				catch (Exception)
 				{
