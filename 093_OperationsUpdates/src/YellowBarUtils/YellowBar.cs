@@ -587,8 +587,7 @@ namespace YellowBarUtils
       bool bShowingInBar = false;
       try
       {
-        bShowingInBar = (bool)Framework.SendRequest("idOperationsUpdates", "idOperationsUpdates", "CheckForUpdatesErros", false, null);
-        if (bShowingInBar && GetCurrentBarPriority() < BarPriorities.Updates)
+        if ((bool)Framework.SendRequest("idOperationsUpdates", "idOperationsUpdates", "CheckForUpdatesErros", false, null) && GetCurrentBarPriority() < BarPriorities.Updates)
         {
           if ((DateTime.Now - lastBarTimes[(int)BarIndices.Updates]).TotalMinutes >= 30)
           {
@@ -730,10 +729,11 @@ namespace YellowBarUtils
         System.Runtime.InteropServices.Marshal.ReleaseComObject(schedScan);
         schedScan = null;
 
-        // bShowingInBar stays true here even when the bar is throttled or outranked, so the chain
-        // stops whenever these conditions hold.
         if (bShowingInBar)
         {
+          // True is returned only when the bar is shown now, so a throttled or outranked bar lets
+          // the later checks run.
+          bShowingInBar = false;
           if (GetCurrentBarPriority() < BarPriorities.NewPatches)
           {
             //anit flood
@@ -743,6 +743,7 @@ namespace YellowBarUtils
 
               EventHandler newPatchesClick = new EventHandler(NewPatches_Click);
               Framework.ShowBottomNoteBar(Resources.IDS_Bar_NewPatches, BottomNoteType.Warning, newPatchesClick);
+              bShowingInBar = true;
             }
           }
         }
