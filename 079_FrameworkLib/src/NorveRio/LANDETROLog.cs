@@ -46,6 +46,7 @@ namespace NorveRio {
 
 		#region Strongly Typed Parameters
 		private static string m_strSource							= null;
+		private static readonly object m_objInitLock				= new object();
 		private static int    m_nLocking							= GFILOG_LOCK_PROCESS_SAFE;
 		private static string m_strLogFile							= null;
 		private static string m_strRegistryKey						= null;
@@ -105,9 +106,7 @@ namespace NorveRio {
 		/// the product prefix, the version and ".csv" are added here.
 		/// </summary>
 		public static void InitializeLogging(string Source, string LogFile) {
-			// The lock is taken on the current source string. A new string assigned inside the
-			// lock does not become the object later callers lock on.
-			lock (m_strSource) {
+			lock (m_objInitLock) {
 				if ((null != Source) && (0 != Source.Length)) {
 					m_strSource = Source;
 				}
