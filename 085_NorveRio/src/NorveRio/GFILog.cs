@@ -58,6 +58,7 @@ namespace NorveRio
         #region Fields
 
         private static string m_strSource = null;
+        private static readonly object m_objInitLock = new object();
         /// <summary>
         /// Process-wide locking, so several processes writing the same CSV file do not interleave
         /// entries.
@@ -145,9 +146,7 @@ namespace NorveRio
         #region Initialize logging
         public static void InitializeLogging(string Source, string LogFile)
         {
-            // The lock is taken on the string current before the call, and that string is replaced
-            // inside, so callers that come later lock a different object.
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 //Set the source to the passed in source if it is not null or if it does not equal 0
                 if (!((Source == null) || (Source.Length == 0)))
