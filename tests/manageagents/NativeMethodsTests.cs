@@ -14,12 +14,12 @@ namespace Tests.ManageAgents
 
         // The agent folder the product's setup records, holding an IoTPubSubCpp.exe that ends
         // by printing its result code (a script standing in for the agent's tool).
-        static void InstallAgent(string lastLine, int exitCode)
+        static void InstallAgent(string lastLine, int exitCode, string before = "")
         {
             string dir = Path.Combine(Path.GetTempPath(), "agent-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             string tool = Path.Combine(dir, "IoTPubSubCpp.exe");
-            File.WriteAllText(tool, "#!/bin/sh\necho \"$@\"\necho " + lastLine + "\nexit " + exitCode + "\n");
+            File.WriteAllText(tool, "#!/bin/sh\necho \"$@\"\n" + before + "echo " + lastLine + "\nexit " + exitCode + "\n");
             Process.Start("chmod", "+x " + tool).WaitForExit();
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Key))
                 key.SetValue("AgentPath", dir);
@@ -30,6 +30,16 @@ namespace Tests.ManageAgents
         {
             InstallAgent("7", 3);
             Assert.Equal(7, NativeMethods.IoTTestClient(Log, "tenant", "iot", "c.pem", "k.pem", "id"));
+        }
+
+        // A verbose run can write more to standard error than its pipe holds before it ends.
+        [Fact]
+        public void IoTTool_ALongErrorOutputIsReadWhileTheToolRuns()
+        {
+            InstallAgent("6", 2, "head -c 200000 /dev/zero | tr '\\0' e >&2\n");
+            var call = System.Threading.Tasks.Task.Run(() => NativeMethods.InvokeIotPubSubExecutable(Log, "/test /verbose"));
+            Assert.True(call.Wait(60000), "the call did not return");
+            Assert.Equal(6, call.Result);
         }
 
         [Fact]
