@@ -143,5 +143,31 @@ namespace Tests.SchedScanOperations
                 page.Dispose();
             }
         }
+
+        // A session the page first hears of through an error report gets its row with that count.
+        [Fact]
+        public void AnErrorReportOpeningASessionMakesItsRowWithTheErrors()
+        {
+            SetView("0", ((int)ScanTypes.Scheduled).ToString());
+            SSMonitor.ssMonitorCallback = null;
+            var page = new SchedScan();
+            try
+            {
+                typeof(SchedScan).GetMethod("backgroundScheduleScanPipeThread_ProgressChanged", Private)
+                    .Invoke(page, new object[] { null, new ProgressChangedEventArgs(8, null) });
+                Pump(() => SSMonitor.ssMonitorCallback != null);
+                var rows = new Func<List<ScanItem>>(() => Field<List<ScanItem>>(page, "listScanItems"));
+
+                SSMonitor.ssMonitorCallback(new TSSMonUIData { nScanSession = 8, nIDInfo = 166, nInfoCount = 2, wstrIP = "10.0.0.5" });
+                Pump(() => rows().Count == 1 && rows()[0].Errors == 2);
+                Assert.Equal(8, rows()[0].scanSession);
+            }
+            finally
+            {
+                Field<Thread>(page, "threadProcessScans").Abort();
+                page.OnClose();
+                page.Dispose();
+            }
+        }
     }
 }
