@@ -150,10 +150,10 @@ namespace CSOSubreports
 
                         string lastDeplAttemptDate = datarow.Row["TimestampOfLastAgentDeploymentAttempt"].ToString() ?? "";
 
-                        // True for an empty field or a date after
-                        // OADate 1.0, false for default dates. Only the "Pending install" branch
-                        // reads it, and a true value shows the label.
-                        bool bInstallationNeverAttempted = true;
+                        // True for a date after OADate 1.0, false for an empty field or default
+                        // dates. Only the "Pending install" branch reads it, and a true value shows
+                        // the label.
+                        bool bInstallationNeverAttempted = false;
                         //if timestamp for last deployment date is not empty and not 12:00:00AM, 01/01/0001 then it is valid
                         if (!string.IsNullOrEmpty(lastDeplAttemptDate) && !string.IsNullOrEmpty(datarow.Row["TimestampOfLastAgentDeploymentAttempt"].ToString()))
                         {
