@@ -61,6 +61,36 @@ namespace Tests.Reports
         }
 
         [Fact]
+        public void InstalledAgentWithoutResultsAwaitsItsFirstScan()
+        {
+            var lines = Export(new CSOSubreports.SR05_CompAgentStatus(),
+                Rows("AgentStatus,Status,AgentManagerErrorText,AgentManagerErrorCode,TimestampOfLastResultsImport,ScanRecurrence,TimestampOfLastAgentDeploymentAttempt",
+                    new object[] { "3", "1", "", "0", "", "1", "" }),
+                "IDS_SR05_AgentInstalled", "Installed", "IDS_LastResultReceived", "Last result: {0}", "IDS_AwaitFirstScan", "Awaiting first scan");
+
+            Assert.Equal("Awaiting first scan\tInstalled", lines.Single(l => l.Contains("Installed")));
+        }
+
+        [Fact]
+        public void VulnerabilityTrendCountsAScanWithoutCreationDate()
+        {
+            var table = new DataTable("Scans");
+            table.Columns.Add("ComputerID", typeof(int));
+            table.Columns.Add("CreatedOnDate", typeof(DateTime));
+            table.Columns.Add("Value", typeof(string));
+            table.Rows.Add(1, DBNull.Value, "9");
+            table.Rows.Add(2, DateTime.Today, "2");
+            var data = new DataSet();
+            data.Tables.Add(table);
+            var report = new NSOSubreports.SR06_VulnTrend();
+
+            Export(report, data, "IDS_Total", "Total", "IDS_High", "High", "IDS_Medium", "Medium", "IDS_Low", "Low", "IDS_NA", "N/A");
+
+            var chart = (XRChart)typeof(NSOSubreports.SR06_VulnTrend).GetField("xrVulnTrend", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+            Assert.Equal(new[] { 0.0, 1.0, 2.0 }, chart.Series[0].Points.Select(p => p.Values[0]));
+        }
+
+        [Fact]
         public void SensorsCountComputersInTheRedPerSensor()
         {
             var data = new DataSet();
