@@ -131,13 +131,13 @@ namespace NorveRio {
 
 		#region Utitlity methods
 		public static void LogInfo(string Message, params object[] Params) {
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, string.Format(Message,Params));
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message,Params));
 		}
 		public static void LogWarning(string Message, params object[] Params) {
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, string.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
 		}
 		public static void LogError(string Message, params object[] Params) {
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, string.Format(Message,Params));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message,Params));
 		}
 		/// <summary>
 		/// p_nStackLevel is reduced by the two logging frames and floored at zero, e.g. 5 gives 3
@@ -147,7 +147,7 @@ namespace NorveRio {
 			// The two outermost stack levels are the LogEntry delegator methods, 
 			// never go any further though. There could be only 2 levels then.
 			int nTotalStacks = (p_nStackLevel - 2) > 0 ? (p_nStackLevel - 2) : 0;
-			InternalLogEntry(p_nLogLevel, nTotalStacks, string.Format(Message, Params));
+			InternalLogEntry(p_nLogLevel, nTotalStacks, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
 		}
 
 		/// <summary>
