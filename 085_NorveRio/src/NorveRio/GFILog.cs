@@ -184,25 +184,25 @@ namespace NorveRio
         #region Log Functions: typed and non-typed
         public static void LogInfo(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
 
         public static void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogEntry(uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params)
         {
             //Acount for the internal LogEntry call
             int iLogLevel = (p_nStackLevel - 2 > 0) ? (p_nStackLevel - 2) : 0;
-            InternalLogEntry(p_nLogLevel, iLogLevel, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, iLogLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
         #endregion
 
