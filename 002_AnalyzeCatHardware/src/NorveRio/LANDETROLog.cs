@@ -177,26 +177,27 @@ namespace NorveRio
 
         static public void LogInfo(string Message, params object[] Params)
         {
-            // Message goes through string.Format before the guarded code, so literal braces must
-            // be doubled or a FormatException reaches the caller.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, string.Format(Message, Params));
+            // With Params, Message goes through string.Format before the guarded code, so literal
+            // braces must be doubled or a FormatException reaches the caller. Without Params it is
+            // logged as it is.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         static public void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         static public void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         static public void LogEntry(uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params)
         {
             // Stack levels of 2 or less add no extra frames; level 5 skips 3 more.
             int nExtraFramesToSkip = (((p_nStackLevel - 2) > 0) ? (p_nStackLevel - 2) : 0);
-            InternalLogEntry(p_nLogLevel, nExtraFramesToSkip, string.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, nExtraFramesToSkip, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         static void InternalLogEntry(uint logType, int extraFramesToSkip, string userMessage)

@@ -207,9 +207,10 @@ namespace NorveRio
         /// <param name="Params">Parameters loaded in order of {0} {1} etc.</param>
         public static void LogInfo(string Message, params object[] Params)
         {
-            // string.Format runs before the try block in InternalLogEntry, so a malformed format
-            // string throws to the caller.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, string.Format(Message, Params));
+            // With Params, string.Format runs before the try block in InternalLogEntry, so a
+            // malformed format string throws to the caller. Without Params, Message is logged as
+            // it is.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>
@@ -219,7 +220,7 @@ namespace NorveRio
         /// <param name="Params">Parameters loaded in order of {0} {1} etc.</param>
         public static void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>
@@ -229,7 +230,7 @@ namespace NorveRio
         /// <param name="Params">Parameters loaded in order of {0} {1} etc.</param>
         public static void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>
@@ -244,7 +245,7 @@ namespace NorveRio
             // Two is subtracted because the caller counts frames from the logging methods. For
             // example, 3 becomes 1, and any value of 2 or less becomes 0.
             int nStackLevel = (p_nStackLevel - 2) > 0 ? (p_nStackLevel - 2) : 0;
-            InternalLogEntry(p_nLogLevel, nStackLevel, string.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, nStackLevel, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         #region imports

@@ -268,7 +268,7 @@ namespace NorveRio
         public static void LogInfo(string Message, params object[] Params)
         {
             // Level 0 entries are written whatever debug level is configured.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, (int)GFILOG_LEVEL_0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, (int)GFILOG_LEVEL_0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //
@@ -276,7 +276,7 @@ namespace NorveRio
         //
         public static void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, (int)GFILOG_LEVEL_0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, (int)GFILOG_LEVEL_0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //
@@ -284,7 +284,7 @@ namespace NorveRio
         //
         public static void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, (int)GFILOG_LEVEL_0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, (int)GFILOG_LEVEL_0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //
@@ -296,7 +296,7 @@ namespace NorveRio
         {
             //subtract 2 from p_nStackLevel since inside this function we are 2 level deeper than the caller
             int nStackLevel = ((p_nStackLevel - 2) > 0) ? p_nStackLevel - 2 : 0;
-            InternalLogEntry(p_nLogLevel, (int)nStackLevel, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, (int)nStackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
         #endregion
 

@@ -219,20 +219,20 @@ namespace NorveRio
 		// Convenience methods
 		public static void LogInfo(String Message, params object[] Params)
 		{
-			// The message always goes through String.Format, even with no Params, so literal
-			// braces must be doubled. A bad format throws FormatException to the caller, because
-			// the format runs outside InternalLogEntry's try.
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+			// With Params the message goes through String.Format, so literal braces must be
+			// doubled; without Params it is logged as it is. A bad format throws FormatException
+			// to the caller, because the format runs outside InternalLogEntry's try.
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		public static void LogWarning(String Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		public static void LogError(String Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		/// <summary>
@@ -256,7 +256,7 @@ namespace NorveRio
 		{
 			// A stack level of 3 gives offset 1. Levels 2 or below, including negatives, give 0.
 			int extraFramesOffset = ((p_nStackLevel-2) > 0) ? p_nStackLevel-2 : 0;		// Account for the new method being invoked
-            InternalLogEntry(p_nLogLevel, extraFramesOffset, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, extraFramesOffset, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 	    #endregion
 

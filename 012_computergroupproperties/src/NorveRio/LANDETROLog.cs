@@ -251,19 +251,20 @@ namespace NorveRio
         /// </summary>
         public static void LogInfo(string Message, params object[] Params)
         {
-            // String.Format runs before InternalLogEntry's try block, so a message whose
-            // placeholders don't match Params throws FormatException to the caller.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            // With Params, String.Format runs before InternalLogEntry's try block, so a message
+            // whose placeholders don't match them throws FormatException to the caller. Without
+            // Params the message is logged as it is.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogEntry(uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params)
@@ -271,7 +272,7 @@ namespace NorveRio
             // Two frames are taken off the caller's stack level, and the result never goes below
             // zero. For example, 5 becomes 3, and 1 or 2 becomes 0.
             int nStackLevel = p_nStackLevel - 2 > 0 ? p_nStackLevel - 2 : 0;
-            InternalLogEntry(p_nLogLevel, nStackLevel, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, nStackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         private static void InternalLogEntry(uint logType, int extraFramesToSkip, string userMessage)

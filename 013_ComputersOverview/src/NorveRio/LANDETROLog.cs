@@ -223,19 +223,20 @@ namespace NorveRio
         public static void LogInfo(string Message, params object[] Params)
         {
             // The second argument is read as extra frames to skip, so zero attributes the entry to
-            // the first caller outside the logger. string.Format runs before InternalLogEntry's
-            // try, so a malformed format string throws to the caller.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, GFILOG_LEVEL_0, string.Format(Message, Params));
+            // the first caller outside the logger. With Params, string.Format runs before
+            // InternalLogEntry's try, so a malformed format string throws to the caller; without
+            // Params the message is logged as it is.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, GFILOG_LEVEL_0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         public static void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, GFILOG_LEVEL_0, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, GFILOG_LEVEL_0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         public static void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, GFILOG_LEVEL_0, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, GFILOG_LEVEL_0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         public static void LogEntry(uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params)
@@ -243,7 +244,7 @@ namespace NorveRio
             // Subtracts two frames and never goes below zero: 5 gives 3, and 2 or less gives 0.
             // The uint is the entry type, not a level.
             int newStackLevel = (p_nStackLevel - 2 > 0) ? p_nStackLevel - 2 : 0;
-            InternalLogEntry(p_nLogLevel, newStackLevel, string.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, newStackLevel, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         #endregion

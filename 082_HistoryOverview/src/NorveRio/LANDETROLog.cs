@@ -145,22 +145,23 @@ namespace NorveRio
         }
 
         /// <summary>
-        /// Message is a composite format string. string.Format throws if a placeholder index has no
-        /// matching entry in Params. The same rule holds for LogWarning and LogError.
+        /// With Params, Message is a composite format string and string.Format throws if a
+        /// placeholder index has no matching entry in Params; without Params it is logged as it
+        /// is. The same rule holds for LogWarning and LogError.
         /// </summary>
         public static void LogInfo(string Message, params object[] Params)
         {
-            LogEntry(GFILOG_TYPE_INFORMATION, string.Format(Message, Params));
+            LogEntry(GFILOG_TYPE_INFORMATION, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         public static void LogWarning(string Message, params object[] Params)
         {
-            LogEntry(GFILOG_TYPE_WARNING, string.Format(Message, Params));
+            LogEntry(GFILOG_TYPE_WARNING, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         public static void LogError(string Message, params object[] Params)
         {
-            LogEntry(GFILOG_TYPE_ERROR, string.Format(Message, Params));
+            LogEntry(GFILOG_TYPE_ERROR, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>

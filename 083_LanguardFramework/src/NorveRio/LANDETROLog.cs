@@ -182,19 +182,20 @@ namespace NorveRio
 		// The loggin routines:
 		public static void LogInfo(String Message, params object[] Params)
 		{
-			// String.Format runs before the guarded call, so a bad format string or mismatched
-			// arguments throw to the caller instead of being swallowed.
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+			// With Params, String.Format runs before the guarded call, so a bad format string or
+			// mismatched arguments throw to the caller instead of being swallowed. Without Params
+			// the message is logged as it is.
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		public static void LogWarning(String Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		public static void LogError(String Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		// This is a more advanced version of the logging routine that allows to skip
@@ -207,7 +208,7 @@ namespace NorveRio
 			// Strips two frames from the caller's stack level, never going below zero. For
 			// example, 3 becomes 1, and 1 becomes 0.
 			int nStackLevel = p_nStackLevel - 2 > 0 ? p_nStackLevel - 2 : 0;
-			InternalLogEntry(p_nLogLevel, nStackLevel, String.Format(Message, Params));
+			InternalLogEntry(p_nLogLevel, nStackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		// The general log entry function

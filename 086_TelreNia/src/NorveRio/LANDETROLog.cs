@@ -166,22 +166,23 @@ namespace NorveRio
       }
 
 		/// <summary>
-		/// Message is a composite format string: literal braces must be doubled, and a bad format
-		/// throws here, outside the catch in InternalLogEntry, into the caller.
+		/// With Params, Message is a composite format string: literal braces must be doubled, and
+		/// a bad format throws here, outside the catch in InternalLogEntry, into the caller.
+		/// Without Params it is logged as it is.
 		/// </summary>
 		public static void LogInfo(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 		public static void LogWarning(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 
 		public static void LogError(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
             
 		public static void LogEntry(uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params)
@@ -189,7 +190,7 @@ namespace NorveRio
 			// The stack level is reduced by two and floored at zero, e.g. 5 gives 3 extra frames
 			// and 1 gives 0.
 			int addOneSkipExtraFramesToReachCaller = (((p_nStackLevel-2)>0)?p_nStackLevel-2:0);
-			InternalLogEntry(p_nLogLevel, addOneSkipExtraFramesToReachCaller, String.Format(Message, Params));
+			InternalLogEntry(p_nLogLevel, addOneSkipExtraFramesToReachCaller, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		/// <summary>

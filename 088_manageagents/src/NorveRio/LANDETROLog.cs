@@ -202,17 +202,17 @@ namespace NorveRio
 		/// <param name="Params"></param>
 		public static void LogInfo( string Message, params object[] Params )
 		{
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format( Message, Params ));
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format( Message, Params ));
 		}
 
 		public static void LogWarning( string Message, params object[] Params )
 		{
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format( Message, Params ));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format( Message, Params ));
 		}
 
 		public static void LogError( string Message, params object[] Params )
 		{
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format( Message, Params ));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format( Message, Params ));
 		}
 
 		public static void LogEntry( uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params )
@@ -221,7 +221,7 @@ namespace NorveRio
 			// zero: 3 gives 1, while 0, 1 and 2 all give 0.
 			int nRealStackLevel = ( 0 < ( p_nStackLevel - 2 ) ) ? p_nStackLevel - 2 : 0;
 
-			InternalLogEntry(p_nLogLevel, nRealStackLevel, String.Format(Message, Params));
+			InternalLogEntry(p_nLogLevel, nRealStackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		static private void InternalLogEntry(uint logType, int extraFramesToSkip, string userMessage)

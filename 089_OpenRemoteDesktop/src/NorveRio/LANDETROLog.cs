@@ -177,17 +177,17 @@ namespace NorveRio {
             }
         }
         public static void LogInfo(String Message, params object[] Params) {
-            // Message is a composite format string, so literal braces must be doubled.
-            // String.Format runs outside InternalLogEntry's catch, so a bad format throws to the
-            // caller.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            // With Params, Message is a composite format string, so literal braces must be
+            // doubled. String.Format runs outside InternalLogEntry's catch, so a bad format throws
+            // to the caller. Without Params the message is logged as it is.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
         public static void LogWarning(String Message, params object[] Params) {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
         public static void LogError(String Message, params object[] Params) {
 
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace NorveRio {
             // Two levels are taken off the requested depth, with a floor of zero. For example, 5
             // gives 3 extra frames, and 1 or 2 gives 0.
             int level = ((p_nStackLevel-2) > 0) ? (p_nStackLevel - 2) : (0);
-            InternalLogEntry(p_nLogLevel, level, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, level, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         /// <summary>

@@ -205,21 +205,21 @@ namespace NorveRio
 
         public static void LogInfo(String Message, params object[] Params)
         {
-            // Message is a composite format string, so literal braces must be doubled.
-            // String.Format runs outside InternalLogEntry's try, so a bad format throws into the
-            // caller.
-            GFILog.InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            // With Params, Message is a composite format string, so literal braces must be
+            // doubled. String.Format runs outside InternalLogEntry's try, so a bad format throws
+            // into the caller. Without Params the message is logged as it is.
+            GFILog.InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogWarning(String Message, params object[] Params)
         {
 
-            GFILog.InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            GFILog.InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogError(String Message, params object[] Params)
         {
-            GFILog.InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            GFILog.InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogEntry(uint p_nLogLevel, int p_nStackLevel, String Message, params object[] Params)
@@ -227,7 +227,7 @@ namespace NorveRio
             // The stack level is reduced by two and floored at zero, so 5 becomes 3 and 1 becomes
             // 0.
             int nCurrentLevel = (p_nStackLevel - 2) > 0 ? p_nStackLevel - 2 : 0;
-            GFILog.InternalLogEntry(p_nLogLevel, nCurrentLevel, String.Format(Message, Params));
+            GFILog.InternalLogEntry(p_nLogLevel, nCurrentLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
 

@@ -199,19 +199,19 @@ namespace NorveRio
 
 		public static void LogInfo(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 
 		public static void LogWarning(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 
 		public static void LogError(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		/// <summary>
@@ -229,7 +229,7 @@ namespace NorveRio
 			
 
 			//there is a wrapping function!
-			InternalLogEntry(p_nLogLevel, extraToSkip,String.Format(Message,Params));
+			InternalLogEntry(p_nLogLevel, extraToSkip,(null == Params || 0 == Params.Length) ? Message : String.Format(Message,Params));
 		}
 		#endregion
 

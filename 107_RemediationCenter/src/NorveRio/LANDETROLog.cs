@@ -150,7 +150,7 @@ namespace NorveRio
         /// </summary>
         static public void LogInfo(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 2, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 2, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace NorveRio
         /// </summary>
         static public void LogWarning(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 2, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 2, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace NorveRio
         /// </summary>
         static public void LogError(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 2, string.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 2, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace NorveRio
         /// </summary>
         static public void LogEntry(uint p_nLogLevel, int p_nStackLevel, String Message, params object[] Params)
         {
-            InternalLogEntry(p_nLogLevel, p_nStackLevel, string.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, p_nStackLevel, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
         /// <summary>

@@ -207,19 +207,19 @@ namespace NorveRio
 		//----------------------------------------------------------
 		static public void LogInfo(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		//----------------------------------------------------------
 		static public void LogWarning(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_WARNING, 0, string.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
 		}
 
 		//----------------------------------------------------------
 		static public void LogError(string Message, params object[] Params)
 		{
-			InternalLogEntry(GFILOG_TYPE_ERROR, 0, string.Format(Message, Params));
+			InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
 		}
         static public void LogEntry(uint p_nLogLevel, int p_nStackLevel, string Message, params object[] Params)
         {
@@ -229,7 +229,7 @@ namespace NorveRio
             if(p_nStackLevel - 2 > 0)
                 nCorrectedStackLevel = p_nStackLevel - 2;
 
-            InternalLogEntry(p_nLogLevel, nCorrectedStackLevel, string.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, nCorrectedStackLevel, (null == Params || 0 == Params.Length) ? Message : string.Format(Message, Params));
         }
 
 		//----------------------------------------------------------

@@ -151,17 +151,17 @@ namespace NorveRio
         //All accessible logging methods that are static. Just call to log
         public static void LogInfo(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogWarning(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogError(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         public static void LogEntry(uint p_nLogLevel, int p_nStackLevel, String Message, params object[] Params)
@@ -169,7 +169,7 @@ namespace NorveRio
             // A requested stack level of 2 or less becomes 0; for example 5 gives 3 extra frames
             // skipped.
             int stackLevel = (0 < (p_nStackLevel - 2)) ? (p_nStackLevel - 2) : 0;
-            InternalLogEntry(p_nLogLevel, stackLevel, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, stackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //Internal only log method

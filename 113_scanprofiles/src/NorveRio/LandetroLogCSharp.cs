@@ -229,9 +229,10 @@ namespace NorveRio
         /// <param name="Message">Message to log</param>
         public static void LogInfo(String Message, params object[] Params)
         {
-            // Message is a composite format string, so literal braces in it must be doubled or
-            // String.Format throws before logging.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            // With Params, Message is a composite format string, so literal braces in it must be
+            // doubled or String.Format throws before logging. Without Params it is logged as it
+            // is.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         /// <summary>
@@ -240,7 +241,7 @@ namespace NorveRio
         /// <param name="Message">Message to log</param>
         public static void LogWarning(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         /// <summary>
@@ -249,7 +250,7 @@ namespace NorveRio
         /// <param name="Message">Message to log</param>
         public static void LogError(String Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         /// <summary>
@@ -263,7 +264,7 @@ namespace NorveRio
             // Two frames are subtracted from the requested stack level, with a floor of 0; e.g.
             // level 5 skips 3 extra frames.
             Int32 nFramesToSkip = p_nStackLevel - 2 > 0 ? p_nStackLevel - 2 : 0;
-            InternalLogEntry(p_nLogLevel, nFramesToSkip, String.Format( Message, Params) );
+            InternalLogEntry(p_nLogLevel, nFramesToSkip, (null == Params || 0 == Params.Length) ? Message : String.Format( Message, Params) );
         }
 
         /// <summary>

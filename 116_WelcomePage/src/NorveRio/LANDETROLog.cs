@@ -157,9 +157,10 @@ namespace NorveRio
         //////////////////////////////////////////////////////////////////
         public static void LogInfo(string Message, params object[] Params)
         {
-            // Message is a composite format string, so literal braces must be doubled. Formatting
-            // runs before the guarded code in InternalLogEntry.
-            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, String.Format(Message, Params));
+            // With Params, Message is a composite format string, so literal braces must be
+            // doubled; without Params it is logged as it is. Formatting runs before the guarded
+            // code in InternalLogEntry.
+            InternalLogEntry(GFILOG_TYPE_INFORMATION, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //////////////////////////////////////////////////////////////////////
@@ -168,7 +169,7 @@ namespace NorveRio
         //////////////////////////////////////////////////////////////////////
         public static void LogWarning(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_WARNING, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_WARNING, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //////////////////////////////////////////////////////////////////////
@@ -177,7 +178,7 @@ namespace NorveRio
         //////////////////////////////////////////////////////////////////////   
         public static void LogError(string Message, params object[] Params)
         {
-            InternalLogEntry(GFILOG_TYPE_ERROR, 0, String.Format(Message, Params));
+            InternalLogEntry(GFILOG_TYPE_ERROR, 0, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         //////////////////////////////////////////////////////////////////////
@@ -188,7 +189,7 @@ namespace NorveRio
         {
             // A stack level of 5 becomes 3, and anything at or below 2 becomes 0.
             int newStackLevel = p_nStackLevel - 2 > 0 ? p_nStackLevel - 2 : 0;//remove 2 intermediate methods
-            InternalLogEntry(p_nLogLevel, newStackLevel, String.Format(Message, Params));
+            InternalLogEntry(p_nLogLevel, newStackLevel, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
         }
 
         static void InternalLogEntry(uint logType, int extraFramesToSkip, string userMessage)
