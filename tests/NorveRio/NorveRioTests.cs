@@ -46,5 +46,13 @@ namespace Tests.NorveRio
             Assert.Equal(end + 2, lines.Count);
             Assert.EndsWith(" - after", lines[end + 1]);
         }
+
+        [Fact]
+        public void AMessageWithBracesAndNoParametersIsLoggedAsItIs()
+        {
+            LANDETROLog.LogError("Creating the component with CLSID {0002DF01-0000-0000-C000-000000000046} failed");
+
+            Assert.Contains(File.ReadAllLines(LANDETROLog.ActualFile), l => l.EndsWith(" - Creating the component with CLSID {0002DF01-0000-0000-C000-000000000046} failed"));
+        }
     }
 }
