@@ -248,8 +248,6 @@ namespace Reports.SFRSubreports {
         /// </summary>
         private void Detail_BeforePrint(object sender, PrintEventArgs e) {
             try {
-                // Unlike most rows, Enabled also takes its current Visible state into account, so
-                // a row that is already hidden stays hidden.
                 this.rowPrivilege.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Privilege").ToString());
                 this.rowFlags.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Flags").ToString());
                 this.rowComment.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Comment").ToString());
@@ -258,7 +256,7 @@ namespace Reports.SFRSubreports {
                 this.rowLastLogon.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("LastLogon").ToString());
                 // The test is on the raw Enabled column, while the cell shows the calculated
                 // yes/no text from cfEnabled.
-                this.rowEnabled.Visible = rowEnabled.Visible && !string.IsNullOrEmpty(GetCurrentColumnValue("Enabled").ToString());
+                this.rowEnabled.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("Enabled").ToString());
                 this.rowLogonsCount.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("NoLogons").ToString());
                 this.rowPassAge.Visible = !string.IsNullOrEmpty(GetCurrentColumnValue("PasswordAge").ToString());
             }
