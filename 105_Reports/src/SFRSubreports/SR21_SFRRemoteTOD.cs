@@ -404,7 +404,6 @@ namespace Reports.SFRSubreports
             this.IDS_UpTime.Name = "IDS_UpTime";
             this.IDS_UpTime.Value = "";
             this.ReportHeader.Controls.AddRange(new XRControl[] { this.tblHeader, this.xrlNoData, this.xrlSectionTitle });
-            this.ReportHeader.FormattingRules.Add(this.noRecord);
             this.ReportHeader.HeightF = 85f;
             this.ReportHeader.Name = "ReportHeader";
             this.tblHeader.LocationFloat = new PointFloat(20f, 45f);
