@@ -826,7 +826,6 @@ namespace Reports.SFRSubreports {
             this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrlNoData,
             this.xrlSectionTitle});
-            this.ReportHeader.FormattingRules.Add(this.noRecord);
             this.ReportHeader.HeightF = 45F;
             this.ReportHeader.Name = "ReportHeader";
             // 
