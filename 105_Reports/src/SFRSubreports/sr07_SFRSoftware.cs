@@ -118,7 +118,7 @@ namespace Reports.SFRSubreports {
         /// <summary>
         /// The rows come from DataTable1, filtered by FilterString to those whose ScanID equals
         /// COM_ScanID. They are grouped by Cust_Category in grhType and sorted by Cust_AppName
-        /// within each group. When no row passes the filter, the noRecord rule hides the header,
+        /// within each group. When no row passes the filter, the noRecord rule hides the
         /// group and detail bands, and atLeastOneRecord hides xrlNoData whenever rows exist, so
         /// only one of the table and the IDS_NoData notice is shown. The localized IDS_ parameters
         /// all default to empty strings, so every label stays blank unless the caller sets them.
@@ -734,7 +734,6 @@ namespace Reports.SFRSubreports {
             this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrlNoData,
             this.xrlSectionTitle});
-            this.ReportHeader.FormattingRules.Add(this.noRecord);
             this.ReportHeader.HeightF = 45F;
             this.ReportHeader.Name = "ReportHeader";
             // 
