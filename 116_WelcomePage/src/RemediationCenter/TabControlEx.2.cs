@@ -14,6 +14,7 @@ namespace RemediationCenter
 
         public TabControlEx()
         {
+            ShowTabHeaders = true;
         }
 
         protected override void WndProc(ref Message m)
