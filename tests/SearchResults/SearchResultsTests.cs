@@ -75,6 +75,16 @@ namespace Tests.SearchResults
         }
 
         [Fact]
+        public void AHistoryHitAfterACurrentOneStillPrintsItsTitle()
+        {
+            DataSet data = Hits("SR02", "PC1");
+            data.Tables[0].Rows.Add("7", "PC1", "10.0.0.1", "Windows 7", "USERS", "Users#$$#UserID#$$#13", "Guest", "guest user removed", "True");
+            var report = new SR02_GroupedByComp { DataSource = data, DataMember = "SR02" };
+
+            Assert.Contains("Guest", Printed(report));
+        }
+
+        [Fact]
         public void TheSearchTextIsHighlightedWhereverItOccursIgnoringCase()
         {
             string rtf = SearchUtils.ApplyRTFToNormalText("Admin rights for the local ADMIN", "admin");
