@@ -93,6 +93,12 @@ namespace Tests.SearchResults
         }
 
         [Fact]
+        public void WithoutASearchTextTheTextIsStillRichText()
+        {
+            Assert.StartsWith(@"{\rtf1", SearchUtils.ApplyRTFToNormalText(@"C:\temp", ""));
+        }
+
+        [Fact]
         public void ALinkWithoutItsThreePartsHasNoElementDataAndANonNumericIDReadsAsZero()
         {
             Assert.Null(SearchUtils.GetElementDataFromUri("Ports#$$#PortID"));
