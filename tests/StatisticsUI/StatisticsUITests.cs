@@ -165,6 +165,23 @@ namespace Tests.StatisticsUI
             Assert.False(Get<TableLayoutPanel>(agent, "tableLayoutPanel").Visible);
         }
 
+        // Between two remediation days the line drops near zero on the day after the first and
+        // on the day before the second.
+        [Fact]
+        public void RemediationActivity_PointsFollowTheDays()
+        {
+            DateTime first = DateTime.Today.AddDays(-10), second = DateTime.Today.AddDays(-3);
+            db.Answer("IDS_Single_SQL_RemedActivity", Table(new[] { "CreatedOnDate", "LastDeplDate", "RemedsCount", "InProgressCount", "NotLicensedCount" },
+                new object[] { first.ToString("yyyy-MM-dd"), "", 2, 0, 0 }, new object[] { second.ToString("yyyy-MM-dd"), "", 3, 0, 0 }));
+            var page = Page();
+            page.OnTreeSelectionChanged(new SelectionChangedEventArgs(1, false));
+
+            var chart = Get<Dundas.Charting.WinControl.Chart>(Get(page, "remediationActivity"), "remediationActivityChart");
+            Until(() => chart.Series[0].Points.Count > 0);
+            Assert.Equal(new[] { first.AddDays(-1), first, first.AddDays(1), second.AddDays(-1), second, second.AddDays(1), DateTime.Today },
+                chart.Series[0].Points.Select(p => (DateTime)p.XValue));
+        }
+
         [Fact]
         public void LastStatistics_AreCachedWhenThePageCloses_AndReadBackByTheNextPage()
         {
