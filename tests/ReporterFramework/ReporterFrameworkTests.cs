@@ -202,14 +202,14 @@ namespace Tests.ReporterFramework
             // The port's protocol is read from the database, which is not there: TCP ports are shown.
             LinkClickedManager.FocusElement(console, "idReporterFramework", new LinkClickedData(ReportLinkNotificationType.Category, "", "7", "PORTS", new ElementDBData { TableFieldValue = 80 }), false);
             LinkClickedManager.FocusElement(console, "idReporterFramework", new LinkClickedData(ReportLinkNotificationType.Element, "", "7", "HardwareDevices", new ElementDBData { TableName = "USBDevices", TableFieldValue = 4 }), true);
-            LinkClickedManager.FocusElement(console, "idReporterFramework", new LinkClickedData(ReportLinkNotificationType.Element, "", "7", "Software", new ElementDBData { TableName = "AntivirusSoftware", TableFieldName = "AV One" }), true);
+            LinkClickedManager.FocusElement(console, "idReporterFramework", new LinkClickedData(ReportLinkNotificationType.Element, "", "7", "Software", new ElementDBData { TableName = "AntivirusSoftware", TableFieldName = "AV One", TableFieldValue = 3 }), true);
 
             Assert.Equal(new[]
             {
                 global::ManagedCoreOP.Utils.Mod_Analyze_Vulns.Path + ":Show:",
                 global::ManagedCoreOP.Utils.Mod_Analyze_Ports.Path + ":SelectEntry:TCPPorts,",
                 global::ManagedCoreOP.Utils.Mod_Analyze_Hardware.Path + ":SelectEntry:USBDevices,null,4",
-                global::ManagedCoreOP.Utils.Mod_Analyze_Software.Path + ":SelectEntry:AntivirusApp,null,AV One"
+                global::ManagedCoreOP.Utils.Mod_Analyze_Software.Path + ":SelectEntry:AntivirusApp,null,null,null,3"
             }, requests);
         }
 
