@@ -71,9 +71,10 @@ namespace ReporterOP
 				}
 				else
 				{
-					// Missing filters still return true, leaving m_ComputerID at 0 and m_Options
-					// empty for the comparison call.
+					// With no filters there is no baseline computer ID, so this returns false and
+					// the comparison is not run.
 					Log.WarnFormat("Failed to parse BS Comparison filters");
+					return false;
 				}
 			}
 			catch (Exception ex)
