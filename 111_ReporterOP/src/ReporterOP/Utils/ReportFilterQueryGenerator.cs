@@ -623,8 +623,9 @@ namespace ReporterOP
 			}
 			else
 			{
-				// Any database type other than Access gets the SQL Server CONVERT form.
-				filter.AppendFormat(QFORMAT_FieldIsAfterDateValue_SQL, reportFilter.DBField, date.ToString(CultureInfo.InvariantCulture), dateTo.ToString(CultureInfo.InvariantCulture));
+				// Any database type other than Access gets the SQL Server CONVERT form; the dates are
+				// written year.month.day, the layout that style 102 reads.
+				filter.AppendFormat(QFORMAT_FieldIsAfterDateValue_SQL, reportFilter.DBField, date.ToString("yyyy.MM.dd HH:mm:ss", CultureInfo.InvariantCulture), dateTo.ToString("yyyy.MM.dd HH:mm:ss", CultureInfo.InvariantCulture));
 				Log.InfoFormat("SQL filter:'{0}'", filter);
 			}
 		}
