@@ -43,8 +43,8 @@ namespace Utils
             long retVal = defValue;
             try
             {
-                // As with ToInt, null gives 0 rather than defValue.
-                retVal = Convert.ToInt64(valueToConvert);
+                // As with ToInt, null gives defValue.
+                retVal = valueToConvert == null ? defValue : Convert.ToInt64(valueToConvert);
             }
             catch (InvalidCastException ex)
             {
