@@ -88,10 +88,15 @@ namespace HubBetweenProducts.Implementation
         }
         else
         {
-          // The list entry is replaced before the store update, so if Update fails the list and
-          // the store no longer match.
+          // The list entry is replaced before the store update, and the previous entry is put
+          // back if the store cannot be updated.
+          ScheduledReport oldScheduledReport = reports[index];
           reports[index] = newScheduledReport;
           bResult        = IocContainer.Resolve<IScheduledReportAccessor>().Update(newScheduledReport);
+          if (!bResult)
+          {
+            reports[index] = oldScheduledReport;
+          }
         }
       }
       catch (Exception ex)
