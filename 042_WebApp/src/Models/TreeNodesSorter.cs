@@ -39,8 +39,10 @@ namespace WebApp.Models
 			}
 
 			// Numeric order first: "9_A" sorts before "10_A". Equal numbers fall back to text
-			// order of the trimmed strings.
-			if (TryToSubstractStartingNumber(x1, out var vx) && TryToSubstractStartingNumber(y1, out var vy))
+			// order of the trimmed strings, and texts without a number follow all numbered ones.
+			bool xHasNumber = TryToSubstractStartingNumber(x1, out var vx);
+			bool yHasNumber = TryToSubstractStartingNumber(y1, out var vy);
+			if (xHasNumber && yHasNumber)
 			{
 				if (vx < vy)
 				{
@@ -48,6 +50,11 @@ namespace WebApp.Models
 				}
 
 				return vx > vy ? 1 : string.Compare(x1, y1);
+			}
+
+			if (xHasNumber != yHasNumber)
+			{
+				return xHasNumber ? -1 : 1;
 			}
 
 			return string.Compare(x, y);
