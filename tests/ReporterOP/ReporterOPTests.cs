@@ -79,6 +79,22 @@ namespace Tests.ReporterOP
         }
 
         [Fact]
+        public void SeveralOSFamiliesAreOneConditionBesideTheOthers()
+        {
+            var report = new ReportData
+            {
+                ID = "R99_TestReport", Name = "Test report", Limit = 5,
+                Filters = new List<ReportFilter> { new ReportFilter { DBField = "OSFamily", Type = ReportFilter.Types.EnumerateOSFamilyList, Value = "Windows;Linux", Checked = true } }
+            };
+            RepOP repOP = LoadCatalogue(report, "R99_TestReport");
+            var db = new TwoComputersDb();
+
+            repOP.GenerateReportOP(db, RepOP.GetReportData("r99_testreport", repOP), null, false, "([Extra]=1)", "PC1", true);
+
+            Assert.Equal("SELECT TOP 5 [Name] FROM [CurrentSelection] WHERE ((([OSFamily]='Windows') OR ([OSFamily]='Linux')) AND ([Extra]=1))", db.Queries[0]);
+        }
+
+        [Fact]
         public void UnknownReportsAndModulesWithoutTheReportGiveNone()
         {
             RepOP repOP = LoadCatalogue(new ReportData { ID = "R98_Elsewhere", Name = "Elsewhere" }, "R98_Elsewhere");
@@ -103,6 +119,28 @@ namespace Tests.ReporterOP
             Assert.True("r08_baselinecomparison".EqualsCaseInsensitive(ReportID.R08_BaselineComparison));
             Assert.Equal("CR08_BaselineComparison_2", parent.StandardizeCustomReport(parent, "Again", "").ID);
             Assert.Null(data.GetReportConfig("R01_Unknown").ID);
+        }
+
+        [Fact]
+        public void ASavedReportReplacesOnlyItsOwnEntryInTheStoredCatalogue()
+        {
+            string file = global::Utils.ProductDirectories.GetDataDir() + Consts.ReportsDataXML;
+            byte[] shipped = File.ReadAllBytes(file);
+            try
+            {
+                new Data { ReportsList = { new ReportData { ID = "R01_A", Name = "A" }, new ReportData { ID = "R02_B", Name = "B" } } }.SaveToXML(file);
+                Data loaded = Data.LoadFromXML(file);
+                loaded.ReportsList[0].Name = "A saved";
+                loaded.ReportsList[1].Name = "B not saved";
+
+                loaded.SaveReportToXML(loaded.ReportsList[0]);
+
+                Assert.Equal(new[] { "A saved", "B" }, Data.LoadFromXML(file).ReportsList.Select(r => r.Name));
+            }
+            finally
+            {
+                File.WriteAllBytes(file, shipped);
+            }
         }
 
         [Fact]
