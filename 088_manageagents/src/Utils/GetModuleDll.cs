@@ -72,6 +72,7 @@ namespace Utils
                 case "DORVALIXVersion":
                 case "DORVALIXLicense": dll = "PagePartProxy.dll"; break;
 
+                case "DNSLookUpUI":
                 case "TraceRouteUI": 
                 case "WhoIsClientUI": 
                 case "EnumerateComputersUI":

@@ -73,6 +73,7 @@ namespace Utils {
                     case ModuleIDs.Config_DORVALIXVersion:
                     case ModuleIDs.Config_DORVALIXLicense: dll = "PagePartProxy.dll"; break;
 
+                    case ModuleIDs.Tools_DNSLookUpUI:
                     case ModuleIDs.Tools_TraceRouteUI:
                     case ModuleIDs.Tools_WhoIsClientUI:
                     case ModuleIDs.Tools_EnumerateComputersUI:
@@ -81,8 +82,7 @@ namespace Utils {
                     case ModuleIDs.Tools_SNMPWALK_UI:
                     case ModuleIDs.Tools_SQLAuditUI: dll = "PagePartProxy.dll"; break;
 
-                // An empty name means the ID has no library. _Framework and Tools_DNSLookUpUI end
-                // up here.
+                // An empty name means the ID has no library. _Framework ends up here.
                 default: dll = ""; break;
             }
         }
