@@ -52,6 +52,7 @@ namespace NorveRio
         //-----------------------------------------------------------------------------------------------------
 
         static private string m_strSource = null;
+        static private readonly object m_objInitLock = new object();
         static private int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
         static private string m_strLogFile = null;
         static private string m_strRegistryKey = null;
@@ -131,7 +132,7 @@ namespace NorveRio
 
         static public void InitializeLogging(string Source, string LogFile)
         {
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 // A null or empty argument keeps the current value, so either name can be changed
                 // alone.

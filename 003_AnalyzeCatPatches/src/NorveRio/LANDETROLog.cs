@@ -54,6 +54,7 @@ namespace NorveRio
 
         #region Local Members
         private static string m_strSource = null;
+        private static readonly object m_objInitLock = new object();
         /// <summary>
         /// Locking defaults to process safe, so several processes can write to one log file.
         /// </summary>
@@ -166,7 +167,7 @@ namespace NorveRio
         {
             // This serializes changes to the source and file name from concurrent callers. Null or
             // empty arguments leave the current values unchanged.
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 if ((null != Source) && (0 != Source.Length))
                 {

@@ -65,6 +65,7 @@ namespace NorveRio
         #region class variables
         //our Source property
         private static string m_strSource;
+        private static readonly object m_objInitLock = new object();
 
         //locking used in current product
         private static int m_nLocking;
@@ -218,9 +219,7 @@ namespace NorveRio
         //
         public static void InitializeLogging(string Source, string LogFile)
         {
-            // The lock object is the current source string; once the source is replaced inside the
-            // lock, later callers lock on the new string, not this one.
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 // Null or empty arguments keep the current values, so one of the two can be
                 // changed alone.
@@ -257,7 +256,7 @@ namespace NorveRio
                     m_strLogFile = m_strLogFile.ToLower();
                 }
 
-            }   //lock(m_strSource)
+            }   //lock(m_objInitLock)
         }
 
 

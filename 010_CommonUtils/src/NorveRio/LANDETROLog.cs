@@ -49,6 +49,7 @@ namespace NorveRio
 
 		#region [  Private Variables  ]
         private static String m_strSource                   = null;
+        private static readonly object m_objInitLock        = new object();
         private static int m_nLocking                       = GFILOG_LOCK_PROCESS_SAFE;
         private static String m_strLogFile                  = null;
         private static String m_strRegistryKey              = null;
@@ -174,7 +175,7 @@ namespace NorveRio
         // Call this before logging if you need to set the Source and/or log file
         public static void InitializeLogging(String Source, String LogFile)
         {
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 // A null or empty Source keeps the current value.
                 if ((null != Source) && (0 != Source.Length))

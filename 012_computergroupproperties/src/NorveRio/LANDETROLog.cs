@@ -84,6 +84,7 @@ namespace NorveRio
         /// Other.
         /// </summary>
         private static string m_strSource = null;
+        private static readonly object m_objInitLock = new object();
 
         /// <summary>
         /// Process-level locking is the default.
@@ -209,7 +210,7 @@ namespace NorveRio
         /// </summary>
         public static void InitializeLogging(string Source, string LogFile)
         {
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 // A null or empty argument leaves the current value in place, so either field can
                 // be updated on its own.

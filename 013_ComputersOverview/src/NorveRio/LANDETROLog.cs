@@ -77,6 +77,7 @@ namespace NorveRio
         }
 
         private static string m_strSource = null;
+        private static readonly object m_objInitLock = new object();
         private static int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
         private static string m_strLogFile = null;
         private static string m_strRegistryKey = null;
@@ -178,7 +179,7 @@ namespace NorveRio
         /// <param name="LogFile"></param>
         public static void InitializeLogging(string Source, string LogFile)
         {
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 // set source used for logging
                 if ((null != Source) && (0 != Source.Length))

@@ -31,6 +31,7 @@ namespace NorveRio
         private const int PRODUCT_REGISTRY_KEY = 23;
 
         private static string _strSource = null;
+        private static readonly object _objInitLock = new object();
         private static int _nLocking = GFILOG_LOCK_PROCESS_SAFE;
         private static string _strLogFile = null;
         private static string _strRegistryKey = null;
@@ -108,10 +109,7 @@ namespace NorveRio
         /// </summary>
         public static void InitializeLogging(string Source, string LogFile)
         {
-            // The lock is taken on the source string object that was current on entry. Assigning a
-            // new source below does not change the object this call holds.
-            string lockObject = _strSource;
-            lock (lockObject)
+            lock (_objInitLock)
             {
                 if (!(null == Source) && !(0 == Source.Length))
                 {

@@ -53,6 +53,7 @@ namespace NorveRio
 		const int PRODUCT_REGISTRY_KEY = 23;
 
 		static String m_strSource = null; // "LNSSX" or "RTSSLIB" ... whatever
+		static readonly object m_objInitLock = new object();
 		static int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
 		static String m_strLogFile = null; // the file into which all output goes (if OUTPUT_CSVFILE is set)
 		static String m_strRegistryKey = null; // the location of the registry keys that specify certain data (like SourceIp and SourcePort, etc)
@@ -150,7 +151,7 @@ namespace NorveRio
 			// as follows: <ExtraShort product name> + "_v" + <Major number with
 			// minor number appended if it's nonzero> + "_" + <Source> + ".csv"
 			// and everything is converted to lower case.
-			lock (m_strSource)
+			lock (m_objInitLock)
 			{
 				// An empty or null argument leaves the current source in place.
 				if ((null != Source) && (0 != Source.Length)) m_strSource = Source;

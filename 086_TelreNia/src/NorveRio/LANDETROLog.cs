@@ -55,6 +55,7 @@ namespace NorveRio
 
 
 		private static string m_strSource = null;
+		private static readonly object m_objInitLock = new object();
 		private static int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
 		private static string m_strLogFile = null;
 		private  static string m_strRegistryKey = null;
@@ -135,7 +136,7 @@ namespace NorveRio
          string LOG_VERSION = null;
          string LOG_VERSION_MINOR = null;
          
-         lock (m_strSource)
+         lock (m_objInitLock)
          {
             // New source for log entries.
             if ((null != Source) && (0 != Source.Length))

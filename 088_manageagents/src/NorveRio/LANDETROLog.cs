@@ -87,6 +87,7 @@ namespace NorveRio
 		// Used for logging...
 		// 
 		static string m_strSource = null;
+		static readonly object m_objInitLock = new object();
 		/// <summary>
 		/// Defaults match the documented request defaults: process-safe locking, CSV output and a
 		/// 5242880-byte (5 x 1024 x 1024) file limit.
@@ -158,9 +159,7 @@ namespace NorveRio
 		{
 			string strPreamble, strVersion, strMinorVer;
 
-			// Locks on the current source string object; a later assignment to m_strSource changes
-			// the lock object, so two callers may lock different objects.
-			lock(m_strSource)
+			lock(m_objInitLock)
 			{
 				if( (null != Source) && (0 < Source.Length) )
 				{				

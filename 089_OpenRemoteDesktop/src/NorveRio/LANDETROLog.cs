@@ -58,6 +58,7 @@ namespace NorveRio {
 
         /* The following private variables are defaulted in the constructor bug can be changed by InitializeLogging() */
         static private string		m_strSource;
+        static private readonly object	m_objInitLock = new object();
         static private int		m_nLocking;
         static private string		m_strLogFile;
         static private string		m_strRegistryKey;
@@ -149,7 +150,7 @@ namespace NorveRio {
         /// <param name="Source"></param>
         /// <param name="LogFile"></param>
         public static void InitializeLogging(string Source, string LogFile) {
-            lock (m_strSource) {
+            lock (m_objInitLock) {
                 // A null or empty argument keeps the current value. The registry key is never
                 // changed here.
                 if (null != Source && 0 != Source.Length) {

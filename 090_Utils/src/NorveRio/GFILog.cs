@@ -41,6 +41,7 @@ namespace NorveRio
         private const int  PRODUCT_REGISTRY_KEY   = 23;
         
         private static string m_strSource;
+        private static readonly object m_objInitLock = new object();
         private static int m_nLocking;
         private static string m_strLogFile;
         private static string m_strRegistryKey;
@@ -159,14 +160,11 @@ namespace NorveRio
         }
 
         /// <summary>
-        /// A null or empty argument leaves the current setting in place. The lock is taken on the
-        /// string m_strSource pointed to on entry and released through that same saved reference,
-        /// because m_strSource may be reassigned inside.
+        /// A null or empty argument leaves the current setting in place.
         /// </summary>
         public static void InitializeLogging(String Source, String LogFile)
         {
-            String m_strLog = m_strSource;
-            Monitor.Enter(m_strLog);
+            Monitor.Enter(m_objInitLock);
             try
             {
                 if ((null != Source) && (Source.Length != 0))
@@ -199,7 +197,7 @@ namespace NorveRio
             }
             finally
             {
-                Monitor.Exit(m_strLog);
+                Monitor.Exit(m_objInitLock);
             }
         }
 

@@ -67,6 +67,7 @@ namespace NorveRio
 
 		#region Private variables
 		private static string m_strSource				= null;
+		private static readonly object m_objInitLock	= new object();
 		private static int m_nLocking					= GFILOG_LOCK_PROCESS_SAFE;
 		private static string m_strLogFile				= null;
 		private static string m_strRegistryKey			= null;
@@ -139,10 +140,8 @@ namespace NorveRio
 		/// </summary>
 		public static void InitializeLogging(String Source, String LogFile)
 		{
-			// Locks on the current source string, but the assignment inside replaces m_strSource,
-			// so later callers lock a different object. The properties below write without any
-			// lock.
-			lock (m_strSource)
+			// The properties below write without this lock.
+			lock (m_objInitLock)
 			{
 				//assign the source variable
 				if ((null != Source) && (0 != Source.Length))

@@ -38,6 +38,7 @@ namespace NorveRio
         const int PRODUCT_REGISTRY_KEY = 23;
 
         static string m_strSource = null;
+        static readonly object m_objInitLock = new object();
         static int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
         static string m_strLogFile = null;
         static string m_strRegistryKey = null;
@@ -124,9 +125,7 @@ namespace NorveRio
         /// <param name="LogFile">The logging file.</param>
         public static void InitializeLogging( string Source, string LogFile )
         {
-            // Locks on the current source string; once Source is replaced, later callers lock a
-            // different object, so this does not serialize callers across a change of source.
-            lock (LANDETROLog.m_strSource)
+            lock (LANDETROLog.m_objInitLock)
             {
                 // Null or empty arguments keep the current value, so either setting can be changed
                 // alone.

@@ -44,6 +44,7 @@ namespace NorveRio
 
         //Storage variables
         static private  string      m_strSource             =   null;           //      Logging application
+        static private  readonly object m_objInitLock       =   new object();
         static private  int         m_nLocking              =   GFILOG_LOCK_PROCESS_SAFE;   //      Lock the log file during Write calls (from other apps)
         static private  string      m_strLogFile            =   null;           //      Name of the CSV file
         static private  string      m_strRegistryKey        =   null;           //      Name of Registry Product Key
@@ -111,7 +112,7 @@ namespace NorveRio
         /// </summary>
         static public void InitializeLogging(String Source, String LogFile)
         {
-            lock(m_strSource)
+            lock(m_objInitLock)
             {
                 //Set source (ie. calling app)
                 if ((null != Source) && (0 != Source.Length))

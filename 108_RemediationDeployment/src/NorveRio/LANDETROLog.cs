@@ -70,6 +70,7 @@ namespace NorveRio
 		const int PRODUCT_REGISTRY_KEY		= (23);
 
 		static string m_strSource = null;
+		static readonly object m_objInitLock = new object();
 		static int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
 		static string m_strLogFile = null;
 		static string m_strRegistryKey = null;
@@ -167,9 +168,7 @@ namespace NorveRio
 		static public void InitializeLogging(string Source, string LogFile)
 		{
 			string strExtraShortName, strProdVersion, strMinorVersion;
-			// This lock is taken on the current source string object. Assigning a new source
-			// inside the block means later callers lock a different object.
-			lock (m_strSource)
+			lock (m_objInitLock)
 			{
 				// A null or empty argument leaves the existing setting unchanged. This applies to
 				// both the source and the log file.

@@ -47,6 +47,7 @@ namespace NorveRio
         private const int PRODUCT_REGISTRY_KEY = 23;
 
         private static String       m_strSource = null;
+        private static readonly object m_objInitLock = new object();
         private static int          m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
         private static String       m_strLogFile = null;
         private static String       m_strRegistryKey = null;
@@ -124,9 +125,7 @@ namespace NorveRio
         //Call this to initialize the logging
         public static void InitializeLogging(String Source, String LogFile)
         {
-            // Locks on the current source string; assigning m_strSource inside changes the lock
-            // object, so later callers lock a different instance.
-            lock(m_strSource)
+            lock(m_objInitLock)
             {
                 // Null or empty arguments leave the current source or log file unchanged.
                 if(((null != Source)) && (0 != Source.Length)) m_strSource = Source;

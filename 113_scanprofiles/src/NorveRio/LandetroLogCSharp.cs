@@ -63,6 +63,7 @@ namespace NorveRio
 
         /** The Source code (Module) of the module being logged */
         private static String m_strSource = null;
+        private static readonly object m_objInitLock = new object();
 
         /** The way resource locking is handled */
         private static Int32 m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
@@ -181,9 +182,7 @@ namespace NorveRio
         /// </summary>
         public static void InitializeLogging(String Source, String LogFile)
         {
-            // Locks on the current source string object, which this block may then replace, so
-            // later callers can lock on a different object.
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 /* Get the calling's assembly name and store it as the Source */
                 if (!(null == Source) && !(0 == Source.Length))

@@ -55,6 +55,7 @@ namespace NorveRio
         LoadBrandingString(int StringID, System.IntPtr BUFFER, int BUFFERMAX);
 
         static private string m_strSource = null;
+        static private readonly object m_objInitLock = new object();
         static private int m_nLocking = GFILOG_LOCK_PROCESS_SAFE;
         static private string m_strLogFile = null;
         static private string m_strRegistryKey = null;
@@ -120,7 +121,7 @@ namespace NorveRio
         // E.g. LANDETROLog.InitializeLogging ("Create Agent MSI","create_agent_msi")
         public static void InitializeLogging(string Source, string LogFile)
         {
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 if ((null != Source) && (0 != Source.Length))
                 {
