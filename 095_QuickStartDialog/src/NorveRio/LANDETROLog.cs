@@ -180,22 +180,23 @@ namespace NorveRio
         }
 
 		/// <summary>
-		/// Message is a composite format string for String.Format. Literal braces must be doubled,
-		/// and a placeholder index beyond Params throws FormatException.
+		/// With Params, Message is a composite format string for String.Format. Literal braces must be
+		/// doubled, and a placeholder index beyond Params throws FormatException. Without Params it is
+		/// logged as it is.
 		/// </summary>
 		public static void LogInfo(string Message, params Object [] Params)
 		{
-			LogEntry(GFILOG_TYPE_INFORMATION, String.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_INFORMATION, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		public static void LogWarning(string Message, params Object [] Params)
 		{
-			LogEntry(GFILOG_TYPE_WARNING, String.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_WARNING, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
 		public static void LogError(string Message, params Object [] Params)
 		{
-			LogEntry(GFILOG_TYPE_ERROR, String.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_ERROR, (null == Params || 0 == Params.Length) ? Message : String.Format(Message, Params));
 		}
 
         private static void LogEntry(uint p_nLogLevel, string p_strMessage)
