@@ -22,10 +22,9 @@ namespace Utils
             int returnValue = defValue;
             try
             {
-                // Null converts to 0 here, not to defValue. DBNull throws InvalidCastException and
-                // so yields defValue. A non-numeric string throws FormatException and goes to the
-                // error branch.
-                returnValue = Convert.ToInt32(valueToConvert);
+                // Null gives defValue. DBNull throws InvalidCastException and so yields defValue. A
+                // non-numeric string throws FormatException and goes to the error branch.
+                returnValue = valueToConvert == null ? defValue : Convert.ToInt32(valueToConvert);
             }
             catch (InvalidCastException e)
             {
@@ -52,9 +51,8 @@ namespace Utils
             long returnValue = defValue;
             try
             {
-                // Null converts to 0, not defValue. DBNull and values outside the long range
-                // return defValue.
-                returnValue = Convert.ToInt64(valueToConvert);
+                // Null, DBNull and values outside the long range return defValue.
+                returnValue = valueToConvert == null ? defValue : Convert.ToInt64(valueToConvert);
             }
             catch (InvalidCastException e)
             {
@@ -112,9 +110,9 @@ namespace Utils
             DateTime returnValue = defValue;
             try
             {
-                // Null gives DateTime.MinValue rather than defValue. An unparsable string throws
+                // Null gives defValue. An unparsable string throws
                 // FormatException and is logged as an error.
-                returnValue = Convert.ToDateTime(valueToConvert);
+                returnValue = valueToConvert == null ? defValue : Convert.ToDateTime(valueToConvert);
             }
             catch (InvalidCastException e)
             {
@@ -141,9 +139,9 @@ namespace Utils
             bool returnValue = defValue;
             try
             {
-                // Null gives false. A string must read "True" or "False" ignoring case; text such
+                // Null gives defValue. A string must read "True" or "False" ignoring case; text such
                 // as "1" or "yes" throws FormatException and returns defValue.
-                returnValue = Convert.ToBoolean(valueToConvert);
+                returnValue = valueToConvert == null ? defValue : Convert.ToBoolean(valueToConvert);
             }
             catch (InvalidCastException e)
             {

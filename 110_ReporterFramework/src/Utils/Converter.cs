@@ -17,14 +17,13 @@ namespace Utils
         /// <returns>The new int or the default value.</returns>
         public static int ToInt(object valueToConvert, int defValue)
         {
-            // Every failure path returns defValue, but a null input does not fail:
-            // Convert.ToInt32(null) returns 0, so null yields 0 rather than defValue.
+            // Every failure path returns defValue, and so does a null input.
             int returnValue = defValue;
             try
             {
                 // Strings are parsed with the current culture. Fractional values round to even, so
                 // 2.5 gives 2 and 3.5 gives 4. Out-of-range values throw OverflowException.
-                returnValue = Convert.ToInt32(valueToConvert);
+                returnValue = valueToConvert == null ? defValue : Convert.ToInt32(valueToConvert);
             }
             catch (System.InvalidCastException e)
             {
@@ -54,9 +53,9 @@ namespace Utils
             long returnValue = defValue;
             try
             {
-                // As with ToInt, null yields 0 rather than defValue, and a fractional value rounds
+                // As with ToInt, null yields defValue, and a fractional value rounds
                 // to the nearest even integer.
-                returnValue = Convert.ToInt64(valueToConvert);
+                returnValue = valueToConvert == null ? defValue : Convert.ToInt64(valueToConvert);
             }
             catch (System.InvalidCastException e)
             {
@@ -113,9 +112,9 @@ namespace Utils
             DateTime returnValue = defValue;
             try
             {
-                // Null yields DateTime.MinValue rather than defValue. Strings are parsed with the
+                // Null yields defValue. Strings are parsed with the
                 // current culture, so the same text can parse differently on another machine.
-                returnValue = Convert.ToDateTime(valueToConvert);
+                returnValue = valueToConvert == null ? defValue : Convert.ToDateTime(valueToConvert);
             }
             catch (System.InvalidCastException e)
             {
@@ -141,9 +140,9 @@ namespace Utils
             bool returnValue = defValue;
             try
             {
-                // Null yields false. Strings must read "True" or "False", ignoring case; "1" or
+                // Null yields defValue. Strings must read "True" or "False", ignoring case; "1" or
                 // "yes" throw FormatException and give defValue. Any nonzero number gives true.
-                returnValue = Convert.ToBoolean(valueToConvert);
+                returnValue = valueToConvert == null ? defValue : Convert.ToBoolean(valueToConvert);
             }
             catch(System.InvalidCastException e)
             {

@@ -6,7 +6,7 @@ namespace Utils
     public static class Converter
     {
         /// <summary>
-        /// A null input yields 0, not defValue, because Convert.ToInt32 maps null to 0. DBNull
+        /// A null input yields defValue. DBNull
         /// throws InvalidCastException and is logged as a warning. Bad text or overflow, such as
         /// "3000000000", is logged as an error. Both cases return defValue. Doubles round to even,
         /// so 2.5 gives 2.
@@ -17,7 +17,7 @@ namespace Utils
 
             try
             {
-                intRetVal = Convert.ToInt32(valueToConvert);
+                intRetVal = valueToConvert == null ? defValue : Convert.ToInt32(valueToConvert);
             }
             catch (InvalidCastException e)
             {
@@ -38,7 +38,7 @@ namespace Utils
 
             try
             {
-                intRetVal = Convert.ToInt64(valueToConvert);
+                intRetVal = valueToConvert == null ? defValue : Convert.ToInt64(valueToConvert);
             }
             catch (InvalidCastException e)
             {
@@ -83,15 +83,14 @@ namespace Utils
         }
 
         /// <summary>
-        /// Text is parsed with the current culture. A null input gives DateTime.MinValue, not
-        /// defValue.
+        /// Text is parsed with the current culture. A null input gives defValue.
         /// </summary>
         public static DateTime ToDateTime(object valueToConvert, DateTime defValue)
         {
             DateTime retVal = defValue;
             try
             {
-                retVal = Convert.ToDateTime(valueToConvert);
+                retVal = valueToConvert == null ? defValue : Convert.ToDateTime(valueToConvert);
             }
             catch (InvalidCastException e)
             {
@@ -109,14 +108,14 @@ namespace Utils
 
         /// <summary>
         /// Strings must read "True" or "False" in any case. "1" throws FormatException and returns
-        /// defValue, and null gives false.
+        /// defValue, and so does null.
         /// </summary>
         public static bool ToBool(object valueToConvert, bool defValue)
         {
             bool retVal = defValue;
             try
             {
-                retVal = Convert.ToBoolean(valueToConvert);
+                retVal = valueToConvert == null ? defValue : Convert.ToBoolean(valueToConvert);
             }
             catch (InvalidCastException e)
             {
