@@ -29,7 +29,7 @@ namespace RemediationCenter
         #region External Utilities
 
         [DllImport("shell32.dll")]
-        static extern long ShellExecute(Int32 hWnd, String lpOperation, String lpFile, String lpParameters, String lpDirectory, long nShowCmd);
+        static extern IntPtr ShellExecute(Int32 hWnd, String lpOperation, String lpFile, String lpParameters, String lpDirectory, Int32 nShowCmd);
 
         [DllImport("commondlg.dll", CharSet = CharSet.Unicode)]
         public static extern void DisplayPatchInfoExNoOwner(string strQNumber, string strTitle, string strLanguage);
