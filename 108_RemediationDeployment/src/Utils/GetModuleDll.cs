@@ -174,7 +174,7 @@ namespace Utils
                     dll = "PagePartProxy.dll";
                     break;
 
-                // Tools_DNSLookUpUI has no case here, so it falls to the default and yields "".
+                case ModuleIDs.Tools_DNSLookUpUI:
                 case ModuleIDs.Tools_TraceRouteUI:
                 case ModuleIDs.Tools_WhoIsClientUI:
                 case ModuleIDs.Tools_EnumerateComputersUI:
