@@ -252,7 +252,7 @@ namespace RemediationCenter
         [DllImport("kernel32.dll")]
         public static extern bool GetBinaryType([MarshalAs(UnmanagedType.LPWStr)] string lpApplicationName, out uint lpBinaryType);
 		[DllImport("commondlg.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-		public static extern void DisplayPatchInfoExNoOwner(string strQNumber, string strTitle, string strLanguage);
+		public static extern void DisplayPatchInfoExNoOwner(IntPtr pOwner, string strQNumber, string strTitle, string strLanguage);
 		/// <summary>
 		/// A patch counts as downloaded when it exists and is usable. Installer and cabinet files
 		/// whose path starts with MSP, MSI or CAB must also be unlocked and non-empty. Any other
@@ -876,7 +876,7 @@ namespace RemediationCenter
 		{
 			if (this.currentPatch != null)
 			{
-				DisplayPatchInfoExNoOwner(this.currentPatch.Name, currentPatch.Title, currentPatch.DigestAlgorithm);
+				DisplayPatchInfoExNoOwner(IntPtr.Zero, this.currentPatch.Name, currentPatch.Title, currentPatch.DigestAlgorithm);
 			}
 		}
 
