@@ -378,7 +378,7 @@ namespace RemediationCenter
         private void toolStripMenuItem15_Click(object sender, EventArgs e)
         {
             if (currentPatch != null)
-                DisplayPatchInfoExNoOwner(currentPatch.Name, currentPatch.Title, currentPatch.DigestAlgorithm);
+                DisplayPatchInfoExNoOwner(IntPtr.Zero, currentPatch.Name, currentPatch.Title, currentPatch.DigestAlgorithm);
         }
 
         /// <summary>Opens the patch's web page.</summary>

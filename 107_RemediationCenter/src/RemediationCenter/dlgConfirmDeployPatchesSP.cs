@@ -32,7 +32,7 @@ namespace RemediationCenter
         static extern IntPtr ShellExecute(Int32 hWnd, String lpOperation, String lpFile, String lpParameters, String lpDirectory, Int32 nShowCmd);
 
         [DllImport("commondlg.dll", CharSet = CharSet.Unicode)]
-        public static extern void DisplayPatchInfoExNoOwner(string strQNumber, string strTitle, string strLanguage);
+        public static extern void DisplayPatchInfoExNoOwner(IntPtr pOwner, string strQNumber, string strTitle, string strLanguage);
 
         #endregion
 
