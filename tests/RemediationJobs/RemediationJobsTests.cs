@@ -165,6 +165,20 @@ namespace Tests.RemediationJobs
         }
 
         [Fact]
+        public void DeleteDeployments_OfTheFirstJob_ShowsTheJobNowInItsRow()
+        {
+            Job(7, JobStatus.Pending, 0);
+            Job(8, JobStatus.Pending, 0);
+            Job(9, JobStatus.Pending, 0);
+            page.GetType().GetMethod("UpdateListView", Private).Invoke(page, null);
+
+            page.OnRequest("idOperationsDeploys", page.ID, "DeleteDeployments", 7);
+
+            // the first row now holds job 8, and the tree shows that job
+            Assert.Equal(8, page.GetType().GetField("loadedDeploymentsID", Private).GetValue(page));
+        }
+
+        [Fact]
         public void OnSelect_WakesTheScansPageOnce()
         {
             page.OnSelect();
