@@ -164,6 +164,28 @@ namespace Tests.Remediation
         }
 
         [Fact]
+        public void CustomSoftware_WithAnAmpersand_IsImportedAsExported()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rc-" + Guid.NewGuid().ToString("N") + ".xml");
+            Form host;
+            var page = Host(new RecordingFramework(), out host);
+            var deploy = (DeployCustomSoftware)page.ShowDeployPage(Rc.DeploymentContents.dcCustomDeployApp, null, null);
+            BackgroundWorker importer = Field<BackgroundWorker>(deploy, "backgroundWorkerImport"), exporter = Field<BackgroundWorker>(deploy, "backgroundWorkerExport");
+            var list = Field<System.Collections.Generic.List<Rc.CustomSoftware>>(deploy, "lstCustomSoftwares");
+            list.Add(new Rc.CustomSoftware { SoftwareName = @"C:\R&D\setup.msi", Parameters = "/log \"a&b.txt\"", AuxiliaryFile = 0 });
+
+            Run(host, () => exporter.RunWorkerAsync(file), () => !exporter.IsBusy);
+            list.Clear();
+            Run(host, () => importer.RunWorkerAsync(file), () => !importer.IsBusy);
+
+            Rc.CustomSoftware imported = Assert.Single(list);
+            Assert.Equal(@"C:\R&D\setup.msi", imported.SoftwareName);
+            Assert.Equal("/log \"a&b.txt\"", imported.Parameters);
+            host.Close();
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ConfirmDialog_TakesTheTickedItemsWithTheirComputers_AndContinueFollowsTheSelection()
         {
             Func<string, bool, int, Rc.PatchInfo> patch = (name, ticked, index) => new Rc.PatchInfo
