@@ -1,5 +1,5 @@
 // Stand-in for Dundas Chart for Windows Forms (Dundas.Charting.WinControl), which no registry
-// serves. Only the members 115_StatisticsUI calls. The chart keeps the chart areas, legends, series
+// serves. Only the members StatisticsUI calls. The chart keeps the chart areas, legends, series
 // and data points it is given, and paints each series plainly as a line through its points
 // (Y scaled between the first area's axis minimum and maximum); styling values are kept, not drawn.
 using System;

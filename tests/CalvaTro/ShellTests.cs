@@ -76,7 +76,7 @@ namespace Tests.Shell
         public void ShippedConfiguration_ListsTheConsoleTabs()
         {
             Settings settings;
-            string shipped = Path.Combine(new ShellTestProduct().HomePath, "..", "083_LanguardFramework", "General", "toolcfg_frameworkConfig.xml");
+            string shipped = Path.Combine(new ShellTestProduct().HomePath, "..", "LanguardFramework", "General", "toolcfg_frameworkConfig.xml");
             Assert.True(new DataLoaderService().LoadData(shipped, out settings));
             Assert.Equal(new[] { "idHome", "idOverviewFramework", "StartScanUI", "idRemediate", "idOperations", "idReporterFramework", "idConfiguration", "idTools" },
                 settings.Configuration.Pages.Where(p => p.parent == null).Select(p => p.id));
