@@ -3,7 +3,7 @@ namespace Configieui
     /// <summary>
     /// The option, property and value names the database-backend and scheduled-scan imports read
     /// and write in the configuration stores: each is the name the constant bears (the export in
-    /// DImportExportWizard.7.cs writes the same names as literals), flags are "0"/"1".
+    /// DImportExportWizard.ExportReportsAndScans.cs writes the same names as literals), flags are "0"/"1".
     /// </summary>
     internal static class DImportExportWizardConstants
     {
