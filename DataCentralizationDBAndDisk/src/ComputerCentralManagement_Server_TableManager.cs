@@ -89,7 +89,7 @@ WHERE [ComputerID]=@paramComputerID";
             if (timestampOfComputerDataError != null)
             { 
                 parameters = new List<OleDbParameter>();
-                parameters.Add(new OleDbParameter("@paramTimestampOfComputerDataError", (object)timestampOfComputerDataError));
+                parameters.Add(new OleDbParameter("@paramTimestampOfComputerDataError", timestampOfComputerDataError));
                 parameters.Add(new OleDbParameter("@paramComputerID", computerID));
             }
             else

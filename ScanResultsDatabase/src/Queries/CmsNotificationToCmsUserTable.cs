@@ -161,7 +161,7 @@ WHERE [RowsWhichExist].[CmsNotificationID] IS NULL", cmsNotificationID, userName
                 parameterNames.Add(parameterName);
                 // A null name is sent as an empty string, because a null parameter value would not
                 // bind.
-                parameters.Add(new OleDbParameter(parameterName, (object)userNames[index] ?? string.Empty));
+                parameters.Add(new OleDbParameter(parameterName, userNames[index] ?? string.Empty));
             }
             return string.Join(", ", parameterNames);
         }
