@@ -206,7 +206,7 @@ namespace Protocols.WANProtocols
                                 using (var fileStream = File.Create(destFilePath))
                                 {
                                     responseStream.CopyTo(fileStream);
-                                    statusCode = ((AmazonWebServiceResponse)response).HttpStatusCode;
+                                    statusCode = response.HttpStatusCode;
                                 }
                             }
                         }

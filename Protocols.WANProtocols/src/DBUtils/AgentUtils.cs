@@ -168,7 +168,7 @@ namespace Protocols.WANProtocols.DBUtils
                 string query = "DELETE FROM ComputerSetting WHERE ItemName = ?";
                 sqlGateway.ExecuteNonQuery(
                     query,
-                    new OleDbParameter("@ItemName", (object)pendingWanRemediationItemName ?? string.Empty));
+                    new OleDbParameter("@ItemName", pendingWanRemediationItemName ?? string.Empty));
                 
                 return true;
             }

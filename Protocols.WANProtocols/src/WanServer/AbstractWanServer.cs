@@ -119,7 +119,7 @@ namespace Protocols.WANProtocols.WanServer
 				IoTMessage message = JsonConvert.DeserializeObject<IoTMessage>(jsonData["Message"]?.ToString());
 
 				// overwrite with new data
-				jsonData["Attempt"] = (int)currentAttempt + 1;
+				jsonData["Attempt"] = currentAttempt + 1;
 				attemptAndPublishOptions = JsonConvert.SerializeObject(jsonData);
 				System.IO.File.WriteAllText(currentfileNamePath, attemptAndPublishOptions);
 
