@@ -270,7 +270,7 @@ namespace WebApp.Helpers
                             id = entityID + SelectedNodeIdDelimiter + account.ComputerGroupID,
                             Type = EntityType.MobileDevicesGroup,
                             hasChildren = true,
-                            VulnerabilityLevel = (decimal)(account.Count > 0 ? account.Sum / account.Count : 0),
+                            VulnerabilityLevel = account.Count > 0 ? account.Sum / account.Count : 0,
                             ParentID = parentID
                         }).ToList();
             }
@@ -1398,7 +1398,7 @@ namespace WebApp.Helpers
                             id = parent + "_" + domain.ComputerGroupID,
                             Type = type,
                             hasChildren = true,
-                            VulnerabilityLevel = (decimal)(domain.Count > 0 ? domain.Sum / domain.Count : 0),
+                            VulnerabilityLevel = domain.Count > 0 ? domain.Sum / domain.Count : 0,
                             ParentID = parent
                         }).ToList();
             }
@@ -1458,7 +1458,7 @@ namespace WebApp.Helpers
                                       id = parent + "_" + domain.ComputerGroupID,
                                       Type = entityType,
                                       hasChildren = true,
-                                      VulnerabilityLevel = (decimal)(domain.Count > 0 ? domain.Sum / domain.Count : 0),
+                                      VulnerabilityLevel = domain.Count > 0 ? domain.Sum / domain.Count : 0,
                                       ParentID = parent
                                   }).ToList();
             }
@@ -1534,7 +1534,7 @@ namespace WebApp.Helpers
                         {
                             text = item.Name,
                             id = entityID + "_" + item.ComputerGroupID,
-                            VulnerabilityLevel = (decimal)(item.Count > 0 ? item.Sum / item.Count : 0),
+                            VulnerabilityLevel = item.Count > 0 ? item.Sum / item.Count : 0,
                             Type = EntityType.Domain,
                             ParentID = parentID,
                             hasChildren = true
@@ -1551,7 +1551,7 @@ namespace WebApp.Helpers
                         {
                             text = item.Name,
                             id = entityID + "_" + item.ComputerGroupID,
-                            VulnerabilityLevel = (decimal)(item.Count > 0 ? item.Sum / item.Count : 0),
+                            VulnerabilityLevel = item.Count > 0 ? item.Sum / item.Count : 0,
                             Type = EntityType.Domain,
                             ParentID = parentID,
                             hasChildren = true
@@ -1653,7 +1653,7 @@ namespace WebApp.Helpers
                         {
                             text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                             id = entityID + "_" + item.ID,
-                            VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                            VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                             Type = EntityType.Computer,
                             ParentID = parentID,
                             OperatingSystem = item.OperatingSystem,
@@ -1672,7 +1672,7 @@ namespace WebApp.Helpers
                         {
                             text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                             id = entityID + "_" + item.ID,
-                            VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                            VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                             Type = EntityType.Computer,
                             ParentID = parentID,
                             OperatingSystem = item.OperatingSystem,
@@ -1696,7 +1696,7 @@ namespace WebApp.Helpers
                     {
                         text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                         id = entityID + "_" + item.ID,
-                        VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                        VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                         Type = EntityType.MobileDevicesDomain,
                         ParentID = parentID,
                         OperatingSystem = item.OperatingSystem,
@@ -1734,7 +1734,7 @@ namespace WebApp.Helpers
                     {
                         text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                         id = entityID + "_" + item.ID,
-                        VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                        VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                         Type = EntityType.Computer,
                         ParentID = parentID,
                         OperatingSystem = item.OperatingSystem,
@@ -1760,7 +1760,7 @@ namespace WebApp.Helpers
                         {
                             text = item.Name,
                             id = entityID + "_" + item.ComputerGroupID,
-                            VulnerabilityLevel = (decimal)(item.Count > 0 ? item.Sum / item.Count : 0),
+                            VulnerabilityLevel = item.Count > 0 ? item.Sum / item.Count : 0,
                             Type = EntityType.Domain,
                             ParentID = parentID,
                             hasChildren = true
@@ -1777,7 +1777,7 @@ namespace WebApp.Helpers
                                         {
                                             text = item.Name,
                                             id = entityID + "_" + item.ComputerGroupID,
-                                            VulnerabilityLevel = (decimal)(item.Count > 0 ? item.Sum / item.Count : 0),
+                                            VulnerabilityLevel = item.Count > 0 ? item.Sum / item.Count : 0,
                                             Type = EntityType.Domain,
                                             ParentID = parentID,
                                             hasChildren = true
@@ -1802,7 +1802,7 @@ namespace WebApp.Helpers
                     text = grouping == GlobalEnums.ComputerGrouping.RelayToUseAttribute ? 
                            Resources.Resources.IDS_RelayGroupName + item.Name : item.Name,
                     id = entityID + "_" + item.ID,
-                    VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                    VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                     Type = EntityType.Domain,
                     ParentID = parentID,
                     hasChildren = true
@@ -1848,7 +1848,7 @@ namespace WebApp.Helpers
                 {
                     text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                     id = entityID + "_" + item.ID,
-                    VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                    VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                     Type = EntityType.Computer,
                     ParentID = parentID,
                     OperatingSystem = item.OperatingSystem,
@@ -1898,7 +1898,7 @@ namespace WebApp.Helpers
                     {
                         text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                         id = entityID + "_" + item.ID,
-                        VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                        VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                         Type = EntityType.MobileDevicesDomain,
                         ParentID = parentID,
                         OperatingSystem = item.OperatingSystem,
@@ -1943,7 +1943,7 @@ namespace WebApp.Helpers
                     {
                         text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                         id = entityID + "_" + item.ID,
-                        VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                        VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                         Type = EntityType.Computer,
                         ParentID = parentID,
                         OperatingSystem = item.OperatingSystem,
@@ -1969,7 +1969,7 @@ namespace WebApp.Helpers
                     {
                         text = string.IsNullOrEmpty(item.Name) ? item.ComputerIP : item.Name,
                         id = entityID + "_" + item.ID,
-                        VulnerabilityLevel = (decimal)(item.VulnerabilityLevel ?? 0),
+                        VulnerabilityLevel = item.VulnerabilityLevel ?? 0,
                         Type = EntityType.Computer,
                         ParentID = parentID,
                         OperatingSystem = item.OperatingSystem,
@@ -2148,7 +2148,7 @@ namespace WebApp.Helpers
                                 id = entityID + "_" + ou.ComputerGroupID,
                                 Type = EntityType.Domain,
                                 hasChildren = true,
-                                VulnerabilityLevel = (decimal)(ou.Count > 0 ? ou.Sum / ou.Count : 0),
+                                VulnerabilityLevel = ou.Count > 0 ? ou.Sum / ou.Count : 0,
                                 ParentID = parentID
                             }).ToList();
                     groupChildren.AddRange(ous);

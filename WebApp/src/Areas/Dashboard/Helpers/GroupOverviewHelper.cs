@@ -288,13 +288,13 @@ namespace WebApp.Areas.Dashboard.Helpers
 
                     if (isList)
                     {
-                        result = parameters.Count > 1 ? ((List<object>)context.Database.SqlQuery(dataType, query, parameters[0], parameters[1]).Cast<object>().ToList()) :
-                                ((List<object>)context.Database.SqlQuery(dataType, query, parameters[0]).Cast<object>().ToList());
+                        result = parameters.Count > 1 ? context.Database.SqlQuery(dataType, query, parameters[0], parameters[1]).Cast<object>().ToList() :
+                                context.Database.SqlQuery(dataType, query, parameters[0]).Cast<object>().ToList();
                     }
                     else
                     {
-                        result = parameters.Count > 1 ? ((List<object>)context.Database.SqlQuery(dataType, query, parameters[0], parameters[1]).Cast<object>().ToList()).FirstOrDefault() :
-                             ((List<object>)context.Database.SqlQuery(dataType, query, parameters[0]).Cast<object>().ToList()).FirstOrDefault();
+                        result = parameters.Count > 1 ? context.Database.SqlQuery(dataType, query, parameters[0], parameters[1]).Cast<object>().ToList().FirstOrDefault() :
+                             context.Database.SqlQuery(dataType, query, parameters[0]).Cast<object>().ToList().FirstOrDefault();
                     }
                 }
                 catch (Exception ex)

@@ -566,7 +566,7 @@ namespace WebApp.Areas.Reports.Controllers
                 string reportFilePath;
                 ReporterServiceClient client = new ReporterServiceClient();
 
-                ((ClientBase<IReporterService>)client).Endpoint.Binding.SendTimeout = new TimeSpan(1, 0, 0);
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(1, 0, 0);
 
                 try
                 {

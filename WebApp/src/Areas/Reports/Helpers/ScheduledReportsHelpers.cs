@@ -50,7 +50,7 @@ namespace WebApp.Areas.Reports.Helpers
             List<MVCxGridViewColumn> gridColumns = new List<MVCxGridViewColumn>();
 
             MVCxGridViewColumn dashboardActionsColumn = GridViewColumnGenerator.Generate("colIDashboardItemActions", "ActionsColumn", " ");
-            ((DevExpress.Web.GridViewDataColumn)dashboardActionsColumn).UnboundType = DevExpress.Data.UnboundColumnType.String;
+            dashboardActionsColumn.UnboundType = DevExpress.Data.UnboundColumnType.String;
             gridColumns.Add(dashboardActionsColumn);
             gridColumns.Add(GridViewColumnGenerator.Generate("colApplicationsListImage", "ImageUrl", " "));
             gridColumns.Add(GridViewItemGenerationHelper.CreateGridColumn("ScheduleName", ReportFrameworkResources.IDS_ScheduledReportsList_ScheduleName, 300, HorizontalAlign.Left, MVCxGridViewColumnType.TextBox, true));
