@@ -63,10 +63,8 @@ namespace ReportPlugin
         {
             CheckNull(mailSettings, "mailSettings");
 
-            bool result = (string.Compare(mailSettings.MailTo, "administrator@localhost", StringComparison.OrdinalIgnoreCase) == 0 &&
+            return (string.Compare(mailSettings.MailTo, "administrator@localhost", StringComparison.OrdinalIgnoreCase) == 0 &&
                 string.Compare(mailSettings.MailServer, "localhost", StringComparison.OrdinalIgnoreCase) == 0) && canContinue;
-
-            return result;
         }
 
         /// <summary>

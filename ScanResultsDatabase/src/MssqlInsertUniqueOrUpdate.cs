@@ -132,9 +132,7 @@ END");
             sqlQuery = sqlQuery.Replace("$#CommaSeparatedColumnEqualValuePairs#$", GetCommaSeparatedColumnEqualValuePairs(columnNames));
             sqlQuery = sqlQuery.Replace("$#PrimaryKeyFieldName#$", GetPrimaryKeyColumnName());
 
-            SqlQueryAndParameters sqlQueryAndParameters = GetSqlQueryAndParameters(sqlQuery);
-
-            return sqlQueryAndParameters;
+            return GetSqlQueryAndParameters(sqlQuery);
         }
 
         /// <returns>Example result: [ComputerId]=@paramComputerId</returns>

@@ -39,8 +39,7 @@ namespace ScanResultsDatabase
 
             String entityConnectionString = entityConnectionStringBuilder.ConnectionString;
 
-            var result = new ScanResultsEntities(entityConnectionString);
-            return result;
+            return new ScanResultsEntities(entityConnectionString);
         }
     }
 }

@@ -201,7 +201,7 @@ namespace SearchOP
             bool isHistory,
             DateTime timestamp)
         {
-            string result = string.Format(
+            return string.Format(
                 "ComputerID{0}ComputerID ComputerName{1}ComputerName ComputerIP{2}ComputerIP ComputerOS{3}ComputerOS Category{4}Category TableName{5}TableName TableFieldName{6}TableFieldName TableFieldValue{7}TableFieldValue IsHistory{8}IsHistory Timestamp{9}Timestamp",
                 WorkaroundForNegativeValues_Serialize(computerDetails.ComputerID),
                 computerDetails.Name,
@@ -213,8 +213,6 @@ namespace SearchOP
                 tableFieldValue,
                 isHistory,
                 timestamp.ToString(DatetimeFormat));
-
-            return result;
         }
 
         public static string MakeResultXml(Document doc)

@@ -71,12 +71,10 @@ namespace ScanResultsDatabase.Queries
 
         public int GetSiteStatusFromSiteUid(string centralManagementAgentUid)
         {
-            int status = this.sqlGateway.GetField<int>(@"SELECT [Status] FROM [CentralManagementAgent] WHERE [CentralManagementAgentUid]=@paramCentralManagementAgentUid",
+            return this.sqlGateway.GetField<int>(@"SELECT [Status] FROM [CentralManagementAgent] WHERE [CentralManagementAgentUid]=@paramCentralManagementAgentUid",
                 "Status",
                 new OleDbParameter("@paramCentralManagementAgentUid", centralManagementAgentUid ?? string.Empty)
             );
-
-            return status;
         }
 
         public int GetSiteStatusFromComputerID(string uid)
@@ -205,9 +203,7 @@ WHERE [Scans].[Uid] = @paramScansUid",
         public DateTime GetTimestampOfFullDataRequest()
         {
             // Reads the first row returned, with no filter, so this assumes the single-row layout.
-            var result = this.sqlGateway.GetField<DateTime>(@"SELECT [TimestampOfFullDataRequest] FROM [CentralManagementAgent]", "");
-
-            return result;
+            return this.sqlGateway.GetField<DateTime>(@"SELECT [TimestampOfFullDataRequest] FROM [CentralManagementAgent]", "");
         }
 
         public void SetTimestampOfFullDataRequest(DateTime? value)
@@ -262,12 +258,10 @@ WHERE [Scans].[Uid] = @paramScansUid",
 
         public string GetSyncErrorMessage(string centralManagementAgentUid)
         {
-            var result = this.sqlGateway.GetField<string>(@"SELECT [SyncErrorMessage] FROM [CentralManagementAgent] WHERE [CentralManagementAgentUid]=@paramCentralManagementAgentUid",
+            return this.sqlGateway.GetField<string>(@"SELECT [SyncErrorMessage] FROM [CentralManagementAgent] WHERE [CentralManagementAgentUid]=@paramCentralManagementAgentUid",
                 "",
                 new OleDbParameter("@paramCentralManagementAgentUid", centralManagementAgentUid ?? string.Empty)
                 );
-
-            return result;
         }
 
         public EntityFramework.CentralManagementAgent GetByUid(string centralManagementAgentUid)
@@ -322,9 +316,7 @@ WHERE [Scans].[Uid] = @paramScansUid",
         {
             // Relies on the table holding one row; with several rows, which one TOP 1 returns is
             // not defined.
-            var result = this.sqlGateway.GetField<int>(@"SELECT TOP 1 [CentralManagementAgentID] FROM [CentralManagementAgent]", "CentralManagementAgentID");
-
-            return result;
+            return this.sqlGateway.GetField<int>(@"SELECT TOP 1 [CentralManagementAgentID] FROM [CentralManagementAgent]", "CentralManagementAgentID");
         }
     }
 }
