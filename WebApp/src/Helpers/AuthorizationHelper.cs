@@ -27,8 +27,7 @@ namespace WebApp.Helpers
         public static AuthorizationPrincipal GetAuthorizationPrincipalForUser(string username, System.IntPtr userAccessToken)
         {
             var authorizationConfigurationService = new AuthorizationConfigurationService();
-            AuthorizationPrincipal cmsPrincipal = authorizationConfigurationService.ComputeEffectiveAuthorizationPrincipal(username, userAccessToken);
-            return cmsPrincipal;
+            return authorizationConfigurationService.ComputeEffectiveAuthorizationPrincipal(username, userAccessToken);
         }
 
 

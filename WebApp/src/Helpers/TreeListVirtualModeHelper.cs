@@ -445,10 +445,8 @@ namespace WebApp.Helpers
 
         public static Dictionary<string, string> GetMDCustomAttribute()
         {
-            var customAttributes = DBGetter.GetList<string>(dorvalixContext,
+            return DBGetter.GetList<string>(dorvalixContext,
                 InternalSettings.SQL_GetAllCustomAttributesMobileDevices).Distinct().ToDictionary(x => x, x => x);
-
-            return customAttributes;
         }
 
         /// <summary>

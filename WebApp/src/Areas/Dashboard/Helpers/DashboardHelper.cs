@@ -608,9 +608,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GetDashboardTypeHighChart(List<IDashboardType> typesList)
         {
             var chartGenerator = new GenericTypeChart();
-            var highcharts = chartGenerator.Generate(typesList);
-
-            return highcharts;
+            return chartGenerator.Generate(typesList);
         }
 
         /// <summary>
@@ -628,9 +626,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GetDashboardPatchTypeHighChart(List<PatchesCategoryType> typesList, bool isMissing)
         {
             var chartGenerator = new PatchTypeChartGenerator();
-            var highcharts = chartGenerator.Generate(typesList, isMissing);
-
-            return highcharts;
+            return chartGenerator.Generate(typesList, isMissing);
         }
 
         /// <summary>
@@ -648,9 +644,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GetDashboardPortTypeHighChart(List<PortCategoryType> typesList, bool isTCP)
         {
             var chartGenerator = new PortTypeChartGenerator();
-            var highcharts = chartGenerator.Generate(typesList, isTCP);
-
-            return highcharts;
+            return chartGenerator.Generate(typesList, isTCP);
         }
 
         /// <summary>
@@ -665,9 +659,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GetDashboardSoftwareTypeHighChart(SoftwareCategoryUI softwareType)
         {
             var chartGenerator = new SoftwareTypeChartGenerator();
-            var highcharts = chartGenerator.Generate(softwareType);
-
-            return highcharts;
+            return chartGenerator.Generate(softwareType);
         }
 
         /// <summary>
@@ -682,9 +674,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GetDashboardHardwareTypeHighChart(HardwareCategoryType hardwareType)
         {
             var chartGenerator = new HardwareTypeChart();
-            var highcharts = chartGenerator.Generate(hardwareType);
-
-            return highcharts;
+            return chartGenerator.Generate(hardwareType);
         }
 
         /// <summary>
@@ -699,9 +689,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GetDashboardSystemInfoTypeHighChart(SystemInfoCategoryType systemInfoType)
         {
             var chartGenerator = new SystemInfoTypeChartGenerator();
-            var highcharts = chartGenerator.Generate(systemInfoType);
-
-            return highcharts;
+            return chartGenerator.Generate(systemInfoType);
         }
 
         /// <summary>
@@ -716,9 +704,7 @@ namespace WebApp.Areas.Dashboard.Helpers
         public static Highcharts GenerateVulnerabilityLevelGauge(decimal vulnerabilityLevel)
         {
             var chartGenerator = new VulnerabilityLevelGaugeGenerator();
-            var highcharts = chartGenerator.Generate(vulnerabilityLevel);
-
-            return highcharts;
+            return chartGenerator.Generate(vulnerabilityLevel);
         }
 
         #endregion
@@ -743,8 +729,7 @@ namespace WebApp.Areas.Dashboard.Helpers
             }
             
             var chartGenerator = new OverviewComputerGroupVulnerabilityDistributionChartGenerator();
-            var highcharts = chartGenerator.Generate(chartModel);
-            return highcharts;
+            return chartGenerator.Generate(chartModel);
         }
 
         /// <summary>

@@ -45,12 +45,10 @@ namespace WebApp.Areas.Dashboard.Helpers
 
         private static IEnumerable<MVCxGridViewColumn> GenerateCommonColumns()
         {
-            var columns = new List<MVCxGridViewColumn> {new MVCxGridViewColumn("DisplayName", SoftwareResources.IDS_ColumnComputer) {ExportWidth = 250}, 
+            return new List<MVCxGridViewColumn> {new MVCxGridViewColumn("DisplayName", SoftwareResources.IDS_ColumnComputer) {ExportWidth = 250}, 
                 new MVCxGridViewColumn("OS", SoftwareResources.IDS_ColumnOperatingSystem) { ExportWidth = 250 }, 
                 new MVCxGridViewColumn("LastScanned", SoftwareResources.IDS_ColumnLastScanned, MVCxGridViewColumnType.DateEdit) 
                 { PropertiesEdit = {DisplayFormatString = "D"}, ExportWidth = ExportGridViewConstants.PaperWidth - 250 - 250}};
-
-            return columns;
         }
     }
 }

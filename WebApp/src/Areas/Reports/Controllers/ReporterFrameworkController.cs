@@ -85,9 +85,7 @@ namespace WebApp.Areas.Reports.Controllers
                     (reportData.ParentReport == null ? reportData : reportData.ParentReport), connection);
             }
 
-            var result = PartialView("~/Areas/Reports/Views/Reports/ReportSettings/Customization/CustomizeReportPartial.cshtml", reportData);
-
-            return result;
+            return PartialView("~/Areas/Reports/Views/Reports/ReportSettings/Customization/CustomizeReportPartial.cshtml", reportData);
         }
 
         #region Part dealing with ReportScheduler
