@@ -533,7 +533,7 @@ namespace AuthenticationAndAuthorizationOP {
             return this.GetItemsForLogging(sites.Select(item => item.CentralManagementAgentID).ToList(), MAXIMUM_COUNT_ITEMS_TO_LOG);
         }
 
-        private string GetItemsForLogging<T>(List<T> items, int maximumCountOfItemsToLog = 20) {
+        private string GetItemsForLogging<T>(List<T> items, int maximumCountOfItemsToLog = MAXIMUM_COUNT_ITEMS_TO_LOG) {
             return string.Join(", ", items.Take(maximumCountOfItemsToLog));
         }
 
