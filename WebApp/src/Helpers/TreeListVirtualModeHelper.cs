@@ -617,7 +617,6 @@ namespace WebApp.Helpers
 
         /// <summary>
         /// Display text for Selected options above tree
-        /// TFS 2591
         /// </summary>
         public static string GetSelectionCaption(int applicationUserSessionID, List<TargetEntity> selectedNodes, out int leafNodesCount)
         {
@@ -2084,7 +2083,6 @@ namespace WebApp.Helpers
             return mobileDevicesGroupDetailType;
         }
 
-        // TFS 2860
         private static void AddDomaninAndOUs(List<ComputerSearchGroup> groups, ref string longestPath, ref string result)
         {
             if (groups.Count(g => g.Type == (int) GroupDetailType.Domain) > 0)
