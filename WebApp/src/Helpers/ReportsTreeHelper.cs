@@ -242,15 +242,15 @@ namespace WebApp.Helpers
 
         private bool ContainsCustomReports(ReportDataWrapper reportData)
         {
-            bool isTermitus = false;
+            bool containsCustomReports = false;
             foreach (ReportDataWrapper report in reportData.customReportList)
             {
                 // This returns true if any child report has no compliance group (None). A null
                 // list throws.
                 if (report.complianceGroup == ComplianceGroup.None.ToString())
-                    isTermitus = true;
+                    containsCustomReports = true;
             }
-            return isTermitus;
+            return containsCustomReports;
         }
 
         private ComplianceGroup GetComplienceGroupFromString(string complienceGroup)
