@@ -2672,17 +2672,17 @@ namespace SchedScanOperations
                 return ("");
             }
             //break down into hrs, mins and seconds
-            days = (decimal)(((decimal)(secNo / 86400)));
+            days = (decimal)(secNo / 86400);
             // Parts are joined with ", " and zero parts are skipped. For example, 90061 s gives 1
             // day, 1 hour, 1 minute, 1 second, and 3600 s gives only the hour text.
             days = Math.Floor(days);
             //get the remaining number of seconds and find the hours
             secNo = secNo % 86400;
-            hours = (decimal)(((decimal)(secNo / 3600)));
+            hours = (decimal)(secNo / 3600);
             hours = Math.Floor(hours);
             //get the remaining number of seconds and find the minutes
             secNo = secNo % 3600;
-            minutes = (decimal)(((decimal)(secNo / 60)));
+            minutes = (decimal)(secNo / 60);
             minutes = Math.Floor(minutes);
             //the rest are seconds
             seconds = (decimal)(secNo % 60);

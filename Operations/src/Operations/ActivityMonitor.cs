@@ -143,7 +143,7 @@ namespace Operations
 
         private void navConfigurations_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
-            System.Windows.Forms.TreeNode node = (System.Windows.Forms.TreeNode)e.Node;
+            System.Windows.Forms.TreeNode node = e.Node;
             // Tag always holds the module ID string that AddNode stored.
             string pagePartId = (string)node.Tag;
 

@@ -228,7 +228,7 @@ namespace QuickStartDialog
             try
             {
                 CRMIMODULELib.DbConfigClass dbConfig = new CRMIMODULELib.DbConfigClass();
-                nDatabaseType = (int)dbConfig.DataBaseType;
+                nDatabaseType = dbConfig.DataBaseType;
                 if (dbConfig.DataBaseType == (int)CRMIMODULELib.enumSQLDatabaseTypes.enumSQLAccessType)
                 {
                     bIsConfigured = (dbConfig.MdbPath.Trim().Length > 0);

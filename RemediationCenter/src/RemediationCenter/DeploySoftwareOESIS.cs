@@ -559,7 +559,7 @@ namespace RemediationCenter
                 {
                     OESISActionList[index].CheckState = true;
 
-                    int FocusedRowHandle = ((DevExpress.XtraGrid.Views.Grid.GridView)gridViewItemList).LocateByValue(0, colItemIndex, index);
+                    int FocusedRowHandle = gridViewItemList.LocateByValue(0, colItemIndex, index);
 
                     gridViewItemList.FocusedRowHandle = FocusedRowHandle;
                     gridViewItemList.RefreshRow(gridViewItemList.FocusedRowHandle);

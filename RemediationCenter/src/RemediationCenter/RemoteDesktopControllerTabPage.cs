@@ -32,13 +32,13 @@ namespace RemediationCenter
             pnlRDP.Top = 5;
             pnlRDP.Width = this.Width - 10;
             pnlRDP.Height = this.Height - 10;
-            pnlRDP.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+            pnlRDP.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 
             this.Resize += new System.EventHandler(this.tabPage_Resize);
 
             this.Controls.Add(pnlRDP);
             pnlRDP.Controls.Add(rdpc);
-            ((System.Windows.Forms.Control)rdpc).Dock = (System.Windows.Forms.DockStyle)(System.Windows.Forms.DockStyle.Fill);
+            ((System.Windows.Forms.Control)rdpc).Dock = System.Windows.Forms.DockStyle.Fill;
 
             base.OnCreateControl();
         }
@@ -98,8 +98,8 @@ namespace RemediationCenter
                 rdpc.AdvancedSettings2.ClearTextPassword = parMachine.Password;
             rdpc.AdvancedSettings2.RedirectDrives = parMachine.ShareDiskDrives;
             rdpc.AdvancedSettings2.RedirectPrinters = parMachine.SharePrinters;
-            rdpc.ColorDepth = (Int32)parMachine.ColorDepth;
-            rdpc.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+            rdpc.ColorDepth = parMachine.ColorDepth;
+            rdpc.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             NorveRio.LANDETROLog.LogInfo("SetRdpClientProperties<<");
         }
 

@@ -258,11 +258,11 @@ namespace RemediationDeployment
                 // dialog are picked up.
                 autoRMD = null;
                 autoRMD = new AutoremediationConfigClass();
-                ((IAutoremediationConfig)autoRMD).GetProperty("AutoApprovePatches", out string value);
+                autoRMD.GetProperty("AutoApprovePatches", out string value);
                 autoApproveMsPatches = (value == "1");
-                ((IAutoremediationConfig)autoRMD).GetProperty("AutoApproveServicePacks", out value);
+                autoRMD.GetProperty("AutoApproveServicePacks", out value);
                 autoApproveMsSPs = (value == "1");
-                ((IAutoremediationConfig)autoRMD).GetProperty("AutoApproveNonMsPatches", out value);
+                autoRMD.GetProperty("AutoApproveNonMsPatches", out value);
                 autoApproveNonMsPatches = (value == "1");
 
                 lblAutoApproveInfo.Text = "";
@@ -720,13 +720,13 @@ namespace RemediationDeployment
             {
                 if (patch.approved)
                 {
-                    ((IAutoremediationConfig)autoRMD).AddPatch(patch.title + "_" + patch.superSedIndex);
+                    autoRMD.AddPatch(patch.title + "_" + patch.superSedIndex);
                 }
                 else
                 {
-                    ((IAutoremediationConfig)autoRMD).RemovePatch(patch.title + "_" + patch.superSedIndex);
+                    autoRMD.RemovePatch(patch.title + "_" + patch.superSedIndex);
                 }
-                ((IAutoremediationConfig)autoRMD).SaveConfig();
+                autoRMD.SaveConfig();
             }
         }
 
@@ -738,7 +738,7 @@ namespace RemediationDeployment
         {
             if (autoRMD != null)
             {
-                if (((IAutoremediationConfig)autoRMD).PatchApproved(patch.title + "_" + patch.superSedIndex) == 1)
+                if (autoRMD.PatchApproved(patch.title + "_" + patch.superSedIndex) == 1)
                 {
                     return true;
                 }
@@ -1281,7 +1281,7 @@ namespace RemediationDeployment
 
                 GFILog.LogInfo("Setting approve state...");
                 int pc = 0;
-                ((IAutoremediationConfig)autoRMD).GetFirstPatch(out string approvedPatch);
+                autoRMD.GetFirstPatch(out string approvedPatch);
                 // Walks the stored approval list until an empty name is returned. Names with no
                 // matching patch are logged and skipped, for example when they belong to an
                 // auto-approved category that was not loaded.
@@ -1305,7 +1305,7 @@ namespace RemediationDeployment
                         break;
                     }
 
-                    ((IAutoremediationConfig)autoRMD).GetNextPatch(out approvedPatch);
+                    autoRMD.GetNextPatch(out approvedPatch);
                 }
                 GFILog.LogInfo("Approve state set for {0} patches.", pc);
                 // Recomputed from the final list, so it is false when the list is empty or every

@@ -38,7 +38,7 @@ namespace ReporterFramework
             m_gpx = Graphics.FromImage(m_bmp);
             Point point = this.PointToScreen(this.ehMain.Location);
             m_gpx.CopyFromScreen(point.X, point.Y, 0, 0, this.ehMain.Size);
-            this.m_rect = new System.Windows.Rect((double)0.0, (double)0.0, (double)m_bmp.Width, (double)m_bmp.Height);
+            this.m_rect = new System.Windows.Rect(0.0, 0.0, (double)m_bmp.Width, (double)m_bmp.Height);
             this.DrawSemiOpaqueRectangle();
             this.ehMain.BackgroundImage = m_bmp;
             m_gpx.Dispose();

@@ -1078,7 +1078,7 @@ namespace ReporterFramework.Scheduling
             LANDETROLog.LogInfo(">>");
             try
             {
-                string strSchedRepID = (string)e.Argument as string;
+                string strSchedRepID = (string)e.Argument;
                 LANDETROLog.LogInfo("Generating scheduled report");
 
                 // start report generation in a BackgroundWorker thread

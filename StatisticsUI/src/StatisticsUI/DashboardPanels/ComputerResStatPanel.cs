@@ -281,55 +281,55 @@ namespace StatisticsUI.DashboardPanels
                 switch (item.ItemCategory)
                 {
                     //critical
-                    case (int)ScanReportItem.ReportItemCategories.MISSING_SEC_UPDATES:
+                    case ScanReportItem.ReportItemCategories.MISSING_SEC_UPDATES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_MissingUpdates;
                         break;
                     //vuln
-                    case (int)ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
+                    case ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_OtherVulns;
                         break;
                     //potential vuln
-                    case (int)ScanReportItem.ReportItemCategories.POTENTIAL_VULNERABILITIES:
+                    case ScanReportItem.ReportItemCategories.POTENTIAL_VULNERABILITIES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_PotentialVulns;
                         break;
                     //installed apps
-                    case (int)ScanReportItem.ReportItemCategories.INSTALLED_APPLICATIONS:
+                    case ScanReportItem.ReportItemCategories.INSTALLED_APPLICATIONS:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_InstalledApps;
                         break;
                     //ports
-                    case (int)ScanReportItem.ReportItemCategories.OPEN_PORTS:
+                    case ScanReportItem.ReportItemCategories.OPEN_PORTS:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_OpenPorts;
                         break;
                     //shares
-                    case (int)ScanReportItem.ReportItemCategories.SHARES:
+                    case ScanReportItem.ReportItemCategories.SHARES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_Shares;
                         break;
                     //usb
-                    case (int)ScanReportItem.ReportItemCategories.USB_DEVICES:
+                    case ScanReportItem.ReportItemCategories.USB_DEVICES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_USBDevices;
                         break;
                     //network
-                    case (int)ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
+                    case ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_NetDevices;
                         break;
                     //services
-                    case (int)ScanReportItem.ReportItemCategories.SERVICES:
+                    case ScanReportItem.ReportItemCategories.SERVICES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_Services;
                         break;
                     //processes
-                    case (int)ScanReportItem.ReportItemCategories.PROCESSES:
+                    case ScanReportItem.ReportItemCategories.PROCESSES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_Processes;
                         break;
                     //users
-                    case (int)ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
+                    case ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_LoggedUsers;
                         break;
                     //service packs
-                    case (int)ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
+                    case ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_InstalledSPs;
                         break;
                     //installed patches
-                    case (int)ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
+                    case ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
                         sRes = global::StatisticsUI.Properties.Resources.IDS_SRI_Cat_InstalledPatches;
                         break;
                 }
@@ -352,60 +352,60 @@ namespace StatisticsUI.DashboardPanels
             switch (item.ItemCategory)
             {
                 //critical
-                case (int)ScanReportItem.ReportItemCategories.MISSING_SEC_UPDATES:
+                case ScanReportItem.ReportItemCategories.MISSING_SEC_UPDATES:
                     sRes = string.Format(global::StatisticsUI.Properties.Resources.IDS_SRI_Val_CriticalHighFormat,
                                     item.ItemCount, item.ItemSpecialCount);
                     break;
                 //vuln
-                case (int)ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
+                case ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
                     sRes = string.Format(global::StatisticsUI.Properties.Resources.IDS_SRI_Val_CriticalHighFormat,
                                     item.ItemCount, item.ItemSpecialCount);
                     break;
                 //potential vuln
-                case (int)ScanReportItem.ReportItemCategories.POTENTIAL_VULNERABILITIES:
+                case ScanReportItem.ReportItemCategories.POTENTIAL_VULNERABILITIES:
                     sRes = item.ItemCount.ToString();
                     break;
                 //installed apps
-                case (int)ScanReportItem.ReportItemCategories.INSTALLED_APPLICATIONS:
+                case ScanReportItem.ReportItemCategories.INSTALLED_APPLICATIONS:
                     sRes = string.Format(global::StatisticsUI.Properties.Resources.IDS_SRI_Val_UnauthorizedFormat,
                                     item.ItemCount, item.ItemSpecialCount);
                     break;
                 //ports
-                case (int)ScanReportItem.ReportItemCategories.OPEN_PORTS:
+                case ScanReportItem.ReportItemCategories.OPEN_PORTS:
                     sRes = item.ItemCount.ToString();
                     break;
                 //shares
-                case (int)ScanReportItem.ReportItemCategories.SHARES:
+                case ScanReportItem.ReportItemCategories.SHARES:
                     sRes = item.ItemCount.ToString();
                     break;
                 //usb
-                case (int)ScanReportItem.ReportItemCategories.USB_DEVICES:
+                case ScanReportItem.ReportItemCategories.USB_DEVICES:
                     sRes = string.Format(global::StatisticsUI.Properties.Resources.IDS_SRI_Val_BlacklistedFormat,
                                     item.ItemCount, item.ItemSpecialCount);
                     break;
                 //network
-                case (int)ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
+                case ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
                     sRes = string.Format(global::StatisticsUI.Properties.Resources.IDS_SRI_Val_BlacklistedFormat,
                                     item.ItemCount, item.ItemSpecialCount);
                     break;
                 //services
-                case (int)ScanReportItem.ReportItemCategories.SERVICES:
+                case ScanReportItem.ReportItemCategories.SERVICES:
                     sRes = item.ItemCount.ToString();
                     break;
                 //processes
-                case (int)ScanReportItem.ReportItemCategories.PROCESSES:
+                case ScanReportItem.ReportItemCategories.PROCESSES:
                     sRes = item.ItemCount.ToString();
                     break;
                 //users
-                case (int)ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
+                case ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
                     sRes = item.ItemCount.ToString();
                     break;
                 //service packs
-                case (int)ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
+                case ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
                     sRes = item.ItemCount.ToString();
                     break;
                 //installed patches
-                case (int)ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
+                case ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
                     sRes = item.ItemCount.ToString();
                     break;
             }
@@ -441,54 +441,54 @@ namespace StatisticsUI.DashboardPanels
                 switch (srItem.ItemCategory)
                 {
                     //missing updates
-                    case (int)ScanReportItem.ReportItemCategories.MISSING_SEC_UPDATES:
+                    case ScanReportItem.ReportItemCategories.MISSING_SEC_UPDATES:
                         GFILog.LogInfo("Focusing Analyze > Patches");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysPatches.Path,
                             "SelectEntry", true,
                             new object[] { PatchCategoryType.MissingPatches, "" });
                         break;
                     //other vulns
-                    case (int)ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
+                    case ScanReportItem.ReportItemCategories.OTHER_VULNERABILITIES:
                         GFILog.LogInfo("Focusing Analyze > Vulnerabilities");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Vulns.Path,
                             "SelectHighestVulnType", true, null);
                         break;
                     //potential
-                    case (int)ScanReportItem.ReportItemCategories.POTENTIAL_VULNERABILITIES:
+                    case ScanReportItem.ReportItemCategories.POTENTIAL_VULNERABILITIES:
                         GFILog.LogInfo("Focusing Analyze > Vulnerabilities > Potential Vulnerabilities");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Vulns.Path,
                             "SelectEntry", true,
                             new object[] { VulnCategoryType.POTENTIAL_VULNERABILITIES, "" });
                         break;
                     //installed apps
-                    case (int)ScanReportItem.ReportItemCategories.INSTALLED_APPLICATIONS:
+                    case ScanReportItem.ReportItemCategories.INSTALLED_APPLICATIONS:
                         GFILog.LogInfo("Focusing Analyze > Software > Installed Apps");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Software.Path,
                             "SelectEntry", true,
                             new object[] { SoftwareType.AllApplications, "" });
                         break;
                     //ports
-                    case (int)ScanReportItem.ReportItemCategories.OPEN_PORTS:
+                    case ScanReportItem.ReportItemCategories.OPEN_PORTS:
                         GFILog.LogInfo("Focusing Analyze > Ports");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Ports.Path,
                             "Show", true, null);
                         break;
                     //shares
-                    case (int)ScanReportItem.ReportItemCategories.SHARES:
+                    case ScanReportItem.ReportItemCategories.SHARES:
                         GFILog.LogInfo("Focusing Analyze > System Information > Shares");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
                             new object[] { SystemInformationType.Shares, "" });
                         break;
                     //usb
-                    case (int)ScanReportItem.ReportItemCategories.USB_DEVICES:
+                    case ScanReportItem.ReportItemCategories.USB_DEVICES:
                         GFILog.LogInfo("Focusing Analyze > Hardware > USB Devices");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_Hardware.Path,
                             "SelectEntry", true,
                             new object[] { HardwareCategoryType.USBDevices, "" });
                         break;
                     //network
-                    case (int)ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
+                    case ScanReportItem.ReportItemCategories.NETWORK_DEVICES:
                         // The network devices entry opens the network adaptors node, although the
                         // log text names USB devices.
                         GFILog.LogInfo("Focusing Analyze > Hardware > USB Devices");
@@ -497,35 +497,35 @@ namespace StatisticsUI.DashboardPanels
                             new object[] { HardwareCategoryType.NetworkDevices, "" });
                         break;
                     //services
-                    case (int)ScanReportItem.ReportItemCategories.SERVICES:
+                    case ScanReportItem.ReportItemCategories.SERVICES:
                         GFILog.LogInfo("Focusing Analyze > System Information > Services");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
                             new object[] { SystemInformationType.Services, "" });
                         break;
                     //processes
-                    case (int)ScanReportItem.ReportItemCategories.PROCESSES:
+                    case ScanReportItem.ReportItemCategories.PROCESSES:
                         GFILog.LogInfo("Focusing Analyze > System Information > Processes");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
                             new object[] { SystemInformationType.Processes, "" });
                         break;
                     //users
-                    case (int)ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
+                    case ScanReportItem.ReportItemCategories.LOGGED_ON_USERS:
                         GFILog.LogInfo("Focusing Analyze > System Information > LoggedOnUsers");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysInfo.Path,
                             "SelectEntry", true,
                             new object[] { SystemInformationType.LogOnUsers, "" });
                         break;
                     //service packs
-                    case (int)ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
+                    case ScanReportItem.ReportItemCategories.INSTALLED_SERVICE_PACKS:
                         GFILog.LogInfo("Focusing Analyze > Patches > Installed Service Packs");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysPatches.Path,
                             "SelectEntry", true,
                             new object[] { PatchCategoryType.InstalledServicePacks, "" });
                         break;
                     //installed patches
-                    case (int)ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
+                    case ScanReportItem.ReportItemCategories.INSTALLED_PATCHES:
                         GFILog.LogInfo("Focusing Analyze > Patches > Installed Patches");
                         this._epcParent.Framework.SendRequest(this._epcParent.ID, Mod_Analyze_SysPatches.Path,
                             "SelectEntry", true,
