@@ -814,8 +814,7 @@ namespace RemediationJobs
             {
                 throw new Exception(string.Format("Unable to find job with deploymentsID {0} in cache.", deploymentsID));
             }
-            JobData job = jobsList[jobIndex];
-            return job;
+            return jobsList[jobIndex];
         }
 
         /// <summary>

@@ -310,8 +310,7 @@ namespace OperationsDownloads
 			// Integer math, truncated at each step and evaluated left to right. For example, nSize
 			// 5000 and nProgress 50 give 5000/1024 = 4, then 4*50/100 = 2. Dividing by 1024 first
 			// keeps the product small but loses precision below one unit.
-			string s = string.Format( Properties.Resources.IDS_PROGRESS_STRING, nProgress, (nSize / 1024 * nProgress / 100), nSize / 1024 );
-			return s;
+			return string.Format( Properties.Resources.IDS_PROGRESS_STRING, nProgress, (nSize / 1024 * nProgress / 100), nSize / 1024 );
 		}
 
 

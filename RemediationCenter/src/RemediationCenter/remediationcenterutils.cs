@@ -204,8 +204,7 @@ namespace RemediationCenter
 
             public object Clone()
             {
-                ComputerInfo tmpInfo = (ComputerInfo)MemberwiseClone();
-                return tmpInfo;
+                return MemberwiseClone();
             }
         }
 

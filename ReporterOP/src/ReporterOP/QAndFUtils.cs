@@ -288,11 +288,9 @@ namespace ReporterOP
         {
             try
             {
-                string ret = "";
                 string installID = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);//CRMI_string_Configuration_InstallID
                 NorveRio.LANDETROLog.LogInfo("InstallID taken from crmi:{0}", installID);
-                ret = query.Replace(TAG_InstallID, installID);
-                return ret;
+                return query.Replace(TAG_InstallID, installID);
             }
             catch (Exception ex)
             {

@@ -154,8 +154,7 @@ namespace manageagents
             {
                 // This is a shallow copy, and the PropertyChanged delegate field is copied too.
                 // Setting a property on the clone therefore notifies the original's subscribers.
-                ComputerAgent ssvAgent = (ComputerAgent)this.MemberwiseClone();
-                return ssvAgent;
+                return this.MemberwiseClone();
             }
 
             private void NotifyPropertyChanged(string name)

@@ -61,11 +61,9 @@ namespace scanprofiles
         {
             get
             {
-                string strPath = "";
                 // The folder of the program: under Mono the process module is the runtime, so
                 // the start assembly's folder is taken.
-                strPath = System.Windows.Forms.Application.StartupPath;
-                return strPath;
+                return System.Windows.Forms.Application.StartupPath;
             }
         }
 

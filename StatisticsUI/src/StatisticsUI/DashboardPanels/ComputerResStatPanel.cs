@@ -267,8 +267,7 @@ namespace StatisticsUI.DashboardPanels
             // Category values are used directly as image indexes, matching the 13 images 0 to 12;
             // any larger value is clamped to the last image. For example category 15 with 13
             // images gives index 12.
-            int iRes = item.ItemCategory > (imageList1.Images.Count - 1) ? (imageList1.Images.Count - 1) : item.ItemCategory;
-            return iRes;
+            return item.ItemCategory > (imageList1.Images.Count - 1) ? (imageList1.Images.Count - 1) : item.ItemCategory;
         }
         /// <summary>
         /// Returns an empty name for a category that matches none of the constants.
