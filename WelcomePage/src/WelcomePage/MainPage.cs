@@ -603,7 +603,7 @@ namespace WelcomePage
                 {
                     // The case values match ACTION_START_SCAN (1) and ACTION_CHANGE_TARGET (2).
                     // Any other value does nothing.
-                    case 1: //StartScan
+                    case ACTION_START_SCAN: //StartScan
                         {                      
                             string strInfo = "<module><call caller=\"StartScanUI\" module=\"SecurityScannerUI\" run_in_background=\"1\" method=\"StartScanStartScanUI\">";
                             // SecurityElement.Escape keeps quotes, angle brackets and ampersands
@@ -614,7 +614,7 @@ namespace WelcomePage
                             this.Framework.SendRequest("WelcomePage", "idSecurityScanner", "StartScanStartScanUI", false, true, new object[] { strInfo });
                         }
                         break;
-                    case 2: //ChangeTarget
+                    case ACTION_CHANGE_TARGET: //ChangeTarget
                         {                      
                             string strInfo = "<module><call caller=\"StartScanUI\" module=\"SecurityScannerUI\" run_in_background=\"1\" method=\"ChangeTargetStartScanUI\">";
                             strInfo = strInfo + "<params><param name=\"Target\" ID=\"1\" value=\"" + SecurityElement.Escape(g_strWhatToScan) + "\" type=\"1\"/>";
@@ -674,7 +674,7 @@ namespace WelcomePage
                             // The flag is set before the scan request is sent, so a re-entrant
                             // call caused by the DoEvents calls above cannot start a second scan.
                             FirstScanRunning = true;
-                            CallSecurityScannerUI(1);//start scan with updated targets.
+                            CallSecurityScannerUI(ACTION_START_SCAN);//start scan with updated targets.
                         }
 
                         ResumeLayout();
