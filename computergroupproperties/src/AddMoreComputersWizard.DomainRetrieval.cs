@@ -1041,7 +1041,7 @@ namespace computergroupproperties
                     int retVal = Netapi32Library.DsGetDcName( string.Empty, domainName, null, string.Empty, 0, ref pdcName );
 
                     // Is a Valid Domain if retVal is NO_ERROR
-                    isDomain = ( retVal == 0 ) ?  ( Int32 )1 : ( Int32 )0;
+                    isDomain = ( retVal == 0 ) ?  1 : 0;
                     // pdcName stays zero when the lookup fails, so the DC name passed to AddDomain
                     // is then null.
                     newNode = AddDomain( domainName, isDomain, ( pdcName != IntPtr.Zero ) ? Marshal.PtrToStringAuto( Marshal.ReadIntPtr( pdcName ) ) : null );

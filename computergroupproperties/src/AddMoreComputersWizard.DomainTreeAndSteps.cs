@@ -612,7 +612,7 @@ namespace computergroupproperties
             {
                 // The grid is bound to the attribute list for the selected source, so each source
                 // keeps its own edits when the user moves between pages.
-                listAttributes = (List<ComputerGrouppingAttribute>)listAttributesAD;
+                listAttributes = listAttributesAD;
             }
             else if (rbAddComputersFromFile.Checked)
             {
@@ -632,7 +632,7 @@ namespace computergroupproperties
                     };
                     listAttributesImported.Add(att);
                 }
-                listAttributes = (List<ComputerGrouppingAttribute>)listAttributesImported;
+                listAttributes = listAttributesImported;
 
                 //make sure "Leave unchanged" is not checked.
                 if (rbAssignAttributes.Tag == null)
@@ -647,9 +647,9 @@ namespace computergroupproperties
             }
             else if (rbAddComputersManually.Checked)
             {
-                listAttributes = (List<ComputerGrouppingAttribute>)listAttributesManually;
+                listAttributes = listAttributesManually;
             }
-            dgvAttributes.DataSource = (List<ComputerGrouppingAttribute>)listAttributes;
+            dgvAttributes.DataSource = listAttributes;
             // Called with null arguments to update buttons that depend on the selection for the
             // newly bound rows.
             gridViewAttributes_SelectionChanged(null, null);

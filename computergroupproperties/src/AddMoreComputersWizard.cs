@@ -521,7 +521,7 @@ namespace computergroupproperties
                     //ADD COMPUTER GROUP ATTRIBUTES
                     if (!parentAddedAttributes && GroupNode.CheckState == CheckState.Checked)
                     {
-                        int groupId = (int)GroupNode.DatabaseID;
+                        int groupId = GroupNode.DatabaseID;
                         ApplyAttributesChanges(compAttribute, groupId, 0, true,0);
                         parentAddedAttributes = true;
                     }
@@ -558,7 +558,7 @@ namespace computergroupproperties
                         //ADD COMPUTER GROUP ATTRIBUTES
                         if (!parentAddedAttributes && GroupNode.CheckState == CheckState.Checked)
                         {
-                            int groupId = (int)GroupNode.DatabaseID;
+                            int groupId = GroupNode.DatabaseID;
                             ApplyAttributesChanges(compAttribute, groupId, 0, false, 0);
                         }
                     }
@@ -745,7 +745,7 @@ namespace computergroupproperties
                         uint entityType = (uint)listNodes[i].DatabaseID;
                         int type = (int)LogOnType.LogOnTypeCustom;
 
-                        CredentialClass CurrentCredential = (CredentialClass)new CredentialClass();
+                        CredentialClass CurrentCredential = new CredentialClass();
                         CurrentCredential.Username = listNodes[i].UserName;
                         CurrentCredential.Password = listNodes[i].UserPassword;
 

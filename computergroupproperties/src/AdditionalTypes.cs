@@ -20,7 +20,7 @@ namespace computergroupproperties
             DomainState = GlobalMethods.RetrieveState.None;
             UserName = string.Empty;
             UserPassword = string.Empty; 
-            DomainParent = (int)0;
+            DomainParent = 0;
             MemberType = GlobalMethods.DomainMember.NA;
         }
 

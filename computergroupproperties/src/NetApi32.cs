@@ -163,7 +163,7 @@ namespace computergroupproperties
         {
             // The length is in characters; times 2 gives UTF-16 bytes. For example, 10 characters
             // become 20.
-            return NetMessageBufferSend(serverName, messageName, fromName, strMsgBuffer, (Int32)(iMsgBufferLen * 2));
+            return NetMessageBufferSend(serverName, messageName, fromName, strMsgBuffer, iMsgBufferLen * 2);
         }
         /// <summary>
         /// Collects SERVER_INFO_101 entries of the given type. A failed call is logged rather than
