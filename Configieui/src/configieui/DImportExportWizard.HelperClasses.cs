@@ -576,12 +576,12 @@ namespace Configieui
                     var computerNssAConnection = DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
 
                     var computerSettingsConfig = new CrmiModuleLib.ComputerSettingsConfig();
-                    computerSettingsConfig.NssAdoConnection = (int) computerNssAConnection;
+                    computerSettingsConfig.NssAdoConnection = computerNssAConnection;
 
                     try
                     {
                         var computerService = new LanssApiLib.ComputerService();
-                        computerService.Initialize((int)computerNssAConnection);
+                        computerService.Initialize(computerNssAConnection);
 
                         // One computer object is shared across hosts. The "*" entry skips
                         // computerService.Add and starts from a new object, so its exceptions use
@@ -604,7 +604,7 @@ namespace Configieui
                             // database is initialised on the handle each time "*" appears.
                             if (item.name == "*")
                             {
-                                DBProcessorOPLibrary.InitializeDB((int)computerNssAConnection);
+                                DBProcessorOPLibrary.InitializeDB(computerNssAConnection);
 
                                 computerGroupID = 0;
                                 overWriteIgnoredBulletin = true;
@@ -671,7 +671,7 @@ namespace Configieui
                     }
                     finally
                     {
-                        DBProcessorOPLibrary.FreeNssa((int)computerNssAConnection);
+                        DBProcessorOPLibrary.FreeNssa(computerNssAConnection);
 
                         connection.Close();
                     }

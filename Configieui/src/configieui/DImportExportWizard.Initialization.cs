@@ -435,8 +435,8 @@ namespace Configieui
 
         private void DImportExportWizard_Load(object sender, EventArgs e)
         {
-            this.AcceptButton = (IButtonControl)wizard.btnNext;
-            this.CancelButton = (IButtonControl)wizard.btnCancel;
+            this.AcceptButton = wizard.btnNext;
+            this.CancelButton = wizard.btnCancel;
             wizard.btnNext.Text = Configieui.Properties.Resources.WizardNext;
             wizard.btnBack.Text = Configieui.Properties.Resources.WizardBack;
             wizard.btnCancel.Text = Configieui.Properties.Resources.WizardCancel;
