@@ -65,7 +65,7 @@ namespace CommonUtils
             // The right and bottom edges lose one extra pixel so the outline stays inside a rect
             // whose last pixel column is Width - 1; with Width 100 and offset 2 the right edge
             // sits at 97.
-            int curveOffset = (int)offset;
+            int curveOffset = offset;
             int newWidth = rect.Width - 1 - curveOffset;
             int newHeight = rect.Height - 1 - curveOffset;
             int arcSize;

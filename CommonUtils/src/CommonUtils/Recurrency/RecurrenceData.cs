@@ -619,7 +619,7 @@ namespace CommonUtils.Recurrency
                                 {
                                     if (!IsWeekendDay(dte.DayOfWeek))
                                     {
-                                        if ((int)mod.ordinal == n)
+                                        if (mod.ordinal == n)
                                         {
                                             break;
                                         }
@@ -661,7 +661,7 @@ namespace CommonUtils.Recurrency
                                 {
                                     if (IsWeekendDay(dte.DayOfWeek))
                                     {
-                                        if ((int)mod.ordinal == n)
+                                        if (mod.ordinal == n)
                                         {
                                             break;
                                         }
@@ -698,9 +698,9 @@ namespace CommonUtils.Recurrency
                                 int n = 0;
                                 for (int i = 1; i <= DateTime.DaysInMonth(dte.Year, dte.Month); dte = dte.AddDays(1), i++)
                                 {
-                                    if (DayOfWeekIndex(dte.DayOfWeek) == (int)mod.dayName - (int)MonthRecElement.Sunday)
+                                    if (DayOfWeekIndex(dte.DayOfWeek) == mod.dayName - (int)MonthRecElement.Sunday)
                                     {
-                                        if ((int)mod.ordinal == n)
+                                        if (mod.ordinal == n)
                                         {
                                             break;
                                         }
@@ -716,7 +716,7 @@ namespace CommonUtils.Recurrency
                                 dte = new DateTime(dte.Year, dte.Month, DateTime.DaysInMonth(dte.Year, dte.Month));
                                 for (int i = DateTime.DaysInMonth(dte.Year, dte.Month); i > 0; i--)
                                 {
-                                    if (DayOfWeekIndex(dte.DayOfWeek) == (int)mod.dayName - (int)MonthRecElement.Sunday)
+                                    if (DayOfWeekIndex(dte.DayOfWeek) == mod.dayName - (int)MonthRecElement.Sunday)
                                     {
                                         break;
                                     }
