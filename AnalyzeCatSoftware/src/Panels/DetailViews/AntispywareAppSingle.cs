@@ -39,7 +39,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             }
             set
             {
-                hardware = value as SoftwareInfo;
+                hardware = value;
                 // Setting Hardware reloads the whole panel from the database right away, so
                 // DBConnection must already be assigned. Otherwise the query throws inside
                 // UpdateUI and the only result is a log entry.

@@ -212,7 +212,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         string.Format("SELECT * FROM [DiskEncryptionLocations] WHERE [DiskEncryptionSoftwareID]={0}",
                         dataSetSoftware.Tables[0].Rows[0]["DiskEncryptionSoftwareID"].ToString()));
 
-                    ((ListView)lvDetectedThreads).Items.Clear();
+                    lvDetectedThreads.Items.Clear();
 
                     // Null columns become defaults. Key length becomes 0 and shows as "0". Mode
                     // and state become -1, which the lookups show as N/A.
