@@ -287,7 +287,7 @@ namespace PatchAutodownloadOptionsUI
                 else
                 {
                     //resultStatus may be equal to CheckState.Indeterminate
-                    node.CheckState = (CheckState)(counter == 0 ? resultStatus : CheckState.Indeterminate);
+                    node.CheckState = counter == 0 ? resultStatus : CheckState.Indeterminate;
                 }
             }
             if (node.ParentNode != null)

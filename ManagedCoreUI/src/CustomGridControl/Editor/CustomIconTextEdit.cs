@@ -67,7 +67,7 @@ namespace ManagedCoreUI.CustomGridControl.Editor
         protected virtual void DrawIcon(ControlGraphicsInfoArgs info)
         {
             CustomIconTextEditViewInfo vi = info.ViewInfo as CustomIconTextEditViewInfo;
-            OnIconSelectionEventArgs e = new OnIconSelectionEventArgs(((CustomIconTextEditViewInfo)vi).ImageList, vi.ImageIndex);
+            OnIconSelectionEventArgs e = new OnIconSelectionEventArgs(vi.ImageList, vi.ImageIndex);
             // This is raised on every paint, and handlers may change ImageList or ImageIndex
             // before the icon is drawn.
             vi.Item.RaiseOnIconSelection(e);
