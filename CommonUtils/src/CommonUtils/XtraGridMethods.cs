@@ -14,14 +14,12 @@ namespace CommonUtils
     {
         public static Rectangle GetGridViewRowRect(GridView view, int rowHandle)
         {
-            Rectangle row = ((GridViewInfo)view.GetViewInfo()).GetGridRowInfo(rowHandle).DataBounds;
-            return row;
+            return ((GridViewInfo)view.GetViewInfo()).GetGridRowInfo(rowHandle).DataBounds;
         }
 
         public static Rectangle GetGridViewCellRect(GridView view, int rowHandle, int colHandle)
         {
-            Rectangle cell = ((GridViewInfo)view.GetViewInfo()).GetGridCellInfo(rowHandle, view.Columns[colHandle]).Bounds;
-            return cell;
+            return ((GridViewInfo)view.GetViewInfo()).GetGridCellInfo(rowHandle, view.Columns[colHandle]).Bounds;
         }
 
         /// <summary>

@@ -90,8 +90,7 @@ namespace computergroupproperties.Relays
 
       private static int CreateNssa()
       {
-         var nssa = DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
-         return nssa;
+         return DBProcessorOPLibrary.CreateNssa("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
       }
 
       /// <summary>
