@@ -83,7 +83,7 @@ namespace ManagedCoreUI
          if (dpiX > CONST_DESIGN_TIME_DPI)
          {
             // Fonts only grow, never shrink. At 144 DPI a 9pt font becomes 9 * 144 / 96 = 13.5pt.
-            originalDimensionRet = originalDimension * dpiX / 96;
+            originalDimensionRet = originalDimension * dpiX / CONST_DESIGN_TIME_DPI;
          }
          return originalDimensionRet;
       }
