@@ -341,7 +341,7 @@ namespace SearchFilterGroupOP.Filters
                                 // The zero member of the criteria enum ends the list, so enabled
                                 // criteria that come after it are left out of the log text. A zero
                                 // placed first in the list hides all the others.
-                                if ((int)vulnLevelCriterion == 0)
+                                if (vulnLevelCriterion == VulnLevelCriteria.All)
                                 {
                                     break;
                                 }
@@ -384,7 +384,7 @@ namespace SearchFilterGroupOP.Filters
                                 // Zero ends the list here as well. Custom is checked above, before
                                 // this, so a Custom criterion is printed by its own text even when
                                 // its value is zero.
-                                if ((int)osCriterion == 0)
+                                if (osCriterion == OSCriteria.All)
                                 {
                                     break;
                                 }
@@ -413,7 +413,7 @@ namespace SearchFilterGroupOP.Filters
                                 }
                                 LastScanCriteria lastScanCriterion = (LastScanCriteria)c.criterionID;
                                 sb += string.Format("'{0}'", lastScanCriterion);
-                                if ((int)lastScanCriterion == 0)
+                                if (lastScanCriterion == LastScanCriteria.All)
                                 {
                                     break;
                                 }
@@ -439,7 +439,7 @@ namespace SearchFilterGroupOP.Filters
                                 }
                                 AgentStatusCriteria agentStatusCriterion = (AgentStatusCriteria)c.criterionID;
                                 sb += string.Format("'{0}'", agentStatusCriterion);
-                                if ((int)agentStatusCriterion == 0)
+                                if (agentStatusCriterion == AgentStatusCriteria.All)
                                 {
                                     break;
                                 }
@@ -466,7 +466,7 @@ namespace SearchFilterGroupOP.Filters
                                 }
                                 NetworkRoleCriteria networkRoleCriterion = (NetworkRoleCriteria)c.criterionID;
                                 sb += string.Format("'{0}'", networkRoleCriterion);
-                                if ((int)networkRoleCriterion == 0)
+                                if (networkRoleCriterion == NetworkRoleCriteria.All)
                                 {
                                     break;
                                 }
