@@ -31,7 +31,7 @@ namespace SecurityCenterReader.Utils
             {
                 // Skips the zero value and UNKNOWN, so only real algorithms are listed as
                 // supported.
-                if ((0 != (int)value) && (WMIBitLockerEncryptionMethods.UNKNOWN != value))
+                if ((WMIBitLockerEncryptionMethods.NONE != value) && (WMIBitLockerEncryptionMethods.UNKNOWN != value))
                 {
                     Encryption algorithm = new Encryption();
                     algorithm.Name = value.ToString();
