@@ -557,17 +557,16 @@ namespace computergroupproperties
 					DataSet dataSet = this.Framework.DBConnection.GetDataSet(sqlQuery);
 					if (dataSet.Tables[0].Rows.Count > 0)
 					{
-						// Codes 3, 4 and 5 equal GROUP_TYPE_DOMAIN, GROUP_TYPE_OU and
-						// GROUP_TYPE_SMB_WORKGROUP. Any other type leaves the box blank.
+						// Any other group type leaves the box blank.
 						switch ((int)dataSet.Tables[0].Rows[0]["Type"])
 						{
-						case 3:
+						case GROUP_TYPE_DOMAIN:
 							this.edGGGroupType.Text = Resources.IDS_GroupTypeDomain;
 							break;
-						case 4:
+						case GROUP_TYPE_OU:
 							this.edGGGroupType.Text = Resources.IDS_GroupTypeOU;
 							break;
-						case 5:
+						case GROUP_TYPE_SMB_WORKGROUP:
 							this.edGGGroupType.Text = Resources.IDS_GroupTypeWorkgroup;
 							break;
 						}
