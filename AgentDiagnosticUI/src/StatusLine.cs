@@ -75,7 +75,7 @@ namespace AgentDiagnosticUI
             {
                 if (File.Exists(ImageFile))
                 {
-                    docImage  = _richEditControl.Document.InsertImage(_richEditControl.Document.CaretPosition, (DocumentImageSource)DocumentImageSource.FromFile(ImageFile));
+                    docImage  = _richEditControl.Document.InsertImage(_richEditControl.Document.CaretPosition, DocumentImageSource.FromFile(ImageFile));
                 }
             }
             catch (Exception ex)

@@ -98,7 +98,7 @@ namespace AlraTec
 
                 if (proxy.UseAuthentication)
                 {
-                    sb.AppendFormat(" /PXU:{0} /PXP:{1} ", proxy.User, hidePassword ? (object)"***" : proxy.Data1);
+                    sb.AppendFormat(" /PXU:{0} /PXP:{1} ", proxy.User, hidePassword ? "***" : proxy.Data1);
                 }
             }
 

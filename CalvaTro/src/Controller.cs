@@ -878,7 +878,7 @@ namespace CalvaTro
                     // A child page is shown by first selecting its parent container in the main
                     // form and then the child inside that container. The order matters because the
                     // container's own selection follows the main form's.
-                    PageControl page = (PageControl)control as PageControl;
+                    PageControl page = (PageControl)control;
                     if (!string.IsNullOrEmpty(page.MainPageId))
                     { //select main page first
                         NorveRio.LANDETROLog.LogInfo("Page has a parent: {0}. Selecting the parent first...", page.MainPageId);
@@ -901,7 +901,7 @@ namespace CalvaTro
                 {
                     NorveRio.LANDETROLog.LogInfo("This page is an EmptyPageControl...");
 
-                    EmptyPageControl page = (EmptyPageControl)control as EmptyPageControl;
+                    EmptyPageControl page = (EmptyPageControl)control;
                     if (!string.IsNullOrEmpty(page.MainPageId))
                     { //select main page first
                         NorveRio.LANDETROLog.LogInfo("Page has a parent: {0}. Selecting the parent first...", page.MainPageId);

@@ -766,7 +766,7 @@ namespace FrameworkLib
                     bool singleLeaf = false;
                     if (treeList.Selection.Count == 1)
                     {
-                        caption = Nodes[((TreeListNode)treeList.Selection[0]).Id].ExtendedCaption;
+                        caption = Nodes[treeList.Selection[0].Id].ExtendedCaption;
                         // A single selected node is treated as a leaf only when it was not a
                         // container. A leaf's caption gets no computer count and no filtered
                         // suffix.

@@ -38,9 +38,8 @@ namespace LanssProductSpecificHubPlug.Implementation
                 // an empty list.
                 while (!string.IsNullOrWhiteSpace(lanss_report_id))
                 {
-                    // Each report is built by the accessor registered in the container; the cast
-                    // requires it to return a ScheduledReport.
-                    var scheduled_report = (ScheduledReport)HubBetweenProducts.IocContainer.Resolve<IScheduledReportAccessor>().LoadScheduledReportWithID( lanss_report_id );
+                    // Each report is built by the accessor registered in the container.
+                    var scheduled_report = HubBetweenProducts.IocContainer.Resolve<IScheduledReportAccessor>().LoadScheduledReportWithID( lanss_report_id );
                     report_list.Add( scheduled_report );
 
                     lanss_reports.Next( ref lanss_report_id );

@@ -425,7 +425,7 @@ namespace CalvaTro.UI
         /// </summary>
         public void SelectPage(string pageId)
         {
-            SelectPage(pageId, (string)null);
+            SelectPage(pageId, null);
         }
 
         public void SelectPage(string pageId, string initializeData)
@@ -516,7 +516,7 @@ namespace CalvaTro.UI
         public void ActivatePage(string id)
         {
             // Passes null initialize data, so a CompositePageControl receives a null page-part ID.
-            ActivatePage(id, (string)null);
+            ActivatePage(id, null);
         }
         
         /// <summary>

@@ -401,7 +401,7 @@ namespace FrameworkLib.Filters
                 // call, since the call counts in wide characters rather than bytes.
                 Int32 bufferSize = 8000;
                 byte[] buffer = new byte[bufferSize];
-                Int32 bufferSizeInWChars = (Int32)(bufferSize / 2);
+                Int32 bufferSizeInWChars = bufferSize / 2;
                 GetSqlQueryForComputersWhichMatchComputersFiltering(buffer, ref bufferSizeInWChars);
                 System.Text.Encoding encoding = System.Text.Encoding.Unicode;
                 // The buffer is decoded in full, so everything after the first null character is

@@ -122,7 +122,7 @@ namespace LanguardFramework
                     byte[] rbytes = new byte[cData.cbData];
 
                     IntPtr tmp = new IntPtr(cData.lpData);
-                    Marshal.Copy(tmp, rbytes, 0, (int)cData.cbData);
+                    Marshal.Copy(tmp, rbytes, 0, cData.cbData);
 
                     // The payload is read as UTF-16, so cbData is a byte count: 10 bytes give 5
                     // characters.
