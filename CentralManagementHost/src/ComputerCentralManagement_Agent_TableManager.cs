@@ -44,8 +44,7 @@ WHERE NOT EXISTS
 @"SELECT TOP 1 [ComputerCentralManagement_AgentID] FROM [ComputerCentralManagement_Agent]
 WHERE [ComputerID]={0}", computerID);
             // Returns 0 when the computer has no row; callers use that as "not present".
-            int computerCentralManagement_AgentID = sqlGateway.GetField<int>(query, "ComputerCentralManagement_AgentID");
-            return computerCentralManagement_AgentID;
+            return sqlGateway.GetField<int>(query, "ComputerCentralManagement_AgentID");
         }
 
         public void UpdateTimestampOfFullDataExport(long computerID, DateTime value)

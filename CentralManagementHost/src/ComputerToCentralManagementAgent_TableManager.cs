@@ -37,8 +37,7 @@ namespace CentralManagementHost
 @"SELECT TOP 1 [ComputerToCentralManagementAgentID] FROM [ComputerToCentralManagementAgent]
                     WHERE [CentralManagementAgentID]={0} AND [ComputerID]={1}", centralManagementAgentID, computerID);
             // Returns 0 when no row matches the agent and computer pair.
-            int computerToCentralManagementAgentID = sqlGateway.GetField<int>(query, "ComputerToCentralManagementAgentID");
-            return computerToCentralManagementAgentID;
+            return sqlGateway.GetField<int>(query, "ComputerToCentralManagementAgentID");
         }
     }
 }

@@ -22,12 +22,11 @@ namespace CentralManagementHost
         public OverviewHistoryRetentionPolicy Get()
         {
             CentralManagement centralManagement = ConfigurationXmlStore<CentralManagement>.Make().Load();
-            var overviewHistoryRetentionPolicy = new OverviewHistoryRetentionPolicy
+            return new OverviewHistoryRetentionPolicy
             {
                 NeverDeleteHistory = centralManagement.Server.RetentionPolicy_NeverDeleteHistory,
                 HistoryAgeInMonths = centralManagement.Server.RetentionPolicy_HistoryAgeInMonths
             };
-            return overviewHistoryRetentionPolicy;
         }
     }
 }

@@ -13,8 +13,7 @@ namespace CentralManagementHost
 
         public string GetPathToTelreNia()
         {
-            var result = Branding.BrandingFactory.Make().GetString(Branding.BrandingID.INSTALL_INSTALLED_DIR) + "telrenia.exe";
-            return result;
+            return Branding.BrandingFactory.Make().GetString(Branding.BrandingID.INSTALL_INSTALLED_DIR) + "telrenia.exe";
         }
 
         /// <summary>

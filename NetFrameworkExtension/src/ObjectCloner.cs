@@ -47,8 +47,7 @@ namespace NetFrameworkExtension
             if (ReferenceEquals(source, null)) return default(T);
 
             string sourceInJson = JsonConvert.SerializeObject(source);
-            var convertedItem = JsonConvert.DeserializeObject<T>(sourceInJson);
-            return convertedItem;
+            return JsonConvert.DeserializeObject<T>(sourceInJson);
         }
     }
 }

@@ -36,8 +36,7 @@ namespace NetFrameworkExtension
             if (source == null) return default(DestinationType);
 
             string sourceAsString = JsonConvert.SerializeObject(source);
-            var convertedItem = JsonConvert.DeserializeObject<DestinationType>(sourceAsString);
-            return convertedItem;
+            return JsonConvert.DeserializeObject<DestinationType>(sourceAsString);
         }
     }
 }

@@ -51,8 +51,7 @@ namespace FrameworkLib.Utils
                 if (ReferenceEquals(te, null))
                     return 0;
 
-                var hash = te.UID.GetHashCode();
-                return hash;
+                return te.UID.GetHashCode();
             }
         }
 

@@ -89,9 +89,8 @@ namespace LanguardFramework
             {
                 // Concatenates the company name with itself; instances are detected by this exact
                 // name, so changing it lets an old and a new build run together.
-                string mutexName = string.Format("{0}{1}", LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.BrandingConstants.BC_STR_COMPANYNAME),
+                return string.Format("{0}{1}", LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.BrandingConstants.BC_STR_COMPANYNAME),
                     LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.BrandingConstants.BC_STR_COMPANYNAME));
-                return mutexName;
             }
         }
 

@@ -61,9 +61,8 @@ namespace Search {
 		private static string MakeContentOfFieldProperties( ComputerDetails computerDetails , string category , string tableName , string tableFieldName , int tableFieldValue , bool isHistory , DateTime timestamp ) {
 			// Each value sits between copies of its field name, for example ComputerID7ComputerID,
 			// so a search on the combined token matches that value in this field only.
-			string retString = string.Format( "ComputerID{0}ComputerID ComputerName{1}ComputerName ComputerIP{2}ComputerIP ComputerOS{3}ComputerOS Category{4}Category TableName{5}TableName TableFieldName{6}TableFieldName TableFieldValue{7}TableFieldValue IsHistory{8}IsHistory Timestamp{9}Timestamp" ,
+			return string.Format( "ComputerID{0}ComputerID ComputerName{1}ComputerName ComputerIP{2}ComputerIP ComputerOS{3}ComputerOS Category{4}Category TableName{5}TableName TableFieldName{6}TableFieldName TableFieldValue{7}TableFieldValue IsHistory{8}IsHistory Timestamp{9}Timestamp" ,
 				computerDetails.ComputerID , computerDetails.Name , computerDetails.IPAddress , computerDetails.OS , category , tableName , tableFieldName , tableFieldValue , isHistory , timestamp.ToString( DatabaseDocument.DatetimeFormat ) );
-			return retString;
 		}
 
 		/// <summary>
@@ -196,9 +195,7 @@ namespace Search {
 		/// Example: table Scans, key ScanID, value 12 gives Scans#$$#ScanID#$$#12.
 		/// </summary>
 		private static string MakeContentOfFieldUri( string tableName , string primaryKeyName , int primaryKeyValue ) {
-			string retString = "";
-			retString = string.Format( "{1}{0}{2}{0}{3}" , IDS_DocumentUriSeparator , tableName , primaryKeyName , primaryKeyValue );
-			return retString;
+			return string.Format( "{1}{0}{2}{0}{3}" , IDS_DocumentUriSeparator , tableName , primaryKeyName , primaryKeyValue );
 		}
 	}
 }
