@@ -801,10 +801,10 @@ namespace FrameworkLib.Tabs
             if ((_SelectedTabIndex == CONST_INVALID_INDEX) || (!Items[_SelectedTabIndex].TabButton.Visible))
             {
                 // Used to render lines around the console selection box.
-                Point p1 = new Point(0, 8);
+                Point p1 = new Point(0, CONST_ARC_Radius);
                 // With no notch to draw, a single line runs across at y = 8, the same height as
                 // the arc radius.
-                Point p2 = new Point(pnlTop.Width, 8);
+                Point p2 = new Point(pnlTop.Width, CONST_ARC_Radius);
                 e.Graphics.DrawLine(pen, p1, p2);
                 return;
             }
@@ -823,8 +823,8 @@ namespace FrameworkLib.Tabs
             // Draw the top left arc top the right
             if (((_SelectedTabIndex == _FirstVisibleTabIndex) && (btnScrollLeft.Visible)) || (_SelectedTabIndex != _FirstVisibleTabIndex))
             {
-                Point p1 = new Point(0, 8);
-                Point p2 = new Point(Items[_SelectedTabIndex].TabButton.Left - 8, 8);
+                Point p1 = new Point(0, CONST_ARC_Radius);
+                Point p2 = new Point(Items[_SelectedTabIndex].TabButton.Left - CONST_ARC_Radius, CONST_ARC_Radius);
                 e.Graphics.DrawLine(pen, p1, p2);
 
                 // This is a 16 x 16 box centred on (Left - 9, 0). Sweeping 0 to 90 degrees
