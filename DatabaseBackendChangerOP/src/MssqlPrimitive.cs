@@ -132,7 +132,7 @@ namespace DatabaseBackendChangerOP
             {
                 dbConnection.Open();
                 var command = new SqlCommand("SELECT DB_ID(@databaseName) as [DatabaseID]", dbConnection);
-                command.Parameters.AddWithValue("@databaseName", (object)databaseOrginal ?? string.Empty);
+                command.Parameters.AddWithValue("@databaseName", databaseOrginal ?? string.Empty);
                 var dtltbl = command.ExecuteScalar();
                 // DB_ID returns NULL for an unknown name, which arrives as DBNull; any exception
                 // leaves the result false.
