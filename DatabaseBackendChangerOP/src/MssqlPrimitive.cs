@@ -133,10 +133,10 @@ namespace DatabaseBackendChangerOP
                 dbConnection.Open();
                 var command = new SqlCommand("SELECT DB_ID(@databaseName) as [DatabaseID]", dbConnection);
                 command.Parameters.AddWithValue("@databaseName", databaseOrginal ?? string.Empty);
-                var dtltbl = command.ExecuteScalar();
+                var databaseId = command.ExecuteScalar();
                 // DB_ID returns NULL for an unknown name, which arrives as DBNull; any exception
                 // leaves the result false.
-                if (dtltbl != System.DBNull.Value)
+                if (databaseId != System.DBNull.Value)
                 {
                     result = true;
                 }
