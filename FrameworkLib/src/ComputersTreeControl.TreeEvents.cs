@@ -480,10 +480,10 @@ namespace FrameworkLib
             List<TreeListNode> nodesToSelect = new List<TreeListNode>();
             if (treeList.Nodes.Count != 0)
             {
-                // Despite its name, this flag becomes true once at least one stored UID is found.
+                // This flag becomes true once at least one stored UID is found.
                 // Only then is the saved list cleared. If none are found, the UIDs are kept for a
                 // later attempt.
-                bool noNodeIsFound = false;
+                bool someNodeIsFound = false;
                 try
                 {
                     LANDETROLog.LogInfo("Previous selection had {0} nodes.", selectedNodes.Count);
@@ -495,7 +495,7 @@ namespace FrameworkLib
                         {
                             LANDETROLog.LogInfo("Adding node with uid {0} to selection.", uid);
                             nodesToSelect.Add(node);
-                            noNodeIsFound = true;
+                            someNodeIsFound = true;
                         }
                         else
                         {
@@ -508,7 +508,7 @@ namespace FrameworkLib
                     LANDETROLog.LogError("Exception caught: {0}", ex.Message);
                 }
 
-                if (noNodeIsFound)
+                if (someNodeIsFound)
                 {
                     selectedNodes = new List<int>();
                 }
