@@ -695,7 +695,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal object GetValue(object column)
         {
             var c = column as TreeListColumn ?? (column is int i ? (i < TreeList.Columns.Count ? TreeList.Columns[i] : null) : TreeList.Columns.ColumnByFieldName(column as string));
-            object key = (object)c ?? column;
+            object key = c ?? column;
             if (values.TryGetValue(key, out var v)) return v;
             if (Data is object[] arr) { int idx = c?.AbsoluteIndex ?? -1; return idx >= 0 && idx < arr.Length ? arr[idx] : null; }
             string field = c?.FieldName ?? column as string;
@@ -704,7 +704,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public void SetValue(object column, object value)
         {
             var c = column as TreeListColumn ?? (column is int i ? TreeList.Columns[i] : TreeList.Columns.ColumnByFieldName(column as string));
-            values[(object)c ?? column] = value;
+            values[c ?? column] = value;
             TreeList.Invalidate();
         }
         public string GetDisplayText(object column)
