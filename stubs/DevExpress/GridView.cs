@@ -475,7 +475,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public Rectangle Bounds { get; internal set; }
         /// <summary>The check glyph or editor button area inside the cell.</summary>
-        public Rectangle CellButtonRect => new Rectangle(Bounds.Left + (Bounds.Width - 13) / 2, Bounds.Top + (Bounds.Height - 13) / 2, 13, 13);
+        public Rectangle CellButtonRect => new Rectangle(Bounds.Left + (Bounds.Width - CheckObjectPainter.GlyphSize) / 2, Bounds.Top + (Bounds.Height - CheckObjectPainter.GlyphSize) / 2, CheckObjectPainter.GlyphSize, CheckObjectPainter.GlyphSize);
         public int RowHandle { get; internal set; }
         public GridColumn Column { get; internal set; }
     }
