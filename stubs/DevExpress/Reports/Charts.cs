@@ -78,7 +78,7 @@ namespace DevExpress.XtraCharts
             var kept = rows.Where(r => DataFilters.Count == 0 || (DataFiltersConjunctionMode == ConjunctionTypes.Or ? DataFilters.Any(f => Passes(r, f)) : DataFilters.All(f => Passes(r, f))));
             Points.Clear();
             foreach (var group in kept.GroupBy(r => Convert.ToString(valueOf(r, ArgumentDataMember), CultureInfo.InvariantCulture)))
-                Points.Add(new SeriesPoint(group.Key, (double)group.Count()));
+                Points.Add(new SeriesPoint(group.Key, group.Count()));
         }
     }
 
