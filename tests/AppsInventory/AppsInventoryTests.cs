@@ -144,7 +144,7 @@ namespace Tests.AppsInventory
             page.OnLoad();
             var wizard = new ConfigureAppWizard { parent = page, app = page.listApps[0] };
             wizard.Show();
-            var profiles = (CheckedListBox)wizard.Controls.OfType<CheckedListBox>().Single();
+            var profiles = wizard.Controls.OfType<CheckedListBox>().Single();
             Assert.Equal(new[] { "P1" }, profiles.CheckedItems.Cast<string>());
 
             profiles.SetItemChecked(0, false);
