@@ -106,7 +106,7 @@ namespace Tests.ReporterFramework
         IFramework Console(params TargetEntity[] selection)
         {
             IComputerTree tree = Fake.Of<IComputerTree>(call =>
-                call.MethodName == "get_ComputersInSelection" ? (object)selection.Length
+                call.MethodName == "get_ComputersInSelection" ? selection.Length
                 : call.MethodName == "GetSelectionEventArgs" ? new SelectionChangedEventArgs(selection.Length, false)
                 : call.MethodName == "GetCurrentRawSelection" ? selection.ToList() : null);
             ISearchBar searchBar = Fake.Of<ISearchBar>(call => null);
@@ -114,7 +114,7 @@ namespace Tests.ReporterFramework
             {
                 if (call.MethodName == "SendRequest")
                     requests.Add(call.Args[1] + ":" + call.Args[2] + ":" + string.Join(",", ((object[])call.Args[call.ArgCount - 1] ?? new object[0]).Select(a => a ?? "null")));
-                return call.MethodName == "get_IsLicensed" ? (object)true : call.MethodName == "get_ComputersTree" ? tree : call.MethodName == "get_SearchBar" ? searchBar : null;
+                return call.MethodName == "get_IsLicensed" ? true : call.MethodName == "get_ComputersTree" ? tree : call.MethodName == "get_SearchBar" ? searchBar : null;
             });
         }
 
