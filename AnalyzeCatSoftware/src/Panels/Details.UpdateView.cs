@@ -39,7 +39,7 @@ namespace AnalyzeCatSoftware.Panels
                 
                 // Every view gets the connection on each update, including views that are not
                 // shown for the current type. Any view chosen below therefore always has the
-                // connection before its Hardware is assigned.
+                // connection before its Software is assigned.
                 AntiphishingAppMultipleView.DBConnection = DBConnection;
                 AntiphishingAppSingleView.DBConnection = DBConnection;
                 AntispywareAppMultipleView.DBConnection = DBConnection;
@@ -79,10 +79,10 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AllApplications:
                     case SoftwareType.UnauthorizedApp:
                         // Single and multiple selection use separate view instances for the same
-                        // type. The flag decides which one receives the hardware and is docked.
+                        // type. The flag decides which one receives the software and is docked.
                         if (!m_bMultiCompSelection)
                         {
-                            applicationSingleView.Hardware = SelectedHardware;
+                            applicationSingleView.Software = SelectedHardware;
                             this.Controls.Add(applicationSingleView);
                             // The height is read from the view's MinimumSize before Dock is set to
                             // Fill. Filling the panel changes the view's size but not its minimum,
@@ -92,7 +92,7 @@ namespace AnalyzeCatSoftware.Panels
                         }
                         else
                         {
-                            applicationMultipleView.Hardware = SelectedHardware;
+                            applicationMultipleView.Software = SelectedHardware;
                             this.Controls.Add(applicationMultipleView);
                             currentViewHeight = applicationMultipleView.MinimumSize.Height;
                             applicationMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -102,14 +102,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AntivirusApp:
                         if (!m_bMultiCompSelection)
                         {
-                            AntivirusAppSingleView.Hardware = SelectedHardware;
+                            AntivirusAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(AntivirusAppSingleView);
                             currentViewHeight = AntivirusAppSingleView.MinimumSize.Height;
                             AntivirusAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            AntivirusAppMultipleView.Hardware = SelectedHardware;
+                            AntivirusAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(AntivirusAppMultipleView);
                             currentViewHeight = AntivirusAppMultipleView.MinimumSize.Height;
                             AntivirusAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -118,14 +118,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AntispywareApp:
                         if (!m_bMultiCompSelection)
                         {
-                            AntispywareAppSingleView.Hardware = SelectedHardware;
+                            AntispywareAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(AntispywareAppSingleView);
                             currentViewHeight = AntispywareAppSingleView.MinimumSize.Height;
                             AntispywareAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            AntispywareAppMultipleView.Hardware = SelectedHardware;
+                            AntispywareAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(AntispywareAppMultipleView);
                             currentViewHeight = AntispywareAppMultipleView.MinimumSize.Height;
                             AntispywareAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -134,7 +134,7 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.FirewallApp:
                         if (!m_bMultiCompSelection)
                         {
-                            FirewallAppSingleView.Hardware = SelectedHardware;
+                            FirewallAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(FirewallAppSingleView);
                             currentViewHeight = FirewallAppSingleView.MinimumSize.Height;
                             FirewallAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -142,7 +142,7 @@ namespace AnalyzeCatSoftware.Panels
                         }
                         else
                         {
-                            FirewallAppMultipleView.Hardware = SelectedHardware;
+                            FirewallAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(FirewallAppMultipleView);
                             currentViewHeight = FirewallAppMultipleView.MinimumSize.Height;
                             FirewallAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -151,14 +151,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AntiphishingApp:
                         if (!m_bMultiCompSelection)
                         {
-                            AntiphishingAppSingleView.Hardware = SelectedHardware;
+                            AntiphishingAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(AntiphishingAppSingleView);
                             currentViewHeight = AntiphishingAppSingleView.MinimumSize.Height;
                             AntiphishingAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            AntiphishingAppMultipleView.Hardware = SelectedHardware;
+                            AntiphishingAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(AntiphishingAppMultipleView);
                             currentViewHeight = AntiphishingAppMultipleView.MinimumSize.Height;
                             AntiphishingAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -167,14 +167,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.VPNClient:
                         if (!m_bMultiCompSelection)
                         {
-                            VPNClientAppSingleView.Hardware = SelectedHardware;
+                            VPNClientAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(VPNClientAppSingleView);
                             currentViewHeight = VPNClientAppSingleView.MinimumSize.Height;
                             VPNClientAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            VPNClientAppMultipleView.Hardware = SelectedHardware;
+                            VPNClientAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(VPNClientAppMultipleView);
                             currentViewHeight = VPNClientAppMultipleView.MinimumSize.Height;
                             VPNClientAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -183,14 +183,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.BackupApp:
                         if (!m_bMultiCompSelection)
                         {
-                            BackupAppSingleView.Hardware = SelectedHardware;
+                            BackupAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(BackupAppSingleView);
                             currentViewHeight = BackupAppSingleView.MinimumSize.Height;
                             BackupAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            BackupAppMultipleView.Hardware = SelectedHardware;
+                            BackupAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(BackupAppMultipleView);
                             currentViewHeight = BackupAppMultipleView.MinimumSize.Height;
                             BackupAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -199,14 +199,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.WebBrowserApp:
                         if (!m_bMultiCompSelection)
                         {
-                            WebBrowserAppSingleView.Hardware = SelectedHardware;
+                            WebBrowserAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(WebBrowserAppSingleView);
                             currentViewHeight = WebBrowserAppSingleView.MinimumSize.Height;
                             WebBrowserAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            WebBrowserAppMultipleView.Hardware = SelectedHardware;
+                            WebBrowserAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(WebBrowserAppMultipleView);
                             currentViewHeight = WebBrowserAppMultipleView.MinimumSize.Height;
                             WebBrowserAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -216,14 +216,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.PeerToPeerApp:
                         if (!m_bMultiCompSelection)
                         {
-                            P2PAppSingleView.Hardware = SelectedHardware;
+                            P2PAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(P2PAppSingleView);
                             currentViewHeight = P2PAppSingleView.MinimumSize.Height;
                             P2PAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            P2PAppMultipleView.Hardware = SelectedHardware;
+                            P2PAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(P2PAppMultipleView);
                             currentViewHeight = P2PAppMultipleView.MinimumSize.Height;
                             P2PAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -232,14 +232,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.InstantMessengerApp:
                         if (!m_bMultiCompSelection)
                         {
-                            InstantMessengerAppSingleView.Hardware = SelectedHardware;
+                            InstantMessengerAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(InstantMessengerAppSingleView);
                             currentViewHeight = InstantMessengerAppSingleView.MinimumSize.Height;
                             InstantMessengerAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            InstantMessengerAppMultipleView.Hardware = SelectedHardware;
+                            InstantMessengerAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(InstantMessengerAppMultipleView);
                             currentViewHeight = InstantMessengerAppMultipleView.MinimumSize.Height;
                             InstantMessengerAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -248,14 +248,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.DiskEncryptionApp:
                         if (!m_bMultiCompSelection)
                         {
-                            DiskEncryptionAppSingleView.Hardware = SelectedHardware;
+                            DiskEncryptionAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(DiskEncryptionAppSingleView);
                             currentViewHeight = DiskEncryptionAppSingleView.MinimumSize.Height;
                             DiskEncryptionAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            DiskEncryptionAppMultipleView.Hardware = SelectedHardware;
+                            DiskEncryptionAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(DiskEncryptionAppMultipleView);
                             currentViewHeight = DiskEncryptionAppMultipleView.MinimumSize.Height;
                             DiskEncryptionAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -264,14 +264,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.PatchManagementApp:
                         if (!m_bMultiCompSelection)
                         {
-                            PatchManagementAppSingleView.Hardware = SelectedHardware;
+                            PatchManagementAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(PatchManagementAppSingleView);
                             currentViewHeight = PatchManagementAppSingleView.MinimumSize.Height;
                             PatchManagementAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            PatchManagementAppMultipleView.Hardware = SelectedHardware;
+                            PatchManagementAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(PatchManagementAppMultipleView);
                             currentViewHeight = PatchManagementAppMultipleView.MinimumSize.Height;
                             PatchManagementAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -281,14 +281,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.VirtualMachineApp:
                         if (!m_bMultiCompSelection)
                         {
-                            VirtualMachineAppSingleView.Hardware = SelectedHardware;
+                            VirtualMachineAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(VirtualMachineAppSingleView);
                             currentViewHeight = VirtualMachineAppSingleView.MinimumSize.Height;
                             VirtualMachineAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            VirtualMachineAppMultipleView.Hardware = SelectedHardware;
+                            VirtualMachineAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(VirtualMachineAppMultipleView);
                             currentViewHeight = VirtualMachineAppMultipleView.MinimumSize.Height;
                             VirtualMachineAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -297,14 +297,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.DataLossPreventionApp:
                         if (!m_bMultiCompSelection)
                         {
-                            DataLossPreventionAppSingleView.Hardware = SelectedHardware;
+                            DataLossPreventionAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(DataLossPreventionAppSingleView);
                             currentViewHeight = DataLossPreventionAppSingleView.MinimumSize.Height;
                             DataLossPreventionAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            DataLossPreventionAppMultipleView.Hardware = SelectedHardware;
+                            DataLossPreventionAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(DataLossPreventionAppMultipleView);
                             currentViewHeight = DataLossPreventionAppMultipleView.MinimumSize.Height;
                             DataLossPreventionAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -313,14 +313,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.DeviceAccessControlApp:
                         if (!m_bMultiCompSelection)
                         {
-                            DeviceAccessControlAppSingleView.Hardware = SelectedHardware;
+                            DeviceAccessControlAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(DeviceAccessControlAppSingleView);
                             currentViewHeight = DeviceAccessControlAppSingleView.MinimumSize.Height;
                             DeviceAccessControlAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            DeviceAccessControlAppMultipleView.Hardware = SelectedHardware;
+                            DeviceAccessControlAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(DeviceAccessControlAppMultipleView);
                             currentViewHeight = DeviceAccessControlAppMultipleView.MinimumSize.Height;
                             DeviceAccessControlAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -329,14 +329,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.HealthAgentApp:
                         if (!m_bMultiCompSelection)
                         {
-                            HealthAgentAppSingleView.Hardware = SelectedHardware;
+                            HealthAgentAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(HealthAgentAppSingleView);
                             currentViewHeight = HealthAgentAppSingleView.MinimumSize.Height;
                             HealthAgentAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            HealthAgentAppMultipleView.Hardware = SelectedHardware;
+                            HealthAgentAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(HealthAgentAppMultipleView);
                             currentViewHeight = HealthAgentAppMultipleView.MinimumSize.Height;
                             HealthAgentAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -346,14 +346,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.UrlFilteringApp:
                         if (!m_bMultiCompSelection)
                         {
-                            URLFilteringAppSingleView.Hardware = SelectedHardware;
+                            URLFilteringAppSingleView.Software = SelectedHardware;
                             this.Controls.Add(URLFilteringAppSingleView);
                             currentViewHeight = URLFilteringAppSingleView.MinimumSize.Height;
                             URLFilteringAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            URLFilteringAppMultipleView.Hardware = SelectedHardware;
+                            URLFilteringAppMultipleView.Software = SelectedHardware;
                             this.Controls.Add(URLFilteringAppMultipleView);
                             currentViewHeight = URLFilteringAppMultipleView.MinimumSize.Height;
                             URLFilteringAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;

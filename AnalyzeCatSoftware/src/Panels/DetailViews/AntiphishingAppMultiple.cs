@@ -16,7 +16,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		#region Fields
 		private EventHandler viewAffectedHandler;
 		private EventHandler viewNotAffectedHandler;
-		private SoftwareInfo hardware;
+		private SoftwareInfo software;
 		#endregion
 
 		#region Constructor
@@ -68,18 +68,18 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		internal GenericDbConnection DBConnection { get; set; }
 
 		/// <summary>
-		/// Hardware data
+		/// Software data
 		/// </summary>
-		public SoftwareInfo Hardware
+		public SoftwareInfo Software
 		{
 			get
 			{
-				return this.hardware;
+				return this.software;
 			}
 
 			set
 			{
-				this.hardware = value;
+				this.software = value;
 				this.UpdateUI();
 			}
 		}
@@ -159,7 +159,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		/// </summary>
 		private void UpdateUI()
 		{
-			if (this.hardware == null)
+			if (this.software == null)
 			{
 				ClearUI();
 				return;
@@ -175,29 +175,29 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
 				LsapiDotnet.BrandingLsapi.LoadBrandingString((int)ComputerGroup.BrandingStrings.CONFIGUREPROTECTION);
 
-				string queryDetails = string.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(this.hardware.SoftwareDisplayName));
+				string queryDetails = string.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(this.software.SoftwareDisplayName));
 
-				if (!string.IsNullOrEmpty(this.hardware.SoftwareVersion))
+				if (!string.IsNullOrEmpty(this.software.SoftwareVersion))
 				{
-					queryDetails += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(this.hardware.SoftwareVersion));
+					queryDetails += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(this.software.SoftwareVersion));
 				}
 
-				if (!string.IsNullOrEmpty(this.hardware.SoftwarePublisher))
+				if (!string.IsNullOrEmpty(this.software.SoftwarePublisher))
 				{
-					queryDetails += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(this.hardware.SoftwarePublisher));
+					queryDetails += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(this.software.SoftwarePublisher));
 				}
 
 				antiphishingDetailSet = this.DBConnection.GetDataSet(queryDetails);
 
-				this.lblSoftwareName.Text = this.hardware.SoftwareDisplayName;
+				this.lblSoftwareName.Text = this.software.SoftwareDisplayName;
 
 				caps = antiphishingDetailSet.Tables[0].Rows.Count > 0 ? antiphishingDetailSet.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 
 				this.pictureBoxDetail.Image = null;
 
-				this.lblSoftwareName.Text = this.hardware.SoftwareDisplayName;
-				this.lblVersionValue.Text = GetFieldValue(this.hardware.SoftwareVersion);
-				this.lblPublisherValue.Text = GetFieldValue(this.hardware.SoftwarePublisher);
+				this.lblSoftwareName.Text = this.software.SoftwareDisplayName;
+				this.lblVersionValue.Text = GetFieldValue(this.software.SoftwareVersion);
+				this.lblPublisherValue.Text = GetFieldValue(this.software.SoftwarePublisher);
 
 				//For parent category name
 				this.lblParentCatName.Text = Properties.Resources.IDS_CategoryAntiphishing;

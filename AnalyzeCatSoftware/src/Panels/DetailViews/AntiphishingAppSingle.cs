@@ -15,7 +15,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 	internal partial class AntiphishingAppSingle : UserControl
 	{
 		#region Fields
-		private SoftwareInfo hardware;
+		private SoftwareInfo software;
 		#endregion
 
 		#region Constructor
@@ -35,18 +35,18 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		internal GenericDbConnection DBConnection { get; set; }
 
 		/// <summary>
-		/// Hardware data
+		/// Software data
 		/// </summary>
-		public SoftwareInfo Hardware
+		public SoftwareInfo Software
 		{
 			get
 			{
-				return this.hardware;
+				return this.software;
 			}
 
 			set
 			{
-				this.hardware = value;
+				this.software = value;
 				this.UpdateUI();
 			}
 		}
@@ -90,7 +90,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		/// </summary>
 		private void UpdateUI()
 		{
-			if (this.hardware == null)
+			if (this.software == null)
 			{
 				ClearUI();
 				return;
@@ -99,21 +99,21 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 			try
 			{
 				string brandingName = LsapiDotnet.BrandingLsapi.LoadBrandingString((int)ComputerGroup.BrandingStrings.CONFIGUREPROTECTION);
-				string queryDetails = string.Format(Properties.InternalStrings.QRY_GetAntiphishingSoftwareSingleData, brandingName, UtilMethods.Deque(this.hardware.SoftwareDisplayName));
+				string queryDetails = string.Format(Properties.InternalStrings.QRY_GetAntiphishingSoftwareSingleData, brandingName, UtilMethods.Deque(this.software.SoftwareDisplayName));
 
-				if (!string.IsNullOrEmpty(this.hardware.SoftwareVersion))
+				if (!string.IsNullOrEmpty(this.software.SoftwareVersion))
 				{
-					queryDetails += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(this.hardware.SoftwareVersion));
+					queryDetails += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(this.software.SoftwareVersion));
 				}
 
-				if (!string.IsNullOrEmpty(this.hardware.SoftwarePublisher))
+				if (!string.IsNullOrEmpty(this.software.SoftwarePublisher))
 				{
-					queryDetails += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(this.hardware.SoftwarePublisher));
+					queryDetails += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(this.software.SoftwarePublisher));
 				}
 
 				DataSet antiphishingSoftwareSet = this.DBConnection.GetDataSet(queryDetails);
 
-				this.lblSoftwareName.Text = this.GetFieldValue(this.hardware.SoftwareDisplayName);
+				this.lblSoftwareName.Text = this.GetFieldValue(this.software.SoftwareDisplayName);
 
 				if (antiphishingSoftwareSet.Tables[0].Rows.Count > 0)
 				{

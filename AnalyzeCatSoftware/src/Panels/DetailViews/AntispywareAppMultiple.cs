@@ -11,24 +11,24 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     internal partial class AntispywareAppMultiple : UserControl
     {
         #region Fields
-        SoftwareInfo hardware;
+        SoftwareInfo software;
         #endregion
 
         #region Properties
         internal CommonUtils.GenericDbConnection DBConnection { get; set; }
 
         /// <summary>
-        /// Sets the hardware
+        /// Sets the software
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -117,11 +117,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         }
 
         /// <summary>
-        /// Updates the UI with the current "Hardware" value.
+        /// Updates the UI with the current "Software" value.
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -135,20 +135,20 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 string sqlQuery = string.Format("SELECT [SOFTWARE].[CAPABILITIES] " +
                                     "FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'",
-                                    UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                                    UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
                     sqlQuery += string.Format(" and [Software].[Version]='{0}' ",
-                                        UtilMethods.Deque(hardware.SoftwareVersion));
+                                        UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
                     sqlQuery += string.Format(" and [Software].[VendorName]='{0}' ",
-                                        UtilMethods.Deque(hardware.SoftwarePublisher));
+                                        UtilMethods.Deque(software.SoftwarePublisher));
                 }
                 System.Data.DataSet dataSet = DBConnection.GetDataSet(sqlQuery);
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
                 string capabilities = dataSet.Tables[0].Rows.Count > 0 ? dataSet.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 
                 bool isAntispywareRemediation = false;
@@ -167,11 +167,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                        tableLayoutRemediationActions);
                 }
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
 
                 lblRemediationActions.Visible = isAntispywareRemediation;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
                 lblParentCatName.Text = Properties.Resources.IDS_CategoryAntispyware; //Antispyware
                 pictureBoxDetail.Image = Properties.Resources.Antispyware_32x32;

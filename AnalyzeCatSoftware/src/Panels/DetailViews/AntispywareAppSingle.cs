@@ -25,22 +25,22 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         ThreatColumn sortThreatCriteria;
 
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
         private bool sortAscending = true;
 
         /// <summary>
-        /// The property of Hardware
+        /// The property of Software
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             set
             {
-                hardware = value;
-                // Setting Hardware reloads the whole panel from the database right away, so
+                software = value;
+                // Setting Software reloads the whole panel from the database right away, so
                 // DBConnection must already be assigned. Otherwise the query throws inside
                 // UpdateUI and the only result is a log entry.
                 UpdateUI();
@@ -101,7 +101,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -116,18 +116,18 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // value does not narrow the match. Every value goes through UtilMethods.Deque
                 // before it is placed inside single quotes.
                 string strVersion = string.Format(Properties.InternalStrings.QRY_GetAntispywareSoftwareSingleData, key,
-                    UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                    UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    strVersion += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    strVersion += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    strVersion += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    strVersion += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
                 DataSet dsAntispywareSoftwareInfo = DBConnection.GetDataSet(strVersion);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 // Only the first matching row is used. With no row, only the name, category and
                 // icon are updated.
                 if (dsAntispywareSoftwareInfo.Tables[0].Rows.Count > 0)

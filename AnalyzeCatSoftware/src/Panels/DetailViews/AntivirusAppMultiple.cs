@@ -19,14 +19,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         public event EventHandler OnViewNotAffected;
 
         internal GenericDbConnection DBConnection { get; set; }
-        SoftwareInfo hardware;
+        SoftwareInfo software;
 
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                this.hardware = value;
+                this.software = value;
                 UpdateUI();
             }
         }
@@ -89,7 +89,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         private void UpdateUI()
         {
-            if (null == hardware)
+            if (null == software)
             {
                 ClearUI();
                 return;
@@ -105,23 +105,23 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 BrandingLsapi.LoadBrandingString(28);
 
-                string strSoftwareName = UtilMethods.Deque(hardware.SoftwareDisplayName);
+                string strSoftwareName = UtilMethods.Deque(software.SoftwareDisplayName);
 
                 string sqlCmd = String.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", strSoftwareName);
 
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    sqlCmd += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    sqlCmd += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
 
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    sqlCmd += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    sqlCmd += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 System.Data.DataSet ds = DBConnection.GetDataSet(sqlCmd);
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
 
                 string strAntivirusActions = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 
@@ -139,8 +139,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 lblRemediationActions.Visible = bVisible;
 
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
                 lblParentCatName.Text = Resources.IDS_CategoryAntivirus;
                 pictureBoxDetail.Image = Resources.SecurityApplications32x32;
 

@@ -20,7 +20,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         ThreatColumn sortThreatCriteria;
         List<AntivirusThreadInfo> listAntivirusThreads = new List<AntivirusThreadInfo>();
         bool sortAscending = true;
-        SoftwareInfo hardware;
+        SoftwareInfo software;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -76,19 +76,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         #region public property
 
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
 
         void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -98,17 +98,17 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 string product = LsapiDotnet.BrandingLsapi.LoadBrandingString(28); string strQry = string.Format(Properties.InternalStrings.QRY_GetAntivirusSoftwareSingleData,
                     product,
-                    UtilMethods.Deque(hardware.SoftwareDisplayName));
+                    UtilMethods.Deque(software.SoftwareDisplayName));
 
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
-                    strQry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
+                    strQry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
 
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
-                    strQry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
+                    strQry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
 
                 DataSet ds = DBConnection.GetDataSet(strQry);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(ds.Tables[0].Rows[0]["Version"].ToString());

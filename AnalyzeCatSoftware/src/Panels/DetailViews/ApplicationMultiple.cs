@@ -30,26 +30,26 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         #region DataMembers
 
         /// <summary>
-        /// Hardware member
+        /// Software member
         /// </summary>
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         #endregion
 
         #region Properties
 
         /// <summary>
-        /// Hardware
+        /// Software
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -133,7 +133,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -143,11 +143,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 //remove existing image
                 pictureBoxDetail.Image = null;
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblSoftwareName.Text = software.SoftwareDisplayName;
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
-                switch (hardware.SoftwareType)
+                switch (software.SoftwareType)
                 {
                     case SoftwareType.AllApplications:
                         lblParentCatName.Text = Resources.IDS_CategoryGeneralApplication;

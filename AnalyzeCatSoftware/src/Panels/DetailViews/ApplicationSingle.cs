@@ -18,20 +18,20 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         internal GenericDbConnection DBConnection { get; set; }
 
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         /// <summary>
-        /// Hardware
+        /// Software
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -88,28 +88,28 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
             }
             try
             {
-                string strQuery= string.Format(InternalStrings.QRY_GetAllApplicationsSingleData, UtilMethods.Deque(hardware.SoftwareDisplayName)); 
+                string strQuery= string.Format(InternalStrings.QRY_GetAllApplicationsSingleData, UtilMethods.Deque(software.SoftwareDisplayName)); 
 
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    strQuery += string.Format(" and [AppsInstalled].[AppVersion]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    strQuery += string.Format(" and [AppsInstalled].[AppVersion]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
 
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    strQuery += string.Format(" and [AppsInstalled].[AppPublisher]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    strQuery += string.Format(" and [AppsInstalled].[AppPublisher]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 DataSet ds = DBConnection.GetDataSet(strQuery);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
                 UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, -1);
 
@@ -144,7 +144,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                         UtilMethods.AddTableRow(Resources.IDS_AuthorizedField, Resources.IDS_NO, tableLayoutPanelDetails);
                     }
 
-                    switch (hardware.SoftwareType)
+                    switch (software.SoftwareType)
                     {
                         case SoftwareType.AllApplications:
                             lblParentCatName.Text = Resources.IDS_CategoryGeneralApplication;

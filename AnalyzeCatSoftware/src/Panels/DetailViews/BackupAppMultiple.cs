@@ -15,7 +15,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         #region Private Members
 
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         #endregion
 
@@ -58,15 +58,15 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         #region Properties
 
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return this.hardware;
+                return this.software;
             }
             set
             {
-                this.hardware = value;
+                this.software = value;
 
                 // Assigning redraws the panel at once, and assigning null clears it.
                 UpdateUI();
@@ -162,7 +162,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private void UpdateUI()
         {
             // A null item clears the name, category and icon instead of throwing.
-            if (this.hardware == null)
+            if (this.software == null)
             {
                 ClearUI();
                 return;
@@ -173,11 +173,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // The icon is cleared first, so if a later step throws, the panel shows no icon
                 // rather than a stale one.
                 pictureBoxDetail.Image = null;
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
 
                 //Obtain various information about the software from SoftwareInfo
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
                 
                 // get parent node category name
                 lblParentCatName.Text = Resources.IDS_CategoryBackup;

@@ -25,7 +25,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         List<BackupClientSchedule> listSchedules = new List<BackupClientSchedule>();
 
-        SoftwareInfo hardware;
+        SoftwareInfo software;
         bool sortAscending = true;
 
         private System.ComponentModel.IContainer components;
@@ -61,12 +61,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// <summary>
         /// Software to display
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -114,7 +114,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -124,20 +124,20 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             try
             {
                 string productName = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
-                string queryString = String.Format(InternalStrings.QRY_GetBackupClientSoftwareSingleData, productName, UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                string queryString = String.Format(InternalStrings.QRY_GetBackupClientSoftwareSingleData, productName, UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    queryString += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    queryString += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    queryString += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    queryString += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 DataSet dsSoftware = DBConnection.GetDataSet(queryString);
 
                 // Update software name
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
                 // Reset details left over from the previously displayed software
                 lblVersionValue.Text = Resources.IDS_NA;

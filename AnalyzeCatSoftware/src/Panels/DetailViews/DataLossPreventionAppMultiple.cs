@@ -24,18 +24,18 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         #region Properties
 
-        private SoftwareInfo hardware;
-        public SoftwareInfo Hardware
+        private SoftwareInfo software;
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             // Assigning refreshes the panel immediately; null clears only the icon, category and
             // name.
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -116,7 +116,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -125,9 +125,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             try
             {
                 pictureBoxDetail.Image = null;
-                lblSoftwareName.Text = (hardware.SoftwareDisplayName);
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblSoftwareName.Text = (software.SoftwareDisplayName);
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
                 lblParentCatName.Text = (Resources.IDS_CategoryDataLossPrevention);
                 pictureBoxDetail.Image = Resources.DataLossPrevention_32x32;

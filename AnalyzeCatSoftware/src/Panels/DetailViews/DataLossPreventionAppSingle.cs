@@ -20,21 +20,21 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         #region Properties
 
         /// <summary>
-        /// Must be set before Hardware, because assigning Hardware runs the query through this
+        /// Must be set before Software, because assigning Software runs the query through this
         /// connection at once; if it is null, the exception is caught and logged.
         /// </summary>
         internal GenericDbConnection DBConnection { get; set; }
-        private SoftwareInfo hardware;
-        public SoftwareInfo Hardware
+        private SoftwareInfo software;
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             // Assigning refreshes the panel immediately; null clears only the header.
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -88,7 +88,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -97,22 +97,22 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             try
             {
                 string brandName = BrandingLsapi.LoadBrandingString(28);
-                string queryToExecute = string.Format(InternalStrings.QRY_GetDataLossPreventionSoftwareSingleData, brandName, UtilMethods.Deque(hardware.SoftwareDisplayName));
+                string queryToExecute = string.Format(InternalStrings.QRY_GetDataLossPreventionSoftwareSingleData, brandName, UtilMethods.Deque(software.SoftwareDisplayName));
 
                 // Each filter is appended to the end of the formatted query, so that query must
                 // end in a clause an " and ..." condition can extend.
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    queryToExecute += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    queryToExecute += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    queryToExecute += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    queryToExecute += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 DataSet dsSingleDetail = DBConnection.GetDataSet(queryToExecute);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 // With no rows, version and publisher show N/A and the detail rows of the
                 // previous product are removed.
                 if (dsSingleDetail.Tables[0].Rows.Count > 0)

@@ -19,19 +19,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         public event EventHandler OnViewAffected;
         public event EventHandler OnViewNotAffected;
 
-        private SoftwareInfo hardware;
-        public SoftwareInfo Hardware
+        private SoftwareInfo software;
+        public SoftwareInfo Software
         {
             set
             {
-                hardware = value;
+                software = value;
                 // Every assignment redraws at once; assigning null clears the name, category and
                 // icon.
                 UpdateUI();
             }
             get
             {
-                return hardware;
+                return software;
             }
         }
 
@@ -93,7 +93,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 this.ClearUI();
                 return;
@@ -103,9 +103,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 this.pictureBoxDetail.Image = null;
 
-                this.lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                this.lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                this.lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                this.lblSoftwareName.Text = software.SoftwareDisplayName;
+                this.lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                this.lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
                 this.lblParentCatName.Text = Properties.Resources.IDS_CategoryDeviceAccessControl;
 
                 this.pictureBoxDetail.Image = Properties.Resources.DeviceAccessControlSoftware_32x32;

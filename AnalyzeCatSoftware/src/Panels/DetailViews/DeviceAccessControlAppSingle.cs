@@ -21,22 +21,22 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             InitializeComponent();
         }
         /// <summary>
-        /// Must be set before Hardware. Otherwise UpdateUI fails on the query, and the exception is
+        /// Must be set before Software. Otherwise UpdateUI fails on the query, and the exception is
         /// only logged.
         /// </summary>
         internal GenericDbConnection DBConnection { set; get; }
 
-        private SoftwareInfo hardware;
-        public SoftwareInfo Hardware
+        private SoftwareInfo software;
+        public SoftwareInfo Software
         {
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
             get
             {
-                return hardware;
+                return software;
             }
         }
 
@@ -67,7 +67,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 this.ClearUI();
                 return;
@@ -77,23 +77,23 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 string category = BrandingLsapi.LoadBrandingString(28);
                 string query = string.Format(InternalStrings.QRY_GetDataDeviceAccessControlSoftwareSingleData,
-                                                    category, UtilMethods.Deque(hardware.SoftwareDisplayName));  
+                                                    category, UtilMethods.Deque(software.SoftwareDisplayName));  
 
                 // An empty version or publisher adds no filter, so any value matches, and only the
                 // first returned row is used.
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    query += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    query += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
 
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    query += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    query += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 System.Data.DataSet dsReturn = DBConnection.GetDataSet(query);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
                 // With no rows, version and publisher show N/A and any extra rows from before are
                 // removed.

@@ -25,17 +25,17 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// <summary>
         /// member for storing the software information which is used to fill the details in the UI
         /// </summary>
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
         /// <summary>
         /// Assigning a value reloads the panel from the SoftwareInfo alone, with no database query.
         /// Null clears the header.
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -124,7 +124,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -137,9 +137,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 // The name is shown as given, without the N/A fallback used for version and
                 // publisher.
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblSoftwareName.Text = software.SoftwareDisplayName;
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
                 //Category label showed on the left top corner of the software detail
                 lblParentCatName.Text = Properties.Resources.IDS_CategoryDiskEncryption;

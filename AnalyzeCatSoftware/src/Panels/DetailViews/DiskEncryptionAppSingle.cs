@@ -28,17 +28,17 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         private bool sortAscending = true;
         internal CommonUtils.GenericDbConnection DBConnection { get; set; }
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
         /// <summary>
         /// Setting this reloads the panel at once, so DBConnection must be assigned first.
         /// Otherwise the query fails inside the try and is only logged.
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
 
                 UpdateUI();
             }
@@ -83,7 +83,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         }
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
 
@@ -94,22 +94,22 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 string branding = LSAPI.LoadBrandingString(28);
                 string query = string.Format(InternalStrings.QRY_GetDiskEncryptionSoftwareSingleData, branding,
-                        UtilMethods.Deque(hardware.SoftwareDisplayName));
+                        UtilMethods.Deque(software.SoftwareDisplayName));
                 // Version and publisher narrow the match only when they are known. Without them,
                 // any version or vendor with this display name matches.
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    query += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    query += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
 
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    query += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    query += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 var dataSetSoftware = DBConnection.GetDataSet(query);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 // When the query finds no row, version and publisher show N/A and the extra rows
                 // and locations of the previous software are removed.
                 if (dataSetSoftware.Tables[0].Rows.Count > 0)

@@ -15,13 +15,13 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     /// </summary>
     internal class FirewallAppMultiple : UserControl
     {
-        SoftwareInfo hardware;     // hardware details
+        SoftwareInfo software;     // software details
         internal GenericDbConnection DBConnection { get; set; }
         /// <summary>
-        /// Setting Hardware reloads at once, so DBConnection must be set first. Null clears only
+        /// Setting Software reloads at once, so DBConnection must be set first. Null clears only
         /// the image and header labels.
         /// </summary>
-        public SoftwareInfo Hardware { get { return hardware; } set { hardware = value; UpdateUI(); } }
+        public SoftwareInfo Software { get { return software; } set { software = value; UpdateUI(); } }
 
         public event EventHandler OnViewAffected;
         public event EventHandler OnViewNotAffected;
@@ -79,7 +79,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         // update UI details
         private void UpdateUI()
         {
-            if (Hardware == null)
+            if (Software == null)
             {
                 ClearUI();
                 return;
@@ -96,19 +96,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // common to all
                 String domain = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
                 // remediation actions
-                String qry = String.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(Hardware.SoftwareDisplayName));
-                if (!String.IsNullOrEmpty(Hardware.SoftwareVersion))
+                String qry = String.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(Software.SoftwareDisplayName));
+                if (!String.IsNullOrEmpty(Software.SoftwareVersion))
                 {
-                    qry += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(Hardware.SoftwareVersion));
+                    qry += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(Software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(Hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(Software.SoftwarePublisher))
                 {
-                    qry += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(Hardware.SoftwarePublisher));
+                    qry += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(Software.SoftwarePublisher));
                 }
 
                 DataSet ds = DBConnection.GetDataSet(qry);
 
-                lblSoftwareName.Text = Hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = Software.SoftwareDisplayName;
                 // With no row the capabilities are empty, so no remediation action is listed.
                 string val_Capabilities = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["Capabilities"].ToString() : "";
                 bool isRemediationActions = false;
@@ -120,14 +120,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                     UtilMethods.AddTableRow("", "- " + AnalyzeCatSoftware.Properties.Resources.IDS_ActionFirewallEnableFirewall, tableLayoutRemediationActions);
                 };
 
-                lblSoftwareName.Text = Hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = Software.SoftwareDisplayName;
                 // hide remediations section if not applicable
                 lblRemediationActions.Visible = isRemediationActions;
 
-                // These come from Hardware rather than the query, so they show NA whenever the
+                // These come from Software rather than the query, so they show NA whenever the
                 // caller left them empty.
-                lblVersionValue.Text = GetFieldValue(Hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(Hardware.SoftwarePublisher);
+                lblVersionValue.Text = GetFieldValue(Software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(Software.SoftwarePublisher);
 
                 // common to all
                 lblParentCatName.Text = Properties.Resources.IDS_CategoryFirewall;

@@ -16,13 +16,13 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     /// </summary>
     internal class FirewallAppSingle : UserControl
     {
-        SoftwareInfo hardware;     // hardware details
+        SoftwareInfo software;     // software details
         internal GenericDbConnection DBConnection { get; set; }
         /// <summary>
-        /// Setting Hardware queries the database at once, so DBConnection must be set first. Null
+        /// Setting Software queries the database at once, so DBConnection must be set first. Null
         /// only clears the image and header labels.
         /// </summary>
-        public SoftwareInfo Hardware { get { return hardware; } set { hardware = value; UpdateUI(); } }
+        public SoftwareInfo Software { get { return software; } set { software = value; UpdateUI(); } }
 
         private IContainer components = null;
         private TableLayoutPanel tableLayoutPanel1;
@@ -68,7 +68,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         // update UI details
         private void UpdateUI()
         {
-            if (Hardware == null)
+            if (Software == null)
             {
                 ClearUI();
                 return;
@@ -80,21 +80,21 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 string domain = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
                 // full query first time around, included some software specific fields to compare
                 string qry_Firewall = String.Format(Properties.InternalStrings.QRY_GetFirewallSoftwareSingleData,
-                                                            domain, UtilMethods.Deque(Hardware.SoftwareDisplayName));
+                                                            domain, UtilMethods.Deque(Software.SoftwareDisplayName));
                 // Version and publisher narrow the match only when present. An empty value matches
                 // any version or vendor.
-                if (!String.IsNullOrEmpty(Hardware.SoftwareVersion))
+                if (!String.IsNullOrEmpty(Software.SoftwareVersion))
                 {
-                    qry_Firewall += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(Hardware.SoftwareVersion));
+                    qry_Firewall += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(Software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(Hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(Software.SoftwarePublisher))
                 {
-                    qry_Firewall += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(Hardware.SoftwarePublisher));
+                    qry_Firewall += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(Software.SoftwarePublisher));
                 }
                 DataSet ds_Firewall = DBConnection.GetDataSet(qry_Firewall);
 
                 // firewall single specific
-                lblSoftwareName.Text = GetFieldValue(Hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(Software.SoftwareDisplayName);
 
                 // With no matching row, the version and publisher labels show NA and any extra
                 // rows from the previous record are removed.

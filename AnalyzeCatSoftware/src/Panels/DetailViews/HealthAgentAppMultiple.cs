@@ -23,14 +23,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         #region variables
 
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 // Every assignment redraws the panel at once; assigning null clears the name,
                 // category and icon.
                 UpdateUI();
@@ -101,7 +101,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -110,9 +110,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             try
             {
                 pictureBoxDetail.Image = null;
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);               
+                lblSoftwareName.Text = software.SoftwareDisplayName;
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);               
                 lblParentCatName.Text = Resources.IDS_CategoryHealthAgent;
                 pictureBoxDetail.Image = Resources.HealthCare2_32x32;                
                 // The not-affected link sits lowest in the layout, so the minimum height reaches

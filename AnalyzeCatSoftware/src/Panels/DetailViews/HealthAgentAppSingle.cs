@@ -16,19 +16,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         #region variables
 
         /// <summary>
-        /// Must be set before a non-null Hardware is assigned; otherwise GetDataSet throws and
+        /// Must be set before a non-null Software is assigned; otherwise GetDataSet throws and
         /// UpdateUI only logs the error.
         /// </summary>
         internal CommonUtils.GenericDbConnection DBConnection { get; set; }
 
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -66,7 +66,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -77,19 +77,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 string strBrandingInteractiveStates = LsapiDotnet.BrandingLsapi.LoadBrandingString(LBranding.LS_BI_INTERACTIVE_STATES);
                 // The branding string fills the first placeholder and the display name the second;
                 // both values pass through UtilMethods.Deque before going into the query text.
-                string strQuery = String.Format(InternalStrings.QRY_GetHealthAgentSoftwareSingleData, strBrandingInteractiveStates, UtilMethods.Deque(hardware.SoftwareDisplayName));
+                string strQuery = String.Format(InternalStrings.QRY_GetHealthAgentSoftwareSingleData, strBrandingInteractiveStates, UtilMethods.Deque(software.SoftwareDisplayName));
                 // Version and publisher filters are appended only when present, so an empty value
                 // matches any version or publisher.
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    strQuery += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    strQuery += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    strQuery += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    strQuery += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }              
                 DataSet ds = DBConnection.GetDataSet(strQuery);
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 // Only the first matching row is read. With no rows, version and publisher show NA
                 // and the extra detail rows are removed.
                 if (ds.Tables[0].Rows.Count > 0)

@@ -12,10 +12,10 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 	internal partial class InstantMessengerAppMultiple : UserControl
     {
         /// <summary>
-        /// Backing field for Hardware. It is read only through UpdateUI, which runs on every
+        /// Backing field for Software. It is read only through UpdateUI, which runs on every
         /// assignment.
         /// </summary>
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         #region Properties
         internal CommonUtils.GenericDbConnection DBConnection { get; set; }
@@ -31,16 +31,16 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// labels. DBConnection must be set before a non-null value is assigned, otherwise the
         /// query throws and the exception is only logged.
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
 
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -128,7 +128,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private void UpdateUI()
         {
             // A null item clears the panel without querying the database.
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -147,20 +147,20 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 string queryString = "SELECT [SOFTWARE].[CAPABILITIES] " +
                                         "FROM [SOFTWARE] " +
-                                        "WHERE [SOFTWARE].[NAME]='" + UtilMethods.Deque(hardware.SoftwareDisplayName) + "'";
+                                        "WHERE [SOFTWARE].[NAME]='" + UtilMethods.Deque(software.SoftwareDisplayName) + "'";
                 // The version and publisher filters are appended only when set, so an empty value
                 // matches any version or publisher.
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-					queryString += " and [Software].[Version]='" + UtilMethods.Deque(hardware.SoftwareVersion) + "' ";
+					queryString += " and [Software].[Version]='" + UtilMethods.Deque(software.SoftwareVersion) + "' ";
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-					queryString += " and [Software].[VendorName]='" + UtilMethods.Deque(hardware.SoftwarePublisher) + "' ";
+					queryString += " and [Software].[VendorName]='" + UtilMethods.Deque(software.SoftwarePublisher) + "' ";
                 }
 
                 System.Data.DataSet dsSoftware = DBConnection.GetDataSet(queryString);
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
                 string capablity = dsSoftware.Tables[0].Rows.Count > 0 ? dsSoftware.Tables[0].Rows[0]["Capabilities"].ToString() : "";
 				#endregion Load software data
 
@@ -169,9 +169,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 pictureBoxDetail.Image = null;           
 
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblSoftwareName.Text = software.SoftwareDisplayName;
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
                
 
 				lblParentCatName.Text = Properties.Resources.IDS_CategoryInstantMessenger;

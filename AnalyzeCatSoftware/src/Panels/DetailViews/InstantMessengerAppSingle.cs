@@ -11,7 +11,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 	internal partial class InstantMessengerAppSingle : UserControl
 	{
 
-		private SoftwareInfo hardware;
+		private SoftwareInfo software;
 
         #region Properties
         internal CommonUtils.GenericDbConnection DBConnection { get; set; }
@@ -22,16 +22,16 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		/// must be set before a non-null value is assigned, otherwise the query throws and the
 		/// exception is only logged.
 		/// </summary>
-		public SoftwareInfo Hardware
+		public SoftwareInfo Software
 		{
 			get
 			{
-				return hardware;
+				return software;
 			}
 
 			set
 			{
-				hardware = value;
+				software = value;
 				UpdateUI();
 			}
 		}
@@ -77,7 +77,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 		private void UpdateUI()
 		{
 			// A null item clears the panel without querying the database.
-			if (hardware == null)
+			if (software == null)
 			{
 				ClearUI();
 				return;
@@ -91,19 +91,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // The template takes the category name as {0} and the display name as {1}. Version
                 // and publisher are appended with " and ", so the template must end inside its
                 // WHERE clause.
-                string queryString = string.Format(InternalStrings.QRY_GetInstantMessengerSoftwareSingleData, catName, UtilMethods.Deque(hardware.SoftwareDisplayName));
+                string queryString = string.Format(InternalStrings.QRY_GetInstantMessengerSoftwareSingleData, catName, UtilMethods.Deque(software.SoftwareDisplayName));
 
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    queryString += " and [Software].[Version]='" + UtilMethods.Deque(hardware.SoftwareVersion) + "' ";
+                    queryString += " and [Software].[Version]='" + UtilMethods.Deque(software.SoftwareVersion) + "' ";
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    queryString += " and [Software].[VendorName]='" + UtilMethods.Deque(hardware.SoftwarePublisher) + "' ";
+                    queryString += " and [Software].[VendorName]='" + UtilMethods.Deque(software.SoftwarePublisher) + "' ";
                 }
 
                 DataSet dsSoftware = DBConnection.GetDataSet(queryString);
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
                 // Only the first returned row is read. With no row, the name, category and icon
                 // are set and the version, publisher and extra rows are reset.

@@ -27,14 +27,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         public event EventHandler OnViewNotAffected;
 
         /// <summary>
-        /// Gets or sets the current hardware data for this detail view
+        /// Gets or sets the current software data for this detail view
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -118,12 +118,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         
 
         /// <summary>
-        /// Updates the UI based on the current Hardware
+        /// Updates the UI based on the current Software
         /// </summary>
         private void UpdateUI()
         {
             // Clear data
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -135,24 +135,24 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 string strCategoryName = LsapiDotnet.BrandingLsapi.LoadBrandingString(28); //P2P parent category
 
-                string strQuery = string.Format(@"SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
-                    strQuery += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
-                    strQuery += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                string strQuery = string.Format(@"SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
+                    strQuery += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
+                    strQuery += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
 
                 DataSet dsResults = DBConnection.GetDataSet(strQuery);
 
                 //Name
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
                 string strCapabilityMask = dsResults.Tables[0].Rows.Count > 0 ? dsResults.Tables[0].Rows[0]["Capabilities"].ToString() : string.Empty;
 
                 pictureBoxDetail.Image = null;
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
 
 
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
 
                 lblParentCatName.Text = AnalyzeCatSoftware.Properties.Resources.IDS_CategoryPeerToPeer;
@@ -190,7 +190,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         #endregion
 
         #region Member Variables
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
         #endregion
 
     }

@@ -22,14 +22,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         internal GenericDbConnection DBConnection { get; set; }
 
         /// <summary>
-        /// Gets or sets the current hardware data for this detail view
+        /// Gets or sets the current software data for this detail view
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -79,12 +79,12 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         }
 
         /// <summary>
-        /// Updates the UI based on the current Hardware
+        /// Updates the UI based on the current Software
         /// </summary>
         private void UpdateUI()
         {
             // Clear data
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -94,16 +94,16 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 string strCategoryName = LsapiDotnet.BrandingLsapi.LoadBrandingString(28); //P2P parent category
 
-                string strQuery = string.Format(AnalyzeCatSoftware.Properties.InternalStrings.QRY_GetP2PSoftwareSingleData, strCategoryName, UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
-                    strQuery += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
-                    strQuery += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                string strQuery = string.Format(AnalyzeCatSoftware.Properties.InternalStrings.QRY_GetP2PSoftwareSingleData, strCategoryName, UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
+                    strQuery += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
+                    strQuery += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
 
                 DataSet dsResults = DBConnection.GetDataSet(strQuery);
 
                 //Name & Publisher are stored in the snapshot data so we can set them directly
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
                 if (dsResults.Tables[0].Rows.Count > 0)
                 {
@@ -214,7 +214,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         #region Member Variables
 
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         #endregion
 

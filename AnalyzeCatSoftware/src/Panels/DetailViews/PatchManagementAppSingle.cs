@@ -22,19 +22,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// <summary>
         /// member for storing the software information which is used to fill the details in the UI
         /// </summary>
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
         /// <summary>
         /// Assigning a value reloads the panel at once, so DBConnection must already be set. Null
         /// clears the header instead of querying.
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
                 // Stored before UpdateUI runs, because UpdateUI reads the field rather than the
                 // incoming value.
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -94,7 +94,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -105,19 +105,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 // The branding string and the quoted display name are passed as format arguments
                 // {0} and {1} of the query.
                 string softwareTypeTag = BrandingLsapi.LoadBrandingString(28);
-                string patchmanagementsoftwareQuery = string.Format(Properties.InternalStrings.QRY_GetPatchManagementSoftwareSingleData, softwareTypeTag, UtilMethods.Deque(hardware.SoftwareDisplayName));
+                string patchmanagementsoftwareQuery = string.Format(Properties.InternalStrings.QRY_GetPatchManagementSoftwareSingleData, softwareTypeTag, UtilMethods.Deque(software.SoftwareDisplayName));
 
                 // The version and vendor filters are appended only when known, so a blank value
                 // widens the match instead of requiring an empty column. Each value goes through
                 // UtilMethods.Deque before it is placed between single quotes, as the display name
                 // does.
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    patchmanagementsoftwareQuery += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    patchmanagementsoftwareQuery += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    patchmanagementsoftwareQuery += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    patchmanagementsoftwareQuery += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 // A null DBConnection or a failed query throws here and lands in the catch below
@@ -125,7 +125,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 System.Data.DataSet dsSoftware = DBConnection.GetDataSet(patchmanagementsoftwareQuery);
 
                 // software name is the top label
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
 
                 // Only the first matching row is read. With no row, the version and publisher
@@ -135,7 +135,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 UtilMethods.RemoveAdditionalRows(tableLayoutPanelDetails, 3);
                 if (dsSoftware.Tables[0].Rows.Count > 0)
                 {
-                    // Version and publisher come from the database row, not from Hardware. The 3
+                    // Version and publisher come from the database row, not from Software. The 3
                     // passed to RemoveAdditionalRows matches the version, publisher and authorized
                     // rows laid out in the designer.
                     lblVersionValue.Text = GetFieldValue(dsSoftware.Tables[0].Rows[0]["Version"].ToString());

@@ -13,8 +13,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         public event EventHandler OnViewAffected;
         public event EventHandler OnViewNotAffected;
 
-        private SoftwareInfo hardware;
-        public SoftwareInfo Hardware { get { return hardware; } set { hardware = value; UpdateUI(); } }
+        private SoftwareInfo software;
+        public SoftwareInfo Software { get { return software; } set { software = value; UpdateUI(); } }
 
 
         public string ViewAffectedText
@@ -75,7 +75,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private void UpdateUI()
         {
             //Show the software information.
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -85,9 +85,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 pictureBoxDetail.Image = null; //Reset first
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblSoftwareName.Text = software.SoftwareDisplayName;
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
                 lblParentCatName.Text = Resources.IDS_CategoryURLFiltering;
                 pictureBoxDetail.Image = Resources.UrlFiltering_new2_32x32_modif;

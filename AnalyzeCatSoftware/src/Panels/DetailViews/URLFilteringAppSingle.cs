@@ -13,8 +13,8 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     internal partial class URLFilteringAppSingle : UserControl
     {
         internal GenericDbConnection DBConnection { get; set; }
-        private SoftwareInfo hardware;
-        public SoftwareInfo Hardware { get { return hardware; } set { hardware = value; UpdateUI(); } }
+        private SoftwareInfo software;
+        public SoftwareInfo Software { get { return software; } set { software = value; UpdateUI(); } }
 
         public URLFilteringAppSingle()
         {
@@ -49,7 +49,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private void UpdateUI()
         {
             //Show the software information.
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -58,18 +58,18 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             try
             {
                 string brandingString = BrandingLsapi.LoadBrandingString(28);
-                string sql = String.Format(InternalStrings.QRY_GetUrlFilteringSoftwareSingleData, brandingString, UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                string sql = String.Format(InternalStrings.QRY_GetUrlFilteringSoftwareSingleData, brandingString, UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    sql += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    sql += String.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    sql += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    sql += String.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
                 DataSet ds = DBConnection.GetDataSet(sql);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     lblVersionValue.Text = GetFieldValue(ds.Tables[0].Rows[0]["Version"].ToString());

@@ -12,7 +12,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     /// </summary>
     internal partial class VPNClientAppMultiple : UserControl
     {
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         /// <summary>
         /// Gets or sets the GenericDbConnection object to use
@@ -30,14 +30,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         public event EventHandler OnViewNotAffected;
 
         /// <summary>
-        /// Sets the Hardware type for this detail view
+        /// Sets the software for this detail view
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             // Assigning refreshes at once, so DBConnection must already be set for a non-null
             // value.
-            set { hardware = value; UpdateUI(); }
+            set { software = value; UpdateUI(); }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private void UpdateUI()
         {
             // Only the icon and header labels are cleared. The version and publisher text stay.
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -118,19 +118,19 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 BrandingLsapi.LoadBrandingString(LSAPI_BrandRes.BrandRes_CorporateName);
 
                 string strQry = "SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='" +
-                    UtilMethods.Deque(hardware.SoftwareDisplayName) + "'";          
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                    UtilMethods.Deque(software.SoftwareDisplayName) + "'";          
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    strQry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    strQry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    strQry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    strQry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 System.Data.DataSet ds = DBConnection.GetDataSet(strQry);
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
                 // With no matching row this indexing is skipped, so the version, publisher, category
                 // and icon below are still refreshed.
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -138,11 +138,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 pictureBoxDetail.Image = null;
 
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
                 // These show the selection's own version and publisher rather than database
                 // values. Empty values show N/A.
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
                 //parent category
                 lblParentCatName.Text = Properties.Resources.IDS_CategoryVPNClient;   

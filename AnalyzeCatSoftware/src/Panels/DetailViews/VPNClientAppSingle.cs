@@ -14,7 +14,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     /// </summary>
     internal partial class VPNClientAppSingle : UserControl
     {
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         /// <summary>
         /// Gets or sets the Database connection object
@@ -22,15 +22,15 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         internal CommonUtils.GenericDbConnection DBConnection { get; set; }
 
         /// <summary>
-        /// Sets the Hardware type for this detail view
+        /// Sets the software for this detail view
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             // Assigning refreshes the view at once, so DBConnection has to be set before a
             // non-null value is assigned. Otherwise the failure is only logged and the view keeps
             // its old contents.
-            set { hardware = value; UpdateUI(); }
-            get { return hardware; }
+            set { software = value; UpdateUI(); }
+            get { return software; }
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         {
             // A null selection clears only the icon and the two header labels. The detail rows
             // keep whatever the previous selection put there.
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -85,22 +85,22 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 //query db
                 string strQry = string.Format(Properties.InternalStrings.QRY_GetVPNClientSoftwareSingleData,
                     CorporateName,
-                    UtilMethods.Deque(hardware.SoftwareDisplayName));
+                    UtilMethods.Deque(software.SoftwareDisplayName));
                 // Version and publisher narrow the query only when they are present, so an empty
                 // value matches any version or publisher.
-                if (!String.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!String.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    strQry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    strQry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!String.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!String.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    strQry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    strQry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 System.Data.DataSet ds = DBConnection.GetDataSet(strQry);
 
                 //populate details
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 // When no row matches, the version and publisher labels show N/A and the optional
                 // rows of the previous software are removed.
                 if (ds.Tables[0].Rows.Count > 0)

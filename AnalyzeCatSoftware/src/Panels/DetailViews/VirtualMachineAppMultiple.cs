@@ -21,7 +21,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         public event EventHandler OnViewNotAffected;
 
         /// <summary>
-        /// Must be set before Hardware gets a non-null item, because UpdateUI queries through it.
+        /// Must be set before Software gets a non-null item, because UpdateUI queries through it.
         /// </summary>
         internal GenericDbConnection DBConnection { get; set; }
 
@@ -29,15 +29,15 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// Setting this redraws the panel at once. Null clears the icon, category and name labels,
         /// but version and publisher keep their last values.
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
             get
             {
-                return hardware;
+                return software;
             }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -76,7 +76,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             }
         }
 
-        SoftwareInfo hardware;
+        SoftwareInfo software;
 
         public VirtualMachineAppMultiple()
         {
@@ -107,7 +107,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -119,26 +119,26 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
             {
                 UtilMethods.RemoveAllRows(tableLayoutRemediationActions);
                 BrandingLsapi.LoadBrandingString(28);
-                string query = string.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(hardware.SoftwareDisplayName));
+                string query = string.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(software.SoftwareDisplayName));
                 // Version and publisher narrow the match only when present. With no publisher, the
                 // vendor name is not filtered, so rows from any publisher match.
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
-                    query += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    query += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
-                    query += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    query += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
                 DataSet dsSoftware = DBConnection.GetDataSet(query);
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                lblSoftwareName.Text = software.SoftwareDisplayName;
                 if (dsSoftware.Tables.Count > 0 && dsSoftware.Tables[0].Rows.Count > 0)
                     dsSoftware.Tables[0].Rows[0]["Capabilities"].ToString();
 
                 pictureBoxDetail.Image = null;
-                lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                lblSoftwareName.Text = software.SoftwareDisplayName;
+                lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
                 // The category text and icon are fixed for this panel type.
                 lblParentCatName.Text = Resources.IDS_CategoryVirtualMachine;
                 pictureBoxDetail.Image = Resources.VirtualMachine_32x32;
@@ -155,7 +155,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         void lblLinkViewAffected_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Nothing is raised when there are no subscribers. The event carries no data; the item
-            // is reached through the sender's Hardware property.
+            // is reached through the sender's Software property.
             if (OnViewAffected != null)
                 OnViewAffected(this, new EventArgs());
         }

@@ -29,9 +29,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         private bool sortAscending = true;
 
         /// <summary>
-        /// User interface hardware object.
+        /// User interface software object.
         /// </summary>
-        private SoftwareInfo hardware;
+        private SoftwareInfo software;
 
         #endregion
 
@@ -43,14 +43,14 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         internal GenericDbConnection DBConnection { get; set; }
 
         /// <summary>
-        /// User interface hardware object.
+        /// User interface software object.
         /// </summary>
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set
             {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -106,7 +106,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
         /// </summary>
         void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -117,22 +117,22 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 string brandingSqlName = BrandingLsapi.LoadBrandingString(28);
 
                 string qrySoftwareData = string.Format(InternalStrings.QRY_GetVirtualMachineSoftwareSingleData, brandingSqlName
-                                                    , UtilMethods.Deque(hardware.SoftwareDisplayName));
+                                                    , UtilMethods.Deque(software.SoftwareDisplayName));
 
-                if (!string.IsNullOrEmpty(hardware.SoftwareVersion))
+                if (!string.IsNullOrEmpty(software.SoftwareVersion))
                 {
                     qrySoftwareData = qrySoftwareData + string.Format(" and [Software].[Version]='{0}' ", 
-                                                                UtilMethods.Deque(hardware.SoftwareVersion));
+                                                                UtilMethods.Deque(software.SoftwareVersion));
                 }                
-                if (!string.IsNullOrEmpty(hardware.SoftwarePublisher))
+                if (!string.IsNullOrEmpty(software.SoftwarePublisher))
                 {
                     qrySoftwareData = qrySoftwareData + string.Format(" and [Software].[VendorName]='{0}' ", 
-                                                            UtilMethods.Deque(hardware.SoftwarePublisher));
+                                                            UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
                 DataSet dsSoftware = DBConnection.GetDataSet(qrySoftwareData);
 
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
 
                 if(dsSoftware.Tables[0].Rows.Count > 0)
                 {

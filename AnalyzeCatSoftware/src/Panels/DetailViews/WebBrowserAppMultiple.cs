@@ -15,7 +15,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     {
         #region Private Variables
 
-        private SoftwareInfo hardware = null;
+        private SoftwareInfo software = null;
 
         #endregion
 
@@ -23,11 +23,11 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         internal GenericDbConnection DBConnection { get; set; }
 
-        public SoftwareInfo Hardware
+        public SoftwareInfo Software
         {
-            get { return hardware; }
+            get { return software; }
             set {
-                hardware = value;
+                software = value;
                 UpdateUI();
             }
         }
@@ -108,7 +108,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
         void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -121,21 +121,21 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 int branding = 28;
                 string BrandingString = BrandingLsapi.LoadBrandingString(branding);
 
-                string Qry = string.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!(string.IsNullOrEmpty(hardware.SoftwareVersion)))
+                string Qry = string.Format("SELECT [SOFTWARE].[CAPABILITIES] FROM [SOFTWARE] WHERE [SOFTWARE].[NAME]='{0}'", UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!(string.IsNullOrEmpty(software.SoftwareVersion)))
                 {
-                    Qry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    Qry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!(string.IsNullOrEmpty(hardware.SoftwarePublisher)))
+                if (!(string.IsNullOrEmpty(software.SoftwarePublisher)))
                 {
-                    Qry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    Qry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
 
                 DataSet dsWebBrowser = DBConnection.GetDataSet(Qry);
  
                 //Show Values
-                this.lblSoftwareName.Text = hardware.SoftwareDisplayName;
+                this.lblSoftwareName.Text = software.SoftwareDisplayName;
 
                 if (dsWebBrowser.Tables.Count > 0 && dsWebBrowser.Tables[0].Rows.Count > 0)
                     dsWebBrowser.Tables[0].Rows[0]["Capabilities"].ToString();
@@ -143,9 +143,9 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
                 this.pictureBoxDetail.Image = null;
 
-                this.lblSoftwareName.Text = hardware.SoftwareDisplayName;
-                this.lblVersionValue.Text = GetFieldValue(hardware.SoftwareVersion);
-                this.lblPublisherValue.Text = GetFieldValue(hardware.SoftwarePublisher);
+                this.lblSoftwareName.Text = software.SoftwareDisplayName;
+                this.lblVersionValue.Text = GetFieldValue(software.SoftwareVersion);
+                this.lblPublisherValue.Text = GetFieldValue(software.SoftwarePublisher);
 
                 //Sets the Parent Category Name
                 this.lblParentCatName.Text = Properties.Resources.IDS_CategoryWebBrowser;

@@ -15,17 +15,17 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
     {
         #region Private Variables
         
-        private SoftwareInfo hardware = null;
+        private SoftwareInfo software = null;
 
         #endregion
 
         internal GenericDbConnection DBConnection { get; set; }
 
-        public AnalyzeCatSoftware.Utils.SoftwareInfo Hardware 
+        public AnalyzeCatSoftware.Utils.SoftwareInfo Software 
         {
-            get { return hardware; }
+            get { return software; }
             set 
-            {   hardware = value;
+            {   software = value;
                 UpdateUI();
             }
         }
@@ -63,7 +63,7 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
 
        void UpdateUI()
         {
-            if (hardware == null)
+            if (software == null)
             {
                 ClearUI();
                 return;
@@ -74,21 +74,21 @@ namespace AnalyzeCatSoftware.Panels.DetailViews
                 int branding = 28;
                 string BrandingString = BrandingLsapi.LoadBrandingString(branding);
 
-                string Qry = string.Format(Properties.InternalStrings.QRY_GetWebBrowserSoftwareSingleData, BrandingString, UtilMethods.Deque(hardware.SoftwareDisplayName));
-                if (!(string.IsNullOrEmpty(hardware.SoftwareVersion)))
+                string Qry = string.Format(Properties.InternalStrings.QRY_GetWebBrowserSoftwareSingleData, BrandingString, UtilMethods.Deque(software.SoftwareDisplayName));
+                if (!(string.IsNullOrEmpty(software.SoftwareVersion)))
                 {
-                    Qry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(hardware.SoftwareVersion));
+                    Qry += string.Format(" and [Software].[Version]='{0}' ", UtilMethods.Deque(software.SoftwareVersion));
                 }
-                if (!(string.IsNullOrEmpty(hardware.SoftwarePublisher)))
+                if (!(string.IsNullOrEmpty(software.SoftwarePublisher)))
                 {
-                    Qry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(hardware.SoftwarePublisher));
+                    Qry += string.Format(" and [Software].[VendorName]='{0}' ", UtilMethods.Deque(software.SoftwarePublisher));
                 }
 
 
                 DataSet dsWebBrowser = DBConnection.GetDataSet(Qry);
 
                 //Show Values
-                lblSoftwareName.Text = GetFieldValue(hardware.SoftwareDisplayName);
+                lblSoftwareName.Text = GetFieldValue(software.SoftwareDisplayName);
                 if (dsWebBrowser.Tables[0].Rows.Count > 0)
                 {
                     //Show Version field
