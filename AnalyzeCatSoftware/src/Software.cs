@@ -439,13 +439,13 @@ namespace AnalyzeCatSoftware
         private void FillDetailsForHardware(SoftwareInfo hardware)
         {
             // A null item, such as an empty list with nothing selected, switches the pane to its
-            // no-data view and leaves the previous SelectedHardware in place.
+            // no-data view and leaves the previous SelectedSoftware in place.
             if (hardware == null)
             {
                 details.NoDataAvailable = true;
                 return;
             }
-            details.SelectedHardware = hardware;
+            details.SelectedSoftware = hardware;
             details.NoDataAvailable = false;
             // Both computer lists are collapsed whenever a new item is shown, so they do not
             // display results for the previously selected item.

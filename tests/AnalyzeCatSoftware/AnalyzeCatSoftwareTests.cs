@@ -63,7 +63,7 @@ namespace Tests.AnalyzeCatSoftware
             Call(page, "workerLoadSoftwareList_RunWorkerCompleted", null, null);
 
             object details = Get(page, "details");
-            Assert.Equal("Guard B", Prop(Prop(details, "SelectedHardware"), "SoftwareDisplayName"));
+            Assert.Equal("Guard B", Prop(Prop(details, "SelectedSoftware"), "SoftwareDisplayName"));
             Assert.Contains(((Control)details).Controls.Cast<Control>(), c => c.GetType().Name == "AntivirusAppSingle");
         }
     }

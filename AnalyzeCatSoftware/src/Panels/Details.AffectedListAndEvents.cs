@@ -26,7 +26,7 @@ namespace AnalyzeCatSoftware.Panels
 
 		#region Private Methods
 
-		private void LoadAffectedComputers(SoftwareInfo hardware)
+		private void LoadAffectedComputers(SoftwareInfo software)
 		{
 			try
 			{
@@ -103,12 +103,12 @@ namespace AnalyzeCatSoftware.Panels
 				// The branding string is passed as the first format argument of both queries,
 				// ahead of the display name and the extra filter.
 				string BrandingString = BrandingLsapi.LoadBrandingString((int)LS_BrandingStringsExternalEx.LS_NA_STR);
-				switch (hardware.SoftwareType)
+				switch (software.SoftwareType)
 				{
 					case SoftwareType.AllApplications: // General application
 						// An empty version matches rows whose version is null or an empty string,
 						// so applications recorded without a version still match.
-						if (String.IsNullOrEmpty(hardware.SoftwareVersion))
+						if (String.IsNullOrEmpty(software.SoftwareVersion))
 						{
 							filter += " and ([AppsInstalled].[AppVersion] is null or [AppsInstalled].[AppVersion]='') ";
 						}
@@ -116,104 +116,104 @@ namespace AnalyzeCatSoftware.Panels
 						{
 							// Each value goes through Deque before it is placed inside single
 							// quotes in the SQL text.
-							filter += string.Format(" and ([AppsInstalled].[AppVersion]='{0}') ", UtilMethods.Deque(hardware.SoftwareVersion));
+							filter += string.Format(" and ([AppsInstalled].[AppVersion]='{0}') ", UtilMethods.Deque(software.SoftwareVersion));
 						}
 
 						// The publisher is matched the same way as the version: empty means null
 						// or an empty string.
-						if (String.IsNullOrEmpty(hardware.SoftwarePublisher))
+						if (String.IsNullOrEmpty(software.SoftwarePublisher))
 						{
 							filter += " and ([AppsInstalled].[AppPublisher] is null or [AppsInstalled].[AppPublisher]='') ";
 						}
 						else
 						{
-							filter += string.Format(" and ([AppsInstalled].[AppPublisher]='{0}') ", UtilMethods.Deque(hardware.SoftwarePublisher));
+							filter += string.Format(" and ([AppsInstalled].[AppPublisher]='{0}') ", UtilMethods.Deque(software.SoftwarePublisher));
 						}
-						query = String.Format(InternalStrings.QRY_GetAffectedByGeneralApp, BrandingString, UtilMethods.Deque(hardware.SoftwareDisplayName), filter);
+						query = String.Format(InternalStrings.QRY_GetAffectedByGeneralApp, BrandingString, UtilMethods.Deque(software.SoftwareDisplayName), filter);
 						break;
 					// This case builds the same version and publisher filter as the general case
 					// and differs only in its query template.
 					case SoftwareType.UnauthorizedApp:
-						if (String.IsNullOrEmpty(hardware.SoftwareVersion))
+						if (String.IsNullOrEmpty(software.SoftwareVersion))
 						{
 							filter += " and ([AppsInstalled].[AppVersion] is null or [AppsInstalled].[AppVersion]='') ";
 						}
 						else
 						{
-							filter += string.Format(" and ([AppsInstalled].[AppVersion]='{0}') ", UtilMethods.Deque(hardware.SoftwareVersion));
+							filter += string.Format(" and ([AppsInstalled].[AppVersion]='{0}') ", UtilMethods.Deque(software.SoftwareVersion));
 						}
 
-						if (String.IsNullOrEmpty(hardware.SoftwarePublisher))
+						if (String.IsNullOrEmpty(software.SoftwarePublisher))
 						{
 							filter += " and ([AppsInstalled].[AppPublisher] is null or [AppsInstalled].[AppPublisher]='') ";
 						}
 						else
 						{
-							filter += string.Format(" and ([AppsInstalled].[AppPublisher]='{0}') ", UtilMethods.Deque(hardware.SoftwarePublisher));
+							filter += string.Format(" and ([AppsInstalled].[AppPublisher]='{0}') ", UtilMethods.Deque(software.SoftwarePublisher));
 						}
-						query = String.Format(InternalStrings.QRY_GetAffectedByUnauthorizedApp, BrandingString, UtilMethods.Deque(hardware.SoftwareDisplayName), filter);
+						query = String.Format(InternalStrings.QRY_GetAffectedByUnauthorizedApp, BrandingString, UtilMethods.Deque(software.SoftwareDisplayName), filter);
 						break;
 
 					// Each special category has its own loader, which sets up its own columns and
 					// data; the return skips the shared binding and the panel display below.
 					case SoftwareType.AntivirusApp: // Antivirus application
-						LoadAffectedComputersAntivirus(hardware);
+						LoadAffectedComputersAntivirus(software);
 						return;
 
 					case SoftwareType.AntispywareApp: // Antispyware application
-						LoadAffectedComputersAntispyware(hardware);
+						LoadAffectedComputersAntispyware(software);
 						return;
 
 					case SoftwareType.FirewallApp: // Firewall application
-						LoadAffectedComputersFirewall(hardware);
+						LoadAffectedComputersFirewall(software);
 						return;
 
 					case SoftwareType.AntiphishingApp: // Antiphishing application
-						LoadAffectedComputersAntiphishing(hardware);
+						LoadAffectedComputersAntiphishing(software);
 						return;
 
 					case SoftwareType.VPNClient: // VPN application
-						LoadAffectedComputersVPNClient(hardware);
+						LoadAffectedComputersVPNClient(software);
 						return;
 
 					case SoftwareType.BackupApp: // Backup application
-						LoadAffectedComputersBackupClient(hardware);
+						LoadAffectedComputersBackupClient(software);
 						return;
 
 					case SoftwareType.WebBrowserApp: // Web browser application
-						LoadAffectedComputersWebBrowser(hardware);
+						LoadAffectedComputersWebBrowser(software);
 						return;
 
 					case SoftwareType.PeerToPeerApp: // Peer to peer application
-						LoadAffectedComputersP2P(hardware);
+						LoadAffectedComputersP2P(software);
 						return;
 
 					case SoftwareType.InstantMessengerApp: // Instant messenger application
-						LoadAffectedComputersInstantMessenger(hardware);
+						LoadAffectedComputersInstantMessenger(software);
 						return;
 
 					case SoftwareType.DiskEncryptionApp: // Disk encryption application
-						LoadAffectedComputersDiskEncryption(hardware);
+						LoadAffectedComputersDiskEncryption(software);
 						return;
 
 					case SoftwareType.PatchManagementApp: // Patch management application
-						LoadAffectedComputersPatchManagement(hardware);
+						LoadAffectedComputersPatchManagement(software);
 						return;
 
 					case SoftwareType.VirtualMachineApp: // Virtual machine application
-						LoadAffectedComputersVirtualMachine(hardware);
+						LoadAffectedComputersVirtualMachine(software);
 						return;
 					case SoftwareType.DataLossPreventionApp: // Data Loss Prevention
-						LoadAffectedComputersDataLossPrevention(hardware);
+						LoadAffectedComputersDataLossPrevention(software);
 						return;
 					case SoftwareType.DeviceAccessControlApp: // Device Access Control
-						LoadAffectedComputersDeviceAccessControl(hardware);
+						LoadAffectedComputersDeviceAccessControl(software);
 						return;
 					case SoftwareType.HealthAgentApp: // Health Agent
-						LoadAffectedComputersHealthAgent(hardware);
+						LoadAffectedComputersHealthAgent(software);
 						return;
 					case SoftwareType.UrlFilteringApp: // URL Filtering
-						LoadAffectedComputersURLFiltering(hardware);
+						LoadAffectedComputersURLFiltering(software);
 						return;
 				}
 

@@ -22,7 +22,7 @@ namespace AnalyzeCatSoftware.Panels
 	internal partial class Details : EmptyPageControl
 	{
         #region Unaffected Computers
-        private void LoadUnaffectedComputers(SoftwareInfo hardware)
+        private void LoadUnaffectedComputers(SoftwareInfo software)
         {
             try
             {
@@ -99,61 +99,61 @@ namespace AnalyzeCatSoftware.Panels
 
                 string branding = BrandingLsapi.LoadBrandingString(28);
                 
-                switch (hardware.SoftwareType) 
+                switch (software.SoftwareType) 
                 {
                     case SoftwareType.AllApplications:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedByGeneralApp, branding, UtilMethods.Deque(hardware.SoftwareDisplayName));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedByGeneralApp, branding, UtilMethods.Deque(software.SoftwareDisplayName));
                         break;
                     case SoftwareType.UnauthorizedApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedByUnauthorizedApp, branding, UtilMethods.Deque(hardware.SoftwareDisplayName));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedByUnauthorizedApp, branding, UtilMethods.Deque(software.SoftwareDisplayName));
                         break;
                     case SoftwareType.AntivirusApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.AntispywareApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.FirewallApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.AntiphishingApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.VPNClient:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.BackupApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.WebBrowserApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.PeerToPeerApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.InstantMessengerApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.DiskEncryptionApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.PatchManagementApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.VirtualMachineApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.DataLossPreventionApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.DeviceAccessControlApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.HealthAgentApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                     case SoftwareType.UrlFilteringApp:
-                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(hardware.SoftwareDisplayName), UtilMethods.Deque(hardware.SoftwarePublisher), UtilMethods.Deque(hardware.SoftwareVersion));
+                        sql = String.Format(InternalStrings.QRY_GetNotAffectedBySoftware, branding, UtilMethods.Deque(software.SoftwareDisplayName), UtilMethods.Deque(software.SoftwarePublisher), UtilMethods.Deque(software.SoftwareVersion));
                         break;
                 }
 

@@ -17,7 +17,7 @@ namespace AnalyzeCatSoftware.Panels
     internal partial class Details : EmptyPageControl
     {
         /// <summary>
-        /// Rebuilds the panel for the selected hardware. The steps are to clear the panel, hand the
+        /// Rebuilds the panel for the selected software. The steps are to clear the panel, hand the
         /// shared database connection to every view, add and dock the view that matches the
         /// software type and selection mode, and then recompute the required height.
         /// </summary>
@@ -34,7 +34,7 @@ namespace AnalyzeCatSoftware.Panels
 
                 // With no selection the panel stays cleared and the required height is not
                 // recalculated, so the height reported earlier remains.
-                if (selectedHardware == null)
+                if (selectedSoftware == null)
                     return;
                 
                 // Every view gets the connection on each update, including views that are not
@@ -72,7 +72,7 @@ namespace AnalyzeCatSoftware.Panels
                 // a view. For any other type the panel stays empty after ClearUI, yet
                 // currentViewHeight keeps its value from the previous selection, and UpdateHeight
                 // still runs with it.
-                switch (SelectedHardware.SoftwareType)
+                switch (SelectedSoftware.SoftwareType)
                 {
                     // The all-applications and unauthorized-applications types share the same
                     // generic application views.
@@ -82,7 +82,7 @@ namespace AnalyzeCatSoftware.Panels
                         // type. The flag decides which one receives the software and is docked.
                         if (!m_bMultiCompSelection)
                         {
-                            applicationSingleView.Software = SelectedHardware;
+                            applicationSingleView.Software = SelectedSoftware;
                             this.Controls.Add(applicationSingleView);
                             // The height is read from the view's MinimumSize before Dock is set to
                             // Fill. Filling the panel changes the view's size but not its minimum,
@@ -92,7 +92,7 @@ namespace AnalyzeCatSoftware.Panels
                         }
                         else
                         {
-                            applicationMultipleView.Software = SelectedHardware;
+                            applicationMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(applicationMultipleView);
                             currentViewHeight = applicationMultipleView.MinimumSize.Height;
                             applicationMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -102,14 +102,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AntivirusApp:
                         if (!m_bMultiCompSelection)
                         {
-                            AntivirusAppSingleView.Software = SelectedHardware;
+                            AntivirusAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(AntivirusAppSingleView);
                             currentViewHeight = AntivirusAppSingleView.MinimumSize.Height;
                             AntivirusAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            AntivirusAppMultipleView.Software = SelectedHardware;
+                            AntivirusAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(AntivirusAppMultipleView);
                             currentViewHeight = AntivirusAppMultipleView.MinimumSize.Height;
                             AntivirusAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -118,14 +118,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AntispywareApp:
                         if (!m_bMultiCompSelection)
                         {
-                            AntispywareAppSingleView.Software = SelectedHardware;
+                            AntispywareAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(AntispywareAppSingleView);
                             currentViewHeight = AntispywareAppSingleView.MinimumSize.Height;
                             AntispywareAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            AntispywareAppMultipleView.Software = SelectedHardware;
+                            AntispywareAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(AntispywareAppMultipleView);
                             currentViewHeight = AntispywareAppMultipleView.MinimumSize.Height;
                             AntispywareAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -134,7 +134,7 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.FirewallApp:
                         if (!m_bMultiCompSelection)
                         {
-                            FirewallAppSingleView.Software = SelectedHardware;
+                            FirewallAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(FirewallAppSingleView);
                             currentViewHeight = FirewallAppSingleView.MinimumSize.Height;
                             FirewallAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -142,7 +142,7 @@ namespace AnalyzeCatSoftware.Panels
                         }
                         else
                         {
-                            FirewallAppMultipleView.Software = SelectedHardware;
+                            FirewallAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(FirewallAppMultipleView);
                             currentViewHeight = FirewallAppMultipleView.MinimumSize.Height;
                             FirewallAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -151,14 +151,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.AntiphishingApp:
                         if (!m_bMultiCompSelection)
                         {
-                            AntiphishingAppSingleView.Software = SelectedHardware;
+                            AntiphishingAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(AntiphishingAppSingleView);
                             currentViewHeight = AntiphishingAppSingleView.MinimumSize.Height;
                             AntiphishingAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            AntiphishingAppMultipleView.Software = SelectedHardware;
+                            AntiphishingAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(AntiphishingAppMultipleView);
                             currentViewHeight = AntiphishingAppMultipleView.MinimumSize.Height;
                             AntiphishingAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -167,14 +167,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.VPNClient:
                         if (!m_bMultiCompSelection)
                         {
-                            VPNClientAppSingleView.Software = SelectedHardware;
+                            VPNClientAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(VPNClientAppSingleView);
                             currentViewHeight = VPNClientAppSingleView.MinimumSize.Height;
                             VPNClientAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            VPNClientAppMultipleView.Software = SelectedHardware;
+                            VPNClientAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(VPNClientAppMultipleView);
                             currentViewHeight = VPNClientAppMultipleView.MinimumSize.Height;
                             VPNClientAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -183,14 +183,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.BackupApp:
                         if (!m_bMultiCompSelection)
                         {
-                            BackupAppSingleView.Software = SelectedHardware;
+                            BackupAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(BackupAppSingleView);
                             currentViewHeight = BackupAppSingleView.MinimumSize.Height;
                             BackupAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            BackupAppMultipleView.Software = SelectedHardware;
+                            BackupAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(BackupAppMultipleView);
                             currentViewHeight = BackupAppMultipleView.MinimumSize.Height;
                             BackupAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -199,14 +199,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.WebBrowserApp:
                         if (!m_bMultiCompSelection)
                         {
-                            WebBrowserAppSingleView.Software = SelectedHardware;
+                            WebBrowserAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(WebBrowserAppSingleView);
                             currentViewHeight = WebBrowserAppSingleView.MinimumSize.Height;
                             WebBrowserAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            WebBrowserAppMultipleView.Software = SelectedHardware;
+                            WebBrowserAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(WebBrowserAppMultipleView);
                             currentViewHeight = WebBrowserAppMultipleView.MinimumSize.Height;
                             WebBrowserAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -216,14 +216,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.PeerToPeerApp:
                         if (!m_bMultiCompSelection)
                         {
-                            P2PAppSingleView.Software = SelectedHardware;
+                            P2PAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(P2PAppSingleView);
                             currentViewHeight = P2PAppSingleView.MinimumSize.Height;
                             P2PAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            P2PAppMultipleView.Software = SelectedHardware;
+                            P2PAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(P2PAppMultipleView);
                             currentViewHeight = P2PAppMultipleView.MinimumSize.Height;
                             P2PAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -232,14 +232,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.InstantMessengerApp:
                         if (!m_bMultiCompSelection)
                         {
-                            InstantMessengerAppSingleView.Software = SelectedHardware;
+                            InstantMessengerAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(InstantMessengerAppSingleView);
                             currentViewHeight = InstantMessengerAppSingleView.MinimumSize.Height;
                             InstantMessengerAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            InstantMessengerAppMultipleView.Software = SelectedHardware;
+                            InstantMessengerAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(InstantMessengerAppMultipleView);
                             currentViewHeight = InstantMessengerAppMultipleView.MinimumSize.Height;
                             InstantMessengerAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -248,14 +248,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.DiskEncryptionApp:
                         if (!m_bMultiCompSelection)
                         {
-                            DiskEncryptionAppSingleView.Software = SelectedHardware;
+                            DiskEncryptionAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(DiskEncryptionAppSingleView);
                             currentViewHeight = DiskEncryptionAppSingleView.MinimumSize.Height;
                             DiskEncryptionAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            DiskEncryptionAppMultipleView.Software = SelectedHardware;
+                            DiskEncryptionAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(DiskEncryptionAppMultipleView);
                             currentViewHeight = DiskEncryptionAppMultipleView.MinimumSize.Height;
                             DiskEncryptionAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -264,14 +264,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.PatchManagementApp:
                         if (!m_bMultiCompSelection)
                         {
-                            PatchManagementAppSingleView.Software = SelectedHardware;
+                            PatchManagementAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(PatchManagementAppSingleView);
                             currentViewHeight = PatchManagementAppSingleView.MinimumSize.Height;
                             PatchManagementAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            PatchManagementAppMultipleView.Software = SelectedHardware;
+                            PatchManagementAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(PatchManagementAppMultipleView);
                             currentViewHeight = PatchManagementAppMultipleView.MinimumSize.Height;
                             PatchManagementAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -281,14 +281,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.VirtualMachineApp:
                         if (!m_bMultiCompSelection)
                         {
-                            VirtualMachineAppSingleView.Software = SelectedHardware;
+                            VirtualMachineAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(VirtualMachineAppSingleView);
                             currentViewHeight = VirtualMachineAppSingleView.MinimumSize.Height;
                             VirtualMachineAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            VirtualMachineAppMultipleView.Software = SelectedHardware;
+                            VirtualMachineAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(VirtualMachineAppMultipleView);
                             currentViewHeight = VirtualMachineAppMultipleView.MinimumSize.Height;
                             VirtualMachineAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -297,14 +297,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.DataLossPreventionApp:
                         if (!m_bMultiCompSelection)
                         {
-                            DataLossPreventionAppSingleView.Software = SelectedHardware;
+                            DataLossPreventionAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(DataLossPreventionAppSingleView);
                             currentViewHeight = DataLossPreventionAppSingleView.MinimumSize.Height;
                             DataLossPreventionAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            DataLossPreventionAppMultipleView.Software = SelectedHardware;
+                            DataLossPreventionAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(DataLossPreventionAppMultipleView);
                             currentViewHeight = DataLossPreventionAppMultipleView.MinimumSize.Height;
                             DataLossPreventionAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -313,14 +313,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.DeviceAccessControlApp:
                         if (!m_bMultiCompSelection)
                         {
-                            DeviceAccessControlAppSingleView.Software = SelectedHardware;
+                            DeviceAccessControlAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(DeviceAccessControlAppSingleView);
                             currentViewHeight = DeviceAccessControlAppSingleView.MinimumSize.Height;
                             DeviceAccessControlAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            DeviceAccessControlAppMultipleView.Software = SelectedHardware;
+                            DeviceAccessControlAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(DeviceAccessControlAppMultipleView);
                             currentViewHeight = DeviceAccessControlAppMultipleView.MinimumSize.Height;
                             DeviceAccessControlAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -329,14 +329,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.HealthAgentApp:
                         if (!m_bMultiCompSelection)
                         {
-                            HealthAgentAppSingleView.Software = SelectedHardware;
+                            HealthAgentAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(HealthAgentAppSingleView);
                             currentViewHeight = HealthAgentAppSingleView.MinimumSize.Height;
                             HealthAgentAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            HealthAgentAppMultipleView.Software = SelectedHardware;
+                            HealthAgentAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(HealthAgentAppMultipleView);
                             currentViewHeight = HealthAgentAppMultipleView.MinimumSize.Height;
                             HealthAgentAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -346,14 +346,14 @@ namespace AnalyzeCatSoftware.Panels
                     case SoftwareType.UrlFilteringApp:
                         if (!m_bMultiCompSelection)
                         {
-                            URLFilteringAppSingleView.Software = SelectedHardware;
+                            URLFilteringAppSingleView.Software = SelectedSoftware;
                             this.Controls.Add(URLFilteringAppSingleView);
                             currentViewHeight = URLFilteringAppSingleView.MinimumSize.Height;
                             URLFilteringAppSingleView.Dock = System.Windows.Forms.DockStyle.Fill;
                         }
                         else
                         {
-                            URLFilteringAppMultipleView.Software = SelectedHardware;
+                            URLFilteringAppMultipleView.Software = SelectedSoftware;
                             this.Controls.Add(URLFilteringAppMultipleView);
                             currentViewHeight = URLFilteringAppMultipleView.MinimumSize.Height;
                             URLFilteringAppMultipleView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -447,8 +447,8 @@ namespace AnalyzeCatSoftware.Panels
                 else
                 {
                     // The computers are loaded for the field value, which may differ from what the
-                    // SelectedHardware property returns.
-                    LoadAffectedComputers(selectedHardware);
+                    // SelectedSoftware property returns.
+                    LoadAffectedComputers(selectedSoftware);
                     AffectedCompListVisible = true;
                     UnaffectedCompListVisible = false;
                 }
@@ -482,7 +482,7 @@ namespace AnalyzeCatSoftware.Panels
                 {
                     // Loading happens before the flags change. If loading throws, both flags keep
                     // their earlier values.
-                    LoadUnaffectedComputers(selectedHardware);
+                    LoadUnaffectedComputers(selectedSoftware);
                     AffectedCompListVisible = false;
                     UnaffectedCompListVisible = true;
                 }

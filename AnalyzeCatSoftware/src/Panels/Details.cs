@@ -31,7 +31,7 @@ namespace AnalyzeCatSoftware.Panels
 
         private CompListColumn sortCriteria;
         private int currentViewHeight = 0;
-        private SoftwareInfo selectedHardware = null;
+        private SoftwareInfo selectedSoftware = null;
         private int minimumHeightRequired;
         private int heightRequired;
         private bool affectedCompListVisible = false;
@@ -122,14 +122,14 @@ namespace AnalyzeCatSoftware.Panels
         /// <summary>
         /// Gets or sets the associated software object for this page
         /// </summary>
-        public SoftwareInfo SelectedHardware
+        public SoftwareInfo SelectedSoftware
         {
-            get { return this.selectedHardware; }
+            get { return this.selectedSoftware; }
             set
             {
-                if (this.selectedHardware != value)
+                if (this.selectedSoftware != value)
                 {
-                    this.selectedHardware = value;
+                    this.selectedSoftware = value;
                     UpdateView();
                 }
             }
@@ -178,119 +178,119 @@ namespace AnalyzeCatSoftware.Panels
                 this.affectedCompListVisible = value;
                 if (value)
                 {
-                    if (this.selectedHardware != null)
+                    if (this.selectedSoftware != null)
                     {
                         this.applicationMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.FirewallAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                           this.selectedHardware.SoftwareDisplayName);
+                           this.selectedSoftware.SoftwareDisplayName);
                         this.P2PAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntiphishingAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntivirusAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntispywareAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VPNClientAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.BackupAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.WebBrowserAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.InstantMessengerAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DiskEncryptionAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.PatchManagementAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VirtualMachineAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DataLossPreventionAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DeviceAccessControlAppMultipleView.ViewAffectedText=string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.HealthAgentAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.URLFilteringAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_HideAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                     }
-                    if (this.selectedHardware != null)
+                    if (this.selectedSoftware != null)
                     {
                         this.applicationMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.FirewallAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                           this.selectedHardware.SoftwareDisplayName);
+                           this.selectedSoftware.SoftwareDisplayName);
                         this.P2PAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntiphishingAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntivirusAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntispywareAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VPNClientAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.BackupAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.WebBrowserAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.InstantMessengerAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DiskEncryptionAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.PatchManagementAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VirtualMachineAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DataLossPreventionAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DeviceAccessControlAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.HealthAgentAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.URLFilteringAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                     }
                 }
                 else
                 {
-                    if (this.selectedHardware != null)
+                    if (this.selectedSoftware != null)
                     {
                         this.applicationMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.FirewallAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.P2PAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntiphishingAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntivirusAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntispywareAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VPNClientAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.BackupAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.WebBrowserAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.InstantMessengerAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DiskEncryptionAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.PatchManagementAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VirtualMachineAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DataLossPreventionAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DeviceAccessControlAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.HealthAgentAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.URLFilteringAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                     }
                 }
             }
@@ -307,119 +307,119 @@ namespace AnalyzeCatSoftware.Panels
                 this.unaffectedCompListVisible = value;
                 if (value)
                 {
-                    if (this.selectedHardware != null)
+                    if (this.selectedSoftware != null)
                     {
                         this.applicationMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.FirewallAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                           this.selectedHardware.SoftwareDisplayName);
+                           this.selectedSoftware.SoftwareDisplayName);
                         this.P2PAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntiphishingAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntivirusAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntispywareAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VPNClientAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.BackupAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.WebBrowserAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.InstantMessengerAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DiskEncryptionAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.PatchManagementAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VirtualMachineAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DataLossPreventionAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DeviceAccessControlAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.HealthAgentAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.URLFilteringAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_HideUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                     }
-                    if (this.selectedHardware != null)
+                    if (this.selectedSoftware != null)
                     {
                         this.applicationMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.FirewallAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.P2PAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntiphishingAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntivirusAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntispywareAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VPNClientAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.BackupAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.WebBrowserAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.InstantMessengerAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DiskEncryptionAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.PatchManagementAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VirtualMachineAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DataLossPreventionAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DeviceAccessControlAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.HealthAgentAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.URLFilteringAppMultipleView.ViewAffectedText = string.Format(Resources.IDS_ViewAffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                     }
                 }
                 else
                 {
-                    if (this.selectedHardware != null)
+                    if (this.selectedSoftware != null)
                     {
                         this.applicationMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.FirewallAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.P2PAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntiphishingAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntivirusAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.AntispywareAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VPNClientAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.BackupAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.WebBrowserAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.InstantMessengerAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DiskEncryptionAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.PatchManagementAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.VirtualMachineAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DataLossPreventionAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.DeviceAccessControlAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.HealthAgentAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                         this.URLFilteringAppMultipleView.ViewUnaffectedText = string.Format(Resources.IDS_ViewUnaffectedCompGeneralApp,
-                            this.selectedHardware.SoftwareDisplayName);
+                            this.selectedSoftware.SoftwareDisplayName);
                     }
                 }
             }
