@@ -1595,58 +1595,58 @@ namespace AnalyzeCatSoftware
                     switch (currentSoftwareType)
                     {
                         case SoftwareType.AllApplications:
-                            hardwareList.HardwaresCache = listAllApplications;
+                            hardwareList.SoftwareCache = listAllApplications;
                             break;
                         case SoftwareType.UnauthorizedApp:
-                            hardwareList.HardwaresCache = listUnauthorizedApp;
+                            hardwareList.SoftwareCache = listUnauthorizedApp;
                             break;
                         case SoftwareType.AntivirusApp:
-                            hardwareList.HardwaresCache = listAntivirusApp;
+                            hardwareList.SoftwareCache = listAntivirusApp;
                             break;
                         case SoftwareType.AntispywareApp:
-                            hardwareList.HardwaresCache = listAntispywareApp;
+                            hardwareList.SoftwareCache = listAntispywareApp;
                             break;
                         case SoftwareType.FirewallApp:
-                            hardwareList.HardwaresCache = listFirewallApp;
+                            hardwareList.SoftwareCache = listFirewallApp;
                             break;
                         case SoftwareType.AntiphishingApp:
-                            hardwareList.HardwaresCache = listAntiphishingApp;
+                            hardwareList.SoftwareCache = listAntiphishingApp;
                             break;
                         case SoftwareType.VPNClient:
-                            hardwareList.HardwaresCache = listVPNClient;
+                            hardwareList.SoftwareCache = listVPNClient;
                             break;
                         case SoftwareType.BackupApp:
-                            hardwareList.HardwaresCache = listBackupApp;
+                            hardwareList.SoftwareCache = listBackupApp;
                             break;
                         case SoftwareType.WebBrowserApp:
-                            hardwareList.HardwaresCache = listWebBrowserApp;
+                            hardwareList.SoftwareCache = listWebBrowserApp;
                             break;
                         case SoftwareType.PeerToPeerApp:
-                            hardwareList.HardwaresCache = listPeerToPeerApp;
+                            hardwareList.SoftwareCache = listPeerToPeerApp;
                             break;
                         case SoftwareType.DataLossPreventionApp:
-                            hardwareList.HardwaresCache = listDataLossPreventionApp;
+                            hardwareList.SoftwareCache = listDataLossPreventionApp;
                             break;
                         case SoftwareType.DeviceAccessControlApp:
-                            hardwareList.HardwaresCache = listDeviceAccessControlApp;
+                            hardwareList.SoftwareCache = listDeviceAccessControlApp;
                             break;
                         case SoftwareType.DiskEncryptionApp:
-                            hardwareList.HardwaresCache = listDiskEncryptionApp;
+                            hardwareList.SoftwareCache = listDiskEncryptionApp;
                             break;
                         case SoftwareType.HealthAgentApp:
-                            hardwareList.HardwaresCache = listHealthAgentApp;
+                            hardwareList.SoftwareCache = listHealthAgentApp;
                             break;
                         case SoftwareType.InstantMessengerApp:
-                            hardwareList.HardwaresCache = listInstantMessApp;
+                            hardwareList.SoftwareCache = listInstantMessApp;
                             break;
                         case SoftwareType.PatchManagementApp:
-                            hardwareList.HardwaresCache = listPatchManagementApp;
+                            hardwareList.SoftwareCache = listPatchManagementApp;
                             break;
                         case SoftwareType.UrlFilteringApp:
-                            hardwareList.HardwaresCache = listUrlFilteringApp;
+                            hardwareList.SoftwareCache = listUrlFilteringApp;
                             break;
                         case SoftwareType.VirtualMachineApp:
-                            hardwareList.HardwaresCache = listVirtualMachineApp;
+                            hardwareList.SoftwareCache = listVirtualMachineApp;
                             break;
                     }
                     // The selection is restored only after the cache is assigned, so it picks from

@@ -19,7 +19,7 @@ namespace AnalyzeCatSoftware.Panels
     /// </summary>
     internal class softwareList : UserControl
     {
-        private List<SoftwareInfo> hardwaresCache = new List<SoftwareInfo>();
+        private List<SoftwareInfo> softwareCache = new List<SoftwareInfo>();
         private SoftwareInfo selectedItem;
         // Set while the grid is rebound, so the focus moves it makes are not reported one by one.
         private bool binding;
@@ -41,15 +41,15 @@ namespace AnalyzeCatSoftware.Panels
             InitializeComponent();
         }
 
-        public List<SoftwareInfo> HardwaresCache
+        public List<SoftwareInfo> SoftwareCache
         {
             get
             {
-                return hardwaresCache;
+                return softwareCache;
             }
             set
             {
-                hardwaresCache = value ?? new List<SoftwareInfo>();
+                softwareCache = value ?? new List<SoftwareInfo>();
                 colComputers.Visible = MultiCompSelection;
                 Bind();
             }
@@ -73,7 +73,7 @@ namespace AnalyzeCatSoftware.Panels
 
         public void ClearList()
         {
-            hardwaresCache = new List<SoftwareInfo>();
+            softwareCache = new List<SoftwareInfo>();
             Bind();
             NotifySelectionChanged(true);
         }
@@ -134,7 +134,7 @@ namespace AnalyzeCatSoftware.Panels
             {
                 selectedItem = null;
                 gridSoftware.DataSource = null;
-                gridSoftware.DataSource = hardwaresCache;
+                gridSoftware.DataSource = softwareCache;
             }
             finally
             {
