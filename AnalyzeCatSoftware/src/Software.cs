@@ -333,7 +333,7 @@ namespace AnalyzeCatSoftware
         }
         void hardwareList_OnSelectionChanged(object sender, AnalyzeCatSoftware.Panels.SelectHardwareChangedEventArgs e)
         {
-            FillDetailsForHardware(e.SelectedItem);
+            FillDetailsForSoftware(e.SelectedItem);
         }
 
         void hardwareTypes_OnSelectionChanged(object sender, AnalyzeCatSoftware.Panels.HardwareTypeChangedEventArgs e)
@@ -380,7 +380,7 @@ namespace AnalyzeCatSoftware
                 // multi-selection mode.
                 compCount = Convert.ToInt32(dataResponse.Tables[0].Rows[0][0].ToString());
 
-                // The details pane and the list must agree on this flag. LoadHardwareListFromDB
+                // The details pane and the list must agree on this flag. LoadSoftwareListFromDB
                 // reads the list's copy to choose its queries.
                 if (compCount > 1)
                 {
@@ -412,10 +412,10 @@ namespace AnalyzeCatSoftware
         }
 
         /// <summary>
-        /// Fills the hardware list for the selected type
+        /// Fills the software list for the selected type
         /// </summary>
         /// <param name="type"></param>
-        private void FillHardwaresForType(SoftwareType type)
+        private void FillSoftwareForType(SoftwareType type)
         {
             try
             {
@@ -423,7 +423,7 @@ namespace AnalyzeCatSoftware
                 // as they were.
                 if (type != SoftwareType.NA)
                 {
-                    LoadHardwareListFromDB(type);
+                    LoadSoftwareListFromDB(type);
                 }
             }
             catch (System.Exception ex)
@@ -433,19 +433,19 @@ namespace AnalyzeCatSoftware
         }
 
         /// <summary>
-        /// show the details for the currently selected hardware type
+        /// show the details for the currently selected software
         /// </summary>
-        /// <param name="hardware"></param>
-        private void FillDetailsForHardware(SoftwareInfo hardware)
+        /// <param name="software"></param>
+        private void FillDetailsForSoftware(SoftwareInfo software)
         {
             // A null item, such as an empty list with nothing selected, switches the pane to its
             // no-data view and leaves the previous SelectedSoftware in place.
-            if (hardware == null)
+            if (software == null)
             {
                 details.NoDataAvailable = true;
                 return;
             }
-            details.SelectedSoftware = hardware;
+            details.SelectedSoftware = software;
             details.NoDataAvailable = false;
             // Both computer lists are collapsed whenever a new item is shown, so they do not
             // display results for the previously selected item.
@@ -454,11 +454,11 @@ namespace AnalyzeCatSoftware
         }
 
         /// <summary>
-        /// loads the harwares for the given type from the db
+        /// loads the software for the given type from the db
         /// </summary>
         /// <param name="type"></param>
         /// <returns></returns>
-        private void LoadHardwareListFromDB(SoftwareType type)
+        private void LoadSoftwareListFromDB(SoftwareType type)
         {
             try
             {
@@ -1569,7 +1569,7 @@ namespace AnalyzeCatSoftware
             // This is written on the worker thread and read in RunWorkerCompleted on the UI
             // thread. Only one load runs at a time, so the value read there belongs to this run.
             currentSoftwareType = (SoftwareType)e.Argument;
-            FillHardwaresForType(currentSoftwareType);
+            FillSoftwareForType(currentSoftwareType);
         }
 
         private void workerLoadSoftwareList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1589,7 +1589,7 @@ namespace AnalyzeCatSoftware
                     CheckForNoData();
 
                     hardwareList.ListViewEnabled = true;
-                    // Each case publishes the list that LoadHardwareListFromDB just built for that
+                    // Each case publishes the list that LoadSoftwareListFromDB just built for that
                     // type. All the other lists were cleared in that call. For NA or an unlisted
                     // type no case matches, and the previous cache stays in place.
                     switch (currentSoftwareType)
