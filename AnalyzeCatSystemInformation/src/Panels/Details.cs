@@ -599,7 +599,7 @@ namespace AnalyzeCatSystemInformation.Panels
                 userSingleView.DBConnection = DBConnection;
                 VirtualMachinesSingleView.DBConnection = DBConnection;
 
-                // Hardware is assigned before Controls.Add so the view has its data when it first
+                // Item is assigned before Controls.Add so the view has its data when it first
                 // lays out. Dock = Fill comes after the MinimumSize read, so currentViewHeight
                 // records the designed minimum and not the filled height.
                 switch (SelectedHardware.SystemInformationType)
@@ -607,14 +607,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Shares:
                         if (!m_bMultiCompSelection)
                         {
-                            shareSingleView.Hardware = SelectedHardware;
+                            shareSingleView.Item = SelectedHardware;
                             Controls.Add(shareSingleView);
                             currentViewHeight = shareSingleView.MinimumSize.Height;
                             shareSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            shareMultipleView.Hardware = SelectedHardware;
+                            shareMultipleView.Item = SelectedHardware;
                             Controls.Add(shareMultipleView);
                             currentViewHeight = shareMultipleView.MinimumSize.Height;
                             shareMultipleView.Dock = DockStyle.Fill;
@@ -623,14 +623,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Services:
                         if (!m_bMultiCompSelection)
                         {
-                            serviceSingleView.Hardware = SelectedHardware;
+                            serviceSingleView.Item = SelectedHardware;
                             Controls.Add(serviceSingleView);
                             currentViewHeight = serviceSingleView.MinimumSize.Height;
                             serviceSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            serviceMultipleView.Hardware = SelectedHardware;
+                            serviceMultipleView.Item = SelectedHardware;
                             Controls.Add(serviceMultipleView);
                             currentViewHeight = serviceMultipleView.MinimumSize.Height;
                             serviceMultipleView.Dock = DockStyle.Fill;
@@ -639,14 +639,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Processes:
                         if (!m_bMultiCompSelection)
                         {
-                            processSingleView.Hardware = SelectedHardware;
+                            processSingleView.Item = SelectedHardware;
                             Controls.Add(processSingleView);
                             currentViewHeight = processSingleView.MinimumSize.Height;
                             processSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            processMultipleView.Hardware = SelectedHardware;
+                            processMultipleView.Item = SelectedHardware;
                             Controls.Add(processMultipleView);
                             currentViewHeight = processMultipleView.MinimumSize.Height;
                             processMultipleView.Dock = DockStyle.Fill;
@@ -655,14 +655,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Users:
                         if (!m_bMultiCompSelection)
                         {
-                            userSingleView.Hardware = SelectedHardware;
+                            userSingleView.Item = SelectedHardware;
                             Controls.Add(userSingleView);
                             currentViewHeight = userSingleView.MinimumSize.Height;
                             userSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            userMultipleView.Hardware = SelectedHardware;
+                            userMultipleView.Item = SelectedHardware;
                             Controls.Add(userMultipleView);
                             currentViewHeight = userMultipleView.MinimumSize.Height;
                             userMultipleView.Dock = DockStyle.Fill;
@@ -671,14 +671,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.LogOnUsers:
                         if (!m_bMultiCompSelection)
                         {
-                            logonuserSingleView.Hardware = SelectedHardware;
+                            logonuserSingleView.Item = SelectedHardware;
                             Controls.Add(logonuserSingleView);
                             currentViewHeight = logonuserSingleView.MinimumSize.Height;
                             logonuserSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            logonuserMultipleView.Hardware = SelectedHardware;
+                            logonuserMultipleView.Item = SelectedHardware;
                             Controls.Add(logonuserMultipleView);
                             currentViewHeight = logonuserMultipleView.MinimumSize.Height;
                             logonuserMultipleView.Dock = DockStyle.Fill;
@@ -687,14 +687,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.UserGroups:
                         if (!m_bMultiCompSelection)
                         {
-                            usergroupSingleView.Hardware = SelectedHardware;
+                            usergroupSingleView.Item = SelectedHardware;
                             Controls.Add(usergroupSingleView);
                             currentViewHeight = usergroupSingleView.MinimumSize.Height;
                             usergroupSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            usergroupMultipleView.Hardware = SelectedHardware;
+                            usergroupMultipleView.Item = SelectedHardware;
                             Controls.Add(usergroupMultipleView);
                             currentViewHeight = usergroupMultipleView.MinimumSize.Height;
                             usergroupMultipleView.Dock = DockStyle.Fill;
@@ -703,14 +703,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Domains:
                         if (!m_bMultiCompSelection)
                         {
-                            domainSingleView.Hardware = SelectedHardware;
+                            domainSingleView.Item = SelectedHardware;
                             Controls.Add(domainSingleView);
                             currentViewHeight = domainSingleView.MinimumSize.Height;
                             domainSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            domainMultipleView.Hardware = SelectedHardware;
+                            domainMultipleView.Item = SelectedHardware;
                             Controls.Add(domainMultipleView);
                             currentViewHeight = domainMultipleView.MinimumSize.Height;
                             domainMultipleView.Dock = DockStyle.Fill;
@@ -719,14 +719,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Sessions:
                         if (!m_bMultiCompSelection)
                         {
-                            sessionSingleView.Hardware = SelectedHardware;
+                            sessionSingleView.Item = SelectedHardware;
                             Controls.Add(sessionSingleView);
                             currentViewHeight = sessionSingleView.MinimumSize.Height;
                             sessionSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            sessionMultipleView.Hardware = SelectedHardware;
+                            sessionMultipleView.Item = SelectedHardware;
                             Controls.Add(sessionMultipleView);
                             currentViewHeight = sessionMultipleView.MinimumSize.Height;
                             sessionMultipleView.Dock = DockStyle.Fill;
@@ -740,14 +740,14 @@ namespace AnalyzeCatSystemInformation.Panels
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                computerSingleView.Hardware = selectedHardware;
+                                computerSingleView.Item = selectedHardware;
                                 Controls.Add(computerSingleView);
                                 currentViewHeight = computerSingleView.MinimumSize.Height;
                                 computerSingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                computerMultipleView.Hardware = selectedHardware;
+                                computerMultipleView.Item = selectedHardware;
                                 Controls.Add(computerMultipleView);
                                 currentViewHeight = computerMultipleView.MinimumSize.Height;
                                 computerMultipleView.Dock = DockStyle.Fill;
@@ -757,14 +757,14 @@ namespace AnalyzeCatSystemInformation.Panels
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                passwordSingleView.Hardware = selectedHardware;
+                                passwordSingleView.Item = selectedHardware;
                                 Controls.Add(passwordSingleView);
                                 currentViewHeight = passwordSingleView.MinimumSize.Height;
                                 passwordSingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                passwordMultipleView.Hardware = selectedHardware;
+                                passwordMultipleView.Item = selectedHardware;
                                 Controls.Add(passwordMultipleView);
                                 currentViewHeight = passwordMultipleView.MinimumSize.Height;
                                 passwordMultipleView.Dock = DockStyle.Fill;
@@ -774,14 +774,14 @@ namespace AnalyzeCatSystemInformation.Panels
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                TODSingleView.Hardware = selectedHardware;
+                                TODSingleView.Item = selectedHardware;
                                 Controls.Add(TODSingleView);
                                 currentViewHeight = TODSingleView.MinimumSize.Height;
                                 TODSingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                TODMultipleView.Hardware = selectedHardware;
+                                TODMultipleView.Item = selectedHardware;
                                 Controls.Add(TODMultipleView);
                                 currentViewHeight = TODMultipleView.MinimumSize.Height;
                                 TODMultipleView.Dock = DockStyle.Fill;
@@ -791,14 +791,14 @@ namespace AnalyzeCatSystemInformation.Panels
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                registrySingleView.Hardware = selectedHardware;
+                                registrySingleView.Item = selectedHardware;
                                 Controls.Add(registrySingleView);
                                 currentViewHeight = registrySingleView.MinimumSize.Height;
                                 registrySingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                registryMultipleView.Hardware = selectedHardware;
+                                registryMultipleView.Item = selectedHardware;
                                 Controls.Add(registryMultipleView);
                                 currentViewHeight = registryMultipleView.MinimumSize.Height;
                                 registryMultipleView.Dock = DockStyle.Fill;
@@ -809,14 +809,14 @@ namespace AnalyzeCatSystemInformation.Panels
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    NetBiosNameSingleView.Hardware = selectedHardware;
+                                    NetBiosNameSingleView.Item = selectedHardware;
                                     Controls.Add(NetBiosNameSingleView);
                                     currentViewHeight = NetBiosNameSingleView.MinimumSize.Height;
                                     NetBiosNameSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    NetBiosNameMultipleView.Hardware = selectedHardware;
+                                    NetBiosNameMultipleView.Item = selectedHardware;
                                     Controls.Add(NetBiosNameMultipleView);
                                     currentViewHeight = NetBiosNameMultipleView.MinimumSize.Height;
                                     NetBiosNameMultipleView.Dock = DockStyle.Fill;
@@ -826,14 +826,14 @@ namespace AnalyzeCatSystemInformation.Panels
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    SecurityPolsSingleView.Hardware = selectedHardware;
+                                    SecurityPolsSingleView.Item = selectedHardware;
                                     Controls.Add(SecurityPolsSingleView);
                                     currentViewHeight = SecurityPolsSingleView.MinimumSize.Height;
                                     SecurityPolsSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    SecurityPolsMultipleView.Hardware = selectedHardware;
+                                    SecurityPolsMultipleView.Item = selectedHardware;
                                     Controls.Add(SecurityPolsMultipleView);
                                     currentViewHeight = SecurityPolsMultipleView.MinimumSize.Height;
                                     SecurityPolsMultipleView.Dock = DockStyle.Fill;
@@ -843,14 +843,14 @@ namespace AnalyzeCatSystemInformation.Panels
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    SNMPSingleView.Hardware = selectedHardware;
+                                    SNMPSingleView.Item = selectedHardware;
                                     Controls.Add(SNMPSingleView);
                                     currentViewHeight = SNMPSingleView.MinimumSize.Height;
                                     SNMPSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    SNMPMultipleView.Hardware = selectedHardware;
+                                    SNMPMultipleView.Item = selectedHardware;
                                     Controls.Add(SNMPMultipleView);
                                     currentViewHeight = SNMPMultipleView.MinimumSize.Height;
                                     SNMPMultipleView.Dock = DockStyle.Fill;
@@ -860,14 +860,14 @@ namespace AnalyzeCatSystemInformation.Panels
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    VirtualMachinesSingleView.Hardware = selectedHardware;
+                                    VirtualMachinesSingleView.Item = selectedHardware;
                                     Controls.Add(VirtualMachinesSingleView);
                                     currentViewHeight = VirtualMachinesSingleView.MinimumSize.Height;
                                     VirtualMachinesSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    VirtualMachinesMultipleView.Hardware = selectedHardware;
+                                    VirtualMachinesMultipleView.Item = selectedHardware;
                                     Controls.Add(VirtualMachinesMultipleView);
                                     currentViewHeight = VirtualMachinesMultipleView.MinimumSize.Height;
                                     VirtualMachinesMultipleView.Dock = DockStyle.Fill;

@@ -11,15 +11,15 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
     class DetailViewsHelper
     {
         #region Sets
-        internal static void SetMobileDevicePolicies(DetailViewXMLDocument detailViewGenerator, SystemInformationInfo hardware, IGenericDbConnection dbConnection)
+        internal static void SetMobileDevicePolicies(DetailViewXMLDocument detailViewGenerator, SystemInformationInfo item, IGenericDbConnection dbConnection)
         {
             detailViewGenerator.Add("Icon", string.Empty, Resources.PNG_PasswordSecurityAuditPolicy, "");
-            detailViewGenerator.Add("Title", Resources.IDS_MobileDevicePolicies, hardware.SystemInformationDisplayName, "");
+            detailViewGenerator.Add("Title", Resources.IDS_MobileDevicePolicies, item.SystemInformationDisplayName, "");
 
             // The policy name from the scan is passed as a parameter. Only the first result table
             // is read; zero rows gives a page with only the icon and title.
             foreach (MobileDevicePolicyDetailInfo policyDetail in dbConnection.GetDataSet(InternalStrings.QRY_GetMobileDevicePolicyDetails, new OleDbParameter[]{
-                    new OleDbParameter("@paramPolicyName", hardware.SystemInformationDisplayName)
+                    new OleDbParameter("@paramPolicyName", item.SystemInformationDisplayName)
                 }).Tables[0].AsEnumerable().Select(dr => new MobileDevicePolicyDetailInfo
                 {
                     Name = dr.Field<string>("Name"),

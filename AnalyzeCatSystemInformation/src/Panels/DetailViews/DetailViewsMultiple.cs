@@ -22,7 +22,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
 	internal partial class DetailViewsMultiple : DetailViewsControl
 	{
 		private DetailViewXMLDocument DVGenerator;
-		private AnalyzeCatSystemInformation.Utils.SystemInformationInfo hardware;
+		private AnalyzeCatSystemInformation.Utils.SystemInformationInfo item;
 		private static readonly Logging.ILog Log = Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
 		public event EventHandler OnViewAffected;
@@ -43,13 +43,13 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
 
 		#region Properties
 
-		public AnalyzeCatSystemInformation.Utils.SystemInformationInfo Hardware
+		public AnalyzeCatSystemInformation.Utils.SystemInformationInfo Item
 		{
-			get { return hardware; }
+			get { return item; }
 			// Setting this rebuilds the page at once, so ViewAffectedText, ViewUnaffectedText and
 			// DBConnection must be set before it. A null value leaves the page that is already
 			// shown.
-			set { this.hardware = value; this.UpdateUI(); }
+			set { this.item = value; this.UpdateUI(); }
 		}
 		#endregion
 
@@ -68,69 +68,69 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
 		}
 		void BuildDetailViews()
 		{
-			SystemInformationType systemInformationType = Hardware.SystemInformationType;
+			SystemInformationType systemInformationType = Item.SystemInformationType;
 			// OtherTypes gets no header section, so its page holds only the computer links.
 			if (systemInformationType != SystemInformationType.OtherTypes)
 			{
-				this.BuildCommonDetailViews(Hardware.SystemInformationType);
+				this.BuildCommonDetailViews(Item.SystemInformationType);
 			}
 		}
 
 		protected override void Shares()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_Shares, "");
-			this.DVGenerator.Add("Title", Resources.IDS_Shares, this.hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_Shares, this.item.SystemInformationDisplayName, "");
 		}
 		
 		protected override void Services()
 		{
 		 
 			this.DVGenerator.Add("Icon", "", Resources.PNG_Services, "");
-			this.DVGenerator.Add("Title", Resources.IDS_Services, this.hardware.SystemInformationDisplayName, "");
-			this.DVGenerator.Add("Item", Resources.IDS_DisplayName, GetFieldValue(hardware.DisplayName), "");
+			this.DVGenerator.Add("Title", Resources.IDS_Services, this.item.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Item", Resources.IDS_DisplayName, GetFieldValue(item.DisplayName), "");
 		}
 			protected override void Processes()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_Processes, "");
-			this.DVGenerator.Add("Title", Resources.IDS_Processes, this.hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_Processes, this.item.SystemInformationDisplayName, "");
 		}
 		protected override void Users()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_Users, "");
-			this.DVGenerator.Add("Title", Resources.IDS_Users, this.hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_Users, this.item.SystemInformationDisplayName, "");
 		}
 		protected override void LogOnUsers()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_LoggedOnUser, "");
-			this.DVGenerator.Add("Title", Resources.IDS_LoggedOnUsers, this.hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_LoggedOnUsers, this.item.SystemInformationDisplayName, "");
 		}
 		protected override void UserGroups()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_UserGroups, "");
-			this.DVGenerator.Add("Title", Resources.IDS_UserGroups, this.hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_UserGroups, this.item.SystemInformationDisplayName, "");
 		}
 		protected override void Domains()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_TrustedDomain, "");
-			this.DVGenerator.Add("Title", Resources.IDS_TrustedDomains, hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_TrustedDomains, item.SystemInformationDisplayName, "");
 		}
 		
 		protected override void Sessions()
 		{
 			this.DVGenerator.Add("Icon", "", Resources.PNG_Sessions, "");
-			this.DVGenerator.Add("Title", Resources.IDS_Sessions, hardware.SystemInformationDisplayName, "");
+			this.DVGenerator.Add("Title", Resources.IDS_Sessions, item.SystemInformationDisplayName, "");
 		}
 
 		protected override void MobileDevicePolicies()
 		{
-			DetailViewsHelper.SetMobileDevicePolicies(DVGenerator, hardware, DBConnection);
+			DetailViewsHelper.SetMobileDevicePolicies(DVGenerator, item, DBConnection);
 		}
 
 		private void UpdateUI()
 		{
 			// With no item selected there is nothing to build, and the previous page stays on
 			// screen.
-			if (this.hardware == null)
+			if (this.item == null)
 				return;
 
 			try
@@ -145,7 +145,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
 
 				//The 'View Computers Not Affected' should not be displayed for 'Mobile Device Policy' list
 				//as there is no concept for not affected computers. 
-				if (this.hardware.SystemInformationType != SystemInformationType.MobileDevicePolicies)
+				if (this.item.SystemInformationType != SystemInformationType.MobileDevicePolicies)
 					this.DVGenerator.Add("ViewComputersLink", "", DetailViewXMLDocument.GetCustomHTML_URL("#Action_ViewUnaffected", ViewUnaffectedText, ""), "");
 				// This runs only after every item has been added, so the browser gets the whole
 				// page in one load.

@@ -26,19 +26,19 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         private static readonly Logging.ILog Log = Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private const string IDS_MobileDevice = "Mobile Device";
-        private SystemInformationInfo hardware;
+        private SystemInformationInfo item;
 
-        public SystemInformationInfo Hardware
+        public SystemInformationInfo Item
         {
             get
             {
-                return hardware;
+                return item;
             }
-            // Assigning Hardware immediately queries the database and renders the page.
+            // Assigning Item immediately queries the database and renders the page.
             // DBConnection must therefore be set before this property.
             set
             {
-                hardware = value;
+                item = value;
                 UpdateUI();
             }
         }
@@ -192,23 +192,23 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         /// </summary>
         private void BuildDetailViews()
         {
-            SystemInformationType infoType = Hardware.SystemInformationType;
+            SystemInformationType infoType = Item.SystemInformationType;
 
             if (infoType == SystemInformationType.OtherTypes)
             {
-                if (Hardware.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
+                if (Item.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
                 {
                     ComputerInformation();
                 }
-                else if (Hardware.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
+                else if (Item.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
                 {
                     Passwords();
                 }
-                else if (Hardware.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
+                else if (Item.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
                 {
                     TOD();
                 }
-                else if (Hardware.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
+                else if (Item.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
                 {
                     Registry();
                 }
@@ -216,7 +216,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
             else
             {
                 // All other types go to BuildCommonDetailViews.
-                BuildCommonDetailViews(Hardware.SystemInformationType);
+                BuildCommonDetailViews(Item.SystemInformationType);
             }
         }
 
@@ -227,10 +227,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void Shares()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_Shares);
-            DVGenerator.Add("Title", Properties.Resources.IDS_Shares, GetFieldValue(hardware.SystemInformationDisplayName));
+            DVGenerator.Add("Title", Properties.Resources.IDS_Shares, GetFieldValue(item.SystemInformationDisplayName));
 
             DataSet dsShares = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetSharesSingleData,
-                                                                                     hardware.DatabaseID));
+                                                                                     item.DatabaseID));
 
             List<ShareInfo> lstShare = null;
             lstShare = dsShares.Tables[0].AsEnumerable().Select(dr => new ShareInfo
@@ -278,10 +278,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void Services()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_Services);
-            DVGenerator.Add("Title", Properties.Resources.IDS_Services, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_Services, item.SystemInformationDisplayName);
 
             DataSet dsServices = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetServicesSingleSelectionSingleData,
-                                                                                    hardware.DatabaseID));
+                                                                                    item.DatabaseID));
 
             List<ServiceInfo> lstServices = null;
             lstServices = dsServices.Tables[0].AsEnumerable().Select(dr => new ServiceInfo
@@ -309,10 +309,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void Processes()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_Processes);
-            DVGenerator.Add("Title", Properties.Resources.IDS_Processes, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_Processes, item.SystemInformationDisplayName);
 
             DataSet dsProcesses = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetProcessesSingleData,
-                                                                                    hardware.DatabaseID));
+                                                                                    item.DatabaseID));
 
             List<ProcessInfo> lstProcess = null;
             lstProcess = dsProcesses.Tables[0].AsEnumerable().Select(dr => new ProcessInfo
@@ -347,7 +347,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         /// </summary>
         protected override void MobileDevicePolicies()
         {
-            DetailViewsHelper.SetMobileDevicePolicies(DVGenerator, hardware, DBConnection);
+            DetailViewsHelper.SetMobileDevicePolicies(DVGenerator, item, DBConnection);
         }
 
         /// <summary>
@@ -366,10 +366,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void Users()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_Users);
-            DVGenerator.Add("Title", Properties.Resources.IDS_Users, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_Users, item.SystemInformationDisplayName);
 
             DataSet dsUsers = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetUsersSingleData,
-                                                                                    hardware.DatabaseID));
+                                                                                    item.DatabaseID));
 
             List<UserInfo> lstUsers = null;
             lstUsers = dsUsers.Tables[0].AsEnumerable().Select(dr => new UserInfo
@@ -414,10 +414,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void LogOnUsers()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_LoggedOnUser);
-            DVGenerator.Add("Title", Properties.Resources.IDS_LoggedOnUsers, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_LoggedOnUsers, item.SystemInformationDisplayName);
 
             DataSet dsUsers = DBConnection.GetDataSet(string.Format(Properties.InternalStrings.QRY_GetLogOnUsersSingleData,
-                                                                                        hardware.DatabaseID));
+                                                                                        item.DatabaseID));
 
             string userName = dsUsers.Tables[0].Rows[0]["UserName"].ToString();
             string application = dsUsers.Tables[0].Rows[0]["Application"].ToString();
@@ -482,10 +482,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void UserGroups()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_UserGroups);
-            DVGenerator.Add("Title", Properties.Resources.IDS_UserGroups, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_UserGroups, item.SystemInformationDisplayName);
 
             DataSet dsGroups = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetGroupsSingleData,
-                                                                        hardware.DatabaseID));
+                                                                        item.DatabaseID));
 
             nDatabaseID = Convert.ToInt32(dsGroups.Tables[0].Rows[0]["GroupToScanID"].ToString());
 
@@ -514,7 +514,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void Domains()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_TrustedDomain);
-            DVGenerator.Add("Title", Properties.Resources.IDS_TrustedDomains, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_TrustedDomains, item.SystemInformationDisplayName);
         }
 
         /// <summary>
@@ -524,10 +524,10 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         protected override void Sessions()
         {
             DVGenerator.Add("Icon", "", Properties.Resources.PNG_Sessions);
-            DVGenerator.Add("Title", Properties.Resources.IDS_Sessions, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_Sessions, item.SystemInformationDisplayName);
 
             DataSet dsSessions = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetSessionsSingleData,
-                                                                                      hardware.DatabaseID));
+                                                                                      item.DatabaseID));
 
             string computerName = dsSessions.Tables[0].Rows[0]["ComputerName"].ToString();
             string userName = dsSessions.Tables[0].Rows[0]["UserName"].ToString();
@@ -555,7 +555,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
             // The display name is text typed into the query, so it is escaped. The numeric
             // DatabaseID values used elsewhere are not.
             DataSet dsComputerInformation = DBConnection.GetDataSet(String.Format(Properties.InternalStrings.QRY_GetComputerSingleData,
-                                                                                    EscapeSqlValue(hardware.SystemInformationDisplayName)));
+                                                                                    EscapeSqlValue(item.SystemInformationDisplayName)));
 
             // Throws when no row matches, which UpdateUI catches and logs. This guards the Rows[0]
             // reads below.
@@ -640,7 +640,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         private void AddInitials()
         {
             DVGenerator.Add("Icon", String.Empty, Properties.Resources.PNG_Computer);
-            DVGenerator.Add("Title", Properties.Resources.IDS_OtherTypes, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_OtherTypes, item.SystemInformationDisplayName);
         }
 
         private void AddStrLanguage(string strLanguage)
@@ -844,7 +844,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         private void Passwords()
         {
             DVGenerator.Add("Icon", string.Empty, Properties.Resources.PNG_PasswordSecurityAuditPolicy);
-            DVGenerator.Add("Title", Properties.Resources.IDS_OtherTypes, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_OtherTypes, item.SystemInformationDisplayName);
 
             DataSet dsPasswords = DBConnection.GetDataSet(Properties.InternalStrings.QRY_GetPasswordSingleData);
 
@@ -980,7 +980,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         private void TOD()
         {
             DVGenerator.Add("Icon", string.Empty, Properties.Resources.PNG_RemoteTOD);
-            DVGenerator.Add("Title", Properties.Resources.IDS_OtherTypes, hardware.SystemInformationDisplayName);
+            DVGenerator.Add("Title", Properties.Resources.IDS_OtherTypes, item.SystemInformationDisplayName);
 
             DataSet dsTOD = DBConnection.GetDataSet(Properties.InternalStrings.QRY_GetTODSingleData);
 
@@ -1032,14 +1032,14 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
         }
 
         /// <summary>
-        /// Rebuilds the whole page from a fresh document each time Hardware is set. A null Hardware
+        /// Rebuilds the whole page from a fresh document each time Item is set. A null Item
         /// returns early and leaves the browser on whatever it showed before. Any exception while
         /// building, such as indexing Rows[0] of an empty result, is logged instead of being shown.
         /// SaveAndNavigateIn is then skipped, so the previous page stays visible.
         /// </summary>
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (item == null)
             {
                 return;
             }

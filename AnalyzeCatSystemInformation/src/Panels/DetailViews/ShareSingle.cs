@@ -13,17 +13,17 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
 {
     internal partial class ShareSingle : UserControl
     {
-        private SystemInformationInfo hardware;
-        public SystemInformationInfo Hardware
+        private SystemInformationInfo item;
+        public SystemInformationInfo Item
         {
             get
             {
-                return hardware;
+                return item;
             }
             set
             {
-                hardware = value;
-                // Setting Hardware reloads the panel at once, so DBConnection must be assigned
+                item = value;
+                // Setting Item reloads the panel at once, so DBConnection must be assigned
                 // before it; otherwise the update fails inside its try block and is only logged.
                 UpdateUI();
             }
@@ -74,7 +74,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
 
         private void UpdateUI()
         {
-            if (hardware == null)
+            if (item == null)
             {
                 ClearUI();
                 return;
@@ -86,7 +86,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
                 string strMachine = BrandingLsapi.LoadBrandingString(BrandedStringIDs.Machine);
 
                 // Load Data Set
-                DataSet ds = DBConnection.GetDataSet(string.Format(InternalStrings.QRY_GetSharesSingleData, strMachine, hardware.DatabaseID));
+                DataSet ds = DBConnection.GetDataSet(string.Format(InternalStrings.QRY_GetSharesSingleData, strMachine, item.DatabaseID));
 
                 // Copy data in to objects
                 List<ShareInfo> shareInfo = null;
@@ -106,7 +106,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
                 // The icon is cleared first and set again only at the end, so an update that
                 // throws partway leaves no icon behind.
                 pictureBoxDetail.Image = null;
-                lblSoftwareName.Text = GetFieldValue(hardware.SystemInformationDisplayName);              
+                lblSoftwareName.Text = GetFieldValue(item.SystemInformationDisplayName);              
                 lblParentCatName.Text = Resources.IDS_Shares; 
 
                 // Only the first returned share row is shown; if the query returns no rows, this
