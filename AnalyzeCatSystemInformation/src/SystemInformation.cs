@@ -823,7 +823,7 @@ namespace AnalyzeCatSystemInformation
                 // Both computer lists are hidden each time a new entry is selected.
                 details.AffectedCompListVisible = false;
                 details.UnaffectedCompListVisible = false;
-                details.SelectedHardware = hardware;
+                details.SelectedItem = hardware;
             }
         }
 

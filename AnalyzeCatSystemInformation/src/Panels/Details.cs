@@ -55,19 +55,19 @@ namespace AnalyzeCatSystemInformation.Panels
         /// reference again does nothing, so reselecting an item does not reload or hide an open
         /// computer list.
         /// </summary>
-        public SystemInformationInfo SelectedHardware
+        public SystemInformationInfo SelectedItem
         {
-            get { return selectedHardware; }
+            get { return selectedItem; }
             set
             {
-                if (selectedHardware != value)
+                if (selectedItem != value)
                 {
-                    selectedHardware = value;
+                    selectedItem = value;
                     UpdateView();
                 }
             }
         }
-        private SystemInformationInfo selectedHardware;
+        private SystemInformationInfo selectedItem;
         /// <summary>
         /// Raises MinimumHeightChanged only when the value really changes. This lets UpdateHeight
         /// assign it on every resize without flooding the host with events.
@@ -318,7 +318,7 @@ namespace AnalyzeCatSystemInformation.Panels
         }
         /// <summary>
         /// Chooses between the Single and Multiple view of each item type. It only takes effect on
-        /// the next UpdateView, which runs when SelectedHardware changes.
+        /// the next UpdateView, which runs when SelectedItem changes.
         /// </summary>
         public bool MultiCompSelection
         {
@@ -333,13 +333,13 @@ namespace AnalyzeCatSystemInformation.Panels
 
         /// <summary>
         /// Handed to the child views in UpdateView and used for every computer-list query. It must
-        /// be set before SelectedHardware is assigned.
+        /// be set before SelectedItem is assigned.
         /// </summary>
         public GenericDbConnection DBConnection { get; set; }
 
         /// <summary>
         /// Every child view shares the same handlers, so the handlers cannot tell which view fired.
-        /// They rely on only one view being docked at a time, and they act on selectedHardware, not
+        /// They rely on only one view being docked at a time, and they act on selectedItem, not
         /// on the sender.
         /// </summary>
         private void SetEventHandlers()
@@ -563,7 +563,7 @@ namespace AnalyzeCatSystemInformation.Panels
 
         private bool m_bMultiCompSelection;
         /// <summary>
-        /// Rebuilds the panel for selectedHardware: clears the old view, hands the connection on,
+        /// Rebuilds the panel for selectedItem: clears the old view, hands the connection on,
         /// and docks the Single or Multiple view for the item type. A null selection leaves the
         /// panel empty. An OtherTypes item whose display name matches no known resource also adds
         /// no view, but UpdateHeight still runs.
@@ -576,7 +576,7 @@ namespace AnalyzeCatSystemInformation.Panels
                 // previous view.
                 ClearUI();
 
-                if (selectedHardware == null)
+                if (selectedItem == null)
                     return;
 
                 // Connections are pushed on every rebuild, so a DBConnection changed after
@@ -602,19 +602,19 @@ namespace AnalyzeCatSystemInformation.Panels
                 // Item is assigned before Controls.Add so the view has its data when it first
                 // lays out. Dock = Fill comes after the MinimumSize read, so currentViewHeight
                 // records the designed minimum and not the filled height.
-                switch (SelectedHardware.SystemInformationType)
+                switch (SelectedItem.SystemInformationType)
                 {
                     case SystemInformationType.Shares:
                         if (!m_bMultiCompSelection)
                         {
-                            shareSingleView.Item = SelectedHardware;
+                            shareSingleView.Item = SelectedItem;
                             Controls.Add(shareSingleView);
                             currentViewHeight = shareSingleView.MinimumSize.Height;
                             shareSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            shareMultipleView.Item = SelectedHardware;
+                            shareMultipleView.Item = SelectedItem;
                             Controls.Add(shareMultipleView);
                             currentViewHeight = shareMultipleView.MinimumSize.Height;
                             shareMultipleView.Dock = DockStyle.Fill;
@@ -623,14 +623,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Services:
                         if (!m_bMultiCompSelection)
                         {
-                            serviceSingleView.Item = SelectedHardware;
+                            serviceSingleView.Item = SelectedItem;
                             Controls.Add(serviceSingleView);
                             currentViewHeight = serviceSingleView.MinimumSize.Height;
                             serviceSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            serviceMultipleView.Item = SelectedHardware;
+                            serviceMultipleView.Item = SelectedItem;
                             Controls.Add(serviceMultipleView);
                             currentViewHeight = serviceMultipleView.MinimumSize.Height;
                             serviceMultipleView.Dock = DockStyle.Fill;
@@ -639,14 +639,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Processes:
                         if (!m_bMultiCompSelection)
                         {
-                            processSingleView.Item = SelectedHardware;
+                            processSingleView.Item = SelectedItem;
                             Controls.Add(processSingleView);
                             currentViewHeight = processSingleView.MinimumSize.Height;
                             processSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            processMultipleView.Item = SelectedHardware;
+                            processMultipleView.Item = SelectedItem;
                             Controls.Add(processMultipleView);
                             currentViewHeight = processMultipleView.MinimumSize.Height;
                             processMultipleView.Dock = DockStyle.Fill;
@@ -655,14 +655,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Users:
                         if (!m_bMultiCompSelection)
                         {
-                            userSingleView.Item = SelectedHardware;
+                            userSingleView.Item = SelectedItem;
                             Controls.Add(userSingleView);
                             currentViewHeight = userSingleView.MinimumSize.Height;
                             userSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            userMultipleView.Item = SelectedHardware;
+                            userMultipleView.Item = SelectedItem;
                             Controls.Add(userMultipleView);
                             currentViewHeight = userMultipleView.MinimumSize.Height;
                             userMultipleView.Dock = DockStyle.Fill;
@@ -671,14 +671,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.LogOnUsers:
                         if (!m_bMultiCompSelection)
                         {
-                            logonuserSingleView.Item = SelectedHardware;
+                            logonuserSingleView.Item = SelectedItem;
                             Controls.Add(logonuserSingleView);
                             currentViewHeight = logonuserSingleView.MinimumSize.Height;
                             logonuserSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            logonuserMultipleView.Item = SelectedHardware;
+                            logonuserMultipleView.Item = SelectedItem;
                             Controls.Add(logonuserMultipleView);
                             currentViewHeight = logonuserMultipleView.MinimumSize.Height;
                             logonuserMultipleView.Dock = DockStyle.Fill;
@@ -687,14 +687,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.UserGroups:
                         if (!m_bMultiCompSelection)
                         {
-                            usergroupSingleView.Item = SelectedHardware;
+                            usergroupSingleView.Item = SelectedItem;
                             Controls.Add(usergroupSingleView);
                             currentViewHeight = usergroupSingleView.MinimumSize.Height;
                             usergroupSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            usergroupMultipleView.Item = SelectedHardware;
+                            usergroupMultipleView.Item = SelectedItem;
                             Controls.Add(usergroupMultipleView);
                             currentViewHeight = usergroupMultipleView.MinimumSize.Height;
                             usergroupMultipleView.Dock = DockStyle.Fill;
@@ -703,14 +703,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Domains:
                         if (!m_bMultiCompSelection)
                         {
-                            domainSingleView.Item = SelectedHardware;
+                            domainSingleView.Item = SelectedItem;
                             Controls.Add(domainSingleView);
                             currentViewHeight = domainSingleView.MinimumSize.Height;
                             domainSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            domainMultipleView.Item = SelectedHardware;
+                            domainMultipleView.Item = SelectedItem;
                             Controls.Add(domainMultipleView);
                             currentViewHeight = domainMultipleView.MinimumSize.Height;
                             domainMultipleView.Dock = DockStyle.Fill;
@@ -719,14 +719,14 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Sessions:
                         if (!m_bMultiCompSelection)
                         {
-                            sessionSingleView.Item = SelectedHardware;
+                            sessionSingleView.Item = SelectedItem;
                             Controls.Add(sessionSingleView);
                             currentViewHeight = sessionSingleView.MinimumSize.Height;
                             sessionSingleView.Dock = DockStyle.Fill;
                         }
                         else
                         {
-                            sessionMultipleView.Item = SelectedHardware;
+                            sessionMultipleView.Item = SelectedItem;
                             Controls.Add(sessionMultipleView);
                             currentViewHeight = sessionMultipleView.MinimumSize.Height;
                             sessionMultipleView.Dock = DockStyle.Fill;
@@ -736,138 +736,138 @@ namespace AnalyzeCatSystemInformation.Panels
                     // resource string change must keep these comparisons and the ones in the two
                     // Load methods in step.
                     case SystemInformationType.OtherTypes:
-                        if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
+                        if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                computerSingleView.Item = selectedHardware;
+                                computerSingleView.Item = selectedItem;
                                 Controls.Add(computerSingleView);
                                 currentViewHeight = computerSingleView.MinimumSize.Height;
                                 computerSingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                computerMultipleView.Item = selectedHardware;
+                                computerMultipleView.Item = selectedItem;
                                 Controls.Add(computerMultipleView);
                                 currentViewHeight = computerMultipleView.MinimumSize.Height;
                                 computerMultipleView.Dock = DockStyle.Fill;
                             }
                         }
-                        else if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
+                        else if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                passwordSingleView.Item = selectedHardware;
+                                passwordSingleView.Item = selectedItem;
                                 Controls.Add(passwordSingleView);
                                 currentViewHeight = passwordSingleView.MinimumSize.Height;
                                 passwordSingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                passwordMultipleView.Item = selectedHardware;
+                                passwordMultipleView.Item = selectedItem;
                                 Controls.Add(passwordMultipleView);
                                 currentViewHeight = passwordMultipleView.MinimumSize.Height;
                                 passwordMultipleView.Dock = DockStyle.Fill;
                             }
                         }
-                        else if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
+                        else if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                TODSingleView.Item = selectedHardware;
+                                TODSingleView.Item = selectedItem;
                                 Controls.Add(TODSingleView);
                                 currentViewHeight = TODSingleView.MinimumSize.Height;
                                 TODSingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                TODMultipleView.Item = selectedHardware;
+                                TODMultipleView.Item = selectedItem;
                                 Controls.Add(TODMultipleView);
                                 currentViewHeight = TODMultipleView.MinimumSize.Height;
                                 TODMultipleView.Dock = DockStyle.Fill;
                             }
                         }
-                        else if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
+                        else if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
                         {
                             if (!m_bMultiCompSelection)
                             {
-                                registrySingleView.Item = selectedHardware;
+                                registrySingleView.Item = selectedItem;
                                 Controls.Add(registrySingleView);
                                 currentViewHeight = registrySingleView.MinimumSize.Height;
                                 registrySingleView.Dock = DockStyle.Fill;
                             }
                             else
                             {
-                                registryMultipleView.Item = selectedHardware;
+                                registryMultipleView.Item = selectedItem;
                                 Controls.Add(registryMultipleView);
                                 currentViewHeight = registryMultipleView.MinimumSize.Height;
                                 registryMultipleView.Dock = DockStyle.Fill;
                             }
                         }
                         else
-                            if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_NetBiosNames)
+                            if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_NetBiosNames)
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    NetBiosNameSingleView.Item = selectedHardware;
+                                    NetBiosNameSingleView.Item = selectedItem;
                                     Controls.Add(NetBiosNameSingleView);
                                     currentViewHeight = NetBiosNameSingleView.MinimumSize.Height;
                                     NetBiosNameSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    NetBiosNameMultipleView.Item = selectedHardware;
+                                    NetBiosNameMultipleView.Item = selectedItem;
                                     Controls.Add(NetBiosNameMultipleView);
                                     currentViewHeight = NetBiosNameMultipleView.MinimumSize.Height;
                                     NetBiosNameMultipleView.Dock = DockStyle.Fill;
                                 }
                             }
-                            else if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_SecurityPolicy)
+                            else if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_SecurityPolicy)
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    SecurityPolsSingleView.Item = selectedHardware;
+                                    SecurityPolsSingleView.Item = selectedItem;
                                     Controls.Add(SecurityPolsSingleView);
                                     currentViewHeight = SecurityPolsSingleView.MinimumSize.Height;
                                     SecurityPolsSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    SecurityPolsMultipleView.Item = selectedHardware;
+                                    SecurityPolsMultipleView.Item = selectedItem;
                                     Controls.Add(SecurityPolsMultipleView);
                                     currentViewHeight = SecurityPolsMultipleView.MinimumSize.Height;
                                     SecurityPolsMultipleView.Dock = DockStyle.Fill;
                                 }
                             }
-                            else if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_SNMP)
+                            else if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_SNMP)
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    SNMPSingleView.Item = selectedHardware;
+                                    SNMPSingleView.Item = selectedItem;
                                     Controls.Add(SNMPSingleView);
                                     currentViewHeight = SNMPSingleView.MinimumSize.Height;
                                     SNMPSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    SNMPMultipleView.Item = selectedHardware;
+                                    SNMPMultipleView.Item = selectedItem;
                                     Controls.Add(SNMPMultipleView);
                                     currentViewHeight = SNMPMultipleView.MinimumSize.Height;
                                     SNMPMultipleView.Dock = DockStyle.Fill;
                                 }
                             }
-                            else if (selectedHardware.SystemInformationDisplayName == Properties.Resources.IDS_VirtualMachines)
+                            else if (selectedItem.SystemInformationDisplayName == Properties.Resources.IDS_VirtualMachines)
                             {
                                 if (!m_bMultiCompSelection)
                                 {
-                                    VirtualMachinesSingleView.Item = selectedHardware;
+                                    VirtualMachinesSingleView.Item = selectedItem;
                                     Controls.Add(VirtualMachinesSingleView);
                                     currentViewHeight = VirtualMachinesSingleView.MinimumSize.Height;
                                     VirtualMachinesSingleView.Dock = DockStyle.Fill;
                                 }
                                 else
                                 {
-                                    VirtualMachinesMultipleView.Item = selectedHardware;
+                                    VirtualMachinesMultipleView.Item = selectedItem;
                                     Controls.Add(VirtualMachinesMultipleView);
                                     currentViewHeight = VirtualMachinesMultipleView.MinimumSize.Height;
                                     VirtualMachinesMultipleView.Dock = DockStyle.Fill;
@@ -951,7 +951,7 @@ namespace AnalyzeCatSystemInformation.Panels
                 {
                     // Loads before the flags change, so compCache and the grid are already filled
                     // when the captions switch to "hide".
-                    LoadAffectedComputers(selectedHardware);
+                    LoadAffectedComputers(selectedItem);
                     AffectedCompListVisible = true;
                     UnaffectedCompListVisible = false;
                 }
@@ -980,7 +980,7 @@ namespace AnalyzeCatSystemInformation.Panels
                 }
                 else
                 {
-                    LoadUnaffectedComputers(selectedHardware);
+                    LoadUnaffectedComputers(selectedItem);
                     AffectedCompListVisible = false;
                     UnaffectedCompListVisible = true;
                 }
@@ -1019,7 +1019,7 @@ namespace AnalyzeCatSystemInformation.Panels
         /// name ascending. The three service columns are hidden because these rows carry no service
         /// data. If no query matches the item, the list opens empty and shows labelNoUnaffected.
         /// </summary>
-        private void LoadUnaffectedComputers(SystemInformationInfo hardware)
+        private void LoadUnaffectedComputers(SystemInformationInfo item)
         {
             try
             {
@@ -1038,8 +1038,8 @@ namespace AnalyzeCatSystemInformation.Panels
                 // The same branding string is passed as the first format argument to every
                 // template below, except where a template takes only the item name.
                 string prodname = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
-                string itemName = EscapeSqlValue(hardware.SystemInformationDisplayName);
-                switch (hardware.SystemInformationType)
+                string itemName = EscapeSqlValue(item.SystemInformationDisplayName);
+                switch (item.SystemInformationType)
                 {
                     case SystemInformationType.Shares:
                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedByShares, prodname, itemName);
@@ -1066,25 +1066,25 @@ namespace AnalyzeCatSystemInformation.Panels
                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedBySessions, prodname, itemName);
                         break;
                     case SystemInformationType.OtherTypes:
-                        if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
+                        if (item.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
                             queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedByComputer, prodname, itemName);
                         else
-                            if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
+                            if (item.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
                                 queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedByPassword, prodname, itemName);
                             else
-                                if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
+                                if (item.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
                                     queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedByTOD, prodname, itemName);
                                 else
-                                    if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
+                                    if (item.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
                                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedByRegistry, itemName);
                                     else
-                                        if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_NetBiosNames)
+                                        if (item.SystemInformationDisplayName == Properties.Resources.IDS_NetBiosNames)
                                             queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedByNames, prodname, itemName);
                                         else
-                                            if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_SecurityPolicy)
+                                            if (item.SystemInformationDisplayName == Properties.Resources.IDS_SecurityPolicy)
                                                 queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedBySecurityPols, prodname, itemName);
                                             else
-                                                if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_SNMP)
+                                                if (item.SystemInformationDisplayName == Properties.Resources.IDS_SNMP)
                                                     queryFormat = string.Format(Properties.InternalStrings.QRY_GetNotAffectedBySNMP, prodname, itemName);
                         break;
                 }
@@ -1135,10 +1135,10 @@ namespace AnalyzeCatSystemInformation.Panels
         /// be non-null integer columns because they are read as int. Errors are caught by the
         /// calling LoadAffectedComputers.
         /// </summary>
-        private void LoadAffectedComputersByServices(SystemInformationInfo hardware)
+        private void LoadAffectedComputersByServices(SystemInformationInfo item)
         {
             string prodname = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
-            string queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByServices, prodname, EscapeSqlValue(hardware.SystemInformationDisplayName));
+            string queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByServices, prodname, EscapeSqlValue(item.SystemInformationDisplayName));
 
             colAccountName.Visible = true;
             colServicesStatus.Visible = true;
@@ -1192,7 +1192,7 @@ namespace AnalyzeCatSystemInformation.Panels
         /// own path with extra columns and return early. An unmatched item type still opens the
         /// panel with an empty list.
         /// </summary>
-        private void LoadAffectedComputers(SystemInformationInfo hardware)
+        private void LoadAffectedComputers(SystemInformationInfo item)
         {
             try
             {
@@ -1202,14 +1202,14 @@ namespace AnalyzeCatSystemInformation.Panels
                 labelNoUnaffected.Visible = false;
                 compCache.Clear();
                 string prodname = LsapiDotnet.BrandingLsapi.LoadBrandingString(28);
-                string itemName = EscapeSqlValue(hardware.SystemInformationDisplayName);
+                string itemName = EscapeSqlValue(item.SystemInformationDisplayName);
                 
                 string queryFormat = null;
                 colAccountName.Visible = false;
                 colServicesStatus.Visible = false;
                 colStartupType.Visible = false;
 
-                switch (hardware.SystemInformationType)
+                switch (item.SystemInformationType)
                 {
                     case SystemInformationType.Shares:
                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByShares, prodname, itemName);
@@ -1217,7 +1217,7 @@ namespace AnalyzeCatSystemInformation.Panels
                     case SystemInformationType.Services:
                         // Returning skips the shared binding below, because
                         // LoadAffectedComputersByServices binds the grid itself.
-                        LoadAffectedComputersByServices(hardware);
+                        LoadAffectedComputersByServices(item);
                         return;
                     case SystemInformationType.Processes:
                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByProcesses, prodname, itemName);
@@ -1238,25 +1238,25 @@ namespace AnalyzeCatSystemInformation.Panels
                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedBySessions, prodname, itemName);
                         break;
                     case SystemInformationType.OtherTypes:
-                        if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
+                        if (item.SystemInformationDisplayName == Properties.Resources.IDS_ComputerInformation)
                             queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByComputer, prodname, itemName);
                         else
-                            if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
+                            if (item.SystemInformationDisplayName == Properties.Resources.IDS_Passwords)
                                 queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByPassword, prodname, itemName);
                             else
-                                if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
+                                if (item.SystemInformationDisplayName == Properties.Resources.IDS_TOD)
                                     queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByTOD, prodname, itemName);
                                 else
-                                    if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
+                                    if (item.SystemInformationDisplayName == Properties.Resources.IDS_Registry)
                                         queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByRegistry, prodname, itemName);
                                     else
-                                        if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_NetBiosNames)
+                                        if (item.SystemInformationDisplayName == Properties.Resources.IDS_NetBiosNames)
                                             queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedByNames, prodname, itemName);
                                         else
-                                            if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_SecurityPolicy)
+                                            if (item.SystemInformationDisplayName == Properties.Resources.IDS_SecurityPolicy)
                                                 queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedBySecurityPols, prodname, itemName);
                                             else
-                                                if (hardware.SystemInformationDisplayName == Properties.Resources.IDS_SNMP)
+                                                if (item.SystemInformationDisplayName == Properties.Resources.IDS_SNMP)
                                                     queryFormat = string.Format(Properties.InternalStrings.QRY_GetAffectedBySNMP, prodname, itemName);
                         break;
                 }
