@@ -932,31 +932,31 @@ namespace AnalyzeCatSystemInformation
                     switch (currentSIType)
                     {
                         case SystemInformationType.Shares:
-                            hardwareList.HardwaresCache = listShares;
+                            hardwareList.SystemInformationCache = listShares;
                             break;
                         case SystemInformationType.Services:
-                            hardwareList.HardwaresCache = listServices;
+                            hardwareList.SystemInformationCache = listServices;
                             break;
                         case SystemInformationType.Processes:
-                            hardwareList.HardwaresCache = listProcesses;
+                            hardwareList.SystemInformationCache = listProcesses;
                             break;
                         case SystemInformationType.Users:
-                            hardwareList.HardwaresCache = listUsers;
+                            hardwareList.SystemInformationCache = listUsers;
                             break;
                         case SystemInformationType.LogOnUsers:
-                            hardwareList.HardwaresCache = listLogOnUsers;
+                            hardwareList.SystemInformationCache = listLogOnUsers;
                             break;
                         case SystemInformationType.UserGroups:
-                            hardwareList.HardwaresCache = listUserGroups;
+                            hardwareList.SystemInformationCache = listUserGroups;
                             break;
                         case SystemInformationType.Domains:
-                            hardwareList.HardwaresCache = listDomains;
+                            hardwareList.SystemInformationCache = listDomains;
                             break;
                         case SystemInformationType.Sessions:
-                            hardwareList.HardwaresCache = listSessions;
+                            hardwareList.SystemInformationCache = listSessions;
                             break;
                         case SystemInformationType.OtherTypes:
-                            hardwareList.HardwaresCache = listOtherTypes;
+                            hardwareList.SystemInformationCache = listOtherTypes;
                             break;
                         default:
                             break;

@@ -56,7 +56,7 @@ namespace Tests.AnalyzeCatSystemInformation
             Call(page, "workerLoadSIList_RunWorkerCompleted", null, null);
 
             var list = Get(page, "hardwareList");
-            Assert.Same(shares, list.GetType().GetProperty("HardwaresCache").GetValue(list));
+            Assert.Same(shares, list.GetType().GetProperty("SystemInformationCache").GetValue(list));
             Assert.Same(shares[0], Get(list, "selectedItem"));
         }
 

@@ -27,7 +27,7 @@ namespace AnalyzeCatSystemInformation.Panels
         public event SelectHardwareChangedEventHandler OnSelectionChanged;
 
         /// <summary>
-        /// The category whose entries HardwaresCache holds; the page sets it before the list.
+        /// The category whose entries SystemInformationCache holds; the page sets it before the list.
         /// </summary>
         public SystemInformationType currentCategoryType = SystemInformationType.NA;
 
@@ -42,7 +42,7 @@ namespace AnalyzeCatSystemInformation.Panels
             InitializeComponent();
         }
 
-        public List<SystemInformationInfo> HardwaresCache
+        public List<SystemInformationInfo> SystemInformationCache
         {
             get
             {
