@@ -257,7 +257,7 @@ namespace AnalyzeCatSystemInformation
                             SystemInformationOtherType OtherInfoType = (SystemInformationOtherType)list[1];
 
                             // These names must match the display names given to the other-data
-                            // entries in LoadHardwareListFromDB. A kind not listed here leaves the
+                            // entries in LoadSystemInformationListFromDB. A kind not listed here leaves the
                             // preferred name empty.
                             switch (OtherInfoType)
                             {
@@ -294,9 +294,9 @@ namespace AnalyzeCatSystemInformation
                     {
                         if (list.Length > 1 && list[1] is string)
                         {
-                            string hardwareName = list[1] as string;
+                            string itemName = list[1] as string;
                             hardwareList.ClearGroupFilterSort();
-                            hardwareList.PreferredSystemInformation_Name = hardwareName;
+                            hardwareList.PreferredSystemInformation_Name = itemName;
                         }
 
                         if (list.Length > 2 && list[2] is int)
@@ -348,7 +348,7 @@ namespace AnalyzeCatSystemInformation
 
         private void hardwareList_OnSelectionChanged(object sender, SelectHardwareChangedEventArgs e)
         {
-            FillDetailsForHardware(e.SelectedItem);
+            FillDetailsForSystemInformation(e.SelectedItem);
         }
 
         private void hardwareTypes_OnSelectionChanged(object sender, HardwareTypeChangedEventArgs e)
@@ -446,7 +446,7 @@ namespace AnalyzeCatSystemInformation
         /// Fills the list of applications (for the relevant product type).
         /// </summary>
         /// <param name="type"></param>
-        private void LoadHardwareListFromDB(SystemInformationType type)
+        private void LoadSystemInformationListFromDB(SystemInformationType type)
         {
             try
             {
@@ -785,14 +785,14 @@ namespace AnalyzeCatSystemInformation
         /// Fills the panel showing list of applications
         /// </summary>
         /// <param name="type"></param>
-        private void FillHardwaresForType(SystemInformationType type)
+        private void FillSystemInformationForType(SystemInformationType type)
         {
             try
             {
                 // NA means no category is selected, so nothing is loaded.
                 if (type != SystemInformationType.NA)
                 {
-                    LoadHardwareListFromDB(type);
+                    LoadSystemInformationListFromDB(type);
                 }
             }
             catch (Exception ex)
@@ -808,12 +808,12 @@ namespace AnalyzeCatSystemInformation
         /// <summary>
         /// Fills the bottom panel showing details about the selected system information data.
         /// </summary>
-        /// <param name="hardware"></param>
-        private void FillDetailsForHardware(SystemInformationInfo hardware)
+        /// <param name="item"></param>
+        private void FillDetailsForSystemInformation(SystemInformationInfo item)
         {
             // A null selection, for example an empty list, switches the details panel to its
             // no-data state.
-            if (hardware == null)
+            if (item == null)
             {
                 details.NoDataAvailable = true;
             }
@@ -823,7 +823,7 @@ namespace AnalyzeCatSystemInformation
                 // Both computer lists are hidden each time a new entry is selected.
                 details.AffectedCompListVisible = false;
                 details.UnaffectedCompListVisible = false;
-                details.SelectedItem = hardware;
+                details.SelectedItem = item;
             }
         }
 
@@ -903,7 +903,7 @@ namespace AnalyzeCatSystemInformation
             // This runs on a worker thread. The UI thread reads currentSIType in
             // workerLoadSIList_RunWorkerCompleted, after the worker has finished.
             currentSIType = (SystemInformationType)e.Argument;
-            FillHardwaresForType(currentSIType);
+            FillSystemInformationForType(currentSIType);
         }
 
         /// <summary>
@@ -926,7 +926,7 @@ namespace AnalyzeCatSystemInformation
                     hardwareList.ListViewEnabled = true;
                     hardwareList.currentCategoryType = currentSIType;
 
-                    // Only the list for currentSIType was filled by LoadHardwareListFromDB. The
+                    // Only the list for currentSIType was filled by LoadSystemInformationListFromDB. The
                     // others were cleared, so each category must be mapped to its own list. NA and
                     // any unlisted value leave the previous cache in place.
                     switch (currentSIType)
