@@ -96,6 +96,13 @@ namespace Protocols.WANProtocols
                         Log.ErrorFormat("AgentScanFinishedHandler: computer id is not identified {0}", iotMessage.Payload);
                         return;
                     }
+                    // The sender may only report scans of its own computer.
+                    long senderComputerId = AgentUtils.GetComputerIdByAgentIoTName(iotMessage.IoTName);
+                    if (senderComputerId == -1 || senderComputerId != computerId)
+                    {
+                        Log.ErrorFormat("AgentScanFinishedHandler: computer id {0} does not belong to sender {1}", computerId, iotMessage.IoTName);
+                        return;
+                    }
                     ScanOrderUtils.UpdatWanAgentScanStatus(scanSessionId, computerId, 1); // 1 = agent has completed scanning
                     AgentUtils.UpdatWanAgentScanStatus(computerId, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 

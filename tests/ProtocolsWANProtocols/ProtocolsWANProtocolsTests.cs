@@ -195,6 +195,19 @@ namespace Tests.ProtocolsWANProtocols
             Assert.Equal("1", Setting(42, "IoTJobs", "WaitingScan@5"));
         }
 
+        // Agent-1 owns computer 42; its notice that computer 43's scan has finished is dropped.
+        [Fact]
+        public void ScanFinishedNamingAComputerNotTheSendersChangesNothing()
+        {
+            db.Answer("[ItemName]='AgentIoTName'", new object[] { new[] { "ComputerID:long" } }, new object[] { 42L });
+
+            Assert.Equal(0, Consume("608#@@#agent-1#@@#job-1#||#5#@@#43#@@#s3://bucket/scan.xml?x"));
+
+            Thread.Sleep(1000);
+            Assert.Equal("", Setting(43, "IoTJobs", "ScanProgress@5"));
+            Assert.Empty(Sent());
+        }
+
         [Fact]
         public void ScanJobBecomesTheAgentsScanOrderUnlessItRunsAlready()
         {
