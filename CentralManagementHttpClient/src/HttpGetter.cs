@@ -37,17 +37,8 @@ namespace CentralManagementHttpClient
 
         public ResultOfGetString GetStringIgnoringCertificate(string url, AuthData authData)
         {
-            RemoteCertificateValidationCallback certificateValidationCallback = ServicePointManager.ServerCertificateValidationCallback;
-            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return true; };
-            ResultOfGetString result;
-            try
-            {
-                result = GetString(url, authData);
-            }
-            finally
-            {
-                ServicePointManager.ServerCertificateValidationCallback = certificateValidationCallback;
-            }
+            // The certificate is ignored for this request alone, not for the whole process.
+            ResultOfGetString result = GetString(url, authData, (request, certificate, chain, sslPolicyErrors) => { return true; });
 
             Log.DebugFormat("<< {0}", result);
             return result;
@@ -58,11 +49,11 @@ namespace CentralManagementHttpClient
         /// </summary>
         /// <param name="url"></param>
         /// <returns></returns>
-        public ResultOfGetString GetString(string url, AuthData authData)
+        public ResultOfGetString GetString(string url, AuthData authData, Func<HttpRequestMessage, X509Certificate2, X509Chain, SslPolicyErrors, bool> certificateValidation = null)
         {
             var results = new ResultOfGetString();
             // ASYNC CALL
-            HttpResponseMessage response = GetAsyncResponse(url, authData.User, authData.Password, authData.Domain, authData.UseServiceCredentials);
+            HttpResponseMessage response = GetAsyncResponse(url, authData.User, authData.Password, authData.Domain, authData.UseServiceCredentials, certificateValidation);
 
             if (!response.IsSuccessStatusCode)
             {
@@ -135,16 +126,7 @@ namespace CentralManagementHttpClient
         /// <returns></returns>
         public void GetLeafCertificate(string url, AuthData authData)
         {
-            RemoteCertificateValidationCallback certificateValidationCallback = ServicePointManager.ServerCertificateValidationCallback;
-            ServicePointManager.ServerCertificateValidationCallback = LeafCertificateDownloadCallback;
-            try
-            {
-                GetString(url, authData);
-            }
-            finally
-            {
-                ServicePointManager.ServerCertificateValidationCallback = certificateValidationCallback;
-            }
+            GetString(url, authData, LeafCertificateDownloadCallback);
         }
 
         /// <summary>
@@ -157,32 +139,22 @@ namespace CentralManagementHttpClient
         {
             try
             {
-                RemoteCertificateValidationCallback certificateValidationCallback = ServicePointManager.ServerCertificateValidationCallback;
+                Func<HttpRequestMessage, X509Certificate2, X509Chain, SslPolicyErrors, bool> certificateValidation = null;
                 if (ignoreHttpsCertificateIssues)
                 {
-                    ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return true; };
+                    certificateValidation = (request, certificate, chain, sslPolicyErrors) => { return true; };
                 }
 
-                try
-                {
-                    HttpResponseMessage response = GetAsyncResponse(url, authData.User, authData.Password, authData.Domain, authData.UseServiceCredentials);
+                HttpResponseMessage response = GetAsyncResponse(url, authData.User, authData.Password, authData.Domain, authData.UseServiceCredentials, certificateValidation);
 
-                    if (!response.IsSuccessStatusCode)
-                    {
-                        Log.ErrorFormat("HTTPS GET '{0}' failed. Status {1} headers '{2}' status code {3}.", url, response.StatusCode, response.Headers, response.StatusCode);
-                    }
-                    else
-                    {
-                        var bytes = response.Content.ReadAsByteArrayAsync().Result;
-                        System.IO.File.WriteAllBytes(filename, bytes);
-                    }
-                }
-                finally
+                if (!response.IsSuccessStatusCode)
                 {
-                    if (ignoreHttpsCertificateIssues)
-                    {
-                        ServicePointManager.ServerCertificateValidationCallback = certificateValidationCallback;
-                    }
+                    Log.ErrorFormat("HTTPS GET '{0}' failed. Status {1} headers '{2}' status code {3}.", url, response.StatusCode, response.Headers, response.StatusCode);
+                }
+                else
+                {
+                    var bytes = response.Content.ReadAsByteArrayAsync().Result;
+                    System.IO.File.WriteAllBytes(filename, bytes);
                 }
             }
             catch (Exception ex)
@@ -196,7 +168,8 @@ namespace CentralManagementHttpClient
         /// </summary>
         /// <param name="url"></param>
         /// <returns></returns>
-        private HttpResponseMessage GetAsyncResponse(string url, string user = "", string password = "", string domain = "", bool useServiceAuth = false)
+        private HttpResponseMessage GetAsyncResponse(string url, string user = "", string password = "", string domain = "", bool useServiceAuth = false,
+            Func<HttpRequestMessage, X509Certificate2, X509Chain, SslPolicyErrors, bool> certificateValidation = null)
         {
             Uri uri = new Uri(url);
             string url_base = url.Substring(0, url.IndexOf(uri.PathAndQuery)) + "/";
@@ -211,6 +184,10 @@ namespace CentralManagementHttpClient
             else
             {
                 handler.Credentials = CredentialCache.DefaultCredentials;
+            }
+            if (certificateValidation != null)
+            {
+                handler.ServerCertificateCustomValidationCallback = certificateValidation;
             }
             handler.Proxy = ProxyService.GetProxyForUI(url, handler.Credentials);
             if (handler.Proxy != null)
@@ -256,7 +233,8 @@ namespace CentralManagementHttpClient
                 Log.Error(ex);
                 // Swallow exceptions as it's better to try again - it's keep the app running.
             }
-            return true;
+            // The certificate is kept, but the request (and its credentials) goes on only to a trusted server.
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
     }
 }

@@ -77,6 +77,31 @@ namespace Tests.CentralManagementHttpClient
             File.Delete(file);
         }
 
+        // A console whose certificate is not trusted yet: the probe and the root download reach it
+        // without switching certificate checks off for the rest of the process, and the leaf
+        // download keeps its certificate but stops at the handshake, before any request (or
+        // credential) is sent.
+        [Fact]
+        public void OnlyTheProbeAndRootDownloadPassAnUntrustedCertificateAndOnlyForThemselves()
+        {
+            string file = Path.GetTempFileName();
+            string leaf = Path.Combine(global::Branding.BrandingFactory.Make().GetString(global::Branding.BrandingID.CacheLeafCer), "Cache", "leaf.cer");
+            File.Delete(leaf);
+            using (var server = new UntrustedHttpsServer())
+            {
+                Assert.True(new HttpGetter().GetStringIgnoringCertificate(server.Url, Auth).Successful);
+                new HttpGetter().DownloadFile(server.Url, Auth, file, true);
+                Assert.Equal("\"ok\"", File.ReadAllText(file));
+                Assert.False(server.ChecksWereOffDuringARequest);
+
+                Assert.Throws<AggregateException>(() => new HttpGetter().GetLeafCertificate(server.Url, Auth));
+                Assert.Equal(Convert.ToBase64String(server.Certificate.RawData), File.ReadAllText(leaf));
+                Assert.Equal(2, server.Requests);
+            }
+            File.Delete(file);
+            File.Delete(leaf);
+        }
+
         [Fact]
         public void UploadsOneAfterAnotherAllReachTheServer()
         {

@@ -92,7 +92,7 @@ namespace Tests.WebApp
             return port;
         }
 
-        private static void OpenSsl(string folder, string arguments)
+        internal static void OpenSsl(string folder, string arguments)
         {
             var openssl = Process.Start(new ProcessStartInfo("openssl", arguments) { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardError = true });
             openssl.StandardError.ReadToEnd();
