@@ -113,6 +113,7 @@ namespace AnalyzeCatSystemInformation.Panels.DetailViews
                 // indexing throws and the update ends in the catch below.
                 lblShareRemarkValue.Text = GetFieldValue(shareInfo[0].Remark);
                 lblSharePathValue.Text = GetFieldValue(shareInfo[0].Path);
+                lblPasswordedValue.Text = shareInfo[0].Passworded != 0 ? Resources.IDS_YES : Resources.IDS_NO;
 
                 DataSet dsPermissions = DBConnection.GetDataSet(string.Format("SELECT * FROM PERMISSIONS WHERE SHAREID={0}", shareInfo[0].DatabaseID));
 
