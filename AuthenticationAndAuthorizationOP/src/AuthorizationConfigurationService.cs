@@ -207,15 +207,15 @@ namespace AuthenticationAndAuthorizationOP {
                         }
                     }
                 }
+            }
 
-                // Forbid removing the IT Manager role from the only IT Manager
-                if (operation == AuthorizationPrincipalOperationType.Edit && !target.IsITManager) {
-                    AuthorizationData data = store.Load();
-                    var itManagers = data.AuthorizationPrincipals.Where(p => p.IsITManager).ToList();
-                    var parser = new UserNameParser();
-                    if (itManagers.Count == 1 && parser.IsSameName(itManagers[0].Name, target.Name) && itManagers[0].AuthType == target.AuthType) {
-                        valid = false;
-                    }
+            // Forbid removing the IT Manager role from the only IT Manager, whoever edits it
+            if (operation == AuthorizationPrincipalOperationType.Edit && !target.IsITManager) {
+                AuthorizationData data = store.Load();
+                var itManagers = data.AuthorizationPrincipals.Where(p => p.IsITManager).ToList();
+                var parser = new UserNameParser();
+                if (itManagers.Count == 1 && parser.IsSameName(itManagers[0].Name, target.Name) && itManagers[0].AuthType == target.AuthType) {
+                    valid = false;
                 }
             }
 

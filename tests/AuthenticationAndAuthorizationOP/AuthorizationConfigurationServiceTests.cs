@@ -86,6 +86,18 @@ namespace Tests.AuthenticationAndAuthorizationOP
             Assert.Equal("None", service.GetActualRole(Principal("n", AuthorizationPrincipalType.User, false, "None", (1, AuthorizationRole.None))));
         }
 
+        // The only IT Manager keeps the role, even when an IT Manager edits the entry; other
+        // entries stay editable.
+        [Fact]
+        public void TheOnlyITManagerCannotLoseTheRole()
+        {
+            var service = new AuthorizationConfigurationService();
+            var boss = Principal(@"CORP\boss", AuthorizationPrincipalType.User, true, null);
+
+            Assert.False(service.IsAuthorizedOperation(Principal(@"CORP\boss", AuthorizationPrincipalType.User, false, "None"), boss, AuthorizationPrincipalOperationType.Edit));
+            Assert.True(service.IsAuthorizedOperation(Principal(@"CORP\ann", AuthorizationPrincipalType.User, false, "None"), boss, AuthorizationPrincipalOperationType.Edit));
+        }
+
         [Fact]
         public void TheDynamicallyLinkedLibraryListsTheSitesAUserMaySee()
         {
