@@ -599,7 +599,7 @@ namespace WebApp.Helpers
         public static bool IsOnlyComputerSelected(long computerID, int applicationUserSessionID)
         {
             bool isOnlyComputer = false;
-            var selectedComputers = DBGetter.GetList<int?>(dorvalixContext, InternalSettings.SQL_SelectedComputers,
+            var selectedComputers = DBGetter.GetList<long?>(dorvalixContext, InternalSettings.SQL_SelectedComputers,
                     new SqlParameter(ParameterApplicationUserSessionId, applicationUserSessionID)).ToList();
 
             // True only when exactly one computer is selected and it is the given one. An empty
@@ -1203,7 +1203,7 @@ namespace WebApp.Helpers
                     group.Data == groupData))
                 {
                     AddGroupToPath(ref longestPath, ref result, groups.First(group => group != null && group.Type ==
-                        (int) GroupDetailType.Attribute).ComputerGroupID.ToString());
+                        (int) GroupDetailType.Attribute && group.Data == groupData).ComputerGroupID.ToString());
                     AddDomaninAndOUs(groups, ref longestPath, ref result);
                 }
                 else
@@ -1294,7 +1294,7 @@ namespace WebApp.Helpers
                     group.Data == groupData))
             {
                 AddGroupToPath(ref longestPath, ref result, groups.First(group => group != null && group.Type ==
-                    (int) GroupDetailType.MDAttribute).ComputerGroupID.ToString());
+                    (int) GroupDetailType.MDAttribute && group.Data == groupData).ComputerGroupID.ToString());
             }
             else
             {
