@@ -121,6 +121,26 @@ namespace Tests.OperationsUpdates
             Assert.False(framework.Visible);
         }
 
+        // With the start-up check for new builds off (the engine's default), the chain goes on past
+        // the new-build step to the bars below it.
+        [Fact]
+        public void BarsBelowTheNewBuildStepShowWhenItsCheckIsOff()
+        {
+            var general = new GeneralConfigClass();
+            string savedErrors = general.ConnectionErrors;
+            general.ConnectionErrors = "0";
+            try
+            {
+                page.OnRequest("x", "ShowUpdatesBar");
+
+                Assert.Equal(("Antivirus", BottomNoteType.Warning), (framework.Text, framework.Type));
+            }
+            finally
+            {
+                general.ConnectionErrors = savedErrors ?? "";
+            }
+        }
+
         /// <summary>The shell's bottom note bar and the requests pages send.</summary>
         class BarFramework : IFramework
         {

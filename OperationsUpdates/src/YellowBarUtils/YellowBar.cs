@@ -82,7 +82,7 @@ namespace YellowBarUtils
         Framework = landetroFramework;
         CRMIMODULELib.UpdatesConfig config = new CRMIMODULELib.UpdatesConfigClass();
         // When the startup check is off, the state is set past NotChecked so the background check
-        // never starts and the new-build step counts as shown, which stops the chain there.
+        // never starts and the new-build bar never shows.
         if (config.CheckForNewBuildsAtStartup == 0)
         {
           newBuildCheckState = CheckForNewBuildsState.ShownInBar;
@@ -666,11 +666,12 @@ namespace YellowBarUtils
         }
         else
         {
+          CheckForNewBuildsState previousState = newBuildCheckState;
           InterpretCheckForNewBuildsResponse();
 
-          // True both when the bar was shown now and when it was shown on an earlier tick, so once
-          // shown it stops every later check in the chain.
-          bShowingInBar = (newBuildCheckState == CheckForNewBuildsState.ShownInBar);
+          // True only on the tick that shows the bar, so the later checks run again on the ticks
+          // after it and when the startup check is off.
+          bShowingInBar = (previousState != CheckForNewBuildsState.ShownInBar && newBuildCheckState == CheckForNewBuildsState.ShownInBar);
         }
       }
       catch (Exception ex)
