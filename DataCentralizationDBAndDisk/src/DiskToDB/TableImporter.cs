@@ -139,6 +139,7 @@ namespace DataCentralizationDBAndDisk.DiskToDB
             catch (Exception ex)
             {
                 Log.Error(string.Format("Error importing table '{0}'.", tableName), ex);
+                throw;
             }
 
             return result;
