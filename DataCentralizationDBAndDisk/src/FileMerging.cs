@@ -104,13 +104,17 @@ namespace DataCentralizationDBAndDisk
 
 				foreach (FileMergingDetails fileMergingDetails in fileMergingDetailsList)
 				{
-					// A failed merge returns empty content; its archive is skipped but stays
-					// listed in the returned map.
+					// A failed merge returns empty content; its archive is skipped and left out of
+					// the returned map, so its files stay on disk for the next cycle.
 					if (!string.IsNullOrEmpty(fileMergingDetails.FileContent))
 					{
 						xmlToCompressedFile.Save(fileMergingDetails.FileContent, fileMergingDetails.FileName);
 						xmlToCompressedFile.Compress(fileMergingDetails.FileName);
 						Log.DebugFormat("Created multi-computer archive: '{0}'.", fileMergingDetails.FileName + ".7z");
+					}
+					else
+					{
+						sevenZipFilesInfo.Remove(fileMergingDetails.FileName + ".7z");
 					}
 				}
 				return sevenZipFilesInfo;

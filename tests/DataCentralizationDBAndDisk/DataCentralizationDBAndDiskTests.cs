@@ -146,6 +146,28 @@ namespace Tests.DataCentralizationDBAndDisk
             Directory.Delete(DataSync + "merged", true);
         }
 
+        // A payload whose data cannot be merged gives no archive, so it is not named for upload and
+        // stays on disk.
+        [Fact]
+        public void APayloadThatCannotBeMergedIsNotListedForUpload()
+        {
+            var header = new StringWriter();
+            new XmlSerializer(typeof(DataCentralizationTransferDetails)).Serialize(header, new DataCentralizationTransferDetails
+            {
+                User = @"CORP\ann", PayloadType = PayloadType.Full, CentralManagementAgentUid = "site1",
+                Computers = new List<ComputerDetails> { new ComputerDetails { ComputerID = 7, Checksum = new List<ChecksumDetails>() } }
+            });
+            string headerXml = header.ToString().Substring(header.ToString().IndexOf("<DataCentralizationTransferDetails"));
+            string payload = Name("7", 1, PayloadType.Full);
+            compressor.Save("<Data>" + headerXml + "<Tables><Table Name='Computer'><DataSet Type='Full'>no table</DataSet></Table></Tables></Data>", payload);
+
+            var archives = new FileProcessor(new FileManagement(), DataSync, compressor)
+                .MergeAndSaveFilesByType(Directory.GetFiles(DataSync, "*._xm").ToList(), PayloadType.Full, true);
+
+            Assert.Empty(archives);
+            Assert.True(File.Exists(payload + "._xm"));
+        }
+
         [Fact]
         public void NewerPayloadsSupersedeOlderOnesAndMarkersArePickedUpFirst()
         {
