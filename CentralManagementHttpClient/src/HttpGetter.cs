@@ -172,7 +172,7 @@ namespace CentralManagementHttpClient
             Func<HttpRequestMessage, X509Certificate2, X509Chain, SslPolicyErrors, bool> certificateValidation = null)
         {
             Uri uri = new Uri(url);
-            string url_base = url.Substring(0, url.IndexOf(uri.PathAndQuery)) + "/";
+            string url_base = uri.GetLeftPart(UriPartial.Authority) + "/";
 
             HttpClientHandler handler = new HttpClientHandler();
             if (!string.IsNullOrEmpty(user) && !useServiceAuth)

@@ -49,6 +49,8 @@ namespace Tests.CentralManagementHttpClient
                 Assert.False(denied.Successful);
                 Assert.Equal(HttpStatusCode.Unauthorized, denied.StatusCode);
                 Assert.Null(denied.Content);
+                // A path that is sent escaped keeps the server's address as the base.
+                Assert.True(new HttpGetter().GetString(server.Url + "api/files/root cert.cer", Auth).Successful);
             }
         }
 
