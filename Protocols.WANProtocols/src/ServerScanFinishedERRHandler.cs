@@ -42,7 +42,7 @@ namespace Protocols.WANProtocols
 
         public void Publish(IoTMetaMessage metaMessage, IoTMessage message, string targetIoTName)
         {
-            message.MessageCode = MessageCodes.AgentSetRecurrentScanOrder_ERR;
+            message.MessageCode = MessageCodes.ServerScanFinished_ERR;
 
             IoTPublisher.Publish(metaMessage, message);
         }

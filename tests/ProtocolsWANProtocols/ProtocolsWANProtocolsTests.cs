@@ -209,6 +209,14 @@ namespace Tests.ProtocolsWANProtocols
         }
 
         [Fact]
+        public void ScanFinishedErrorGoesOutUnderItsOwnCode()
+        {
+            ServerScanFinishedERRHandler.Instance.Publish(new IoTMetaMessage { TenantId = "t1", IoTName = "agent-1" }, new IoTMessage { IoTName = "srv" }, "agent-1");
+
+            Assert.Equal("805#@@#srv#||#", Sent().Single()[3]);
+        }
+
+        [Fact]
         public void ScanJobBecomesTheAgentsScanOrderUnlessItRunsAlready()
         {
             Config(Wan, "IoTName", "agent-1");
